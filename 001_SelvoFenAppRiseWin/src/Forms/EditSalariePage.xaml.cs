@@ -1,0 +1,38 @@
+using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
+using SelvoFen.App.Rise.Win.Helpers;
+using SelvoFen.Strings.Enums;
+using SelvoFen.Strings.Helpers;
+using ReactiveUI;
+using System.Reactive.Linq;
+using System.Windows.Controls;
+using Telerik.Windows.Controls;
+
+namespace SelvoFen.App.Rise.Win.Forms
+{
+    public partial class EditSalariePage : UserControl, IViewFor<SalarieEditItemViewModel>
+    {
+        public EditSalariePage()
+        {
+            this.InitializeComponent();
+
+            // Copies each new ViewModel into DataContext so the XAML bindings follow it.
+            this.WhenAnyValue(x => x.ViewModel).BindTo(this, x => x.DataContext);
+        }
+
+        public SalarieEditItemViewModel ViewModel { get; set; }
+        object IViewFor.ViewModel
+        {
+            get => ViewModel;
+            set => ViewModel = (SalarieEditItemViewModel)value;
+        }
+
+        /// <summary>
+        /// Handles the Telerik grid's AutoGeneratingColumn event so each generated column gets a
+        /// readable header instead of the raw property name.
+        /// </summary>
+        private void OnAutoGeneratingColumn(object sender, GridViewAutoGeneratingColumnEventArgs e)
+        {
+            PropertyDisplayName.InsertColumnName(e);
+        }
+    }
+}

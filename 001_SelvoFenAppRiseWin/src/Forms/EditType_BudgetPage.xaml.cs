@@ -1,0 +1,26 @@
+using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
+using SelvoFen.App.Rise.Win.Helpers;
+using ReactiveUI;
+using System.Windows.Controls;
+
+namespace SelvoFen.App.Rise.Win.Forms
+{
+    public partial class EditType_BudgetPage : UserControl, IViewFor<Type_BudgetEditItemViewModel>
+    {
+        public EditType_BudgetPage()
+        {
+            this.InitializeComponent();
+
+            // Copies each new ViewModel into DataContext so the XAML bindings follow it.
+            this.WhenAnyValue(x => x.ViewModel).BindTo(this, x => x.DataContext);
+        }
+
+        public Type_BudgetEditItemViewModel ViewModel { get; set; }
+        object IViewFor.ViewModel
+        {
+            get => ViewModel;
+            // The cast throws if the object is not a Type_BudgetEditItemViewModel.
+            set => ViewModel = (Type_BudgetEditItemViewModel)value;
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System.Reactive;
+using System.Windows;
+using System.Windows.Input;
+
+namespace SelvoFen.App.Rise.Win.Inputs
+{
+    #region InputBindings
+    /// <summary>
+    /// Attached property that lets a style or template set input bindings, which
+    /// UIElement.InputBindings cannot take directly.
+    /// </summary>
+    public class Attach
+    {
+
+        public static readonly DependencyProperty InputBindingsProperty =
+            DependencyProperty.RegisterAttached("InputBindings",
+                typeof(InputBindingCollection), typeof(Attach),
+                new FrameworkPropertyMetadata(new InputBindingCollection(),
+                    (sender, e) =>
+                    {
+                        var element = sender as UIElement;
+                        if (element == null) return;
+                        // Clears first so a new collection replaces the element's bindings instead
+                        // of adding to them; a non-UIElement target is ignored.
+                        element.InputBindings.Clear();
+                        element.InputBindings.AddRange((InputBindingCollection)e.NewValue);
+                    }));
+        public static InputBindingCollection GetInputBindings(UIElement element)
+        {
+            return (InputBindingCollection)element.GetValue(InputBindingsProperty);
+        }
+        public static void SetInputBindings(UIElement element, InputBindingCollection inputBindings)
+        {
+            element.SetValue(InputBindingsProperty, inputBindings);
+        }
+    }
+    #endregion
+}

@@ -1,0 +1,52 @@
+using SelvoFen.App.Rise.Mvvm.ViewModels;
+using SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls;
+using SelvoFen.Strings;
+using ReactiveUI;
+using System.Reactive.Disposables;
+using System.Reactive.Linq;
+using System.Windows;
+using System.Windows.Controls;
+
+using Telerik.Windows;
+
+namespace SelvoFen.App.Rise.Win.WindowControls
+{
+    /// <summary>
+    /// Logique d'interaction pour AskParetoWindowControl.xaml
+    /// </summary>
+    public partial class AskParetoWindowControl : UserControl, IViewFor<AskParetoWindowViewModel>
+    {
+        #region Constructors
+
+        /// <summary>
+        /// Pareto analysis dialog view; the layout names no elements, so it depends only on
+        /// bindings to the view model.
+        /// </summary>
+        public AskParetoWindowControl()
+        {
+            InitializeComponent();
+          
+
+            // Every ViewModel assignment is copied to DataContext so XAML bindings follow the view
+            // model.
+            this.WhenAnyValue(x => x.ViewModel)
+                .BindTo(this, x => x.DataContext);                            
+        }
+
+        #endregion Constructors
+
+        #region Proprietes
+
+
+        public AskParetoWindowViewModel ViewModel { get; set; }
+
+        object IViewFor.ViewModel
+        {
+            get { return ViewModel; }
+            // The direct cast throws InvalidCastException when given another view model type.
+            set { ViewModel = (AskParetoWindowViewModel)value; }
+        }
+        #endregion Proprietes
+
+    }
+}

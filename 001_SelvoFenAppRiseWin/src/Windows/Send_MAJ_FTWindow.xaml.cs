@@ -1,0 +1,40 @@
+using SelvoFen.App.Rise.Mvvm.ViewModels.Windows;
+using SelvoFen.Entities;
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Interop;
+using Microsoft.Win32;
+using ReactiveUI;
+
+namespace SelvoFen.App.Rise.Win.Windows
+{
+    /// <summary>
+    /// Logique d'interaction pour Send_MAJ_FTWindow.xaml
+    /// </summary>
+    public partial class Send_MAJ_FTWindow : Window
+    {
+        public Send_MAJ_FTWindow(object obj)
+        {
+            InitializeComponent();
+            // Anything other than an Article reaches the view model as null through the as cast.
+            this.DataContext = new Send_MAJ_FTViewModel(obj as Article);
+
+        }
+
+        private Send_MAJ_FTViewModel MyDataContextConverted => DataContext as Send_MAJ_FTViewModel;
+
+        private void No_Click(object sender, RoutedEventArgs e)
+        {
+            Close();
+        }
+
+        private async void Yes_Click(object sender, RoutedEventArgs e)
+        {
+            // Close waits for Valider to finish. If Valider throws, the window stays open and the
+            // exception surfaces through the async void handler.
+            await MyDataContextConverted.Valider();
+            Close();
+        }
+    }
+}

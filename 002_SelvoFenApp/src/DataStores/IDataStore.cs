@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace SelvoFen.App.DataStores
+{
+    public interface IDataStoreOnlyRead<T>
+    {
+        /// <summary>
+        /// With force set, the implementation is asked to bypass any cached copy.
+        /// </summary>
+        Task<T> GetItemAsync(long id, bool force = false);
+    }
+
+    public interface IDataStoreOnlyReadList<T>
+    {
+        Task<IEnumerable<T>> GetItemsAsync(bool force = false);
+    }
+
+    /// <summary>
+    /// Readers that also serve a richer view type ViewOfT, which derives from T.
+    /// </summary>
+    public interface IDataStoreOnlyRead<T, ViewOfT>
+        where ViewOfT : T
+    {
+        Task<IEnumerable<T>> GetItemsAsync(bool force = false);
+
+        Task<IEnumerable<ViewOfT>> GetViewItemsAsync(bool force = false);
+
+        /// <summary>
+        /// The id is nullable here, unlike in GetItemAsync.
+        /// </summary>
+        Task<ViewOfT> GetViewItemAsync(long? id, bool force = false);
+
+        Task<T> GetItemAsync(long id, bool force = false);
+    }
+}

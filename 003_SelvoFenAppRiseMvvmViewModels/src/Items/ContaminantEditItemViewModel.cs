@@ -1,0 +1,55 @@
+using SelvoFen.App.DataStores.Base;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
+using SelvoFen.Entities;
+using ReactiveUI;
+using ReactiveUI.Fody.Helpers;
+using System;
+using System.Threading.Tasks;
+using static SelvoFen.App.Services.DataAccessService;
+
+namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
+{
+    /// <summary>
+    /// Edit form for a contaminant: only the two labels are checked, so the display texts may stay
+    /// empty.
+    /// </summary>
+    public class ContaminantEditItemViewModel : ObservableEditItemViewModel<Contaminant>
+    {
+        #region Properties
+
+        [Reactive]
+        public Verifications.VerificationField<long> Identifiant { get; set; }
+        [Reactive]
+        public Verifications.VerificationField<string> Libelle { get; set; }
+        [Reactive]
+        public Verifications.VerificationField<string> Libelle_En { get; set; }
+        [Reactive]
+        public Verifications.VerificationField<string> InfoAAfficher { get; set; }
+        [Reactive]
+        public Verifications.VerificationField<string> InfoAAfficher_En { get; set; }
+
+        #endregion Properties
+
+        #region Methods
+
+        public override async Task Initialize_5_VerificationRules(Contaminant item)
+        {
+            await Task.Delay(0);
+            // The same rule as the category labels: not blank, at most 255 characters.
+            this.Libelle.ResetVerificationRule((x) => { return Verifications.AndMaxSize(Verifications.String.NotEmptyOrWhitespace(x), x, 255); });
+            this.Libelle_En.ResetVerificationRule((x) => { return Verifications.AndMaxSize(Verifications.String.NotEmptyOrWhitespace(x), x, 255); });
+        }
+
+        public override async Task<Tuple<bool, long>> SaveAsync()
+        {
+            // Update when editing, add otherwise; the result passes straight back from the data
+            // store.
+            if (this.IsEditing)
+                return await Current.ContaminantDataStore.UpdateEntityAsync(toAddOrUpdate);
+            else
+                return await Current.ContaminantDataStore.AddEntityAsync(toAddOrUpdate);
+        }
+
+        #endregion Methods
+    }
+}

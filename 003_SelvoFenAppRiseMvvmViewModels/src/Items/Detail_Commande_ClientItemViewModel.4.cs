@@ -1,0 +1,70 @@
+using SelvoFen.App.NetFramework.Helpers;
+using SelvoFen.App.Rise.Logic.Helpers;
+using SelvoFen.App.Rise.Logic.Helpers.Maths;
+using SelvoFen.App.Rise.Logic.Helpers.Tranches;
+using SelvoFen.App.Rise.Mvvm.Extensions;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Lists;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Pages;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Paie;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Production;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Parameters;
+using SelvoFen.App.Rise.Repositories.Data;
+using SelvoFen.App.Rise.Repositories.Data.Views.Camions_et_Chauffeurs;
+using SelvoFen.App.Rise.Repositories.Data.Views.Commande_Client;
+using SelvoFen.App.Rise.Repositories.Data.Views.Commande_Fournisseur;
+using SelvoFen.App.Rise.Repositories.Data.Views.Contrat_Ligne_Article;
+using SelvoFen.App.Rise.Repositories.Data.Views.Contrat_Vente;
+using SelvoFen.App.Rise.Repositories.Data.Views.Marchandises;
+using SelvoFen.App.Rise.Repositories.Data.Views.Paies;
+using SelvoFen.App.Rise.Repositories.Data.Views.Preparation;
+using SelvoFen.App.Rise.Repositories.Data.Views.Production;
+using SelvoFen.App.Rise.Repositories.Data.Views.Stocks;
+using SelvoFen.App.Rise.Repositories.Data.Views.Tranches;
+using SelvoFen.Common.Enums;
+using SelvoFen.Entities;
+using SelvoFen.Entities.Views;
+using SelvoFen.Entities_Lists;
+using SelvoFen.Entities_Lists_Light;
+using SelvoFen.Entities_Parameters;
+using SelvoFen.Entities_Parameters.Tranches;
+using SelvoFen.Strings;
+using Newtonsoft.Json;
+
+namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
+{
+    public class Detail_Commande_ClientItemViewModel : BaseDetailItemViewModel<Vue_Detail_Commande_Client_List, Detail_Commande_Client>
+    {
+        public Vue_Detail_Contrat_Vente_List_Light Detail_Contrat { get; set; }
+
+        private bool Detail_Contrat_Article(Vue_Article_List_Light x)
+        {
+            // When Detail_Contrat is null, each article is compared against null, so it matches
+            // only an article whose Identifiant is null.
+            return x.Identifiant == Detail_Contrat?.Article;
+        }
+
+        public Commande_ClientEditItemViewModel myCommande_Client { get; }
+
+        private bool Extra_Article_Tranche_Nombre_Palette_Sol(Vue_Tranche_List x)
+        {
+            // When the order has a nonzero floor-pallet count, only tranches with a nonzero Nb_UT
+            // pass. When the count is null or zero, every tranche passes.
+            return (myCommande_Client.Nombre_Palette_Sol?.Value ?? 0) != 0 ? x.Nb_UT != 0 : true;
+        }
+
+        private bool Extra_Article_Tranche_Nombre_Palette_Sol_Inferieur_Tranche(Vue_Tranche_List t)
+        {
+            // A null floor-pallet count is treated as 0, so with no count only tranches whose
+            // Nb_UT is 0 or less pass. With 3 pallets, tranches with Nb_UT 0 to 3 pass.
+            return t.Nb_UT <= (myCommande_Client.Nombre_Palette_Sol?.Value ?? 0);
+        }
+
+        private bool Extra_Article_Tranche_Nombre_Palette_Sol_Superieur_Tranche(Vue_Tranche_List t)
+        {
+            // A null count is treated as 0, so every tranche with a non-negative Nb_UT passes. A
+            // tranche whose Nb_UT equals the count passes this check and the lower-bound one too.
+            return t.Nb_UT >= (myCommande_Client.Nombre_Palette_Sol?.Value ?? 0);
+        }
+    }
+}

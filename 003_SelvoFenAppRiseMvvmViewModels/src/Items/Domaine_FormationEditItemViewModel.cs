@@ -1,0 +1,60 @@
+using System;
+using System.Reactive.Disposables;
+using System.Threading.Tasks;
+using ReactiveUI;
+using Splat;
+using SelvoFen.App.Services;
+using SelvoFen.Entities;
+using SelvoFen.Logic.Base;
+using SelvoFen.Logic.Extensions;
+using SelvoFen.Entities.Settings;
+using SelvoFen.App.Enums;
+using SelvoFen.App.DataStores;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
+using SelvoFen.Entities.Base;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Lists;
+using static SelvoFen.App.ViewModels.Lists.ListViewModel<SelvoFen.App.Enums.Navigation,SelvoFen.Entities.Settings.UserSettings>;
+using ReactiveUI.Fody.Helpers;
+using SelvoFen.Entities_Lists;
+using Verifications;
+using SelvoFen.Logic.Services;
+
+namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
+{
+	/// <summary>
+	/// Edit screen for a training domain; only Libelle carries a verification rule, so Identifiant
+	/// is never checked here.
+	/// </summary>
+	public class Domaine_FormationEditItemViewModel : ObservableEditItemViewModel<Domaine_Formation>
+	{
+
+
+		[Reactive()] public VerificationField<System.Int64> Identifiant { get; set; }
+		[Reactive()] public VerificationField<string> Libelle { get; set; }
+		
+
+		public override async Task Initialize_5_VerificationRules(Domaine_Formation item)
+		{
+			// Task.Delay(0) only satisfies the async signature; the rules are set synchronously.
+			await Task.Delay(0);
+			// Libelle must hold a non-blank value of at most 255 characters; whitespace-only text
+			// fails, and exactly 255 characters passes.
+			Libelle.ResetVerificationRule(x => { return Verifications.String.NotEmptyOrWhitespace(x).AndMaxSize(x, 255); });
+		}
+
+		public override async Task<Tuple<bool, long>> SaveAsync()
+		{
+			// IsEditing picks update over add, so a new record must never reach here with
+			// IsEditing set or it would be updated instead of created.
+			if (this.IsEditing)
+			{
+				return await DataAccessService.Current.Domaine_FormationDataStore.UpdateEntityAsync(toAddOrUpdate);
+			}
+			else
+			{
+				return await DataAccessService.Current.Domaine_FormationDataStore.AddEntityAsync(toAddOrUpdate);
+			}
+		}
+
+	}
+}

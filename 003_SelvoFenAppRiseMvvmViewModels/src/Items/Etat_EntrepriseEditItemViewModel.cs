@@ -1,0 +1,40 @@
+using System;
+using System.Threading.Tasks;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
+using SelvoFen.App.Services;
+using SelvoFen.Entities;
+using SelvoFen.Entities_Lists;
+using SelvoFen.Extensions;
+using SelvoFen.Log;
+using ReactiveUI.Fody.Helpers;
+
+namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
+{
+    public class Etat_EntrepriseEditItemViewModel : SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base.ObservableEditItemViewModel<SelvoFen.Entities.Etat_Entreprise>
+    {
+        [Reactive] public Verifications.VerificationField<long> Identifiant { get; set; }
+        [Reactive] public Verifications.VerificationField<string> Libelle { get; set; }
+        [Reactive] public Verifications.VerificationField<bool> A_Surveiller { get; set; }
+        public override async Task Initialize_5_VerificationRules(SelvoFen.Entities.Etat_Entreprise item)
+        {
+            await Task.Delay(0);
+            // A label must be non-blank and at most 255 characters; only Libelle carries a rule
+            // here.
+            Libelle.ResetVerificationRule((x) => x.NotEmptyOrWhitespace().AndMaxSize(x, 255));
+        }
+
+        public override async Task<Tuple<bool, long>> SaveAsync()
+        {
+            // IsEditing picks update over insert; both return the data store's Tuple of success
+            // flag and identifier.
+            if (this.IsEditing)
+            {
+                return await DataAccessService.Current.Etat_EntrepriseDataStore.UpdateEntityAsync(this.toAddOrUpdate);
+            }
+            else
+            {
+                return await DataAccessService.Current.Etat_EntrepriseDataStore.AddEntityAsync(this.toAddOrUpdate);
+            }
+        }
+    }
+}

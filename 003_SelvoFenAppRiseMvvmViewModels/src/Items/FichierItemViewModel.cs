@@ -1,0 +1,52 @@
+using SelvoFen.App.DataStores;
+using SelvoFen.App.Services;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
+using SelvoFen.App.Rise.Mvvm.Views.UserControls;
+using SelvoFen.App.Rise.Mvvm.Views.Windows;
+using SelvoFen.Attributes;
+using SelvoFen.Resources;
+using Telerik.Windows.Controls;
+using Telerik.Windows.Controls.Data.DataFilter;
+using Telerik.Windows.Controls.GridView;
+using PropertyChanged;
+using ReactiveUI.Fody.Helpers;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reactive.Linq;
+using System.Threading.Tasks;
+using Telerik.Windows.Controls.RadialMenu.Commands;
+using SelvoFen.App.Rise.Mvvm.Views.Items;
+using SelvoFen.App.Rise.Mvvm.Views.Items.Base;
+using SelvoFen.Entities;
+using SelvoFen.Entities_Lists;
+using SelvoFen.App.Rise.Mvvm.Views.UserControls.ViewsWithButton.ViewsEditManyToMany;
+namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
+{
+    /// <summary>
+    /// List row for an attached file, built from the Vue_Fichier_List view.
+    /// </summary>
+    public class FichierItemViewModel : BaseFichierItemViewModel<Vue_Fichier_List, Fichier>
+    {
+        #region Functions
+        public static async Task<IEnumerable<FichierItemViewModel>> GetItemsAsync()
+        {
+            IEnumerable<Vue_Fichier_List> items = await DataAccessService.Current.FichierDataStore.GetViewItemsAsync();
+            // Newest files come first by Date_Ajout_Fichier. The sequence is deferred, so each
+            // enumeration creates fresh view models.
+            return items.OrderByDescending(x => x.Date_Ajout_Fichier).Select(x => new FichierItemViewModel(x));
+        }
+        public static async Task<FichierItemViewModel> GetItemAsync(long identifier)
+        {
+            var item = await DataAccessService.Current.FichierDataStore.GetViewItemAsync(identifier);
+            // Returns null when no row matches the identifier.
+            return item is null ? null : new FichierItemViewModel(item);
+        }
+
+        public FichierItemViewModel(Vue_Fichier_List item) : base(item)
+        {
+            EndConstructor();
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,76 @@
+#region UsingDirectives
+
+using System.Threading.Tasks;
+
+using SelvoFen.App.Services;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
+
+using SelvoFen.Entities;
+
+using ReactiveUI.Fody.Helpers;
+using static Verifications;
+using System;
+
+#endregion
+
+namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
+{
+    /// <summary>
+    /// Edit form for an independent sub-category. Only the label is checked.
+    /// </summary>
+    public class Sous_Categorie_IndependanteEditItemViewModel
+        : ObservableEditItemViewModel<Sous_Categorie_Independante>
+    {
+        #region VariablesLocales
+
+
+        #endregion
+
+        #region Proprietes
+
+
+        #region Proprietes_Donnees
+
+        [Reactive]
+        public VerificationField<long> Identifiant { get; set; }
+
+        [Reactive]
+        public VerificationField<string> Libelle { get; set; }
+
+        #endregion
+
+        #endregion
+
+        #region Methodes
+
+        public override async Task Initialize_5_VerificationRules(Sous_Categorie_Independante item)
+        {
+            // Completes synchronously. The await only satisfies the async override signature.
+            await Task.Delay(0);
+
+            // The label must contain non-whitespace text and be at most 255 characters.
+            Libelle
+                .ResetVerificationRule(x => AndMaxSize(Verifications.String.NotEmptyOrWhitespace(x), x, 255));
+        }
+
+        #region SaveAsync
+
+        public override async Task<Tuple<bool, long>> SaveAsync()
+        {
+            // --> Edition
+            if (IsEditing)
+            {
+                // Editing updates the existing record, otherwise a new one is added. Both return a
+                // success flag and an identifier.
+                return await DataAccessService.Current.Sous_Categorie_IndependanteDataStore.UpdateEntityAsync(toAddOrUpdate);
+            }
+
+            // --> Ajout
+            return await DataAccessService.Current.Sous_Categorie_IndependanteDataStore.AddEntityAsync(toAddOrUpdate);
+        }
+
+        #endregion
+
+        #endregion
+    }
+}

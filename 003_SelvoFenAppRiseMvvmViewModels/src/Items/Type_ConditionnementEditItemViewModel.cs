@@ -1,0 +1,74 @@
+#region Imports directives
+
+using System;
+
+
+using System.Threading.Tasks;
+
+using Splat;
+using ReactiveUI;
+using ReactiveUI.Fody.Helpers;
+
+using SelvoFen.Entities;
+using SelvoFen.Entities_Lists;
+
+using SelvoFen.App.DataStores;
+using SelvoFen.App.Services;
+using SelvoFen.App.Services.BuildingBlocks;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
+
+using SelvoFen.Common.DataStructures.Permissions;
+using SelvoFen.App.Rise.Mvvm.Navigation.Base.Items.Lists.Edit;
+using SelvoFen.App.Rise.Mvvm.UINotifications.Interfaces.Base.Edit;
+
+
+using Verifications;
+
+#endregion
+
+namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
+{
+    /// <summary>
+    /// Edit screen for a packaging type with a label and a GDSN code field.
+    /// </summary>
+    public class Type_ConditionnementEditItemViewModel : ObservableEditItemViewModel<Type_Conditionnement>
+    {
+        #region Properties
+
+        [Reactive] public VerificationField<long> Identifiant { get; set; }
+        [Reactive] public VerificationField<string> Libelle { get; set; }
+        /// <summary>
+        /// This code field has no rule set below, so any value, including empty, is accepted.
+        /// </summary>
+        [Reactive] public VerificationField<string> GDSN_EAL06 { get; set; }
+
+        #endregion
+
+
+        #region Methods
+
+        /// <summary>
+        /// Rules are reset rather than added so re-initializing does not stack them; the zero delay
+        /// only keeps the method async.
+        /// </summary>
+        public override async Task Initialize_5_VerificationRules(Type_Conditionnement item)
+        {
+            //Init rules
+            await Task.Delay(0);
+
+            // The label must not be empty or whitespace and must fit in 255 characters.
+            Libelle.ResetVerificationRule(x => Verifications.String.NotEmptyOrWhitespace(x).AndMaxSize(x, 255));
+        }
+
+        public override async Task<Tuple<bool, long>> SaveAsync()
+        {
+            // The editing flag chooses between updating the existing record and adding a new one.
+            if (IsEditing)
+                return await DataAccessService.Current.Type_ConditionnementDataStore.UpdateEntityAsync(toAddOrUpdate);
+            else
+                return await DataAccessService.Current.Type_ConditionnementDataStore.AddEntityAsync(toAddOrUpdate);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,74 @@
+#region Imports directives
+
+using System;
+
+
+using System.Threading.Tasks;
+
+using Splat;
+using ReactiveUI;
+using ReactiveUI.Fody.Helpers;
+
+using SelvoFen.Entities;
+using SelvoFen.Entities_Lists;
+
+using SelvoFen.App.DataStores;
+using SelvoFen.App.Services;
+using SelvoFen.App.Services.BuildingBlocks;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
+
+using SelvoFen.Common.DataStructures.Permissions;
+using SelvoFen.App.Rise.Mvvm.Navigation.Base.Items.Lists.Edit;
+using SelvoFen.App.Rise.Mvvm.UINotifications.Interfaces.Base.Edit;
+
+
+using Verifications;
+
+#endregion
+
+namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
+{
+    /// <summary>
+    /// Edit screen for an event type with a label and an outdoor flag.
+    /// </summary>
+    public class Type_EvenementEditItemViewModel : ObservableEditItemViewModel<Type_Evenement>
+    {
+        #region Properties
+
+        [Reactive] public VerificationField<long> Identifiant { get; set; }
+        [Reactive] public VerificationField<string> Libelle { get; set; }
+        /// <summary>
+        /// No rule is set for this flag, so either value is accepted.
+        /// </summary>
+        [Reactive] public VerificationField<bool> AlExterieur { get; set; }
+
+        #endregion
+
+
+        #region Methods
+
+        /// <summary>
+        /// Only the label is verified; the reset drops any previous rule and the zero delay only
+        /// keeps the method async.
+        /// </summary>
+        public override async Task Initialize_5_VerificationRules(Type_Evenement item)
+        {
+            //Init rules
+            await Task.Delay(0);
+
+            // An empty or whitespace-only label fails, as does one longer than 255 characters.
+            Libelle.ResetVerificationRule(x => Verifications.String.NotEmptyOrWhitespace(x).AndMaxSize(x, 255));
+        }
+
+        public override async Task<Tuple<bool, long>> SaveAsync()
+        {
+            // The editing flag routes the save to update or add on the event type store.
+            if (IsEditing)
+                return await DataAccessService.Current.Type_EvenementDataStore.UpdateEntityAsync(toAddOrUpdate);
+            else
+                return await DataAccessService.Current.Type_EvenementDataStore.AddEntityAsync(toAddOrUpdate);
+        }
+
+        #endregion
+    }
+}

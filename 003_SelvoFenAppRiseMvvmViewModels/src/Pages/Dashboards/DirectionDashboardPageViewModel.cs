@@ -1,0 +1,73 @@
+using SelvoFen.App.NetFramework;
+using ReactiveUI;
+using ReactiveUI.Fody.Helpers;
+using System;
+using System.Windows.Media;
+
+namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
+{
+    public partial class DirectionDashboardPageViewModel : ObservablePageViewModel
+    {
+        /// <summary>
+        /// Fody weaves each [Reactive] setter so it raises PropertyChanged only when the new value
+        /// differs, so assigning the same number again does not refresh a binding.
+        /// </summary>
+        [Reactive] public double EURO_TO_DOLLAR { get; set; }
+        [Reactive] public double DOLLAR_TO_EURO { get; set; }
+        [Reactive] public double VALO_TOTAL_STOCK { get; set; }
+        /// <summary>
+        /// Kept as int, unlike the other stock figures, which are double.
+        /// </summary>
+        [Reactive] public int NB_PALETTES { get; set; }
+        [Reactive] public double POIDS_STOCK { get; set; }
+        [Reactive] public double SOLDE_DOLLAR { get; set; }
+        [Reactive] public double TX_MOYEN_DOLLAR { get; set; }
+        [Reactive] public double TX_MOYEN_DOLLAR2 { get; set; }
+        [Reactive] public double STOCK_LAVAL_COUVERTURE { get; set; }
+        [Reactive] public double STOCK_LAVAL_COUVERTURE_SOL { get; set; }
+        [Reactive] public double CA_N { get; set; }
+        [Reactive] public double CA_N_1 { get; set; }
+        [Reactive] public double POIDS_N { get; set; }
+        [Reactive] public double POIDS_N_1 { get; set; }
+        [Reactive] public double MARGE_N { get; set; }
+        [Reactive] public double MARGE_N_1 { get; set; }
+        [Reactive] public double PROG_CA { get; set; }
+        [Reactive] public double PROG_POIDS { get; set; }
+        [Reactive] public double PROG_MARGE { get; set; }
+        /// <summary>
+        /// These are WPF Brush objects, so an unfrozen brush must be created on the UI thread
+        /// before it is bound here, or rendering fails with a cross-thread error.
+        /// </summary>
+        [Reactive] public Brush PROG_CA_Foreground { get; set; }
+        [Reactive] public Brush PROG_POIDS_Foreground { get; set; }
+        [Reactive] public Brush PROG_MARGE_Foreground { get; set; }
+        [Reactive] public Brush STOCK_LAVAL_COUVERTURE_Foreground { get; set; }
+        [Reactive] public Brush STOCK_LAVAL_COUVERTURE_SOL_Foreground { get; set; }
+        [Reactive] public bool SomethingChange { get; set; }
+        [Reactive] public DateTime DateAnalyse { get; set; }
+        /// <summary>
+        /// Nullable, unlike DateAnalyse, so bindings must handle a missing value.
+        /// </summary>
+        [Reactive] public DateTime? BaseDate { get; set; }
+        [Reactive] public DateTime? BaseDate_1 { get; set; }
+        [Reactive] public DateTime? LastFacturation { get; set; }
+        [Reactive] public string LastFacturationText { get; set; }
+
+
+        /// <summary>
+        /// Each month is a separate bindable property, so the view binds to each one by name rather
+        /// than iterating a collection.
+        /// </summary>
+        [Reactive] public double CA_JANVIER { get; set; }
+        [Reactive] public double CA_FEVRIER { get; set; }
+        [Reactive] public double CA_MARS { get; set; }
+        [Reactive] public double CA_AVRIL { get; set; }
+        [Reactive] public double CA_MAI { get; set; }
+        [Reactive] public double CA_JUIN { get; set; }
+        [Reactive] public double CA_JUILLET { get; set; }
+        [Reactive] public double CA_AOUT { get; set; }
+        [Reactive] public double CA_SEPTEMBRE { get; set; }
+        [Reactive] public double CA_OCTOBRE { get; set; }
+        [Reactive] public double CA_NOVEMBRE { get; set; }
+    }
+}

@@ -1,0 +1,256 @@
+using SelvoFen.App.NetFramework;
+using SelvoFen.App.NetFramework.Components;
+using SelvoFen.App.NetFramework.Services;
+using SelvoFen.App.NetFramework.Services.Sql_Export;
+using SelvoFen.App.NetFramework.Services.Sql_Import;
+using SelvoFen.App.NetFramework.ViewModels.Wrappers;
+using SelvoFen.App.NetFramework.ZModels.RQ.DashBoard;
+using SelvoFen.App.NetFramework.ZModels.RSE.DashBoard;
+using SelvoFen.App.Rise.Mvvm.Layout_Components.Pager_Components.Navigational_Toolbar_Controls;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Editors._Converter.FormViewModel;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Editors.Common.Cancelation;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Editors.Common.Members;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Editors.Common.Members.Discounts;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Editors.Common.Optimistic;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Forms;
+using SelvoFen.App.Rise.Mvvm.Views.Pages.Dashboards;
+using SelvoFen.App.Rise.Mvvm.Views.Pages.Dashboards.Details;
+using SelvoFen.Entities.Components;
+using SelvoFen.Entities.UserPatterns.Filtering;
+using SelvoFen.Entities_Lists;
+using SelvoFen.Entities_Reports;
+using SelvoFen.Entities_Views;
+using SelvoFen.Mvvm.ViewModels.Pages.Dashboards;
+using SelvoFen.Cache;
+using SelvoFen.Components;
+using SelvoFen.Entities;
+using SelvoFen.Entities_Enums;
+using SelvoFen.Interfaces;
+using SelvoFen.Logging;
+using SelvoFen.MVVM.Core;
+using SelvoFen.MVVM.Tools.Interfaces;
+using SelvoFen.MVVM.WindowComponents.ViewModels.Forms.Data;
+using SelvoFen.MVVM.WindowComponents.ViewModels.Forms.Data.Entities;
+using SelvoFen.MVVM.WindowComponents.ViewModels.Forms.Data.Entities.List;
+using SelvoFen.MVVM.WindowComponents.ViewModels.Forms.Pages;
+using SelvoFen.MVVM.WindowComponents.ViewModels.Forms.Windows;
+using SelvoFen.MVVM.WindowComponents.ViewModels.Pages;
+using SelvoFen.MVVM.WindowComponents.ViewModels.Forms.Tools.Fields;
+using SelvoFen.UserPatterns.Filtering;
+using SelvoFen.UserPatterns.Filtering.Dedicated;
+using SelvoFen.UserPatterns.Filtering.Templates.Patterns;
+using SelvoFen.UserPatterns.Filtering.Templates.Patterns.Natures.Cheque;
+using SelvoFen.UserPatterns.Filtering.Templates.Patterns.Natures.Enums.Output;
+using SelvoFen.UserPatterns.Filtering.Templates.Patterns.Natures.Enums;
+using SelvoFen.UserPatterns.Filtering.Templates.Patterns.Natures.Field;
+using SelvoFen.UserPatterns.Filtering.Templates.Patterns.Natures.Goods;
+using SelvoFen.UserPatterns.Filtering.Templates.Patterns.Natures.Logic;
+using SelvoFen.UserPatterns.Filtering.Templates.Patterns.Natures.Partner;
+using SelvoFen.UserPatterns.Ordering;
+using SelvoFen.UserPatterns.Ordering.Exchange;
+using SelvoFen.UserPatterns.Printing;
+using SelvoFen.MVVM.Tools.Helpers.Reporting;
+using SelvoFen.MVVM.Tools.Helpers.Reporting.Data;
+using SelvoFen.MVVM.Tools.Helpers.Reporting.Data.Fields;
+using SelvoFen.MVVM.Tools.Helpers.Reporting.Reports;
+using SelvoFen.MVVM.Tools.Helpers.Reporting.Styles;
+using SelvoFen.MVVM.Tools.Helpers.Reporting.Styles.Fonts;
+using SelvoFen.MVVM.Tools.Helpers.Reporting.Styles.Palettes;
+using SelvoFen.Standard.Methodes.Infos;
+using SelvoFen.Standard.Methodes.Logging;
+using SelvoFen.Standard.Services.Classes;
+using SelvoFen.Standard.Structures;
+using SelvoFen.Strings;
+using SelvoFen.Structures;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Pages;
+using SelvoFen.App.Rise.Core.Mvvm.Resources;
+using SelvoFen.App.Rise.Core.Mvvm.ViewModels.Pages;
+using SelvoFen.App.NetFramework.ViewModels.Editors.Common.Members;
+using SelvoFen.App.NetFramework.Services.Models.Core;
+using Splat;
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Printing;
+using System.Reactive;
+using System.Reactive.Concurrency;
+using System.Reactive.Linq;
+using System.Windows;
+using System.Windows.Media;
+using Color = SelvoFen.UserPatterns.Filtering.Templates.Patterns.Natures.Enums.Output.Color;
+using Control = System.Windows.Controls.Control;
+using Rect = System.Windows.Rect;
+using ReactiveUI;
+using ReactiveUI.Fody.Helpers;
+using SelvoFen.App.Rise.Core.Mvvm.Interactions;
+using Telerik.Windows.Data;
+using System.Reactive.Disposables;
+using DynamicData;
+using DynamicData.ReactiveUI;
+using SelvoFen.UserPatterns.Filtering.Dedicated.Formatters;
+using SelvoFen.App.NetFramework.Services.Sql_Export.Modules;
+using ComponentsColors = SelvoFen.App.NetFramework.Services.Sql_Export.Modules.ComponentsColors;
+
+namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
+{
+    public partial class SalesDashboardPageViewModel : ObservablePageViewModel
+    {
+        #region Properties
+
+
+
+        #region GRaphique CA
+
+        /// <summary>
+        /// [Reactive] has ReactiveUI.Fody weave change notification into this setter, so the chart
+        /// only refreshes when a new list is assigned. Adding to or removing from the current list
+        /// raises nothing, because List&lt;T&gt; does not notify.
+        /// </summary>
+        [Reactive] public List<MonthValue> Values_CA { get; set; }
+
+
+        [Reactive] public List<MonthValue> Values_Poids { get; set; }
+
+        [Reactive] public List<MonthValue> Values_Marge { get; set; }
+
+        [Reactive] public List<MonthValue> Values_UVC { get; set; }
+
+        /// <summary>
+        /// The CA top lists pair with the CA_Top*Details lists below by dimension. Each top list
+        /// has a matching details list holding three values per entry instead of one.
+        /// </summary>
+        [Reactive] public List<ItemTop> CA_TopClients { get; set; }
+        [Reactive] public List<ItemTop> CA_TopGroupes { get; set; }
+        [Reactive] public List<ItemTop> CA_TopFamilles { get; set; }
+        [Reactive] public List<ItemTop> CA_TopMarques { get; set; }
+        [Reactive] public List<ItemTop> CA_TopSecteurs { get; set; }
+        [Reactive] public List<ItemTop> CA_TopRepresentant { get; set; }
+        [Reactive] public List<ItemTop> CA_TopArticles { get; set; }
+        [Reactive] public List<ItemTop> CA_TopFournisseurs { get; set; }
+
+        [Reactive] public List<ItemTop3Values> CA_TopClientsDetails { get; set; }
+        [Reactive] public List<ItemTop3Values> CA_TopGroupesDetails { get; set; }
+        [Reactive] public List<ItemTop3Values> CA_TopFamillesDetails { get; set; }
+        [Reactive] public List<ItemTop3Values> CA_TopMarquesDetails { get; set; }
+        [Reactive] public List<ItemTop3Values> CA_TopSecteursDetails { get; set; }
+        [Reactive] public List<ItemTop3Values> CA_TopRepresentantsDetails { get; set; }
+        [Reactive] public List<ItemTop3Values> CA_TopArticlesDetails { get; set; }
+        [Reactive] public List<ItemTop3Values> CA_TopFournisseursDetails { get; set; }
+
+        #endregion
+
+        #region GRaphique Poids
+
+        /// <summary>
+        /// The weight top lists mirror the CA set, but there is no details list for suppliers, so
+        /// Poids_TopFournisseurs has nothing to pair with.
+        /// </summary>
+        [Reactive] public List<ItemTop> Poids_TopClients { get; set; }
+        [Reactive] public List<ItemTop> Poids_TopGroupes { get; set; }
+        [Reactive] public List<ItemTop> Poids_TopFamilles { get; set; }
+        [Reactive] public List<ItemTop> Poids_TopMarques { get; set; }
+        [Reactive] public List<ItemTop> Poids_TopSecteurs { get; set; }
+        [Reactive] public List<ItemTop> Poids_TopRepresentants { get; set; }
+        [Reactive] public List<ItemTop> Poids_TopArticles { get; set; }
+        [Reactive] public List<ItemTop> Poids_TopFournisseurs { get; set; }
+
+        [Reactive] public List<ItemTop3Values> Poids_TopClientsDetails { get; set; }
+        [Reactive] public List<ItemTop3Values> Poids_TopGroupesDetails { get; set; }
+        [Reactive] public List<ItemTop3Values> Poids_TopFamillesDetails { get; set; }
+        [Reactive] public List<ItemTop3Values> Poids_TopMarquesDetails { get; set; }
+        [Reactive] public List<ItemTop3Values> Poids_TopSecteursDetails { get; set; }
+        [Reactive] public List<ItemTop3Values> Poids_TopRepresentantsDetails { get; set; }
+        [Reactive] public List<ItemTop3Values> Poids_TopArticlesDetails { get; set; }
+
+        #endregion
+
+        #endregion
+
+        #region Filters properties
+
+        /// <summary>
+        /// DateDebut is a non-nullable DateTime, so until it is assigned it holds DateTime.MinValue
+        /// rather than null. The two comparison dates below are nullable and can be absent.
+        /// </summary>
+        [Reactive] public System.DateTime DateDebut { get; set; }
+        [Reactive] public Nullable<DateTime> DateDebut_Precedent { get; set; }
+        [Reactive] public Nullable<DateTime> DateDebut_HierATheMemeHeure { get; set; }
+        [Reactive] public string TextualDeltaDate { get; set; }
+        /// <summary>
+        /// Val_Rotation and Val_Rotation_M1 are both plain doubles and start at 0 until assigned.
+        /// </summary>
+        [Reactive] public double Val_Rotation { get; set; }
+        [Reactive] public double Val_Rotation_M1 { get; set; }
+        /// <summary>
+        /// Val_Rotation_UP and Val_Rotation_Down are separate flags, both false at start. Nothing
+        /// in this class keeps them from being true together, so whatever sets them must keep them
+        /// consistent.
+        /// </summary>
+        [Reactive] public bool Val_Rotation_UP { get; set; } = false;
+        [Reactive] public bool Val_Rotation_Down { get; set; } = false;
+        /// <summary>
+        /// The brush is a WPF Freezable. It must be created on the UI thread or frozen before
+        /// assignment, or binding it from the view will fail.
+        /// </summary>
+        [Reactive] public System.Windows.Media.Brush Val_Rotation_Color { get; set; }
+
+        /// <summary>
+        /// All day-level flags start false, so the view begins at the level these flags mark as not
+        /// day level until a period is chosen.
+        /// </summary>
+        [Reactive] public bool IsAtDayLevel { get; set; } = false;
+        [Reactive] public bool IsAtDayLevel_M1 { get; set; } = false;
+        [Reactive] public bool IsAtDayLevel_J1 { get; set; } = false;
+        [Reactive] public bool IsAtDayLevelWithoutFilters { get; set; } = false;
+
+        /// <summary>
+        /// Each source list is paired with a single nullable selection, and a null selection is
+        /// possible on every filter. The selected item is only assigned here, and no check ties it
+        /// to the current list.
+        /// </summary>
+        [Reactive] public List<SelvoFen.Entities_Lists.Vue_Salarie_List>? Vendeurs { get; set; }
+        [Reactive] public SelvoFen.Entities_Lists.Vue_Salarie_List? SelectedVendeur { get; set; }
+        [Reactive] public List<SelvoFen.Entities_Lists.Vue_Secteur_List>? Secteurs { get; set; }
+        [Reactive] public SelvoFen.Entities_Lists.Vue_Secteur_List? SelectedSecteur { get; set; }
+        [Reactive] public List<SelvoFen.Entities_Lists.Vue_Famille_List>? Familles { get; set; }
+        [Reactive] public SelvoFen.Entities_Lists.Vue_Famille_List? SelectedFamille { get; set; }
+        [Reactive] public List<SelvoFen.Entities_Lists.Vue_Marque_List>? Marques { get; set; }
+        [Reactive] public SelvoFen.Entities_Lists.Vue_Marque_List? SelectedMarque { get; set; }
+        [Reactive] public List<SelvoFen.Entities_Lists.Vue_Article_List>? Articles { get; set; }
+        /// <summary>
+        /// Article selection is an ObservableCollection rather than a single item, so several
+        /// articles can be selected. Adding to or removing from the collection notifies its own
+        /// listeners without replacing the property, so a WhenAnyValue on SelectedArticles alone
+        /// will not fire on those changes.
+        /// </summary>
+        [Reactive] public ObservableCollection<SelvoFen.Entities_Lists.Vue_Article_List>? SelectedArticles { get; set; }
+
+        [Reactive] public List<SelvoFen.Entities_Lists.Vue_Client_List>? Clients { get; set; }
+        [Reactive] public SelvoFen.Entities_Lists.Vue_Client_List? SelectedClient { get; set; }
+
+        /// <summary>
+        /// The client groups list reuses Vue_Client_List, the same entity type as Clients, and is
+        /// held in its own list with its own selection.
+        /// </summary>
+        [Reactive] public List<SelvoFen.Entities_Lists.Vue_Client_List>? ClientGroupes { get; set; }
+        [Reactive] public SelvoFen.Entities_Lists.Vue_Client_List? SelectedClientGroupe { get; set; }
+
+        [Reactive] public List<SelvoFen.Entities_Lists.Vue_Fournisseur_List>? Fournisseurs { get; set; }
+        [Reactive] public SelvoFen.Entities_Lists.Vue_Fournisseur_List? SelectedFournisseur { get; set; }
+        /// <summary>
+        /// This property has no initializer and no nullable annotation, so it is null until first
+        /// assigned. Each tuple holds one string and three doubles, read through Item1 to Item4.
+        /// </summary>
+        [Reactive] public List<Tuple<string,double,double,double>> CA_RegionalesClients { get; set; }
+
+        
+   
+        #endregion
+
+        #region Constructors
+
+        #endregion
+
+
+    }
+}

@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+using SelvoFen.Entities_Lists;
+using SelvoFen.Constants;
+using SelvoFen.Strings.Enums;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
+using SelvoFen.Helpers;
+using SelvoFen.App.Services;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
+using SelvoFen.App.DataStores;
+using SelvoFen.Entities;
+
+namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
+{
+    /// <summary>
+    /// List page for contract dates; add, edit and delete each require their own security key.
+    /// </summary>
+    public class Contrat_DatePageViewModel : CrudPageViewModel<Vue_Contrat_Date_List>
+    {
+        public override Func<Vue_Contrat_Date_List, long> FuncToGetIdentifier()
+        {
+            return x => x.Identifiant;
+        }
+
+        public override Func<long, Task<object>> AccesToGetViewItemFuncOfDatastore()
+        {
+            // Used by the base page to load the full item for a list row by its identifier.
+            return async x => await DataAccessService.Current.Contrat_DateDataStore.GetViewItemAsync(x);
+        }
+
+        public override SecurityKeys? GetSecurityKey_Add() => SecurityKeys.Add_Contrat_Date;
+        public override SecurityKeys? GetSecurityKey_Edit() => SecurityKeys.Edit_Contrat_Date;
+        public override SecurityKeys? GetSecurityKey_Delete() => SecurityKeys.Delete_Contrat_Date;
+
+        public Contrat_DatePageViewModel() : base(title: ResourceKeys.Date_Agreement)
+        {
+            // EndConstructor runs last so the base finishes its setup after the title is set.
+            this.EndConstructor();
+        }
+
+        protected override async Task<IEnumerable<Vue_Contrat_Date_List>> GetAllItemsAsync(CancellationToken cts)
+        {
+            return await DataAccessService.Current.Contrat_DateDataStore.GetViewItemsAsync();
+        }
+
+        /// <summary>
+        /// The edit view model is created lazily and opened in the page, not as a dialog.
+        /// </summary>
+        protected override async Task<LazyViewModel<ObservableEditItemViewModel>> AddAsync()
+        {
+            var createItem = new Func<ObservableEditItemViewModel>(() =>
+            {
+                return new Contrat_DateEditItemViewModel();
+            });
+
+            var lazy = new LazyViewModel<ObservableEditItemViewModel>(createItem: createItem, isDialog: false);
+            return await Task.FromResult(result: lazy);
+        }
+
+        /// <summary>
+        /// The stored item is cloned so that editing the duplicate leaves the original untouched. A
+        /// null row is looked up with id 0.
+        /// </summary>
+        protected override async Task<LazyViewModel<ObservableEditItemViewModel>> DuplicateAsync(Vue_Contrat_Date_List item)
+        {
+            var item_Recup = await DataAccessService.Current.Contrat_DateDataStore.GetViewItemAsync(item?.Identifiant ?? 0);
+
+            var itemDuplicate = Cloner.Clone(value: item_Recup);
+
+            var createItem = new Func<ObservableEditItemViewModel>(() =>
+            {
+                return new Contrat_DateEditItemViewModel(itemDuplicate);
+            });
+
+            var lazy = new LazyViewModel<ObservableEditItemViewModel>(createItem: createItem, isDialog: false);
+            return await Task.FromResult(result: lazy);
+        }
+
+        protected override async Task<LazyViewModel<ObservableEditItemViewModel>> EditAsync(Vue_Contrat_Date_List item)
+        {
+            var item_Recup = await DataAccessService.Current.Contrat_DateDataStore.GetViewItemAsync(item?.Identifiant ?? 0);
+
+            // The as-cast gives null if the store returns something other than Contrat_Date, and
+            // the editor then receives null.
+            var itemUpdate = item_Recup as Contrat_Date;
+
+            var createItem = new Func<ObservableEditItemViewModel>(() =>
+            {
+                return new Contrat_DateEditItemViewModel(itemUpdate);
+            });
+
+            var lazy = new LazyViewModel<ObservableEditItemViewModel>(createItem: createItem, isDialog: false);
+
+            return await Task.FromResult(result: lazy);
+        }
+
+        protected override async Task<bool?> DeleteAsync(Vue_Contrat_Date_List item)
+        {
+            // A null row throws here, because item is dereferenced without a check.
+            bool success = await DataAccessService.Current.Contrat_DateDataStore.DeleteEntityAsync(item.Identifiant);
+
+            return success;
+        }
+    }
+}

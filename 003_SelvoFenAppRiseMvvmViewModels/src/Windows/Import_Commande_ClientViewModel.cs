@@ -1,0 +1,68 @@
+using SelvoFen.App.Rise.Mvvm.Extensions;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Selectable;
+using SelvoFen.App.Services;
+using SelvoFen.Entities;
+using SelvoFen.Entities_Lists_Light;
+using SelvoFen.Extensions;
+using ReactiveUI.Fody.Helpers;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows;
+
+namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
+{
+    public class Import_Commande_ClientViewModel : ObservableViewModel
+    {
+        private long? depot_init;
+
+        [Reactive] public bool Result { get; set; } = false;
+        [Reactive] public long? Depot { get; set; } = null;
+        [Reactive] public DateTime? Date_Commande { get; set; } = null;
+
+        [Reactive] public BindingList<SelectableObject<Vue_Detail_Contrat_Vente_List_Light>> List { get; set; }
+        [Reactive] public BindingList<SelectableObject<Vue_Detail_Contrat_Vente_List_Light>> List_All { get; set; }
+
+        public async Task RefreshFiltersAsync()
+        {
+            await Task.Delay(0);
+
+            // Deferred query over List, evaluated by Any and again by First.
+            var selecteds = List.Where(x => x.Selected);
+
+            if (selecteds.Any())
+            {
+                // An existing depot is kept; otherwise the first selected line's depot is taken,
+                // which may itself be null.
+                Depot = Depot ?? selecteds.First().Item.MappedInformation_Contrat_Vente_Depot_Identifiant ?? null;
+            }
+            else
+            {
+                // With nothing selected the depot returns to depot_init, so clearing every
+                // selection undoes a depot picked from a line.
+                Depot = depot_init;
+            }
+        }
+
+        public void LoadList()
+        {
+            if (Depot != null)
+            {
+                // Builds a new list of lines whose depot equals Depot, so lines with a null depot
+                // drop out.
+                List = List_All.Where(y => y.Item.MappedInformation_Contrat_Vente_Depot_Identifiant == Depot).AsBindingList();
+            }
+            else
+            {
+                // Shares the same list instance as List_All rather than a copy.
+                List = List_All;
+            }
+        }
+        public override void Dispose()
+        {
+            base.Dispose();
+        }
+    }
+}

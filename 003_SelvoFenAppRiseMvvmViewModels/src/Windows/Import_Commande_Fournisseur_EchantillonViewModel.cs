@@ -1,0 +1,35 @@
+using System.ComponentModel;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Selectable;
+using SelvoFen.App.Rise.Mvvm.Views.Windows;
+using SelvoFen.App.Services;
+using SelvoFen.Entities;
+using SelvoFen.Entities_Lists;
+using SelvoFen.Entities_Lists_Light;
+using SelvoFen.Extensions;
+using ReactiveUI;
+using ReactiveUI.Fody.Helpers;
+
+namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
+{
+	public class Import_Commande_Fournisseur_EchantillonViewModel : ObservableViewModel
+	{
+		/// <summary>
+		/// The dialog's confirmation flag; a woven setter raises the change notification.
+		/// </summary>
+		[Reactive]
+		public bool Result { get; set; }
+
+		/// <summary>
+		/// This list holds the light article view, not Vue_Article_List as in the purchase-contract
+		/// import, so the two lists are not interchangeable.
+		/// </summary>
+		[Reactive]
+		public BindingList<SelectableObject<Vue_Article_List_Light>> List { get; set; }
+
+		public override void Dispose()
+		{
+			base.Dispose();
+		}
+	}
+}

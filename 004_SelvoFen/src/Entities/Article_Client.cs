@@ -1,0 +1,21 @@
+using SelvoFen.Attributes;
+using SelvoFen.Entities.Base;
+using SelvoFen.Entities.Models;
+using SelvoFen.Strings.Enums;
+using System;
+
+namespace SelvoFen.Entities
+{
+	/// <summary>
+	/// EVO 2022 - Gestion des fournisseurs directs 
+	/// </summary>
+	public class Article_Client
+    {
+        /// <summary>
+        /// Join row linking an article to a client for direct supply.
+        /// </summary>
+        public Int64 Article { get; set; }
+
+        public Int64 Client { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using SelvoFen.Strings.Enums;
+using SelvoFen.Attributes;
+
+namespace SelvoFen.Entities.Base
+{
+    public class EntityWithoutCreationInformations
+    {
+        [Title(ResourceKeys.Identifiant)]
+        [Footer(FooterType.Count)]
+        public long Identifiant { get; set; }
+    }
+}

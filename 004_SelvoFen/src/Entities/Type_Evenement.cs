@@ -1,0 +1,14 @@
+using SelvoFen.Attributes;
+using SelvoFen.Entities.Base;
+using SelvoFen.Strings.Enums;
+
+namespace SelvoFen.Entities
+{
+    public class Type_Evenement : EntityWithCreationInformations
+    {
+        [Title(ResourceKeys.Libelle)]
+        public string Libelle { get; set; }
+        [Hide]
+        public bool AlExterieur { get; set; }
+    }
+}

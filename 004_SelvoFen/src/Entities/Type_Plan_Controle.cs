@@ -1,0 +1,12 @@
+using SelvoFen.Attributes;
+using SelvoFen.Entities.Base;
+using SelvoFen.Strings.Enums;
+
+namespace SelvoFen.Entities
+{
+    public class Type_Plan_Controle : EntityWithCreationInformations
+    {
+        [Title(ResourceKeys.Libelle)]
+        public string Libelle { get; set; }
+    }
+}

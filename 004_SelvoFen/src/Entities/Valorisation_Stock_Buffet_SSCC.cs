@@ -1,0 +1,7 @@
+namespace SelvoFen.Entities
+{
+    public class Valorisation_Stock_Buffet_SSCC
+    {
+        public string SSCC { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using SelvoFen.Entities;
+
+namespace SelvoFen.Entities_Lists
+{
+    /// <summary>
+    /// List row type that adds nothing to the stored record.
+    /// </summary>
+    public class Vue_Contaminant_List : Contaminant
+    {
+    }
+}

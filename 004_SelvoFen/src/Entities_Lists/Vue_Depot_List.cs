@@ -1,0 +1,15 @@
+using SelvoFen.Attributes;
+using SelvoFen.Common.Extensions;
+using SelvoFen.Entities;
+
+namespace SelvoFen.Entities_Lists
+{
+    /// <summary>
+    /// Grid row for a depot, showing the full address under the Adresse title.
+    /// </summary>
+    public class Vue_Depot_List : Depot
+    {
+        [Title(Strings.Enums.ResourceKeys.Adresse)]
+        public string MappedInformation_Full_Adresse { get; set; }
+    }
+}

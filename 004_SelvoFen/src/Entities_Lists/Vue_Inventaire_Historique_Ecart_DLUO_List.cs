@@ -1,0 +1,12 @@
+using SelvoFen.Entities;
+
+namespace SelvoFen.Entities_Lists
+{
+    /// <summary>
+    /// List row type that adds nothing to the stored record.
+    /// </summary>
+    public class Vue_Inventaire_Historique_Ecart_DLUO_List : Inventaire_Historique_Ecart_DLUO
+    {
+
+    }
+}

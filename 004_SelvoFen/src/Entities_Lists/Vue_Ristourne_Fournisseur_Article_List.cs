@@ -1,0 +1,13 @@
+using SelvoFen.Attributes;
+using SelvoFen.Entities;
+
+namespace SelvoFen.Entities_Lists
+{
+    /// <summary>
+    /// Adds no columns, so the grid shows only the fields inherited from
+    /// Ristourne_Fournisseur_Article.
+    /// </summary>
+    public class Vue_Ristourne_Fournisseur_Article_List : Ristourne_Fournisseur_Article
+    {
+    }
+}

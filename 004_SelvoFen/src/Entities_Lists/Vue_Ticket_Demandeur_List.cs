@@ -1,0 +1,13 @@
+using SelvoFen.Attributes;
+using SelvoFen.Entities;
+using SelvoFen.Strings.Enums;
+
+namespace SelvoFen.Entities_Lists
+{
+    /// <summary>
+    /// List row type that adds nothing to the stored record.
+    /// </summary>
+    public class Vue_Ticket_Demandeur_List : Ticket_Demandeur
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using SelvoFen.Attributes;
+using SelvoFen.Entities;
+
+namespace SelvoFen.Entities_Lists
+{
+    /// <summary>
+    /// List row type that adds nothing to the stored record.
+    /// </summary>
+    public class Vue_Veille_Reglementaire_Famille_List : Veille_Reglementaire_Famille
+    {
+
+
+    }
+}
