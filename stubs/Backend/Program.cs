@@ -1,0 +1,162 @@
+// Stand-in for the product's REST server (not in the first commit; it is not rebuilt). It
+// answers, under /api, the generic routes the client's data stores call (BaseDataStoreCloud,
+// BaseDataStoreCloudOnlyRead, SignInDataStoreCloud), with one in-memory store per resource name.
+// Bound to 127.0.0.1:37337 (the client's ApiRest.ADDRESS_TEST / PORT_TEST) unless given
+// --port N or --urls U; --seed file.json loads records at start (see Stores.Seed).
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.Json;
+using System.Text.Json.Nodes;
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Http;
+using Microsoft.Extensions.Configuration;
+
+namespace Backend
+{
+    public static class Program
+    {
+        public const string DefaultPort = "37337";
+
+        public static void Main(string[] args)
+        {
+            var builder = WebApplication.CreateBuilder(args);
+            var port = builder.Configuration["port"];
+            if (!string.IsNullOrEmpty(port) || string.IsNullOrEmpty(builder.Configuration["urls"]))
+                builder.WebHost.UseUrls("http://127.0.0.1:" + (string.IsNullOrEmpty(port) ? DefaultPort : port));
+
+            var stores = new Stores();
+            var seed = builder.Configuration["seed"];
+            if (!string.IsNullOrEmpty(seed))
+                stores.Seed(File.ReadAllText(seed));
+
+            var app = builder.Build();
+            var api = app.MapGroup("/api");
+
+            // SignInDataStoreCloud.SignIn posts a SignInUser { Login, PasswordHash } and reads back
+            // the Utilisateur; any error status counts as a refusal.
+            api.MapPost("/SignIn", async (HttpRequest request) =>
+            {
+                var body = await ReadBody(request) as JsonObject;
+                if (body == null)
+                    return Error(StatusCodes.Status400BadRequest, "Demande de connexion illisible");
+                var login = Text(body["Login"]);
+                var password = Text(body["PasswordHash"]);
+                var user = stores.Get("Utilisateurs")
+                    .Where(u => login != null && Text(u["Login"]) == login && Text(u["Password"]) == password)
+                    .FirstOrDefault();
+                if (user == null)
+                    return Error(StatusCodes.Status401Unauthorized, "Identifiant ou mot de passe incorrect");
+                return JsonText(user);
+            });
+            // SignInDataStoreCloud.SignOut reads a boolean.
+            api.MapGet("/SignOut", () => Results.Json(true));
+
+            // Reads: {res} and {res}/{id}; BaseDataStoreCloudOnlyRead reads the list view
+            // {res}/List and {res}/List/{id}, BaseDataStoreCloud<T, ViewOfT, TLight> {res}/Light.
+            // A view is served as the stored record (the client fills what it knows).
+            api.MapGet("/{res}", (string res) => JsonText(stores.Get(res).All()));
+            api.MapGet("/{res}/List", (string res) => JsonText(stores.Get(res).All()));
+            api.MapGet("/{res}/Light", (string res) => JsonText(stores.Get(res).All()));
+            api.MapGet("/{res}/{id:long}", (string res, long id) => One(stores, res, id));
+            api.MapGet("/{res}/List/{id:long}", (string res, long id) => One(stores, res, id));
+            api.MapGet("/{res}/Light/{id:long}", (string res, long id) => One(stores, res, id));
+
+            // POST {res} answers the new id; POST {res}/bulklist the new ids, in order.
+            api.MapPost("/{res}", async (string res, HttpRequest request) =>
+            {
+                var record = await ReadBody(request) as JsonObject;
+                if (record == null)
+                    return Error(StatusCodes.Status400BadRequest, "Un objet JSON est attendu");
+                return Results.Json(stores.Get(res).Add(record));
+            });
+            api.MapPost("/{res}/bulklist", async (string res, HttpRequest request) =>
+            {
+                var list = ReadList(await ReadBody(request));
+                if (list == null)
+                    return Error(StatusCodes.Status400BadRequest, "Une liste d'objets JSON est attendue");
+                return Results.Json(stores.Get(res).AddAll(list));
+            });
+
+            // PUT {res}/{id} answers the id; PUT {res}/bulklist the ids (each record by its
+            // Identifiant).
+            api.MapPut("/{res}/bulklist", async (string res, HttpRequest request) =>
+            {
+                var list = ReadList(await ReadBody(request));
+                if (list == null)
+                    return Error(StatusCodes.Status400BadRequest, "Une liste d'objets JSON est attendue");
+                var missing = stores.Get(res).PutAll(list);
+                if (missing != null)
+                    return NotFound(res, missing.Value);
+                return Results.Json(list.Select(Store.IdOf).ToList());
+            });
+            api.MapPut("/{res}/{id:long}", async (string res, long id, HttpRequest request) =>
+            {
+                var record = await ReadBody(request) as JsonObject;
+                if (record == null)
+                    return Error(StatusCodes.Status400BadRequest, "Un objet JSON est attendu");
+                if (!stores.Get(res).Put(id, record))
+                    return NotFound(res, id);
+                return Results.Json(id);
+            });
+
+            api.MapDelete("/{res}/{id:long}", (string res, long id) =>
+                stores.Get(res).Remove(id) ? Results.Json(true) : NotFound(res, id));
+
+            // Anything else: a plain 404 whose text the client keeps (ByPassErrorSaveService).
+            app.MapFallback("{*path}", (HttpRequest request) =>
+                Error(StatusCodes.Status404NotFound, "Route inconnue : " + request.Method + " " + request.Path));
+
+            app.Run();
+        }
+
+        private static IResult One(Stores stores, string res, long id)
+        {
+            var record = stores.Get(res).Find(id);
+            return record == null ? NotFound(res, id) : JsonText(record);
+        }
+
+        private static async Task<JsonNode> ReadBody(HttpRequest request)
+        {
+            try
+            {
+                return await JsonNode.ParseAsync(request.Body);
+            }
+            catch (JsonException)
+            {
+                return null;
+            }
+        }
+
+        private static List<JsonObject> ReadList(JsonNode body)
+        {
+            if (body is not JsonArray array || array.Any(n => n is not JsonObject))
+                return null;
+            var list = array.Select(n => n.AsObject()).ToList();
+            array.Clear();
+            return list;
+        }
+
+        private static string Text(JsonNode node)
+        {
+            return node is JsonValue value && value.TryGetValue(out string text) ? text : null;
+        }
+
+        private static IResult JsonText(JsonNode node)
+        {
+            return Results.Text(node.ToJsonString(), "application/json");
+        }
+
+        private static IResult NotFound(string res, long id)
+        {
+            return Error(StatusCodes.Status404NotFound, "Aucun enregistrement " + id + " dans " + res);
+        }
+
+        private static IResult Error(int status, string message)
+        {
+            return Results.Text(message, "text/plain; charset=utf-8", null, status);
+        }
+    }
+}
