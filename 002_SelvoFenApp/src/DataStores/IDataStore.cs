@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 
@@ -32,5 +33,23 @@ namespace SelvoFen.App.DataStores
         Task<ViewOfT> GetViewItemAsync(long? id, bool force = false);
 
         Task<T> GetItemAsync(long id, bool force = false);
+    }
+
+    /// <summary>
+    /// Stores that also write: each call answers a success flag with the id (or ids) the server
+    /// returned.
+    /// </summary>
+    public interface IDataStore<T, ViewOfT> : IDataStoreOnlyRead<T, ViewOfT>
+        where ViewOfT : T
+    {
+        Task<Tuple<bool, long>> AddEntityAsync(T item);
+
+        Task<Tuple<bool, IEnumerable<long>>> AddEntitiesAsync(List<T> items);
+
+        Task<Tuple<bool, long>> UpdateEntityAsync(T item);
+
+        Task<Tuple<bool, IEnumerable<long>>> UpdateEntitiesAsync(List<T> items);
+
+        Task<bool> DeleteEntityAsync(long id);
     }
 }
