@@ -1,7 +1,5 @@
 using System;
-using SelvoFen.Model.Models;
 using SelvoFen.Attributes;
-using SelvoFen.Entities.Models;
 namespace SelvoFen.Entities
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using SelvoFen.Entities.Models;
 using SelvoFen.Strings.Enums;
 using SelvoFen.Attributes;
 using System;

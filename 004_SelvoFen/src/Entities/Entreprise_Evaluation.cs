@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using SelvoFen.Entities.Models;
 using SelvoFen.Entities.Base;
 using SelvoFen.Attributes;
 using SelvoFen.Strings.Enums;

@@ -1,6 +1,5 @@
 using SelvoFen.Attributes;
 using SelvoFen.Entities.Base;
-using SelvoFen.Entities.Models;
 using System;
 using System.Linq;
 

@@ -3,7 +3,6 @@ using System.Linq;
 using SelvoFen.Strings;
 using SelvoFen.Attributes;
 using SelvoFen.Strings.Enums;
-using SelvoFen.Strings.Constants;
 using SelvoFen.Entities.Base;
 
 namespace SelvoFen.Entities

@@ -2,7 +2,6 @@ using System;
 using SelvoFen.Attributes;
 using SelvoFen.Strings.Enums;
 using SelvoFen.Entities.Base;
-using SelvoFen.Resources;
 
 namespace SelvoFen.Entities
 {

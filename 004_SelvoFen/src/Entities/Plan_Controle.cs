@@ -1,7 +1,6 @@
 using System;
 using SelvoFen.Attributes;
 using SelvoFen.Entities.Base;
-using SelvoFen.Resources;
 using SelvoFen.Strings.Enums;
 
 namespace SelvoFen.Entities

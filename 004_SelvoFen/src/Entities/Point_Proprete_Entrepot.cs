@@ -1,5 +1,4 @@
 using System;
-using SelvoFen.Entities.Models;
 using SelvoFen.Entities.Base;
 using SelvoFen.Attributes;
 

@@ -1,6 +1,5 @@
 using SelvoFen.Attributes;
 using SelvoFen.Entities.Base;
-using SelvoFen.Resources;
 using SelvoFen.Strings.Enums;
 
 namespace SelvoFen.Entities

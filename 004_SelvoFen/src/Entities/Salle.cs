@@ -1,6 +1,5 @@
 using SelvoFen.Entities.Base;
 using SelvoFen.Strings.Enums;
-using SelvoFen.Service.Real.Matrice;
 using SelvoFen.Constants;
 
 namespace SelvoFen.Entities

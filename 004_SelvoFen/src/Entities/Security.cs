@@ -1,7 +1,6 @@
 using SelvoFen.Attributes;
 using SelvoFen.Constants;
 using SelvoFen.Entities.Base;
-using SelvoFen.Entities.Kind;
 using SelvoFen.Helpers;
 using SelvoFen.Strings.Enums;
 using System;

@@ -1,6 +1,5 @@
 using SelvoFen.Attributes;
 using SelvoFen.Entities.Base;
-using SelvoFen.Entities.Kind;
 using SelvoFen.Strings.Enums;
 using System;
 

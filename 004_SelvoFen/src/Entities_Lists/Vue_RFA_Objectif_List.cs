@@ -1,5 +1,4 @@
 using SelvoFen.Attributes;
-using SelvoFen.Common.Extensions;
 using SelvoFen.Entities;
 
 namespace SelvoFen.Entities_Lists

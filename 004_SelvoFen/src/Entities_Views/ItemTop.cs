@@ -1,4 +1,3 @@
-using SelvoFen.Enums;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,6 +1,5 @@
 using System;
 using SelvoFen.Attributes;
-using SelvoFen.Common;
 using SelvoFen.Strings.Enums;
 
 namespace SelvoFen.Entities_Views

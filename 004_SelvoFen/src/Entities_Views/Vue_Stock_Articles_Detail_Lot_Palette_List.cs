@@ -1,6 +1,4 @@
 using System;
-using SelvoFen.Common;
-using SelvoFen.Common.Attributes;
 
 namespace SelvoFen.Entities_Views
 {

@@ -1,5 +1,4 @@
 using System.Collections.Concurrent;
-using Enums.NET;
 
 namespace SelvoFen.Reports
 {

@@ -3,7 +3,7 @@ using SelvoFen.Attributes;
 
 namespace SelvoFen.Entities.Base
 {
-    public class EntityWithoutCreationInformations
+    public partial class EntityWithoutCreationInformations
     {
         [Title(ResourceKeys.Identifiant)]
         [Footer(FooterType.Count)]
