@@ -167,7 +167,7 @@ public class ObservableItemViewModel<T, TChild> : ObservableItemViewModel where 
     /// </summary>
     public T ToNewEntity()
     {
-        return ToNewEntitySpecifics(this.SetProperties(new T()));
+        return ToNewEntitySpecifics(new T().SetProperties(this));
     }
 
     public virtual T ToNewEntitySpecifics(T item)
