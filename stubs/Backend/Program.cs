@@ -1,6 +1,7 @@
 // Stand-in for the product's REST server (not in the first commit; it is not rebuilt). It
 // answers, under /api, the generic routes the client's data stores call (BaseDataStoreCloud,
-// BaseDataStoreCloudOnlyRead, SignInDataStoreCloud), with one in-memory store per resource name.
+// BaseDataStoreCloudOnlyRead, BaseDataStoreCloudNN, SignInDataStoreCloud), with one in-memory
+// store per resource name.
 // Bound to 127.0.0.1:37337 (the client's ApiRest.ADDRESS_TEST / PORT_TEST) unless given
 // --port N or --urls U; --seed file.json loads records at start (see Stores.Seed).
 using System.Collections.Generic;
@@ -105,6 +106,37 @@ namespace Backend
             api.MapDelete("/{res}/{id:long}", (string res, long id) =>
                 stores.Get(res).Remove(id) ? Results.Json(true) : NotFound(res, id));
 
+            // Two-id join stores (BaseDataStoreCloudNN): a record is found by its pair
+            // {res}/{idLeft}/{idRight}, listed by one side {res}/Left/{id} and {res}/Right/{id},
+            // the views likewise under {res}/List; GET {res}, GET {res}/List and POST {res} are the
+            // routes above. The pair is read from the record (Store.PairOf).
+            api.MapGet("/{res}/{left:long}/{right:long}", (string res, long left, long right) => OnePair(stores, res, left, right));
+            api.MapGet("/{res}/List/{left:long}/{right:long}", (string res, long left, long right) => OnePair(stores, res, left, right));
+            api.MapGet("/{res}/Left/{id:long}", (string res, long id) => Pairs(stores, res, id, null));
+            api.MapGet("/{res}/Right/{id:long}", (string res, long id) => Pairs(stores, res, null, id));
+            api.MapGet("/{res}/List/Left/{id:long}", (string res, long id) => Pairs(stores, res, id, null));
+            api.MapGet("/{res}/List/Right/{id:long}", (string res, long id) => Pairs(stores, res, null, id));
+
+            // PUT {res}/{idLeft}/{idRight} replaces the record of that pair (it keeps its
+            // Identifiant) and answers that Identifiant.
+            api.MapPut("/{res}/{left:long}/{right:long}", async (string res, long left, long right, HttpRequest request) =>
+            {
+                var record = await ReadBody(request) as JsonObject;
+                if (record == null)
+                    return Error(StatusCodes.Status400BadRequest, "Un objet JSON est attendu");
+                var found = stores.Get(res).Pairs(res, left, right).FirstOrDefault();
+                if (found == null || !stores.Get(res).Put(Store.IdOf(found), record))
+                    return NotFound(res, left, right);
+                return Results.Json(Store.IdOf(found));
+            });
+            api.MapDelete("/{res}/{left:long}/{right:long}", (string res, long left, long right) =>
+            {
+                var found = stores.Get(res).Pairs(res, left, right).FirstOrDefault();
+                if (found == null || !stores.Get(res).Remove(Store.IdOf(found)))
+                    return NotFound(res, left, right);
+                return Results.Json(true);
+            });
+
             // Anything else: a plain 404 whose text the client keeps (ByPassErrorSaveService).
             app.MapFallback("{*path}", (HttpRequest request) =>
                 Error(StatusCodes.Status404NotFound, "Route inconnue : " + request.Method + " " + request.Path));
@@ -116,6 +148,17 @@ namespace Backend
         {
             var record = stores.Get(res).Find(id);
             return record == null ? NotFound(res, id) : JsonText(record);
+        }
+
+        private static IResult OnePair(Stores stores, string res, long left, long right)
+        {
+            var record = stores.Get(res).Pairs(res, left, right).FirstOrDefault();
+            return record == null ? NotFound(res, left, right) : JsonText(record);
+        }
+
+        private static IResult Pairs(Stores stores, string res, long? left, long? right)
+        {
+            return JsonText(new JsonArray(stores.Get(res).Pairs(res, left, right).ToArray<JsonNode>()));
         }
 
         private static async Task<JsonNode> ReadBody(HttpRequest request)
@@ -152,6 +195,11 @@ namespace Backend
         private static IResult NotFound(string res, long id)
         {
             return Error(StatusCodes.Status404NotFound, "Aucun enregistrement " + id + " dans " + res);
+        }
+
+        private static IResult NotFound(string res, long left, long right)
+        {
+            return Error(StatusCodes.Status404NotFound, "Aucun enregistrement " + left + "/" + right + " dans " + res);
         }
 
         private static IResult Error(int status, string message)

@@ -138,5 +138,43 @@ namespace Backend
             lock (records)
                 return records.Remove(id);
         }
+
+        /// <summary>
+        /// Records of a two-id join store (the client's BaseDataStoreCloudNN) whose left id and
+        /// right id match (null: any).
+        /// </summary>
+        public List<JsonObject> Pairs(string resource, long? left, long? right)
+        {
+            return Where(r => PairOf(resource, r) is var pair && pair != null
+                && (left == null || pair.Value.Left == left) && (right == null || pair.Value.Right == right)).ToList();
+        }
+
+        /// <summary>
+        /// The two ids of a join record. The server cannot see the client's key lambdas, so they
+        /// are read from the record's integer properties (other than Identifiant) whose names occur
+        /// in the resource name: left is the one occurring first (ties: the longest), right the
+        /// one occurring first at or after the end of left (ties: the longest), e.g.
+        /// "RFA_Gamme_Ristourne_Exclues" -> RFA, Gamme_Ristourne. Null when one is missing.
+        /// </summary>
+        public static (long Left, long Right)? PairOf(string resource, JsonObject record)
+        {
+            var names = record.Where(p => p.Key != IdName && p.Value is JsonValue value && value.TryGetValue(out long _))
+                .Select(p => p.Key).ToList();
+            var left = Earliest(resource, names, 0);
+            if (left == null)
+                return null;
+            var right = Earliest(resource, names, resource.IndexOf(left, StringComparison.OrdinalIgnoreCase) + left.Length);
+            if (right == null)
+                return null;
+            return (record[left].GetValue<long>(), record[right].GetValue<long>());
+        }
+
+        private static string Earliest(string resource, List<string> names, int start)
+        {
+            return names.Select(n => new { Name = n, At = resource.IndexOf(n, start, StringComparison.OrdinalIgnoreCase) })
+                .Where(o => o.At >= 0)
+                .OrderBy(o => o.At).ThenByDescending(o => o.Name.Length)
+                .Select(o => o.Name).FirstOrDefault();
+        }
     }
 }
