@@ -7,7 +7,6 @@ using SelvoFen.App.Services;
 using SelvoFen.App.Rise.Mvvm.Commands;
 using SelvoFen.App.Rise.Mvvm.ViewModels;
 using System.Windows.Media;
-using static Verifications.SerializableVerificationField;
 using System.Reactive.Concurrency;
 using SelvoFen.Strings.Enums;
 

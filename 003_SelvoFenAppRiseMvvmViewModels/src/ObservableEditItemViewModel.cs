@@ -14,7 +14,6 @@ using System.ComponentModel;
 using System.Reactive;
 using System.Reactive.Concurrency;
 using System.Threading.Tasks;
-using static Verifications.SerializableVerificationField;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels
 {

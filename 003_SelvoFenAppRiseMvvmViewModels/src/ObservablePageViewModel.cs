@@ -12,7 +12,7 @@ using ReactiveUI.Fody.Helpers;
 using SelvoFen.Helpers;
 using SelvoFen.Strings.Helpers;
 using SelvoFen.Strings.Enums;
-using SelvoFen.App.Rise.Mvvm.Resources.Controls.Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using SelvoFen.App.Rise.Mvvm.Helpers;
 using System.Diagnostics;
 using SelvoFen.Extensions;

@@ -13,7 +13,6 @@ using System.Reactive;
 using System.Reactive.Concurrency;
 using System.Reflection;
 using System.Threading.Tasks;
-using static Verifications.SerializableVerificationField;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels
 {

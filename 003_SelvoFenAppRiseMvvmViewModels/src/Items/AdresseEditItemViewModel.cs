@@ -4,15 +4,14 @@ using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
-using SelvoFen.Framework.Classes.Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using NLog;
 using ReactiveUI;
 using System;
 using System.Linq;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
-using Verifications;
-using Vue = Verifications;
+using Vue = SelvoFen.App.Rise.Mvvm.Verifications;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

@@ -9,7 +9,7 @@ using Splat;
 using System;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

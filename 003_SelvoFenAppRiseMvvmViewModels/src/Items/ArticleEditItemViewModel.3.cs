@@ -28,7 +28,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls.Data.PropertyGrid;
 using SelvoFen.App.Rise.Mvvm.Factories;
-using SelvoFen.App.Rise.Mvvm.Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using SelvoFen.Entities_Lists.Decorated_Classes;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Factory;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;

@@ -11,7 +11,7 @@ using System.Reactive.Linq;
 using System.Reactive;
 using System.Threading.Tasks;
 using Validation;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using SelvoFen.Strings;
 using System.Collections.Generic;
 using System.Reactive.Disposables;

@@ -16,7 +16,7 @@ using SelvoFen.Entities_Lists;
 using SelvoFen.Strings.Enums;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
-using static Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

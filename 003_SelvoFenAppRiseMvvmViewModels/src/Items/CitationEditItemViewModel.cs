@@ -6,7 +6,7 @@ using SelvoFen.Entities_Lists;
 using ReactiveUI.Fody.Helpers;
 using System;
 using System.Threading.Tasks;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

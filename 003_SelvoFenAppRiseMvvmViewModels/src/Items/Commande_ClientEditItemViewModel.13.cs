@@ -15,7 +15,7 @@ using SelvoFen.Helpers;
 using SelvoFen.InternalEntities;
 using ReactiveUI;
 using Telerik.Windows.Controls;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

@@ -9,7 +9,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using ReactiveUI;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Lists;
 using System.Reactive.Linq;

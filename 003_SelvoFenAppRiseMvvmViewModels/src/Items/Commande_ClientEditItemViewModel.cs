@@ -18,7 +18,7 @@ using SelvoFen.Entities_Lists;
 using static SelvoFen.Extensions.ListExtensions;
 using System.Security.Cryptography.X509Certificates;
 using SelvoFen.App.Rise.Mvvm.Views.Messages.Demendes_Approbation;
-using SelvoFen.Entities.Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using SelvoFen.App.Attributes.Annotations;
 using SelvoFen.App.HelpersMergeSollicitations;
 using SelvoFen.App.Rise.Mvvm.Views.Messages.Popups;

@@ -8,7 +8,7 @@ using ReactiveUI.Fody.Helpers;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using static Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using Compte_Comptable = SelvoFen.Entities.Compte_Comptable;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items

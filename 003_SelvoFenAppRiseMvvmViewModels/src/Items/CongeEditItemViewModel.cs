@@ -19,7 +19,7 @@ using SelvoFen.App.Services;
 using SelvoFen.App.Rise.Mvvm.Controls.Mvvm.ViewModels;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.Strings;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using Smtp2Go.Api.Models.Emails;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items

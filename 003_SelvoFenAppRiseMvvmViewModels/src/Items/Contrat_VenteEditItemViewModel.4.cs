@@ -12,7 +12,7 @@ using SelvoFen.Entities_Lists_Light;
 using SelvoFen.Extensions;
 using SelvoFen.Strings;
 using SelvoFen.Strings.Constants;
-using static Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

@@ -10,7 +10,7 @@ using SelvoFen.App.Services;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls;
 using SelvoFen.Constants;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

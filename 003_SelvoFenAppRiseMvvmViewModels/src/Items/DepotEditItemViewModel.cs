@@ -7,7 +7,7 @@ using SelvoFen.Globals;
 using ReactiveUI;
 using System;
 using System.Threading.Tasks;
-using static Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

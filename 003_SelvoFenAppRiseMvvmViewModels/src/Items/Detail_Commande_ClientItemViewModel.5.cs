@@ -21,7 +21,8 @@ using SelvoFen.Helpers;
 using SelvoFen.Logging;
 using SelvoFen.Tools;
 using Telerik.Windows;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
+using String = System.String;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

@@ -12,7 +12,7 @@ using SelvoFen.Entities_Views;
 using SelvoFen.Extensions;
 using SelvoFen.Strings;
 using Telerik.Windows.Controls.Multitasking;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 

@@ -10,7 +10,7 @@ using NLog;
 using ReactiveUI.Fody.Helpers;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 
 using System.Reactive.Disposables;
 using System.Reactive.Threading.Tasks;

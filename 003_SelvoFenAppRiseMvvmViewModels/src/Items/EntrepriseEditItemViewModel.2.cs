@@ -12,7 +12,7 @@ using static SelvoFen.App.Rise.Mvvm.ViewModels.Base.EnumsParam;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
-    using Verifications;
+    using static SelvoFen.App.Rise.Mvvm.Verifications;
 
     public partial class EntrepriseEditItemViewModel : Base.ObservableEditItemViewModel<Entreprise>
     {

@@ -22,7 +22,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 
 /// <summary>
 /// Represents the view model for editing an entreprise item.

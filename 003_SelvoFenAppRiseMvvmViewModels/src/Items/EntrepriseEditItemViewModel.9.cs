@@ -14,7 +14,7 @@ using ReactiveUI.Fody.Helpers;
 using Splat;
 using SelvoFen.RemoteServices;
 using SelvoFen.Extensions;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using Newtonsoft.Json;
 using System.Reactive.Disposables;
 using SelvoFen.Strings;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.CodeDom.Compiler;
 using ReactiveUI;
 using SelvoFen.Entities_Lists;
-using ObraTec.Toolbox.Verifications;
 using ReactiveUI.Fody.Helpers;
 using System.Runtime.CompilerServices;
 

@@ -15,7 +15,7 @@ using Newtonsoft.Json;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using Telerik.Windows.Controls.TimeBar;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using NLog;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 

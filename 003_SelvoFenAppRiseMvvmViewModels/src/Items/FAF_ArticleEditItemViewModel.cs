@@ -16,7 +16,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using static SelvoFen.App.Services.MappingService;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items

@@ -11,7 +11,7 @@ using SelvoFen.Entities_Lists;
 using SelvoFen.Extensions;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using System.Reactive;
 using System.Reactive.Linq;
 

@@ -25,7 +25,8 @@ using System.Reactive;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
 using System.Windows;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
+using String = System.String;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

@@ -13,7 +13,7 @@ using System.Reactive;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Telerik.Windows.Controls;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

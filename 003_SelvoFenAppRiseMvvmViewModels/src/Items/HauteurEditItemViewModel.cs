@@ -5,9 +5,8 @@ using SelvoFen.Entities;
 using SelvoFen.App.Services;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Helpers;
-using static Verifications.Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using Verifications;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

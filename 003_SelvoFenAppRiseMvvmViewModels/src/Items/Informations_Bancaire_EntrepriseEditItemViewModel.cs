@@ -4,9 +4,8 @@ using System.Threading.Tasks;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Helpers;
-using static Verifications.Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using Verifications;
 using SelvoFen.App.Services;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items

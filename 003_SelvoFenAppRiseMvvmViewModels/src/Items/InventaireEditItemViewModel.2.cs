@@ -3,7 +3,7 @@ using SelvoFen.App.Rise.Mvvm.Extensions;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Rise.Mvvm.Validations;
 using SelvoFen.App.Services;
-using SelvoFen.App.Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Views;

@@ -4,7 +4,7 @@ using SelvoFen.Common;
 using SelvoFen.Entities;
 using System;
 using System.Threading.Tasks;
-using static Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

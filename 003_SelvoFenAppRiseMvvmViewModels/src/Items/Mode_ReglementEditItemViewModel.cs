@@ -7,7 +7,7 @@ using SelvoFen.App.ViewModels;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using ReactiveUI.Fody.Helpers;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

@@ -4,7 +4,7 @@ using SelvoFen.App.Events.Base;
 using SelvoFen.App.Events.DataStores;
 using SelvoFen.App.ExtensionsMethods;
 using SelvoFen.App.Rise.Mvvm.Utils;
-using SelvoFen.App.Rise.Mvvm.Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Lists;
 using SelvoFen.App.Services;
@@ -18,7 +18,6 @@ using Splat;
 using System;
 using System.Threading.Tasks;
 using System.Windows;
-using Verifications;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     /// <summary>

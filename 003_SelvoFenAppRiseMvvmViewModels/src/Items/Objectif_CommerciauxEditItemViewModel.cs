@@ -10,7 +10,7 @@ using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items

@@ -22,7 +22,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 	using ReactiveUI;
 	using ReactiveUI.Fody.Helpers;
 	using Smtp2Go.Api.V3.Search;
-	using Verifications;
+	using static SelvoFen.App.Rise.Mvvm.Verifications;
 
 	public class Option_DollarEditItemViewModel : Base.ObservableEditItemViewModel<Option_Dollar>
 	{

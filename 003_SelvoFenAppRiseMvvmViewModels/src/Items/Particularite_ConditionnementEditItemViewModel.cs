@@ -7,7 +7,7 @@ using ReactiveUI.Fody.Helpers;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using static SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base.ObservableEditItemViewModel<SelvoFen.Entities.Particularite_Conditionnement>;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items

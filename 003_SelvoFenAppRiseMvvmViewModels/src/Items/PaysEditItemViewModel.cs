@@ -4,8 +4,7 @@ using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using ReactiveUI.Fody.Helpers;
 using System.Threading.Tasks;
-using Verifications;
-using Verifications.Exceptions;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using static SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base.ObservableEditItemViewModel<SelvoFen.Entities.Pays>;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items

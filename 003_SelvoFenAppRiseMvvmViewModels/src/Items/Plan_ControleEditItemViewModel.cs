@@ -4,7 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Reactive.Linq;
 
-using static Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using Telerik.Windows.Data;
 using Telerik.Windows;
 using ReactiveUI;

@@ -4,7 +4,7 @@ using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
-using SelvoFen.Framework.Classes.Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using NLog;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
@@ -13,8 +13,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
-using Verifications;
-using Vue = Verifications;
+using Vue = SelvoFen.App.Rise.Mvvm.Verifications;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

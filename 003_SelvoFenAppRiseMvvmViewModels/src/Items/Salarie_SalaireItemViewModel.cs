@@ -7,7 +7,7 @@ using SelvoFen.App.Rise.Mvvm.Views.Lists;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
-using SelvoFen.Framework.Classes.Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using ReactiveUI.Fody.Helpers;
 using System;
 using System.Collections.Generic;
@@ -15,8 +15,7 @@ using System.Linq;
 using System.Reactive;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
-using Verifications;
-using Vue = Verifications;
+using Vue = SelvoFen.App.Rise.Mvvm.Verifications;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

@@ -1,4 +1,4 @@
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities;
 using SelvoFen.App.DataStores;

@@ -16,7 +16,7 @@ using SelvoFen.App.Rise.Mvvm.ViewModels.Lists;
 using static SelvoFen.App.ViewModels.Lists.ListViewModel<SelvoFen.App.Enums.Navigation,SelvoFen.Entities.Settings.UserSettings>;
 using ReactiveUI.Fody.Helpers;
 using SelvoFen.Entities_Lists;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using SelvoFen.Logic.Services;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items

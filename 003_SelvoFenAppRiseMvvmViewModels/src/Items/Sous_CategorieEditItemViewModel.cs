@@ -13,7 +13,7 @@ using SelvoFen.Entities_Lists;
 
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
-using static Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using System;
 
 #endregion

@@ -8,7 +8,7 @@ using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.Entities;
 
 using ReactiveUI.Fody.Helpers;
-using static Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using System;
 
 #endregion

@@ -8,7 +8,7 @@ using System;
 using System.Reactive;
 using System.Threading.Tasks;
 using System.Windows.Controls;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

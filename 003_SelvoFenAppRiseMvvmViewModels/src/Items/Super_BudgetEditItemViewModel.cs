@@ -3,7 +3,7 @@ using ReactiveUI.Fody.Helpers;
 using System;
 using System.Threading.Tasks;
 using SelvoFen.App.Services;
-using static Verifications.Verification;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Extensions;
@@ -15,7 +15,6 @@ using SelvoFen.Entities_Lists;
 using ReactiveUI;
 using System;
 using System.Threading.Tasks;
-using Verifications;
 
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items

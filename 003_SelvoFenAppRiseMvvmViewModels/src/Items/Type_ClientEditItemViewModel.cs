@@ -2,7 +2,8 @@ using System;
 using System.Threading.Tasks;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.Entities;
-using static SelvoFen.App.Rise.Mvvm.ViewModels.Base.Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
+using String = SelvoFen.App.Rise.Mvvm.Verifications.String;
 using SelvoFen.App.Services;
 
 using ReactiveUI;

@@ -22,7 +22,7 @@ using SelvoFen.App.Rise.Mvvm.Navigation.Base.Items.Lists.Edit;
 using SelvoFen.App.Rise.Mvvm.UINotifications.Interfaces.Base.Edit;
 
 
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 
 #endregion
 

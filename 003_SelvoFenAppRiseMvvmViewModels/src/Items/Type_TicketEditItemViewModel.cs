@@ -3,10 +3,9 @@ using ReactiveUI.Fody.Helpers;
 using System;
 using System.Threading.Tasks;
 
-using V = Verifications;
-using VC = SelvoFen.Constants.Verifications;
+using V = SelvoFen.App.Rise.Mvvm.Verifications;
 using SelvoFen.App.DataStores;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Services;
 using ConditionnementEntreeSortie;

@@ -12,7 +12,8 @@ using System.Windows;
 using ReactiveUI.Fody.Helpers;
 using ReactiveUI;
 
-using static Verifications.Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
+using String = SelvoFen.App.Rise.Mvvm.Verifications.String;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items

@@ -16,7 +16,7 @@ using SelvoFen.App.Rise.Mvvm.Commands;
 using SelvoFen.App.Rise.Mvvm.Extensions;
 using System;
 using System.Reactive;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using System.Collections.ObjectModel;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items

@@ -23,7 +23,7 @@ using SelvoFen.App.Rise.Mvvm.Services;
 using SelvoFen.App.Rise.Mvvm.Engines;
 using SelvoFen.App.Rise.Mvvm.Converter;
 using SelvoFen.App.Rise.Mvvm.Commands;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using SelvoFen.App.UI.Resources.Controls.DataGridControl.Cells;
 using SelvoFen.Tools.Bases;
 using SelvoFen.App.Services;

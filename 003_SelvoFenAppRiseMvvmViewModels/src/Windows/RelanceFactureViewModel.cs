@@ -1,7 +1,7 @@
 using System;
 using SelvoFen.Entities;
 using System.Threading.Tasks;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using SelvoFen.App.Rise.Mvvm.Extensions;
 using System.Linq;
 using System.Collections.Generic;

@@ -14,7 +14,8 @@ using System.ComponentModel;
 using System.Linq;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
+using Object = SelvoFen.App.Rise.Mvvm.Verifications.Object;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
 {

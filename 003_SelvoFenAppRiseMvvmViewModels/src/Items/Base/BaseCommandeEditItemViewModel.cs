@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using ReactiveUI.Fody.Helpers;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using SelvoFen.App;
 using SelvoFen.App.Common;
 using SelvoFen.App.Services;

@@ -17,7 +17,7 @@ using SelvoFen.Report.Base;
 using SelvoFen.Strings.Enums;
 using SelvoFen.Strings.ViewModelStrings;
 using SelvoFen.Types.Enums;
-using SelvoFen.Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using ReactiveUI;

@@ -6,7 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using static SelvoFen.Strings.StringsContainer;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Actions_Specifiques

@@ -6,8 +6,8 @@ using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using ReactiveUI.Fody.Helpers;
 using System.Threading.Tasks;
-using Verifications;
-using static Verifications.String;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications.String;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.MonCompte
 {
