@@ -11,6 +11,7 @@ using SelvoFen.Entities_Lists;
 using SelvoFen.Extensions;
 using SelvoFen.TypeConverters;
 using System;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using System.ComponentModel;
 using System.Data.SqlTypes;
 using System.Reactive.Linq;

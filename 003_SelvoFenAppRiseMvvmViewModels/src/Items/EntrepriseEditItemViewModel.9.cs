@@ -15,6 +15,7 @@ using Splat;
 using SelvoFen.RemoteServices;
 using SelvoFen.Extensions;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
+using Object = System.Object;
 using Newtonsoft.Json;
 using System.Reactive.Disposables;
 using SelvoFen.Strings;

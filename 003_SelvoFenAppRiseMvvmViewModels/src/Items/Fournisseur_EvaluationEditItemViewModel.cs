@@ -26,6 +26,7 @@ using System.Reactive.Linq;
 using System.Threading.Tasks;
 using System.Windows;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
+using Double = System.Double;
 using String = System.String;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items

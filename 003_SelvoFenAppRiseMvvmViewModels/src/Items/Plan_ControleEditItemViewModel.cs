@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using System.Reactive.Linq;
 
 using static SelvoFen.App.Rise.Mvvm.Verifications;
+using String = System.String;
 using Telerik.Windows.Data;
 using Telerik.Windows;
 using ReactiveUI;

@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Threading.Tasks;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
+using String = System.String;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

@@ -4,6 +4,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using ReactiveUI.Fody.Helpers;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
+using String = System.String;
+using Double = System.Double;
 using SelvoFen.App;
 using SelvoFen.App.Common;
 using SelvoFen.App.Services;

@@ -1,4 +1,4 @@
-using ContainerControlLocator;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Entities;
 using SelvoFen.App.Services;
