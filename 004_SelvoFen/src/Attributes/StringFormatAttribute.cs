@@ -62,6 +62,21 @@ namespace SelvoFen.Attributes
                 case StringFormatStandard.PourcentageArrondi:
                     Format = "{0:N0} %";
                     break;
+                case StringFormatStandard.Float2:
+                case StringFormatStandard.Decimal_Price:
+                case StringFormatStandard.D:
+                    Format = "{0:N2}";
+                    break;
+                case StringFormatStandard.Entire:
+                case StringFormatStandard.Decimal_Round_0:
+                    Format = "{0:N0}";
+                    break;
+                case StringFormatStandard.Currency:
+                    Format = "{0:C2}";
+                    break;
+                case StringFormatStandard.Long:
+                    Format = "{0:D}";
+                    break;
             }
         }
     }

@@ -6,6 +6,7 @@ namespace SelvoFen.Attributes
     /// </summary>
     public enum StringFormatStandard
     {
-        DateAvecHeureEtSecondes, DateAvecHeure, DateSansHeure, DateSeulementHeure, DateAnnee, Entier, NonEntier, NonEntierLong, NonEntierShort, Monetaire, MonetaireShort, Pourcentage, PourcentageDivise, PourcentageArrondi
+        DateAvecHeureEtSecondes, DateAvecHeure, DateSansHeure, DateSeulementHeure, DateAnnee, Entier, NonEntier, NonEntierLong, NonEntierShort, Monetaire, MonetaireShort, Pourcentage, PourcentageDivise, PourcentageArrondi,
+        Float2, Entire, Decimal_Round_0, Decimal_Price, Currency, D, Long
     }
 }
