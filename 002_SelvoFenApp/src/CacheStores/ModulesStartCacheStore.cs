@@ -6,6 +6,7 @@ using SelvoFen.App.CacheStores.BaseClasses;
 using Akavache;
 using System.Reactive.Linq;
 using SelvoFen.App.Enums;
+using SelvoFen.App.Extensions;
 
 namespace SelvoFen.App.CacheStores
 {

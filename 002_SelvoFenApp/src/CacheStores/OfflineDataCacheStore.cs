@@ -74,14 +74,14 @@ namespace SelvoFen.App.CacheStores
         {
             // Any read failure, including a missing key, yields default(T), which is null for
             // reference types, instead of an error.
-            return MemoryCache.GetOrFetchLatest<T>(BaseKey + module + "_list", null, false).Catch(Observable.Return<T>(default(T)));
+            return MemoryCache.GetOrFetchLatest<T>(BaseKey + module + "_list", (Func<IObservable<T>>)null, false).Catch(Observable.Return<T>(default(T)));
         }
 
         public IObservable<DateTime> LoadList_Date(string module)
         {
             // On failure the date falls back to 1990-01-01, which sorts before any real save time
             // and so reads as very old.
-            return MemoryCache.GetOrFetchLatest<DateTime>(BaseKey + module + "_list_date", null, false).Catch(Observable.Return<DateTime>(new DateTime(1990, 1, 1)));
+            return MemoryCache.GetOrFetchLatest<DateTime>(BaseKey + module + "_list_date", (Func<IObservable<DateTime>>)null, false).Catch(Observable.Return<DateTime>(new DateTime(1990, 1, 1)));
         }
 
         #endregion
@@ -122,12 +122,12 @@ namespace SelvoFen.App.CacheStores
 
         public IObservable<T> LoadListViews_Data<T>(string module) where T : IEnumerable
         {
-            return MemoryCache.GetOrFetchLatest<T>(BaseKey + module + "_listViews", null, false).Catch(Observable.Return<T>(default(T)));
+            return MemoryCache.GetOrFetchLatest<T>(BaseKey + module + "_listViews", (Func<IObservable<T>>)null, false).Catch(Observable.Return<T>(default(T)));
         }
 
         public IObservable<DateTime> LoadListViews_Date(string module)
         {
-            return MemoryCache.GetOrFetchLatest<DateTime>(BaseKey + module + "_listViews_date", null, false).Catch(Observable.Return<DateTime>(new DateTime(1990, 1, 1)));
+            return MemoryCache.GetOrFetchLatest<DateTime>(BaseKey + module + "_listViews_date", (Func<IObservable<DateTime>>)null, false).Catch(Observable.Return<DateTime>(new DateTime(1990, 1, 1)));
         }
 
         #endregion
@@ -169,13 +169,13 @@ namespace SelvoFen.App.CacheStores
         public IObservable<T> LoadItem_Data<T>(string module, long identifiant) where T : class
         {
             // Yields null instead of an error when the entry is missing or unreadable.
-            return MemoryCache.GetOrFetchLatest<T>(BaseKey + module + "_item_" + identifiant, null, false).Catch(Observable.Return<T>(default(T)));
+            return MemoryCache.GetOrFetchLatest<T>(BaseKey + module + "_item_" + identifiant, (Func<IObservable<T>>)null, false).Catch(Observable.Return<T>(default(T)));
         }
 
         public IObservable<DateTime> LoadItem_Date(string module, long identifiant)
         {
             // Falls back to 1990-01-01 when no date can be read.
-            return MemoryCache.GetOrFetchLatest<DateTime>(BaseKey + module + "_item_date_" + identifiant, null, false).Catch(Observable.Return<DateTime>(new DateTime(1990, 1, 1)));
+            return MemoryCache.GetOrFetchLatest<DateTime>(BaseKey + module + "_item_date_" + identifiant, (Func<IObservable<DateTime>>)null, false).Catch(Observable.Return<DateTime>(new DateTime(1990, 1, 1)));
         }
 
         #endregion
@@ -215,12 +215,12 @@ namespace SelvoFen.App.CacheStores
 
         public IObservable<T> LoadItemView_Data<T>(string module, long identifiant) where T : class
         {
-            return MemoryCache.GetOrFetchLatest<T>(BaseKey + module + "_itemView_" + identifiant, null, false).Catch(Observable.Return<T>(default(T)));
+            return MemoryCache.GetOrFetchLatest<T>(BaseKey + module + "_itemView_" + identifiant, (Func<IObservable<T>>)null, false).Catch(Observable.Return<T>(default(T)));
         }
 
         public IObservable<DateTime> LoadItemView_Date(string module, long identifiant)
         {
-            return MemoryCache.GetOrFetchLatest<DateTime>(BaseKey + module + "_itemView_date_" + identifiant, null, false).Catch(Observable.Return<DateTime>(new DateTime(1990, 1, 1)));
+            return MemoryCache.GetOrFetchLatest<DateTime>(BaseKey + module + "_itemView_date_" + identifiant, (Func<IObservable<DateTime>>)null, false).Catch(Observable.Return<DateTime>(new DateTime(1990, 1, 1)));
         }
 
         #endregion

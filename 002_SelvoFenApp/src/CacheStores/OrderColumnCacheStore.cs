@@ -28,7 +28,7 @@ namespace SelvoFen.App.CacheStores
             column = column.Replace(" ", string.Empty).Replace("#", "hashtag");
 
             // Yields null when no order has been saved or the read fails.
-            return LocalCache.GetOrFetchLatest<int?>(ColumnOrderKey + "_" + column, null, false).Catch(Observable.Return<int?>(null));
+            return LocalCache.GetOrFetchLatest<int?>(ColumnOrderKey + "_" + column, (Func<IObservable<int?>>)null, false).Catch(Observable.Return<int?>(null));
         }
     }
 }

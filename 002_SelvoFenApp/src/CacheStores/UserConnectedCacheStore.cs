@@ -22,7 +22,7 @@ namespace SelvoFen.App.CacheStores
         public IObservable<Entities.Utilisateur> GetLastConnectedUser()
         {
             // Yields null instead of an error when no user is stored or the read fails.
-            return LocalCache.GetOrFetchLatest<Entities.Utilisateur>(LastUserKey, null, false).Catch(Observable.Return<Entities.Utilisateur>(null));
+            return LocalCache.GetOrFetchLatest<Entities.Utilisateur>(LastUserKey, (Func<IObservable<Entities.Utilisateur>>)null, false).Catch(Observable.Return<Entities.Utilisateur>(null));
         }
 
         public IObservable<System.Reactive.Unit> ResetLastConnectedUser()

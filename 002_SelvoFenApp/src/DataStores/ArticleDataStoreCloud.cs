@@ -5,10 +5,7 @@ using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
 using SelvoFen.Entities_Views;
-using SelvoFen.Entities_Prints;
-using SelvoFen.Datas;
 using SelvoFen.Helpers;
-using SelvoFen.Securite.Models;
 using SelvoFen.InternalEntities;
 
 namespace SelvoFen.App.DataStores

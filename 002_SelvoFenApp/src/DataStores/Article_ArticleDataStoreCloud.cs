@@ -2,9 +2,7 @@ using System;
 using System.Threading.Tasks;
 using ReactiveUI.Fody.Helpers;
 using SelvoFen.Entities;
-using SelvoFen.Ihm.Views;
 using SelvoFen.Helpers;
-using SelvoFen.Ihm.Infrastructure;
 using SelvoFen.Entities_Lists;
 using Splat;
 

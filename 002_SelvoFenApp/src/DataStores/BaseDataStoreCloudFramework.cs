@@ -1,7 +1,6 @@
 using SelvoFen.App.Constants;
 using SelvoFen.Extensions;
 using SelvoFen.App.Services;
-using SelvoFen.Common;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;
 using SelvoFen.Entities_Lists.Base;
@@ -18,7 +17,7 @@ namespace SelvoFen.App.DataStores
     /// authentication, so every request logs in afresh. Failures never throw to the caller; they
     /// come back as default, an empty list or false.
     /// </summary>
-    public static class BaseDataStoreCloud
+    public class BaseDataStoreCloud
     {
         #region CRUD Server Methods
 
@@ -392,8 +391,8 @@ namespace SelvoFen.App.DataStores
         where T : class, new()
         where ViewOfT : class, T, new()
     {
-        public BaseDataStoreCloud(string apiItemName, Func<T, long> funcToGetIdentifier)
-            : base(apiItemName, funcToGetIdentifier)
+        public BaseDataStoreCloud(string apiItemName, Func<T, long> itemPrimaryKey)
+            : base(apiItemName, itemPrimaryKey)
         { }
 
         public async Task<Tuple<bool, long>> AddEntityAsync(T item)
@@ -536,8 +535,8 @@ namespace SelvoFen.App.DataStores
         where T : class 
         where ViewOfT : class, T
     {
-        public BaseDataStoreCloudNN(string apiItemName, Func<T, long> funcToGetIdentifierLeft, Func<T, long> funcToGetIdentifierRight)
-            : base(apiItemName, funcToGetIdentifierLeft, funcToGetIdentifierRight)
+        public BaseDataStoreCloudNN(string apiItemName, Func<T, long> keyPart1, Func<T, long> keyPart2)
+            : base(apiItemName, keyPart1, keyPart2)
         { }
 
         /// <summary>

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
-using SelvoFen.App.KSDataStores;
 
 namespace SelvoFen.App.DataStores
 {

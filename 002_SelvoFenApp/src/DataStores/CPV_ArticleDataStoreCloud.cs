@@ -1,6 +1,5 @@
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
-using SelvoFen.Strings.ConstStrings;
 
 
 namespace SelvoFen.App.DataStores

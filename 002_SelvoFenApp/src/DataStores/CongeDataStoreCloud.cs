@@ -51,7 +51,7 @@ namespace SelvoFen.App.DataStores
         {
             // A null list sends "0" in place of the joined identifiers, so the route never ends in
             // an empty segment.
-            Task<IEnumerable<Calendrier_Conge>> tRes = GetListOnlyIfConnected<Calendrier_Conge>($"{ApiItemName}/Calendrier/Services/{services?.ExplodeForUrl(x=>x.Identifiant.ToString())??"0"}", this);
+            Task<IEnumerable<Calendrier_Conge>> tRes = GetListOnlyIfConnected<Calendrier_Conge>($"{ApiItemName}/Calendrier/Services/{services?.ExplodeForUrl(x=>x.Identifiant.ToString(), "0")??"0"}", this);
             return await tRes;
         }
 
@@ -63,7 +63,7 @@ namespace SelvoFen.App.DataStores
         public async Task<IEnumerable<Calendrier_Conge>> GetCalendrierWithSalariesAsync(List<Vue_Salarie_List> salaries)
         {
             // Same rule as the services calendar: a null list of employees becomes "0" in the URL.
-            Task<IEnumerable<Calendrier_Conge>> tRes = GetListOnlyIfConnected<Calendrier_Conge>($"{ApiItemName}/Calendrier/Salaries/{salaries?.ExplodeForUrl(x => x.Identifiant.ToString()) ?? "0"}", this);
+            Task<IEnumerable<Calendrier_Conge>> tRes = GetListOnlyIfConnected<Calendrier_Conge>($"{ApiItemName}/Calendrier/Salaries/{salaries?.ExplodeForUrl(x => x.Identifiant.ToString(), "0") ?? "0"}", this);
             return await tRes;
         }
 

@@ -8,9 +8,7 @@ using SelvoFen.Entities_Lists_Light;
 using SelvoFen.Entities_Views;
 using SelvoFen.EntitiesForEdition;
 using SelvoFen.Helpers;
-using SelvoFen.Keys;
 using SelvoFen.Strings;
-using SelvoFen.Strings.ConstStrings;
 
 
 namespace SelvoFen.App.DataStores

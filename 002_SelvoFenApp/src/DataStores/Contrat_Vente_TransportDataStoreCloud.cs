@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
-using SelvoFen.Strings.ConstStrings;
 
 
 namespace SelvoFen.App.DataStores

@@ -1,7 +1,6 @@
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
-using SelvoFen.Strings.ConstStrings;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 

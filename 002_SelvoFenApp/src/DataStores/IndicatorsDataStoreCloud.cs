@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using SelvoFen.Helpers;
 
-using SelvoFen.Entities_Views.InformationsView;
 
 
 namespace SelvoFen.App.DataStores

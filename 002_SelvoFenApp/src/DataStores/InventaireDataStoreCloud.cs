@@ -6,7 +6,6 @@ using SelvoFen.Entities;
 using SelvoFen.Entities.Base;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Views;
-using SelvoFen.Exceptions;
 using SelvoFen.Helpers;
 
 namespace SelvoFen.App.DataStores

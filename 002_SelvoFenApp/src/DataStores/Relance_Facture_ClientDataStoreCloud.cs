@@ -1,8 +1,6 @@
 using ReactiveUI.Fody.Helpers;
 using SelvoFen.Entities;
-using SelvoFen.Ihm.Views;
 using SelvoFen.Helpers;
-using SelvoFen.Ihm.Infrastructure;
 using SelvoFen.Entities_Lists;
 using Splat;
 

@@ -1,6 +1,5 @@
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
-using SelvoFen.Entities_Edit.Base;
 using Newtonsoft.Json;
 
 

@@ -4,7 +4,6 @@ using Akavache;
 using Akavache.Sqlite3;
 using Akavache.SystemTextJson;
 using Splat.Builder;
-using Splat.Drawing;
 
 namespace SelvoFen.App.Services
 {

@@ -1,5 +1,3 @@
-using SelvoFen.Models;
-using SelvoFen.Services;
 using System;
 using Akavache;
 using System.Reactive.Linq;

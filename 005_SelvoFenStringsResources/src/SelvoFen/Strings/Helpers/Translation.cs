@@ -31,7 +31,7 @@ namespace SelvoFen.Strings.Helpers
             }
         }
 
-        public static string GetTranslation(ResourceKeys key)
+        public static string GetTranslation(this ResourceKeys key)
         {
             return GetTranslationByText(key.ToString());
         }
