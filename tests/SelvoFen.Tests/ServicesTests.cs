@@ -1,0 +1,48 @@
+using SelvoFen.App.Services;
+using SelvoFen.Constants;
+using SelvoFen.Entities;
+using SelvoFen.InternalEntities;
+using System;
+using System.Reactive.Linq;
+using System.Threading.Tasks;
+using Xunit;
+
+namespace SelvoFen.Tests
+{
+    public class ServicesTests
+    {
+        [Fact]
+        public async Task CacheStoresKeepAndReturnTheirValues()
+        {
+            var stores = LocalCacheService.Current;
+            var login = "user" + Guid.NewGuid().ToString("N");
+
+            await stores.UserConnectedCacheStore.SetLastConnectedUser(new Utilisateur { Identifiant = 7, Login = login });
+            var user = await stores.UserConnectedCacheStore.GetLastConnectedUser();
+            Assert.Equal(login, user.Login);
+
+            await stores.OfflineDataCacheStore.SaveList("Sex", new[] { new Sex { Libelle = login } });
+            Assert.Equal(login, Assert.Single(await stores.OfflineDataCacheStore.LoadList_Data<Sex[]>("Sex")).Libelle);
+
+            await stores.UserConnectedCacheStore.ResetLastConnectedUser();
+            Assert.Null(await stores.UserConnectedCacheStore.GetLastConnectedUser());
+        }
+
+        [Fact]
+        public void SecurityGrantsAndRefusesBySecurityKeys()
+        {
+            var security = new SecurityService();
+            Assert.False(security.GetSecurity(SecurityKeys.Admin));
+
+            security.Initialize(new GlobalSecurity(
+                new Security { Contenu = "{\"AbonnementCreer\":true}" },
+                new Security { Contenu = "{\"AbonnementMenu\":true}" },
+                new Security_Group { Contenu = "{\"Admin\":false}" }));
+
+            Assert.True(security.GetSecurity(SecurityKeys.AbonnementMenu));
+            Assert.True(security.GetSecurity(SecurityKeys.AbonnementCreer));
+            Assert.False(security.GetSecurity(SecurityKeys.Admin));
+            Assert.True(security.GetSecurity(null));
+        }
+    }
+}
