@@ -27,7 +27,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// the contract checks, 0 a refusal from them on. On success it returns the data store's
         /// result, whose second item is the order identifier given to each line.
         /// </summary>
-        public override async Task<Tuple<bool, long>> SaveAsync()
+        public async Task<Tuple<bool, long>> SaveCommande_ClientAsync()
         {
             Tuple<bool, long> retour;
 

@@ -30,7 +30,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 		/// <summary>
 		/// Blocks the save only when the order lines carry management attributes. The ErrorLocked
 		/// behaviour refuses the save, and any other positive behaviour needs the user's
-		/// confirmation. Every refusal returns (false, 0) and never reaches base.SaveAsync.
+		/// confirmation. Every refusal returns (false, 0) and never reaches SaveCommande_ClientAsync.
 		/// </summary>
 		public override async Task<Tuple<bool, long>> SaveAsync()
 		{
@@ -61,7 +61,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 				}
 			}
 
-			var initState = await base.SaveAsync();
+			var initState = await SaveCommande_ClientAsync();
 			return initState;
 		}
 		/// <summary>

@@ -15,7 +15,7 @@ using System.Threading.Tasks;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
-    public class Contrat_VenteEditItemViewModel : BaseContratEditItemViewModel<Contrat_Vente>
+    public partial class Contrat_VenteEditItemViewModel : BaseContratEditItemViewModel<Contrat_Vente>
     {
         public override async Task Initialize_3_WhenAnyAsync(Contrat_Vente item)
         {

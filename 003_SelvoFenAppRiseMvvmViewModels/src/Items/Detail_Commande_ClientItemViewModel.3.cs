@@ -371,7 +371,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 }
                 else
                 {
-                    await ExecuteWhenAnyForTva(Article);
+                    await ExecuteWhenAnyForTvaArticle(Article);
                 }
 
 
@@ -394,7 +394,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             return await Task.FromResult("End");
 
         }
-        public override async Task ExecuteWhenAnyForTva(long? x)
+        public async Task ExecuteWhenAnyForTvaArticle(long? x)
         {
             //Récupérer le post client on crée la clé
             var lv_Post_Client = await DataAccessService.Current.Post_ClientDataStore.GetLightItemAsync(myCommande_Client?.Client?.Value?.Post_Client ?? 0, false);

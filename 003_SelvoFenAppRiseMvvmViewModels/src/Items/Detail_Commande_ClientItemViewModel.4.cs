@@ -33,9 +33,9 @@ using Newtonsoft.Json;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
-    public class Detail_Commande_ClientItemViewModel : BaseDetailItemViewModel<Vue_Detail_Commande_Client_List, Detail_Commande_Client>
+    public partial class Detail_Commande_ClientItemViewModel : BaseDetailItemViewModel<Vue_Detail_Commande_Client_List, Detail_Commande_Client>
     {
-        public Vue_Detail_Contrat_Vente_List_Light Detail_Contrat { get; set; }
+        public partial Vue_Detail_Contrat_Vente_List_Light Detail_Contrat { get; set; }
 
         private bool Detail_Contrat_Article(Vue_Article_List_Light x)
         {
@@ -44,7 +44,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             return x.Identifiant == Detail_Contrat?.Article;
         }
 
-        public Commande_ClientEditItemViewModel myCommande_Client { get; }
+        public partial Commande_ClientEditItemViewModel myCommande_Client { get; }
 
         private bool Extra_Article_Tranche_Nombre_Palette_Sol(Vue_Tranche_List x)
         {

@@ -281,7 +281,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
 		
 
-		public async Task ExecuteWhenAnyForTva(long? x)
+		public override async Task ExecuteWhenAnyForTva(long? x)
 		{
 			var temp = (await myCommande_Client?.optimize_forChildrenToOptimize_List_Taux_Tva())?.FirstOrDefault(y =>
 				y.Identifiant == (myCommande_Client?.Client?.Value?.Taux_TVA ?? x));

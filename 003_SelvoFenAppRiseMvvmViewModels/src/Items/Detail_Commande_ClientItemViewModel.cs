@@ -100,7 +100,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// associé à Detail_Contrat
         /// </summary> 
         [Reactive]
-        public Vue_Detail_Contrat_Vente_List_Light Detail_Contrat { get => _Detail_Contrat; set => this.RaiseAndSetIfChanged(ref _Detail_Contrat, value); }
+        public partial Vue_Detail_Contrat_Vente_List_Light Detail_Contrat { get => _Detail_Contrat; set => this.RaiseAndSetIfChanged(ref _Detail_Contrat, value); }
 
         /// <summary>
         /// Id of the contract line, kept next to Detail_Contrat, which holds the matching row from
@@ -214,7 +214,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// <summary>
         /// La commande en cour de modification (la class modal)
         /// </summary>
-        public Commande_ClientEditItemViewModel myCommande_Client => ByPassService_WithReturn.Current.Get<Commande_ClientEditItemViewModel>(ByPassService_WithReturn_Keys.CurrentCommandSelectedi);
+        public partial Commande_ClientEditItemViewModel myCommande_Client => ByPassService_WithReturn.Current.Get<Commande_ClientEditItemViewModel>(ByPassService_WithReturn_Keys.CurrentCommandSelectedi);
 
         /// <summary>
         /// ListSource Detail_Contrat_Vente (les lignes de contrat de ventes)

@@ -24,21 +24,21 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     [Reactive]
     public Cout_SupplementaireItemViewModel Contrat_Vente_Contenu_Cout_Supp_Selectionne { get; set; }
     [Reactive]
-    public List<Cout_SupplementaireItemViewModel> ListContrat_Vente_Contenu_Cout_Supp_Supprimes { get; set; }
+    public partial List<Cout_SupplementaireItemViewModel> ListContrat_Vente_Contenu_Cout_Supp_Supprimes { get; set => field = value; }
 
     [Reactive]
     public BindingList<TrancheItemViewModel> ListContrat_Vente_Contenu_Tranche { get; set; }
     [Reactive]
     public TrancheItemViewModel Contrat_Vente_Contenu_Tranche_Selectionne { get; set; }
     [Reactive]
-    public List<TrancheItemViewModel> ListContrat_Vente_Contenu_Tranche_Supprimes { get; set; }
+    public partial List<TrancheItemViewModel> ListContrat_Vente_Contenu_Tranche_Supprimes { get; set => field = value; }
 
     [Reactive]
     public BindingList<FAFItemViewModel> ListContrat_Vente_Contenu_FAF { get; set; }
     [Reactive]
     public FAFItemViewModel Contrat_Vente_Contenu_FAF_Selectionne { get; set; }
     [Reactive]
-    public List<FAFItemViewModel> ListContrat_Vente_Contenu_FAF_Supprimes { get; set; }
+    public partial List<FAFItemViewModel> ListContrat_Vente_Contenu_FAF_Supprimes { get; set => field = value; }
 
     public override async Task Initialize_0_LoadListsAsync()
     {

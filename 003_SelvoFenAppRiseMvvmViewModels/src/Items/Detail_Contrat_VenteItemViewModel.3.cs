@@ -121,7 +121,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 .Subscribe(async x => SomethingHasChanged());
         }
 
-        protected bool istarifrhd = false;
+        public partial bool istarifrhd { get; set => field = value; } = false;
         public override async Task Initialize_4_FromEntitySpecifics_AfterInitiateWhenAny(Vue_Detail_Contrat_Vente_List item)
         {                   
             await base.Initialize_4_FromEntitySpecifics_AfterInitiateWhenAny(item);

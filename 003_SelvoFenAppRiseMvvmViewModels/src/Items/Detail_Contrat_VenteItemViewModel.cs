@@ -52,9 +52,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// Removed additional costs, price tiers and fees are kept here until the contract is
         /// saved, so their deletion can be persisted.
         /// </summary>
-        public List<Cout_SupplementaireItemViewModel> ListContrat_Vente_Contenu_Cout_Supp_Supprimes { get; set; }
-        public List<TrancheItemViewModel> ListContrat_Vente_Contenu_Tranche_Supprimes { get; set; }
-        public List<FAFItemViewModel> ListContrat_Vente_Contenu_FAF_Supprimes { get; set; }
+        public partial List<Cout_SupplementaireItemViewModel> ListContrat_Vente_Contenu_Cout_Supp_Supprimes { get; set; }
+        public partial List<TrancheItemViewModel> ListContrat_Vente_Contenu_Tranche_Supprimes { get; set; }
+        public partial List<FAFItemViewModel> ListContrat_Vente_Contenu_FAF_Supprimes { get; set; }
 
         /// <summary>
         /// Constructeur Commun
@@ -300,7 +300,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         public bool fromRealignement { get; set; }
 
         [Reactive]
-        public bool istarifrhd { get; set; }
+        public partial bool istarifrhd { get; set; }
 
         #region Articles
 

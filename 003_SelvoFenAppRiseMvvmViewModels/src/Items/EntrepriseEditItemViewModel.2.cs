@@ -153,11 +153,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// <summary>
         /// Liste des adresses
         /// </summary>
-        [Reactive] public VerificationField<BindingList<Vue_Adresse_Entreprise_List>> Adresse_Entreprises { get; set; }
+        [Reactive] public partial VerificationField<BindingList<Vue_Adresse_Entreprise_List>> Adresse_Entreprises { get; set => field = value; }
         /// <summary>
         /// L'adresse sélectionnée dans la liste
         /// </summary>
-        [Reactive] public Vue_Adresse_Entreprise_List Adresse_Entreprises_Selected { get; set; }
+        [Reactive] public partial Vue_Adresse_Entreprise_List Adresse_Entreprises_Selected { get; set => field = value; }
         /// <summary>
         /// Adresse supprimées dans la liste
         /// </summary>

@@ -47,14 +47,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         [CustomAttribute("x != null or item?.Client_Prospect == true")]
         [CustomAttribute(1, nameof(Vue_Salarie_List.Commercial))]
         [CustomAttribute(2, nameof(Vue_Salarie_List.Aide_Commercial))]
-        public VerificationField<Vue_Salarie_List> Client_Salarie_Representant { get; set; }
+        public partial VerificationField<Vue_Salarie_List> Client_Salarie_Representant { get; set; }
 
         [Description("VALIDATION_CODE_ENTREPRISE_NOT_EMPTY_MAX_SIZE_START_WITH_C_ALPHANUM")]
         [Order(30)]
         [Field(true)]
         [Datagrid(1)]
         [ColumnDefinition(150, ColumnUnitType.Pixel)]
-        public VerificationField<BindingList<Vue_Adresse_Entreprise_List>> Adresse_Entreprises { get; set; }
+        public partial VerificationField<BindingList<Vue_Adresse_Entreprise_List>> Adresse_Entreprises { get; set; }
 
         /// <summary>
         /// Supplies the "Code_Postal_Ville" display for the selected address row;
@@ -65,7 +65,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         [Datagrid(1)]
         [DataType(typeof(DateTime?))]
         [CustomAttribute(nameof(Vue_Adresse_Entreprise_List.Code_Postal_Ville))]
-        public Vue_Adresse_Entreprise_List Adresse_Entreprises_Selected { get; set; }
+        public partial Vue_Adresse_Entreprise_List Adresse_Entreprises_Selected { get; set; }
 
         [Description("COMBOBOX_MESSAGERIE_LOCATION")]
         [Order(39)]
@@ -93,7 +93,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         [Datagrid(2)]
         [ColumnDefinition(150, ColumnUnitType.Pixel)]
         [CustomAttribute(MaskType.Numeric, "[0-9]+$")]
-        public VerificationField<double?> Client_Assurance_Credit { get; set; }
+        public partial VerificationField<double?> Client_Assurance_Credit { get; set; }
 
         [Description("TEXTBOX_ASSURANCE_CREDIT_DEMANDE_DESCRIPTION")]
         [Order(40)]
@@ -114,7 +114,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// <summary>
         /// This field is public and set only in PopulateObject.
         /// </summary>
-        public double? assurance_credit_client_init;
+        public partial double? assurance_credit_client_init { get; set; }
         #endregion
 
         #region Coordonnees

@@ -21,7 +21,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// insurance is a separate state from 0.
         /// </summary>
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Nullable<double>> Client_Assurance_Credit { get => bchv; set => this.RaiseAndSetIfChanged(ref bchv, value); }
+        public partial Verifications.VerificationField<System.Nullable<double>> Client_Assurance_Credit { get => bchv; set => this.RaiseAndSetIfChanged(ref bchv, value); }
 
         /// <summary>
         /// Null means no default coefficient is set, and 0 is a real value, so the two must not be
@@ -170,7 +170,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// offered by that list can be assigned here directly.
         /// </summary>
         [ReactiveAttribute]
-        public Verifications.VerificationField<SelvoFen.Entities_Lists.Vue_Salarie_List> Client_Salarie_Representant { get => bcjk; set => this.RaiseAndSetIfChanged(ref bcjk, value); }
+        public partial Verifications.VerificationField<SelvoFen.Entities_Lists.Vue_Salarie_List> Client_Salarie_Representant { get => bcjk; set => this.RaiseAndSetIfChanged(ref bcjk, value); }
 
         /// <summary>
         /// This has the same type as Client_Salarie_Representant but sits outside the verification

@@ -197,7 +197,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             // with testChanges set to true.
             await this.TerminerInventaireCommandAsync(true);
         }
-        private async Task TerminerInventaireCommandAsync(bool testChanges)
+        // Draft body; the working TerminerInventaireCommandAsync(bool) stands in InventaireEditItemViewModel.6.cs.
+        private async Task TerminerInventaireCommandAsync_Ebauche(bool testChanges)
         {
             // Tache distincte non awaitée.
             _ = Task.Delay(1);
@@ -226,7 +227,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             // entry point that forwards with testChanges set to true.
             await this.ValiderComparaison_Inventaire_ErrorLotCommandAsync(true);
         }
-        private async Task ValiderComparaison_Inventaire_ErrorLotCommandAsync(bool testChanges)
+        // Draft body; the working ValiderComparaison_Inventaire_ErrorLotCommandAsync(bool) stands in InventaireEditItemViewModel.7.cs.
+        private async Task ValiderComparaison_Inventaire_ErrorLotCommandAsync_Ebauche(bool testChanges)
         {
             // Tache distincte non awaitée.
             _ = Task.Delay(1);
@@ -248,7 +250,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             await this.ValiderComparaison_Inventaire_ErrorAdresseCommandAsync(true);
         }
-        private async Task ValiderComparaison_Inventaire_ErrorAdresseCommandAsync(bool testChanges)
+        // Draft body; the working ValiderComparaison_Inventaire_ErrorAdresseCommandAsync(bool) stands in InventaireEditItemViewModel.7.cs.
+        private async Task ValiderComparaison_Inventaire_ErrorAdresseCommandAsync_Ebauche(bool testChanges)
         {
             // Tache distincte non awaitée.
             _ = Task.Delay(1);
@@ -271,7 +274,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             await this.ValiderComparaison_Inventaire_ErrorQuantiteCommandAsync(true);
         }
-        private async Task ValiderComparaison_Inventaire_ErrorQuantiteCommandAsync(bool testChanges)
+        // Draft body; the working ValiderComparaison_Inventaire_ErrorQuantiteCommandAsync(bool) stands in InventaireEditItemViewModel.8.cs.
+        private async Task ValiderComparaison_Inventaire_ErrorQuantiteCommandAsync_Ebauche(bool testChanges)
         {
             // Tache distincte non awaitée.
             _ = Task.Delay(1);
@@ -295,7 +299,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             await this.ValiderComparaison_Inventaire_ErrorPalettePlusExistanteCommandAsync(true);
         }
-        private async Task ValiderComparaison_Inventaire_ErrorPalettePlusExistanteCommandAsync(bool testChanges)
+        // Draft body; the working ValiderComparaison_Inventaire_ErrorPalettePlusExistanteCommandAsync(bool) stands in InventaireEditItemViewModel.8.cs.
+        private async Task ValiderComparaison_Inventaire_ErrorPalettePlusExistanteCommandAsync_Ebauche(bool testChanges)
         {
             // Tache distincte non awaitée.
             _ = Task.Delay(1);
@@ -317,7 +322,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             await this.ValiderComparaison_Inventaire_ErrorNouvellePaletteCommandAsync(true);
         }
-        private async Task ValiderComparaison_Inventaire_ErrorNouvellePaletteCommandAsync(bool testChanges)
+        // Draft body; the working ValiderComparaison_Inventaire_ErrorNouvellePaletteCommandAsync(bool) stands in InventaireEditItemViewModel.7.cs.
+        private async Task ValiderComparaison_Inventaire_ErrorNouvellePaletteCommandAsync_Ebauche(bool testChanges)
         {
             // Tache distincte non awaitée.
             _ = Task.Delay(1);

@@ -35,7 +35,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public partial class ReclamationEditItemViewModel : ObservableEditItemViewModel<SelvoFen.Entities.Reclamation>
     {
-        protected async Task SendMailFournisseurCommandAsync(bool testChanges)
+        // Outlook variant of the supplier mail; the command runs SendMailFournisseurCommandAsync (ReclamationEditItemViewModel.3.cs).
+        protected async Task SendMailFournisseurOutlookCommandAsync(bool testChanges)
         {
             string Sujet = string.Empty;
             List<string> Fichiers = null;
@@ -57,7 +58,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                         Vue_Reclamation_List itemSaved = await DataAccessService.Current.ReclamationDataStore.GetViewItemAsync(id);
 
                         if (itemSaved != null)
-                            return new LazyViewModel<ReclamationEditItemViewModel>(() => new ReclamationEditItemViewModel(itemSaved, null, async (object edititemvm) => { await (edititemvm as ReclamationEditItemViewModel).SendMailFournisseurCommandAsync(false); }));
+                            return new LazyViewModel<ReclamationEditItemViewModel>(() => new ReclamationEditItemViewModel(itemSaved, null, async (object edititemvm) => { await (edititemvm as ReclamationEditItemViewModel).SendMailFournisseurOutlookCommandAsync(false); }));
                         else return null;
                     };
 

@@ -59,25 +59,25 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         public Boolean Fournisseur_IsEnabled { get; set; }
 
         [Reactive]
-        public Verifications.VerificationField<Vue_Categorie_Avoir_List> Categorie_Avoir { get; set; }
+        public partial Verifications.VerificationField<Vue_Categorie_Avoir_List> Categorie_Avoir { get; set; }
 
         [Reactive]
-        public Verifications.VerificationField<Vue_Sous_Categorie_Avoir_List> Sous_Categorie_Avoir { get; set; }
+        public partial Verifications.VerificationField<Vue_Sous_Categorie_Avoir_List> Sous_Categorie_Avoir { get; set; }
 
         [Reactive]
-        public Verifications.VerificationField<Vue_Client_List> Client { get; set; }
+        public partial Verifications.VerificationField<Vue_Client_List> Client { get; set; }
 
         [Reactive]
-        public Verifications.VerificationField<Vue_Fournisseur_List> Fournisseur { get; set; }
+        public partial Verifications.VerificationField<Vue_Fournisseur_List> Fournisseur { get; set; }
 
         [Reactive]
-        public Verifications.VerificationField<Vue_Transporteur_List> Transporteur { get; set; }
+        public partial Verifications.VerificationField<Vue_Transporteur_List> Transporteur { get; set; }
 
         [Reactive]
         public Verifications.VerificationField<Vue_Depot_List> Depot_Retour_Produit { get; set; }
 
         [Reactive]
-        public Verifications.VerificationField<Vue_Ordre_Transport_List> Ordre_Transport { get; set; }
+        public partial Verifications.VerificationField<Vue_Ordre_Transport_List> Ordre_Transport { get; set; }
 
         #endregion
 
@@ -214,7 +214,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// When testChanges is true, TestChangesItem must pass before anything is created. The
         /// command wrapper always passes true.
         /// </summary>
-        private async Task GenererAvoirRetourClientCommandAsync(bool testChanges)
+        // Variant over the entity's own credit notes (this.Value.Avoirs); the command runs GenererAvoirRetourClientCommandAsync of ReclamationEditItemViewModel.8.cs.
+        private async Task GenererAvoirRetourClientCommandAsync_Value(bool testChanges)
         {
             try
             {
@@ -446,7 +447,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// Same gate as the return command: with testChanges true, a failed TestChangesItem returns
         /// before anything is created.
         /// </summary>
-        private async Task GenererAvoirClientCommandAsync(bool testChanges)
+        // Variant over the entity's own credit notes (this.Value.Avoirs); the command runs GenererAvoirClientCommandAsync of ReclamationEditItemViewModel.7.cs.
+        private async Task GenererAvoirClientCommandAsync_Value(bool testChanges)
         {
             try
             {

@@ -57,7 +57,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             await GenererFactureTransporteurCommandAsync(true);
         }
 
-        private async Task GenererFactureTransporteurCommandAsync(bool testChanges)
+        // Draft body; the working GenererFactureTransporteurCommandAsync(bool) stands in ReclamationEditItemViewModel.11.cs.
+        private async Task GenererFactureTransporteurCommandAsync_Ebauche(bool testChanges)
         {
         }
 
