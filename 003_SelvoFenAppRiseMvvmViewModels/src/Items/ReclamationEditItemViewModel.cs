@@ -9,7 +9,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Threading.Tasks;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
+using String = System.String;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
