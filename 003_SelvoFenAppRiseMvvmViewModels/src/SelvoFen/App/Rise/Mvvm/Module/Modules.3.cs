@@ -16,7 +16,7 @@ namespace SelvoFen.App.Rise.Mvvm.Module;
 /// Groupement resource key with an Order inside its group, a SecuriteKey and an icon, plus a GoTo
 /// delegate that opens the page for that entry.
 /// </summary>
-public static class Modules
+public static partial class Modules
 {
 	/// <summary>
 	/// An iterator, so every enumeration builds fresh Module instances and nothing here is cached.

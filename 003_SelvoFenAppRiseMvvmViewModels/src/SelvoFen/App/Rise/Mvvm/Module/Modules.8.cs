@@ -39,7 +39,7 @@ namespace SelvoFen.App.Rise.Mvvm.Module
     /// class is first touched: the static initializer builds only the table of delegates, and each
     /// view model is created later, when its delegate runs and the service calls the inner factory.
     /// </summary>
-    public static class Modules
+    public static partial class Modules
     {
         /// <summary>
         /// Each key is the exact view model type, and its value is a delegate that opens that

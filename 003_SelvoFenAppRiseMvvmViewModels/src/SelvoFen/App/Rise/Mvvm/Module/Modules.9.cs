@@ -60,7 +60,7 @@ namespace SelvoFen.App.Rise.Mvvm.Module
 	/// Static catalogue of maintenance modules; every entry here is shown only when the connected
 	/// user's Matricule equals "ADMIN01".
 	/// </summary>
-	public static class Modules
+	public static partial class Modules
 	{
 		/// <summary>
 		/// Lazy iterator: each enumeration builds new Module instances, so callers that enumerate

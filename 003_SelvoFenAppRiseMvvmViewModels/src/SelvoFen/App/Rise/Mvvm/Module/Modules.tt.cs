@@ -12,7 +12,7 @@ namespace SelvoFen.App.Rise.Mvvm.Module
     /// Static catalogue of the menu entries; each entry pairs a menu, a title, a group, the
     /// permission key that guards it, an icon and the navigation to its screen.
     /// </summary>
-    public static class Modules
+    public static partial class Modules
     {
         /// <summary>
         /// An iterator, so each call builds fresh Module instances and nothing is cached; callers
