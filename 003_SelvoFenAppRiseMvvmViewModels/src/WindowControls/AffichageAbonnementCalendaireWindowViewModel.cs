@@ -22,6 +22,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
         public List<Abonnement_Affichage_Calendaire> List { get; set; }
         #endregion Properties
 
+        #region Constructors
+
+        public AffichageAbonnementCalendaireWindowViewModel() : base("Affichage calendaire des abonnements")
+        {
+            BaseDate = DateTime.Today;
+
+            EndConstructor();
+        }
+
+        #endregion Constructors
+
         #region Commands
         public ReactiveCommand<object, Unit> IncrementDateCommand { get; private set; }
         private async void IncrementDateCommandAsync(object sender)

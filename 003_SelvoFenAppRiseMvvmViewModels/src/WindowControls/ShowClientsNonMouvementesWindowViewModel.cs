@@ -32,6 +32,20 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
 
 
 
+        #region Constructors
+
+        /// <summary>
+        /// The opener fills the subtitle, the column headers and the rows.
+        /// </summary>
+        public ShowClientsNonMouvementesWindowViewModel() : base("Clients non mouvementés")
+        {
+            Clients_Non_Mouvementes = new List<Tuple<string, double, double, double>>();
+
+            EndConstructor();
+        }
+
+        #endregion Constructors
+
         #region {Functions / Methods}
 
         #region <Commands>

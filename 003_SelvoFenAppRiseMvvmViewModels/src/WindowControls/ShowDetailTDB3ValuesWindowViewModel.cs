@@ -28,6 +28,22 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
 
 
 
+        #region Constructors
+
+        /// <summary>
+        /// Title of the window, header of the first column, and the rows shown.
+        /// </summary>
+        public ShowDetailTDB3ValuesWindowViewModel(string subtitle, string en_Tete, List<ItemTop3Values> listItems) : base(subtitle)
+        {
+            Subtitle = subtitle;
+            En_Tete = en_Tete;
+            ListItems = listItems ?? new List<ItemTop3Values>();
+
+            EndConstructor();
+        }
+
+        #endregion Constructors
+
         #region {Functions / Methods}
 
         #region <Commands>

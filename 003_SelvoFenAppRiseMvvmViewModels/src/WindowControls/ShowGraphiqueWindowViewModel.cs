@@ -2,6 +2,7 @@ using SelvoFen.App.Rise.Mvvm.VirtualGrid;
 using ReactiveUI.Fody.Helpers;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reactive;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
@@ -57,6 +58,34 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
             }
         }
 
+
+        #region Constructors
+
+        /// <summary>
+        /// Each row holds the label of a point and the values of the first and, when not null,
+        /// the second series. labelFormat formats the values shown on the points; a legend is
+        /// shown when legendes holds items.
+        /// </summary>
+        public ShowGraphiqueWindowViewModel(string titreFenetre, string titre, string labelFormat, List<Tuple<object, object, object>> listItems, List<LegendeItem> legendes = null) : base(titreFenetre)
+        {
+            Title = titre;
+            SubTitle = titreFenetre;
+            LabelFormat = labelFormat;
+            Label2 = labelFormat;
+            LegendeItems = legendes ?? new List<LegendeItem>();
+            HaveLegend = LegendeItems.Count > 0;
+            ListItems = listItems ?? new List<Tuple<object, object, object>>();
+            ListItemsToBind = ListItems.Select(x => new PlotInfo(x.Item1?.ToString(), ToDouble(x.Item2), ToDouble(x.Item3))).ToList();
+
+            EndConstructor();
+        }
+
+        private static double? ToDouble(object value)
+        {
+            return value == null ? (double?)null : Convert.ToDouble(value);
+        }
+
+        #endregion Constructors
 
         #region {Methods}
 

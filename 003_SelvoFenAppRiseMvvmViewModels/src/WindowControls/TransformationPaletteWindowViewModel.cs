@@ -67,6 +67,21 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
         #endregion
 
         #region Constructeur
+        public TransformationPaletteWindowViewModel() : this(null)
+        {
+        }
+
+        /// <summary>
+        /// With a pallet, the window searches it at once from its number (SCAN is searched at the
+        /// end of the initialisation).
+        /// </summary>
+        public TransformationPaletteWindowViewModel(Vue_Palette_List_Light_Stock palette) : base("Transformation de palette")
+        {
+            ComeFromPaletteDirect = palette != null;
+            SCAN = palette?.Numero ?? string.Empty;
+
+            EndConstructor();
+        }
         #endregion
 
         #region Destructeur
