@@ -110,7 +110,6 @@ namespace Telerik.Windows.Controls
         public string Password
         {
             get { return box.Password; }
-            set { box.Password = value; }
         }
     }
 }

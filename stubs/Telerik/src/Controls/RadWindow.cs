@@ -1,4 +1,4 @@
-// Stand-in for Telerik UI for WPF: RadWindow, a top-level window raising PreviewClosed before it closes.
+// Stand-in for Telerik UI for WPF: RadWindow, a top-level window raising PreviewClosed when it is about to close.
 using System;
 using System.ComponentModel;
 using System.Windows;
@@ -7,7 +7,7 @@ namespace Telerik.Windows.Controls
 {
     public class RadWindow : Window
     {
-        /// <summary>Raised before the window closes; setting Cancel to true keeps it open.</summary>
+        /// <summary>Raised when the window is about to close.</summary>
         public event EventHandler<WindowPreviewClosedEventArgs> PreviewClosed;
 
         /// <summary>Telerik's name for Topmost.</summary>
@@ -19,16 +19,12 @@ namespace Telerik.Windows.Controls
 
         protected override void OnClosing(CancelEventArgs e)
         {
-            var args = new WindowPreviewClosedEventArgs();
-            PreviewClosed?.Invoke(this, args);
-            if (args.Cancel == true)
-                e.Cancel = true;
+            PreviewClosed?.Invoke(this, new WindowPreviewClosedEventArgs());
             base.OnClosing(e);
         }
     }
 
     public class WindowPreviewClosedEventArgs : EventArgs
     {
-        public bool? Cancel { get; set; }
     }
 }

@@ -13,7 +13,7 @@ namespace Telerik.Windows.Data
     /// <summary>The operators a column filter offers, and the two it selects first.</summary>
     public class FilterOperatorsLoadingEventArgs : EventArgs
     {
-        public FilterOperatorsLoadingEventArgs(IList<FilterOperator> availableOperators)
+        internal FilterOperatorsLoadingEventArgs(IList<FilterOperator> availableOperators)
         {
             AvailableOperators = availableOperators;
         }

@@ -7,7 +7,7 @@ namespace Telerik.Windows.Controls
 {
     public class GridViewAutoGeneratingColumnEventArgs : EventArgs
     {
-        public GridViewAutoGeneratingColumnEventArgs(GridViewColumn column, ItemPropertyInfo itemPropertyInfo)
+        internal GridViewAutoGeneratingColumnEventArgs(GridViewColumn column, ItemPropertyInfo itemPropertyInfo)
         {
             Column = column;
             ItemPropertyInfo = itemPropertyInfo;
@@ -43,7 +43,7 @@ namespace Telerik.Windows.Controls
 
     public class GridViewCellClipboardEventArgs : EventArgs
     {
-        public GridViewCellClipboardEventArgs(GridViewCellInfo cell)
+        internal GridViewCellClipboardEventArgs(GridViewCellInfo cell)
         {
             Cell = cell;
         }
@@ -57,7 +57,7 @@ namespace Telerik.Windows.Controls
     /// <summary>A cell given by its column and row item.</summary>
     public class GridViewCellInfo
     {
-        public GridViewCellInfo(GridViewColumn column, object item)
+        internal GridViewCellInfo(GridViewColumn column, object item)
         {
             Column = column;
             Item = item;

@@ -24,7 +24,7 @@ namespace Telerik.Windows.Controls
             popup.Closed += (s, e) => IsOpen = false;
         }
 
-        public bool IsOpen
+        internal bool IsOpen
         {
             get { return (bool)GetValue(IsOpenProperty); }
             set { SetValue(IsOpenProperty, value); }

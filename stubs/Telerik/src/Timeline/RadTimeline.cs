@@ -30,14 +30,12 @@ namespace Telerik.Windows.Controls
         }
     }
 
-    /// <summary>A stretch of time: its start and its length.</summary>
+    /// <summary>A stretch of time.</summary>
     public interface IPeriodSpan
     {
-        DateTime Start { get; }
-
-        TimeSpan Duration { get; }
     }
 
+    /// <summary>A stretch of time: its start and its length.</summary>
     public class PeriodSpan : IPeriodSpan
     {
         public PeriodSpan(DateTime start, TimeSpan duration)
@@ -46,9 +44,9 @@ namespace Telerik.Windows.Controls
             Duration = duration;
         }
 
-        public DateTime Start { get; }
+        internal DateTime Start { get; }
 
-        public TimeSpan Duration { get; }
+        internal TimeSpan Duration { get; }
     }
 
     /// <summary>A range between two values, e.g. the visible period of a timeline.</summary>

@@ -24,7 +24,7 @@ namespace Telerik.Windows.Controls.VirtualGrid
     /// <summary>A cell given by its row and column index.</summary>
     public struct VirtualGridCellInfo
     {
-        public VirtualGridCellInfo(int rowIndex, int columnIndex)
+        internal VirtualGridCellInfo(int rowIndex, int columnIndex)
         {
             RowIndex = rowIndex;
             ColumnIndex = columnIndex;
@@ -62,7 +62,7 @@ namespace Telerik.Windows.Controls.VirtualGrid
 
     public class CellValueEventArgs : EventArgs
     {
-        public CellValueEventArgs(int rowIndex, int columnIndex)
+        internal CellValueEventArgs(int rowIndex, int columnIndex)
         {
             RowIndex = rowIndex;
             ColumnIndex = columnIndex;
@@ -77,7 +77,7 @@ namespace Telerik.Windows.Controls.VirtualGrid
 
     public class HeaderValueEventArgs : EventArgs
     {
-        public HeaderValueEventArgs(int index, VirtualGridOrientation headerOrientation)
+        internal HeaderValueEventArgs(int index, VirtualGridOrientation headerOrientation)
         {
             Index = index;
             HeaderOrientation = headerOrientation;
@@ -107,7 +107,7 @@ namespace Telerik.Windows.Controls.VirtualGrid
     /// <summary>How one cell looks: its colours and text alignment.</summary>
     public class CellDecorationEventArgs : EventArgs
     {
-        public CellDecorationEventArgs(int rowIndex, int columnIndex)
+        internal CellDecorationEventArgs(int rowIndex, int columnIndex)
         {
             RowIndex = rowIndex;
             ColumnIndex = columnIndex;
@@ -127,7 +127,7 @@ namespace Telerik.Windows.Controls.VirtualGrid
     /// <summary>The template one cell is drawn with; null keeps the plain text.</summary>
     public class CellTemplateEventArgs : EventArgs
     {
-        public CellTemplateEventArgs(int rowIndex, int columnIndex, object dataItem)
+        internal CellTemplateEventArgs(int rowIndex, int columnIndex, object dataItem)
         {
             RowIndex = rowIndex;
             ColumnIndex = columnIndex;
