@@ -2,7 +2,6 @@ using SelvoFen.App.Rise.Mvvm.Commands;
 using SelvoFen.App.Rise.Mvvm.ViewModels;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Services;
-using SelvoFen.Strings.Classes;
 using SelvoFen.Strings.Enums;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;

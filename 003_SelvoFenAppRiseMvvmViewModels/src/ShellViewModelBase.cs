@@ -7,17 +7,10 @@ using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using SelvoFen.App;
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Module;
 using SelvoFen.App.Rise.Mvvm.Module;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Selectable;
-using SelvoFen.App.Rise.Mvvm.ViewModels.SelectableList;
 using SelvoFen.App.Services;
-using SelvoFen.Controls.Models;
 using System.Reactive.Concurrency;
 using System.Windows.Threading;
-using TypeConverter = SelvoFen.App.TypeConverter;
-using static SelvoFen.App.DependancyInjector;
-using SelvoFen.App.Views;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels
 {

@@ -8,7 +8,6 @@ using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using static SelvoFen.Strings.Enums.ResourceKeys;
-using SelvoFen.App.Resources.Strings;
 using SelvoFen.App.DataStores;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base

@@ -1,11 +1,8 @@
 using DynamicData.Binding;
-using SelvoFen.App.Items;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Adresses;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Strings.Enums;
-using SelvoFen.Strings.Extensions;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using System;

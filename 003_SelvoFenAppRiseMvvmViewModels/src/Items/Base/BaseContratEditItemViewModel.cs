@@ -1,6 +1,5 @@
 using static SelvoFen.App.Rise.Mvvm.Verifications;
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Entities;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;

@@ -4,7 +4,6 @@ using SelvoFen.Attributes;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists.Base;
 using SelvoFen.Helpers;
-using SelvoFen.WpfHelpers;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using System;

@@ -1,6 +1,4 @@
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Forms;
-using SelvoFen.App.Outils;
 using SelvoFen.App.Services;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.Entities;

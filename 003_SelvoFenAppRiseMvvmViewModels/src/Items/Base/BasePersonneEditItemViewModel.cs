@@ -1,10 +1,7 @@
 using SelvoFen.App.Rise.Mvvm.Commands;
-using SelvoFen.App.Rise.Mvvm.Enums;
-using SelvoFen.App.Rise.Mvvm.Services;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;
-using SelvoFen.Entities.Edition;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Strings.Enums;
 using ReactiveUI;

@@ -7,7 +7,6 @@ using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;
-using SelvoFen.App.Rise.Models;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Extensions;
 using SelvoFen.Helpers;
@@ -26,14 +25,11 @@ using System.Threading.Tasks;
 using System.Windows;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
 using String = System.String;
-using static SelvoFen.Extensions.EnumExtensions;
-using SelvoFen.App.Rise.Mvvm.Extensions.CommandsObserversExtensions;
 using System.Net.Mail;
 using SelvoFen.App.DataStores;
 using SelvoFen.Strings.Helpers;
 using SelvoFen.App.Enums;
 using SelvoFen.Strings.Enums;
-using SelvoFen.Entities.Specifications;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
 {

@@ -1,7 +1,6 @@
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Services;
 using SelvoFen.Entities.Base;
-using SelvoFen.Tools.Helpers;
 using Microsoft.Xaml.Behaviors.Core;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;

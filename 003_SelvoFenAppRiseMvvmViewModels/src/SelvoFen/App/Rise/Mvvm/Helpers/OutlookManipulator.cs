@@ -1,5 +1,4 @@
 using SelvoFen.App.Services;
-using SelvoFen.Tools.Helpers;
 using Microsoft.Office.Interop.Outlook;
 using System;
 using System.Collections.Generic;

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
-using SelvoFen.App.NetFramework;
-using SelvoFen.App.NetFramework.Extensions;
 using Telerik.Windows.Controls.VirtualGrid;
 using Telerik.Windows.Data;
 
