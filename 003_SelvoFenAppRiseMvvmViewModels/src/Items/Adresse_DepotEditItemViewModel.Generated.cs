@@ -9,20 +9,14 @@ using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 
 using SelvoFen.App.Services;
-using SelvoFen.App.Rise.Mvvm.Views;
-using SelvoFen.App.Rise.Mvvm.Views.Tools;
-using SelvoFen.App.Rise.Mvvm.Services;
 using SelvoFen.App.Rise.Mvvm.Helpers;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Tools;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Containers;
 
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Strings.Helpers;
 using SelvoFen.Strings.Enums;
-using SelvoFen.NetFramework.Helpers;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     /// <summary>View model to deal with Adresse_Depot items</summary>

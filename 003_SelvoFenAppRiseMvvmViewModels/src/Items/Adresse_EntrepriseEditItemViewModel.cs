@@ -6,8 +6,6 @@ using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Helpers;
-using SelvoFen.Strings.Resources.Fields;
-using SelvoFen.Strings.Resources.Labels;
 using Microsoft.Office.Interop.Outlook;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;

@@ -1,13 +1,8 @@
 using DynamicData;
-using SelvoFen.App.NetFramework;
-using SelvoFen.App.NetFramework.Helpers;
-using SelvoFen.Common.Helpers;
-using SelvoFen.Diagnostic;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
 using SelvoFen.Strings;
-using SelvoFen.Strings.Custom;
 using Newtonsoft.Json;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;

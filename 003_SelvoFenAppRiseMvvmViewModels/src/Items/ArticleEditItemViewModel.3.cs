@@ -1,16 +1,10 @@
 using SelvoFen.App.Services;
 using SelvoFen.App.Rise.Mvvm.Commands;
-using SelvoFen.App.Rise.Mvvm.Models;
-using SelvoFen.App.Rise.Mvvm.Services;
-using SelvoFen.App.Rise.Mvvm.Views;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
-using SelvoFen.Enums;
 using SelvoFen.Extensions;
-using SelvoFen.FichierTraitantExcel;
 using SelvoFen.Helpers;
-using SelvoFen.Interfaces;
 using SelvoFen.Strings;
 using ReactiveUI;
 using Splat;
@@ -27,19 +21,12 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls.Data.PropertyGrid;
-using SelvoFen.App.Rise.Mvvm.Factories;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
-using SelvoFen.Entities_Lists.Decorated_Classes;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Factory;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using ReactiveUI.Fody.Helpers;
 using System.IO;
-using SelvoFen.Entities_Lists.New_Class;
 using System.Security.Cryptography;
-using SelvoFen.Converters;
-using SelvoFen.App.Rise.Mvvm.OpenClasseur_Helper.Excel_Open_Helper;
 using SelvoFen.App.Rise.Mvvm.Helpers;
-using SelvoFen.Helpers.Hash;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

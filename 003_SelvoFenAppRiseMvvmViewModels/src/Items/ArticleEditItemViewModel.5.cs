@@ -1,11 +1,8 @@
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     using SelvoFen.App.DataStores;
-    using SelvoFen.App.DataStores.CommonList;
     using SelvoFen.App.Services;
-    using SelvoFen.App.ViewModels.Base;
     using SelvoFen.Constants;
-    using SelvoFen.App.ViewModels.Collections;
     using SelvoFen.Entities;
     using SelvoFen.Entities_Lists;
     using System.Linq;
@@ -13,8 +10,6 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     using System.Collections.Generic;
     using System.Reactive.Linq;
     using System.Threading.Tasks;
-    using SelvoFen.App.ServicesDialog;
-    using SelvoFen.Helpers.File;
     using SelvoFen.Extensions;
     using System.ComponentModel;
     using SelvoFen.Entities.Base;

@@ -12,18 +12,14 @@ using SelvoFen.Extensions;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
 using SelvoFen.App.Rise;
 using SelvoFen.App.Rise.Mvvm;
-using SelvoFen.App.NetFramework.Generic;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Selectable;
 using SelvoFen.App.Services;
-using SelvoFen.Communs.Extensions;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
 using SelvoFen.Entities_Views;
-using SelvoFen.Strings.Extensions;
-using SelvoFen.Entities_Lists.Customizations;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

@@ -1,16 +1,12 @@
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.Views;
-using SelvoFen.BusinessRules;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using System;
 using System.Windows;
-using Utilities;
 using SelvoFen.Entities_Lists;
 using System.Reactive.Linq;
 using System.Reactive;
 using System.Threading.Tasks;
-using Validation;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
 using SelvoFen.Strings;
 using System.Collections.Generic;

@@ -1,13 +1,10 @@
 using DynamicData;
 using FontAwesome.Sharp;
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Rise.Mvvm.ViewModels.AppBarItems.Base;
 using SelvoFen.App.Services;
 using SelvoFen.Attributes;
 using SelvoFen.Entities;
-using SelvoFen.Entities.Base.Interfaces;
 using SelvoFen.Entities_Lists;
-using SelvoFen.Forms.Controls.DatagridView;
 using ReactiveUI.Fody.Helpers;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,4 @@
 using SelvoFen.App.Services;
-using SelvoFen.App.ViewModels;
 using SelvoFen.Attributes;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;

@@ -10,7 +10,6 @@ using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
-using SelvoFen.App.Classes.Parameters;
 using SelvoFen.Helpers;
 using SelvoFen.App.DataStores;
 

@@ -15,13 +15,8 @@ using System.Threading.Tasks;
 using static SelvoFen.App.Services.ByPassService;
 using static SelvoFen.MyToolBox;
 using SelvoFen.Entities_Lists;
-using SelvoFen.MyFluentValidations;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;
-using SelvoFen.Entities.Enums;
-using MyWPFBox;
-using MyWPFBox.Views;
-using MyWPFBox.ViewModels.Mapping;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

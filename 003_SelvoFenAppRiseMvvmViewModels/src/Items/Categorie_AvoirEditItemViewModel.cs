@@ -10,7 +10,6 @@ using DynamicData.Binding;
 using Splat;
 
 using SelvoFen.App.Services;
-using SelvoFen.App.Resources;
 
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 

@@ -1,4 +1,3 @@
-using SelvoFen.App.DataStores.Base;
 using ReactiveUI;
 using System;
 using System.Threading.Tasks;

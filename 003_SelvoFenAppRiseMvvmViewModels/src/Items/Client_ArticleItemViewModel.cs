@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Containers;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
@@ -14,7 +13,6 @@ using ReactiveUI.Fody.Helpers;
 using SelvoFen.Attributes;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Services;
-using SelvoFen.App.DataStores.Factory;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

@@ -1,6 +1,5 @@
 using DynamicData;
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Dialogs.View;
 using SelvoFen.App.Rise.Mvvm.Extensions;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Services;

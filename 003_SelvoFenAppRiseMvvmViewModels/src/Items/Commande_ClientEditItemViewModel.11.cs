@@ -1,11 +1,9 @@
 using DynamicData;
 using FontAwesome.Sharp;
 using SelvoFen.App.Rise.Mvvm.Commands;
-using SelvoFen.App.Rise.Mvvm.ExtensionsRoutedViewHost;
 using SelvoFen.App.Rise.Mvvm.Logging;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Selectable;
-using SelvoFen.App.Rise.Mvvm.Views.Items;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;

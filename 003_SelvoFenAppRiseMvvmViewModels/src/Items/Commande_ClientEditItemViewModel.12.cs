@@ -8,7 +8,6 @@ using SelvoFen.Entities_Lists_Light;
 using SelvoFen.Extensions;
 using SelvoFen.App.Rise.Mvvm.Logging;
 using SelvoFen.App.Rise.Mvvm.Helpers;
-using SelvoFen.Enums;
 using static SelvoFen.Logic.Enums;
 using System;
 using System.Collections.Generic;

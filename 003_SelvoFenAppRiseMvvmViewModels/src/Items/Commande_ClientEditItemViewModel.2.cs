@@ -11,13 +11,11 @@ using System.Linq.Expressions;
 using System.Threading.Tasks;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
 using ReactiveUI;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Lists;
 using System.Reactive.Linq;
 using SelvoFen.Entities_Views;
 using SelvoFen.App.DataStores;
 using SelvoFen.Entities_Lists;
 using FontAwesome.Sharp;
-using SelvoFen.Common;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

@@ -1,12 +1,6 @@
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Extensions;
-using SelvoFen.App.Rise.Framework;
-using SelvoFen.App.Rise.Interfaces;
-using SelvoFen.App.Rise.Library;
-using SelvoFen.App.Rise.Mvvm.Models;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.Rise.Mvvm.Views.Items;
-using SelvoFen.Common.Model;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using ReactiveUI;

@@ -2,22 +2,14 @@
 #pragma warning disable S125
 
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Rise.Helpers;
-using SelvoFen.App.Rise.Messages;
 
 using SelvoFen.App.Rise.Mvvm.Helpers;
-using SelvoFen.App.Rise.Mvvm.Models;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.Rise.Mvvm.Views;
-using SelvoFen.App.Rise.Themes;
-using SelvoFen.App.Rise.Windows;
 using SelvoFen.App.Services;
-using SelvoFen.App.ViewModels;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Helpers;
-using SelvoFen.Helpers.Philae;
 using SelvoFen.Strings;
 
 

@@ -1,10 +1,7 @@
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
-using SelvoFen.Entities.Sage_ADS;
 using SelvoFen.Strings;
-using SelvoFen.Strings.ExtensionMethods;
 using SelvoFen.Strings.Helpers;
-using SelvoFen.Strings.Constants;
 using SelvoFen.Entities_Lists_Light;
 using SelvoFen.App.Services;
 using System;
@@ -15,11 +12,8 @@ using System.Reactive.Linq;
 using System.Threading.Tasks;
 using Telerik.Windows.Controls;
 using ReactiveUI;
-using SelvoFen.App.Rise.Metier;
-using SelvoFen.Entities.ExtensionMethods;
 using Smtp2Go.Api;
 using System.Collections.Concurrent;
-using SelvoFen.Entities.Helpers;
 using NLog;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 

@@ -1,14 +1,9 @@
 using DynamicData;
-using SelvoFen.App.Rise.Bootstrapper;
-using SelvoFen.App.Rise.Messages;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Lists;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Views;
 using SelvoFen.Extensions;
-using SelvoFen.NetFramework;
-using SelvoFen.NetFramework.Helpers;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using System;
@@ -21,10 +16,8 @@ using SelvoFen.Helpers;
 using Splat;
 using System.Threading.Tasks;
 using System.Windows;
-using SelvoFen.Services.Architecture;
 using System.Windows.Controls;
 using System.Windows.Threading;
-using SelvoFen.Logging;
 using System.Windows.Input;
 
 #pragma warning disable RCS1090 // Add call to 'ConfigureAwait' (or vice versa).

@@ -17,11 +17,7 @@ using SelvoFen.App.DataStores;
 using SelvoFen.Entities_Lists;
 using static SelvoFen.Extensions.ListExtensions;
 using System.Security.Cryptography.X509Certificates;
-using SelvoFen.App.Rise.Mvvm.Views.Messages.Demendes_Approbation;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
-using SelvoFen.App.Attributes.Annotations;
-using SelvoFen.App.HelpersMergeSollicitations;
-using SelvoFen.App.Rise.Mvvm.Views.Messages.Popups;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

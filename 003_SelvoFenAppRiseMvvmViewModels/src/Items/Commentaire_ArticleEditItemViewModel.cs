@@ -1,7 +1,6 @@
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Services;
-using SelvoFen.App.Strings;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;
 using SelvoFen.Entities_Lists;

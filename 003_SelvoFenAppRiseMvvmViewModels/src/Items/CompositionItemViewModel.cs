@@ -1,12 +1,9 @@
 using DynamicData;
 using FontAwesome.Sharp;
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Rise.Mvvm.ViewModels.AppBarItems.Base;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
-using SelvoFen.Entities.Base.Interfaces;
 using SelvoFen.Entities_Lists;
-using SelvoFen.Forms.Controls.DatagridView;
 using ReactiveUI.Fody.Helpers;
 using System;
 using System.Collections.Generic;

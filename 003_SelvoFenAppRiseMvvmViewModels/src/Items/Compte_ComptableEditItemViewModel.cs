@@ -1,6 +1,5 @@
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.Rise.Mvvm.Views.Items;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;

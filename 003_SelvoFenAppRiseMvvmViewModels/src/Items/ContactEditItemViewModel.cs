@@ -1,6 +1,5 @@
 using DynamicData;
 using SelvoFen.App.Rise.Mvvm.Extensions;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Tabs;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using ReactiveUI;

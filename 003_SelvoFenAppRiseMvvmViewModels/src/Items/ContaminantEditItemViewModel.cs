@@ -1,4 +1,3 @@
-using SelvoFen.App.DataStores.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.Entities;
 using ReactiveUI;

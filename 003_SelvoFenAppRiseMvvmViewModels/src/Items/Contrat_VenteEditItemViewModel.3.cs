@@ -1,11 +1,9 @@
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Services;
-using SelvoFen.App.ViewModels.Items.Lookups;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
-using SelvoFen.Strings.Rise;
 using ReactiveUI.Fody.Helpers;
 using System;
 using System.Linq;

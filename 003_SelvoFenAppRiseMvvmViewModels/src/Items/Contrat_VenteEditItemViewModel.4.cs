@@ -6,12 +6,10 @@ using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;
-using SelvoFen.Entities.Constants;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
 using SelvoFen.Extensions;
 using SelvoFen.Strings;
-using SelvoFen.Strings.Constants;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items

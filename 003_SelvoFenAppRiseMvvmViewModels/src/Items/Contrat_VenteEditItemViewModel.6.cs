@@ -2,42 +2,16 @@
 
 using FluentFTP.Helpers;
 
-using SelvoFen.Common;
-using SelvoFen.Common.ExtensionMethods;
-using SelvoFen.Common.Extensions;
-using SelvoFen.Common.Services;
-using SelvoFen.Constantes;
-using SelvoFen.Enums;
 using SelvoFen.Extensions;
-using SelvoFen.Interfaces;
-using SelvoFen.Logging;
 using SelvoFen.Strings;
-using SelvoFen.Strings.WPF.UI;
-using SelvoFen.CSV;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;
-using SelvoFen.Entities.Files;
-using SelvoFen.Entities.Models;
-using SelvoFen.Entities.Models.Interfaces;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Mvvm;
-using SelvoFen.Mvvm.Command;
-using SelvoFen.Mvvm.ViewModels;
-using SelvoFen.Mvvm.Views;
 
-using SelvoFen.App.NetFramework.ExtensionMethods;
-using SelvoFen.App.NetFramework.WhereConditions;
 using SelvoFen.App.Rise.Mvvm.Extensions;
-using SelvoFen.App.Rise.Mvvm.ProgressDialogCustom;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.Rise.Mvvm.ViewModels.ListableItems;
-using SelvoFen.App.Rise.Mvvm.Views;
-using SelvoFen.App.Rise.Mvvm.Views.ListableItems;
 using SelvoFen.App.Services;
-using SelvoFen.App.Services.DataStores;
-using SelvoFen.MVVM.Services;
-using SelvoFen.App.Services.DataStores.APIs.QuadraAPI;
-using SelvoFen.App.ExtensionMethods_WPF.TelerikDataBox;
 
 using System;
 using System.Collections.Generic;
@@ -46,30 +20,18 @@ using System.ComponentModel.Design;
 using System.Linq;
 using System.Reactive;
 using System.Runtime.CompilerServices;
-using System.Runtime.Remoting.Contexts;
 using System.Security.Authentication;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Forms;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Detail_Document_Achat;
-using SelvoFen.Entities.Models.Interfaces.SecteurActivite;
-using SelvoFen.App.Rise.Mvvm.Views.Items;
 using SelvoFen.App.Rise.Mvvm.Helpers;
 using ReactiveUI;
 using Splat;
-using SelvoFen.Entities_Lists.Quadra;
-using SelvoFen.ConditionsGenerales;
-using SelvoFen.App.Rise.Mvvm.ViewModels.ListableItems.Documents;
-using SelvoFen.App.ExtensionMethods_WPF.DataGrid;
-using SelvoFen.App.ExtensionMethods_WPF.ButtonList;
 using Telerik.Windows.Data;
-using SelvoFen.App.Rise.Mvvm.Views.ListableItems.Documents;
-using SelvoFen.Models.Interfaces;
 using System.Runtime.Remoting;
 using Telerik.Windows.Controls.GridView;
 using Smtp2Go.Api.Objects;
-using SelvoFen.Models.Interfaces.LivrableItems.DocumentAchat;
 using Microsoft.Office.Interop.Outlook;
 
 #endregion

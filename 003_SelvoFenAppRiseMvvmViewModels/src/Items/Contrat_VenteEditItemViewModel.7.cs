@@ -8,37 +8,18 @@ using System.Threading.Tasks;
 using System.Windows;
 using DynamicData;
 using FontAwesome.Sharp;
-using SelvoFen.App.CloudServices;
-using SelvoFen.App.DataForm;
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Rise.Mvvm.SharedViewModels;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Strings;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Windows.Base;
 using SelvoFen.App.Services;
-using SelvoFen.App.Services.Base;
-using SelvoFen.App.Strings;
-using SelvoFen.App.Tools.Configs;
-using SelvoFen.App.Tools.Parameters;
-using SelvoFen.Commun.Windows;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Extensions;
-using SelvoFen.Logging;
 using SelvoFen.Strings;
 using Newtonsoft.Json;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using Telerik.Windows.Controls;
-using SelvoFen.Drawing;
 using EnumsNET;
-using SelvoFen.App.ClassTools;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Parents.Base;
-using SelvoFen.App.Services.CloudServices;
-using SelvoFen.App.ClassTools.Filters.Values;
-using SelvoFen.App.Rise.Mvvm.Behaviors.Droppable;
-using SelvoFen.App.Rise.Mvvm.Behaviors.Droppable.Base;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Parents;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

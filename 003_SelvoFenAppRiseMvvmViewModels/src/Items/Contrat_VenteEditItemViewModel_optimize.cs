@@ -6,25 +6,16 @@ using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using ReactiveUI.Fody.Helpers;
 using SelvoFen.App.Services;
-using SelvoFen.App.ViewModels.Dashboards;
-using SelvoFen.App.Views.Utilities;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Extensions;
 using Splat;
 using System.Threading.Tasks;
 using System.Windows;
-using SelvoFen.App.Helpers;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.ViewModels.Editors.EditForms;
-using SelvoFen.App.ViewModels.Editors.EditForms.Items;
-using SelvoFen.App.ViewModels.Items.Base;
-using SelvoFen.App.ViewModels.Main;
-using SelvoFen.Database;
 using SelvoFen.Entities.Base;
 using SelvoFen.Entities_Lists_Light;
 using SelvoFen.Entities_Views;
-using SelvoFen.Enums;
 using SelvoFen.Strings;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items

@@ -3,7 +3,6 @@ using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
-using SelvoFen.Globals;
 using ReactiveUI;
 using System;
 using System.Linq;

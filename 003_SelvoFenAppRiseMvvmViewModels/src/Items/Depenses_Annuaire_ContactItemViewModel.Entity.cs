@@ -6,7 +6,6 @@ using SelvoFen.Entities.Base;
 using SelvoFen.Attributes;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Collections;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;

@@ -1,17 +1,10 @@
-using SelvoFen.App.Singletons;
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Interfaces;
-using SelvoFen.App.Rise.Library.Manager.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.Rise.Mvvm.Views.Items.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Pages;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;
 using SelvoFen.Entities_Lists;
-using SelvoFen.HelpersStandard;
-using SelvoFen.Localization.App.Pages;
-using SelvoFen.StringsStandard;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using System;

@@ -1,14 +1,10 @@
 #region Usings declarations
 
-using SelvoFen.App.ViewModels.Items.Base;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
 using SelvoFen.Helpers;
-using SelvoFen.Resources;
-using SelvoFen.App.Events.EventChildChanged;
 using SelvoFen.Extensions;
-using SelvoFen.Mixins;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,14 +1,9 @@
 using FluentFTP;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.Helpers;
-using SelvoFen.App.Rise.Mvvm.Helpers.EntityCrud;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Crud.Read;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Interfaces;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Services;
-using SelvoFen.App.Settings;
 using SelvoFen.Constants;
-using SelvoFen.Convertisseurs;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;
 using SelvoFen.Entities_Lists;

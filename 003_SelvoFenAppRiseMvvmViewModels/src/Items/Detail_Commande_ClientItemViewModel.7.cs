@@ -9,9 +9,6 @@ using System.Threading.Tasks;
 using SelvoFen.App.Enums;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Services;
-using SelvoFen.Common;
-using SelvoFen.Common.Logging;
-using SelvoFen.Converters;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 

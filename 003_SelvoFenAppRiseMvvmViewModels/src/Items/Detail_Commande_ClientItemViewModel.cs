@@ -1,27 +1,13 @@
 using SelvoFen.App.Services;
-using SelvoFen.App.UtilityDots;
 
 using SelvoFen.Attributes;
-using SelvoFen.CommonTools;
-using SelvoFen.Constantes;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists.Base;
 using SelvoFen.Entities_Lists_Light;
-using SelvoFen.MVVM.Attributes.CaseUseAttribute;
-using SelvoFen.MVVM.Base.Interfaces;
-using SelvoFen.MyStyle;
-using SelvoFen.MyStyle.LookUpManagement;
 using SelvoFen.App;
 using SelvoFen.App.DataStores;
-using SelvoFen.App.NetFramework;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.Rise.Mvvm.Views;
 using SelvoFen.Entities_Lists;
-using SelvoFen.Enums;
-using SelvoFen.FUNCTION;
-using SelvoFen.MVVM.Base.ViewModels;
-using SelvoFen.MVVM.Enums;
-using SelvoFen.MVVM.Tools;
 using SelvoFen.Strings;
 using Newtonsoft.Json.Linq;
 using ReactiveUI;

@@ -1,10 +1,8 @@
 using System;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Components;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using ReactiveUI.Fody.Helpers;
-using SelvoFen.App.ApplicationsCommon.Extensions;
 using System.Reactive;
 using System.Threading.Tasks;
 using SelvoFen.App.DataStores;

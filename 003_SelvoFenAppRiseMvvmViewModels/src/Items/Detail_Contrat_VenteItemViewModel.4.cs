@@ -14,7 +14,6 @@ using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
 using SelvoFen.Extensions;
 using SelvoFen.Helpers;
-using SelvoFen.Logiciel;
 using ReactiveUI;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items

@@ -1,5 +1,3 @@
-using SelvoFen.App.NetFramework.Infrastructure;
-using SelvoFen.App.Rise.Mvvm.Infrastructure.Attributes;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;

@@ -15,11 +15,9 @@ using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Extensions;
-using SelvoFen.Logique.Extensions;
 using SelvoFen.Strings;
 using Microsoft.Win32;
 using ReactiveUI.Fody.Helpers;
-using Application = SelvoFen.Common.Application;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

@@ -8,19 +8,12 @@ using System.Reactive.Subjects;
 using System.Threading.Tasks;
 
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Extensions.EditItemsVM;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Edits;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Edits.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Services;
-using SelvoFen.Convertisseurs;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
-using SelvoFen.Enums;
 using SelvoFen.Extensions;
-using SelvoFen.Interfaces;
-using SelvoFen.Methodes;
 
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;

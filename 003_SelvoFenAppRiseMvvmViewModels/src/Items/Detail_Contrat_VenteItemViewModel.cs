@@ -1,22 +1,16 @@
 using DynamicData;
-using SelvoFen.App.NetFramework;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Services;
-using SelvoFen.App.Strings;
 using SelvoFen.Attributes;
-using SelvoFen.Common;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
-using SelvoFen.Mapping;
-using SelvoFen.Mapping_Lists;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using System;
 using System.Collections.Generic;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
-using S = SelvoFen.App.Strings.Services.String.String;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

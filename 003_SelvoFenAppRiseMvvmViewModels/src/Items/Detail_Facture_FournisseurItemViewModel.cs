@@ -1,7 +1,5 @@
 #region MasterUsings
-using SelvoFen.App.Rise.Mvvm.Pages;
 using ReactiveUI;
-using SelvoFen.App.Rise.Mvvm.Views;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,15 +8,11 @@ using System.Threading.Tasks;
 using System.Reactive.Linq;
 using System.Reactive;
 using SelvoFen.Helpers;
-using SelvoFen.Common;
 using SelvoFen.Attributes;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Lists;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.App.Services;
 using SelvoFen.Entities_Lists_Light;
-using SelvoFen.App.Helpers;
-using SelvoFen.Exceptions;
 
 #endregion
 

@@ -7,26 +7,18 @@ using SelvoFen.Entities_Lists.Base;
 using SelvoFen.Entities_Lists_Light;
 using SelvoFen.Helpers;
 using SelvoFen.Entities.Base;
-using SelvoFen.App.ViewModels.Items.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.ViewModels.Lists;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reactive;
 using System.Threading.Tasks;
-using SelvoFen.SqlLocalDatabase.MigrationLib;
 using System.Reactive.Linq;
-using SelvoFen.App.ViewModels.Items;
 using ReactiveUI;
 using System.Reactive.Subjects;
-using SelvoFen.Constantes;
-using SelvoFen.App.ViewModels.Lists.Base;
 using SelvoFen.Strings;
-using SelvoFen.App.Services_Interfaces;
 using ReactiveUI.Fody.Helpers;
 using static SelvoFen.Constantes.Constantes;
-using SelvoFen.App.ViewModels.Forms;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

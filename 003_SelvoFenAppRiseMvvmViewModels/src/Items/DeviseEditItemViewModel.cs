@@ -1,7 +1,6 @@
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Enums;
 using SelvoFen.App.Extensions;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Datas;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;

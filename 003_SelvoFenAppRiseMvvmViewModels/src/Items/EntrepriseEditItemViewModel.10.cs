@@ -3,11 +3,6 @@ using SelvoFen.App.Extensions;
 using SelvoFen.App.Rise.Mvvm.Extensions;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Services;
-using SelvoFen.App.Views.Interfaces;
-using SelvoFen.App.ViewModels.Items;
-using SelvoFen.Commun;
-using SelvoFen.Commun.Extensions;
-using SelvoFen.Convertisseurs;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using ReactiveUI;
@@ -20,10 +15,7 @@ using System.Reactive;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
 using System.Windows;
-using SelvoFen.App.Conversion;
 using DynamicData;
-using SelvoFen.App.Logic;
-using SelvoFen.Logic;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

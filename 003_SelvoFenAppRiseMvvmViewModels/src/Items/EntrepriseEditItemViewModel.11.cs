@@ -7,8 +7,6 @@ using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Extensions;
-using SelvoFen.Framework;
-using SelvoFen.Log;
 using ReactiveUI;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items

@@ -1,8 +1,5 @@
-using SelvoFen.Common.Functions;
-using SelvoFen.Common.Vars;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
-using SelvoFen.Framework;
 using SelvoFen.Strings;
 using ReactiveUI.Fody.Helpers;
 using System;

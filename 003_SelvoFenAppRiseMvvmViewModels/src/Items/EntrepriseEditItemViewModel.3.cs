@@ -1,18 +1,10 @@
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 
-using Entities.DAL.SELECTs;
 using Entities_Lists;
 using Enums;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.Rise.Mvvm.Views.Pages.Dialogs;
 using SelvoFen.Entities;
-using SelvoFen.Logic;
-using SelvoFen.Logic.EntityFramework;
-using SelvoFen.Models.Exceptions;
-using SelvoFen.Models.Messages;
-using SelvoFen.Outlook;
-using SelvoFen.Services.Messaging;
 using SelvoFen.Strings;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;

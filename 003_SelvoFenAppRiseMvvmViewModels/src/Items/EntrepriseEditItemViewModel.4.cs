@@ -1,11 +1,6 @@
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Resources.Strings;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Services;
-using SelvoFen.App.Services.CreditSafe;
-using SelvoFen.App.Services.ReportingNS;
-using SelvoFen.App.Utils;
-using SelvoFen.App.ViewModels.Lists;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;

@@ -1,15 +1,10 @@
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Lists;
 using SelvoFen.App.Services;
-using SelvoFen.App.Windows;
-using SelvoFen.Common.Services.Network;
-using SelvoFen.Desktop;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Helpers;
-using SelvoFen.NetFramework;
 using SelvoFen.Strings;
 using ReactiveUI;
 using Splat;

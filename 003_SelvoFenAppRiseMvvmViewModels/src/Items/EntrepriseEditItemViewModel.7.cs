@@ -1,9 +1,5 @@
-using AutoDLL;
-using SelvoFen.Common.Extensions;
 using SelvoFen.Entities;
-using SelvoFen.Entities.References;
 using SelvoFen.Entities_Lists;
-using SelvoFen.NetFramework.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

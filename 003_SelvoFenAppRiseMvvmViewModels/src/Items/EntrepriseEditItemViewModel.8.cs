@@ -1,15 +1,9 @@
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Requests;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
-using SelvoFen.App.Rise.Mvvm.Views;
 using SelvoFen.App.Services;
-using SelvoFen.Common;
-using SelvoFen.Converters;
-using SelvoFen.CustomAttributes;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Extensions;
-using SelvoFen.TypeConverters;
 using System;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
 using System.ComponentModel;

@@ -8,7 +8,6 @@ using SelvoFen.App.DataStores;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
-using SelvoFen.Framework;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.Strings;
 using Newtonsoft.Json;

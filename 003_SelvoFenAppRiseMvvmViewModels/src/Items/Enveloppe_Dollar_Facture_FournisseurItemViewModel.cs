@@ -1,6 +1,5 @@
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Services;
-using SelvoFen.App.ViewModels;
 using SelvoFen.Attributes;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;

@@ -5,7 +5,6 @@ using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Extensions;
-using SelvoFen.Log;
 using ReactiveUI.Fody.Helpers;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items

@@ -5,19 +5,14 @@ using ReactiveUI;
 using Splat;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
-using SelvoFen.Logic.Base;
-using SelvoFen.Logic.Extensions;
-using SelvoFen.Entities.Settings;
 using SelvoFen.App.Enums;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.Entities.Base;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Lists;
 using static SelvoFen.App.ViewModels.Lists.ListViewModel<SelvoFen.App.Enums.Navigation,SelvoFen.Entities.Settings.UserSettings>;
 using ReactiveUI.Fody.Helpers;
 using SelvoFen.Entities_Lists;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
-using SelvoFen.Logic.Services;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

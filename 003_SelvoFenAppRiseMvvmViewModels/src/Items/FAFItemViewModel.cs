@@ -1,11 +1,7 @@
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Rise.Mvvm.Views.Items;
-using SelvoFen.App.ServicesItem;
 using SelvoFen.Attributes;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
-using SelvoFen.NetFramework.Extensions;
-using SelvoFen.NetFramework.Shared_Interfaces;
 using SelvoFen.Strings;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;

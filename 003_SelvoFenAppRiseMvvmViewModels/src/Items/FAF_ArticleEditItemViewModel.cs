@@ -1,15 +1,8 @@
 using FontAwesome.Sharp;
-using SelvoFen.App.Domains;
-using SelvoFen.App.Rise.Mvvm.Shared.Services;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.ServicesItem;
 using SelvoFen.Attributes;
-using SelvoFen.Base_App.ViewModels.Factory;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
-using SelvoFen.NetFramework.EventHandlers;
-using SelvoFen.NetFramework.Extensions;
-using SelvoFen.NetFramework.Helpers;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using System;

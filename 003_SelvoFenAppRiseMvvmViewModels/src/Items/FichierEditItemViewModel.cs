@@ -1,9 +1,6 @@
-using SelvoFen.App.ApplicationWorking;
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Rise.Mvvm.ViewModels.VerificationRules;
 using SelvoFen.App.Services;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.Services.Initialization;
 using SelvoFen.Attributes;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Helpers;

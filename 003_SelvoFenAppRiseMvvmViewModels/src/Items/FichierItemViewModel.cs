@@ -1,10 +1,7 @@
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Services;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.Rise.Mvvm.Views.UserControls;
-using SelvoFen.App.Rise.Mvvm.Views.Windows;
 using SelvoFen.Attributes;
-using SelvoFen.Resources;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.Data.DataFilter;
 using Telerik.Windows.Controls.GridView;
@@ -16,11 +13,8 @@ using System.Linq;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
 using Telerik.Windows.Controls.RadialMenu.Commands;
-using SelvoFen.App.Rise.Mvvm.Views.Items;
-using SelvoFen.App.Rise.Mvvm.Views.Items.Base;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
-using SelvoFen.App.Rise.Mvvm.Views.UserControls.ViewsWithButton.ViewsEditManyToMany;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     /// <summary>

@@ -1,8 +1,6 @@
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Rise.Mvvm.ViewModels.VerificationRules;
 using SelvoFen.App.Services;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.Services.Initialization;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using Serilog;

@@ -1,6 +1,5 @@
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Services;
-using SelvoFen.App.ViewModels;
 using SelvoFen.Attributes;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
@@ -15,7 +14,6 @@ using System.Threading.Tasks;
 using static SelvoFen.App.Services.ByPassService_WithReturn_Keys;
 using SelvoFen.Strings;
 using Telerik.Windows.Data;
-using SelvoFen.Assets.Images;
 using System.Windows;
 using System.Reactive.Linq;
 

@@ -1,23 +1,8 @@
-using SYTATRA.UI;
-using SelvoFen.App.Interfaces;
-using SelvoFen.App.Interfaces.Reactive;
-using SelvoFen.App.Reactive.ViewModels;
 using SelvoFen.App.Services;
-using SelvoFen.App.Themes;
-using SelvoFen.App.ViewModels;
-using SelvoFen.App.ViewModels.Items;
-using SelvoFen.App.ViewModels.Items.Combine;
-using SelvoFen.App.ViewModels.Items.Combine.BLItemWrapper;
-using SelvoFen.App.ViewModels.Items.Combine.ErrorBehaveur;
-using SelvoFen.App.ViewModels.Items.Combine.ItemsBinded;
-using SelvoFen.App.ViewModels.Items.Combine.List;
 using SelvoFen.Attributes;
-using SelvoFen.BL;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
-using SelvoFen.Exceptions;
-using SelvoFen.XtraReport.SelvoFen.Pdf;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using System;
@@ -27,8 +12,7 @@ using System.Reactive.Linq;
 using System.Threading.Tasks;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
-using ViewModels;
-using Smtp2Go.Api; using SYTATRA.UI.Windows; using SelvoFen.App.Reactive.ViewModels.Grids; using SelvoFen.Strings; using SelvoFen.Classes; using SelvoFen_App_Rise_Mvvm.ViewModels.Items; using SelvoFen.App.Services.List;
+using Smtp2Go.Api; using SelvoFen.Strings;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     /// <summary>

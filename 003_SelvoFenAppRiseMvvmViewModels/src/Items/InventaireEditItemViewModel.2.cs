@@ -1,7 +1,6 @@
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Selectable;
 using SelvoFen.App.Rise.Mvvm.Extensions;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.Rise.Mvvm.Validations;
 using SelvoFen.App.Services;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
 using SelvoFen.Entities;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Helpers;
-using SelvoFen.App.Helpers.Async;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Selectable;

@@ -1,6 +1,5 @@
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Services;
-using SelvoFen.Common.Localization;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Views;

@@ -19,14 +19,11 @@ using ReactiveUI.Fody.Helpers;
 using SelvoFen.App.DataStores;
 using SelvoFen.Entities_Lists;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.Entities.Enums;
 using SelvoFen.Entities.Base;
 using System.Windows;
-using SelvoFen.App.DataStores.Base;
 using SelvoFen.Entities_Views;
 using SelvoFen.Helpers;
 using SelvoFen.Strings;
-using SelvoFen.Entities_Xtra;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

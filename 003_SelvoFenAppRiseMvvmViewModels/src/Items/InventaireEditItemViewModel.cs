@@ -15,7 +15,6 @@ using System.ComponentModel;
 using System.Reactive;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Lists;
 using SelvoFen.Strings;
 using Telerik.Windows.Controls;
 

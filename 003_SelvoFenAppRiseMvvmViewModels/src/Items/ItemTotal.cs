@@ -4,7 +4,6 @@ using SelvoFen.Attributes;
 using SelvoFen.Constants;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
-using Enums = SelvoFen.Constants.Enums;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

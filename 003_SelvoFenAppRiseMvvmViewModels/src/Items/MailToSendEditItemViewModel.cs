@@ -1,9 +1,6 @@
-using SelvoFen.App.DataStores.On_Cache;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.Services.Cloud;
 using SelvoFen.App.Services;
-using SelvoFen.Controls.WPF;
 using SelvoFen.Entities.Base;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities;

@@ -1,6 +1,5 @@
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Services;
-using SelvoFen.Common;
 using SelvoFen.Entities;
 using System;
 using System.Threading.Tasks;

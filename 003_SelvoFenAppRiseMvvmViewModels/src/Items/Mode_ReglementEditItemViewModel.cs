@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Services;
-using SelvoFen.App.ViewModels;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using ReactiveUI.Fody.Helpers;

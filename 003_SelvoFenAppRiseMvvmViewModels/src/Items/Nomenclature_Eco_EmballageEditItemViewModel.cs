@@ -1,12 +1,6 @@
 using SelvoFen.App.DataStores;
-using SelvoFen.App.DataStores.Interfaces;
-using SelvoFen.App.Events.Base;
-using SelvoFen.App.Events.DataStores;
-using SelvoFen.App.ExtensionsMethods;
-using SelvoFen.App.Rise.Mvvm.Utils;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Lists;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;

@@ -17,7 +17,6 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 	using SelvoFen.Entities;
 	using SelvoFen.Entities_Lists;
 	using SelvoFen.Extensions;
-	using SelvoFen.Forms;
 	using SelvoFen.Strings;
 	using ReactiveUI;
 	using ReactiveUI.Fody.Helpers;

@@ -2,7 +2,6 @@ using DynamicData;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.Commands;
 using SelvoFen.App.Rise.Mvvm.Extensions;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Xtra.Popups;
 using SelvoFen.App.Services;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.Constants;

@@ -1,16 +1,12 @@
 using DynamicData;
 using SelvoFen.App.Rise.Mvvm.Helpers;
-using SelvoFen.App.Rise.Popups;
 using SelvoFen.App.Services;
 using SelvoFen.Attributes;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Views;
-using SelvoFen.GenericParsers;
 using SelvoFen.Helpers;
-using SelvoFen.Initialization;
-using SelvoFen.Resources.Strings;
 using Newtonsoft.Json;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;

@@ -1,7 +1,6 @@
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
-using SelvoFen.Tools.Extensions;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using System;

@@ -10,7 +10,6 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     using SelvoFen.Entities_Lists;
     using SelvoFen.Strings.Enums;
     using ReactiveUI.Fody.Helpers;
-    using CST = SelvoFen.App.Constantes;
     using DATA = SelvoFen.App.Services.DataAccessService;
     using Enums = SelvoFen.App.Enums;
     using Mvvm = SelvoFen.App.Rise.Mvvm;

@@ -1,4 +1,3 @@
-using SelvoFen.App.Commons;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Services;

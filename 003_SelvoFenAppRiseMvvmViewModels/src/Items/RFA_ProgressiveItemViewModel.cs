@@ -4,28 +4,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Controls;
-using SYTATRA.UI;
-using SelvoFen.App.Interfaces;
-using SelvoFen.App.Interfaces.Reactive;
-using SelvoFen.App.Reactive.ViewModels;
 using SelvoFen.App.Services;
-using SelvoFen.App.Themes;
-using SelvoFen.App.ViewModels;
-using SelvoFen.App.ViewModels.Items;
-using SelvoFen.App.ViewModels.Items.Combine;
-using SelvoFen.App.ViewModels.Items.Combine.BLItemWrapper;
-using SelvoFen.App.ViewModels.Items.Combine.ErrorBehaveur;
-using SelvoFen.App.ViewModels.Items.Combine.ItemsBinded;
-using SelvoFen.App.ViewModels.Items.Combine.List;
-using SelvoFen.BL;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
-using SelvoFen.Exceptions;
-using SelvoFen.XtraReport.SelvoFen.Pdf;
 using ReactiveUI;
 using Telerik.Windows.Controls;
-using ViewModels;
-using System.Reactive.Linq; using Smtp2Go.Api; using SYTATRA.UI.Windows; using SelvoFen.App.Reactive.ViewModels.Grids; using SelvoFen.Strings; using SelvoFen.Classes; using SelvoFen_App_Rise_Mvvm.ViewModels.Items; using SelvoFen.App.Services.List;
+using System.Reactive.Linq; using Smtp2Go.Api; using SelvoFen.Strings;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     /// <summary>

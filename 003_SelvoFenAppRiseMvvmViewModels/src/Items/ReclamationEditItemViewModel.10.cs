@@ -1,17 +1,10 @@
 using DynamicData;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Extensions;
-using SelvoFen.App.Models;
-using SelvoFen.App.Rise.Mvvm.Validations;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Lists;
-using SelvoFen.App.Rise.Mvvm.ViewModels.SearchResults;
 using SelvoFen.App.Services;
-using SelvoFen.App.Validations.ReclamationValidators;
-using SelvoFen.App.Views.Windows;
 using SelvoFen.Entities;
-using SelvoFen.Entities.Custom;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
 using SelvoFen.Extensions;

@@ -1,17 +1,8 @@
 using DynamicData;
-using Enums;
-using SelvoFen.App.Converters;
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Framework;
-using SelvoFen.App.Rise.Mvvm.Framework;
 using SelvoFen.App.Rise.Mvvm.Helpers;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Embedded;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Embedded.Securite;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Lists;
-using SelvoFen.App.Rise.Mvvm.Views.Lists;
-using SelvoFen.App.Rise.Mvvm.Views.Others;
 using SelvoFen.App.Services;
 using SelvoFen.Constants;
 using SelvoFen.Entities;
@@ -28,8 +19,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
-using TenScaleControl;
-using Reponses = SelvoFen.App.Rise.Mvvm.Views.Others.ConfirmThreeButtonViewModel.Reponses;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

@@ -1,16 +1,9 @@
 using SelvoFen.App.Rise.Mvvm.Commands;
-using SelvoFen.App.Rise.Mvvm.Dialogs;
-using SelvoFen.App.Rise.Mvvm.Services.Commons;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.Business.Commons;
-using SelvoFen.Commons;
 using SelvoFen.Entities;
-using SelvoFen.Entities.Commons;
 using SelvoFen.Entities_Lists;
-using SelvoFen.Enums;
 using SelvoFen.Extensions;
-using SelvoFen.Services;
 using SelvoFen.Strings;
 using Newtonsoft.Json;
 using ReactiveUI;

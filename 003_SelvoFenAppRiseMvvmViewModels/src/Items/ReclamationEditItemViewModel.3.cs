@@ -9,14 +9,10 @@ using SelvoFen.App.Rise.Mvvm.Logging;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Selectable;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Windows;
-using SelvoFen.App.Rise.Mvvm.Views.Capture.RAZ_TA;
-using SelvoFen.App.Rise.Mvvm.Views.Restants.Valider_Restant;
 using SelvoFen.App.Services;
-using SelvoFen.App.Services.SocketScanAPI;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Extensions;
-using SelvoFen.Serveur.API.Data;
 using ReactiveUI;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items

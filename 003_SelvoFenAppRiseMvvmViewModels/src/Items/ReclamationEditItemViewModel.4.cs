@@ -1,14 +1,8 @@
 using SelvoFen.App.Rise.Mvvm.Extensions;
-using SelvoFen.App.Rise.Mvvm.Models.Navigation;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.Rise.Mvvm.ViewModels.TabItems;
 using SelvoFen.App.Services;
-using SelvoFen.App.Services.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
-using SelvoFen.NetFramework.EntitiesManager;
-using SelvoFen.Strings.Messages;
-using SelvoFen.Entities.Context;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using System;

@@ -1,9 +1,6 @@
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Commandes_Fournisseurs;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Entity_Lists.Factures;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Results;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;

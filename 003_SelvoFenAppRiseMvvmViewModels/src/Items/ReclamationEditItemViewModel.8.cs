@@ -1,15 +1,10 @@
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Mapping;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
-using SelvoFen.App.Rise.Mvvm.ViewModels.ViewControls;
 using SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls;
-using SelvoFen.App.Rise.Mvvm.Views.WindowControls;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;
 using SelvoFen.Entities_Lists;
-using SelvoFen.Tools;
-using SelvoFen.Tools.Services;
 using Newtonsoft.Json;
 using NLog;
 using ReactiveUI;

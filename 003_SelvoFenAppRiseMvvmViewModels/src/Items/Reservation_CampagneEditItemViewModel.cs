@@ -14,7 +14,6 @@ using System.Reactive.Linq;
 using System.Windows;
 using SelvoFen.App.Rise.Mvvm.Commands;
 using System.ComponentModel;
-using SelvoFen.Dates;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

@@ -1,15 +1,8 @@
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Helpers;
-using SelvoFen.App.Resources.Strings;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Shared;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Visualisation;
 using SelvoFen.App.Services;
-using SelvoFen.App.Signals;
-using SelvoFen.App.ViewsModels.Common;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;
 using SelvoFen.Entities_Lists;
-using SelvoFen.Web.Result;
 using Newtonsoft.Json;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;

@@ -1,6 +1,5 @@
 using SelvoFen.App.Services;
 using SelvoFen.App.Rise.Mvvm.Commands;
-using SelvoFen.App.Rise.Mvvm.TableSources.GridView.Mappings.Edit;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.Constants;
 using SelvoFen.Entities;

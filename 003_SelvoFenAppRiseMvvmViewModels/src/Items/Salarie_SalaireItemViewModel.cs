@@ -1,9 +1,5 @@
-using SelvoFen.App.Commons;
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Dialogs;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Navigations;
-using SelvoFen.App.Rise.Mvvm.Views.Lists;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;

@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Base.ItemsList;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;

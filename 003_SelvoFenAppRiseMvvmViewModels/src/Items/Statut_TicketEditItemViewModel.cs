@@ -2,7 +2,6 @@ using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
-using SelvoFen.Mapping;
 using System;
 using System.Threading.Tasks;
 

@@ -13,9 +13,6 @@ using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.DataStores;
-using SelvoFen.App.DataStores.Base;
-using SelvoFen.App.Interfaces;
-using SelvoFen.App.Helpers;
 using SelvoFen.App.Services;
 using SelvoFen.Strings;
 

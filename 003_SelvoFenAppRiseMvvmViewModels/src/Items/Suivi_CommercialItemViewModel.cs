@@ -17,13 +17,11 @@ using System.Linq;
 using SelvoFen.Attributes;
 using System.ComponentModel.DataAnnotations;
 using SelvoFen.App.DataStores;
-using SelvoFen.TelerikReusable.ComboBoxesDataManagement;
 using SelvoFen.App.Services;
 using Telerik.Windows.Controls;
 using System.Collections.Generic;
 using System.Reactive.Linq;
 using SelvoFen.Entities_Lists;
-using SelvoFen.TelerikReusable.Behaviors;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

@@ -7,7 +7,6 @@ using static SelvoFen.App.Rise.Mvvm.Verifications;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Extensions;
-using SelvoFen.App.Framework.EditWindow;
 using SelvoFen.Attributes;
 using SelvoFen.App.Services;
 using SelvoFen.Entities.Base;

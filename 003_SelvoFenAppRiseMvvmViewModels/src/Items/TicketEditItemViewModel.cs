@@ -1,13 +1,8 @@
 using DynamicData;
-using SelvoFen.App.Rise.Mvvm.Behaviors;
 using SelvoFen.App.Rise.Mvvm.Commands;
 using SelvoFen.App.Rise.Mvvm.Extensions;
-using SelvoFen.App.Rise.Mvvm.General;
 using SelvoFen.App.Rise.Mvvm.Helpers;
-using SelvoFen.App.Rise.Mvvm.Services;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.Rise.Mvvm.Views.New;
-using SelvoFen.App.Rise.Mvvm.Views.Warnings;
 using SelvoFen.App.Services;
 using SelvoFen.Constants;
 using SelvoFen.Entities;

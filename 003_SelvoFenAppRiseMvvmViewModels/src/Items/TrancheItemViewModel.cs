@@ -1,6 +1,5 @@
 using LiveCharts.Wpf.Charts.Base;
 using SelvoFen.App.DataStores;
-using SelvoFen.App.NetFramework.Expressions;
 using SelvoFen.App.Services;
 using SelvoFen.Constants;
 using SelvoFen.Entities;
@@ -18,7 +17,6 @@ using System.Reactive.Linq;
 using System.Threading.Tasks;
 using System.Windows;
 using static SelvoFen.App.Services.ByPassService_WithReturn;
-using Import = SelvoFen.Entities.Import;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

@@ -7,14 +7,12 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
-using SelvoFen.App.Rise.Mvvm.Views.Pages;
 using SelvoFen.App.Services;
 using SelvoFen.Constants;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Helpers;
-using SelvoFen.Model;
 using Newtonsoft.Json;
 using System.Runtime.CompilerServices;
 

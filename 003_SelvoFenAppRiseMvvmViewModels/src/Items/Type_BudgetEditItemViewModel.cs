@@ -14,12 +14,8 @@ using SelvoFen.Entities_Lists;
 
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Services;
-using SelvoFen.App.Services.BuildingBlocks;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 
-using SelvoFen.Common.DataStructures.Permissions;
-using SelvoFen.App.Rise.Mvvm.Navigation.Base.Items.Lists.Edit;
-using SelvoFen.App.Rise.Mvvm.UINotifications.Interfaces.Base.Edit;
 
 
 using static SelvoFen.App.Rise.Mvvm.Verifications;

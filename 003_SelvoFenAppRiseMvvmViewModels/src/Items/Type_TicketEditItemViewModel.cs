@@ -8,9 +8,6 @@ using SelvoFen.App.DataStores;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Services;
-using ConditionnementEntreeSortie;
-using ConditionnementEntreeSortie.Services;
-using CarcoickOrder.Entities.Entities;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

@@ -3,28 +3,14 @@ using System.Threading.Tasks;
 
 using DynamicData;
 using DynamicData.Binding;
-using SelvoFen.App.Attributes;
 using SelvoFen.App.Extensions;
-using SelvoFen.App.Extensions.DynamicData;
-using SelvoFen.App.Extensions.Tooling;
-using SelvoFen.App.Helpers;
-using SelvoFen.App.Interfaces;
-using SelvoFen.App.Rise.Mvvm.Models;
-using SelvoFen.App.Rise.Mvvm.ViewModels.DynamicDatas;
 using SelvoFen.App.Services;
-using SelvoFen.App.Services.Interfaces;
-using SelvoFen.App.Validation;
-using SelvoFen.App.ViewModels;
-using SelvoFen.App.ViewModels.Filters;
-using SelvoFen.App.ViewModels.DynamicDatas.Interfaces;
 
 using SelvoFen.Entities_Lists;
 
-using SelvoFen.Logic;
 
 using SelvoFen.Strings;
 
-using SelvoFen.Toolbox.Models;
 
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
@@ -36,11 +22,9 @@ using Telerik.Windows.Controls.GridView;
 using Telerik.Windows.Controls.Navigation;
 
 using SelvoFen.Entities;
-using SelvoFen.App.Helpers.Structs;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
-    using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Specifics;
     public class Validation_Etiquette_Controle_DetailItemViewModel : ObservableItemViewModel<Vue_Validation_Etiquette_Controle_Detail_List, Validation_Etiquette_Controle_Detail>
 
     {

@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Threading.Tasks;
-using Enums.NET;
 using ReactiveUI;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.Commands;

@@ -1,5 +1,4 @@
 using SelvoFen.App.DataStores;
-using SelvoFen.App.DataStores.On_Cache;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;

@@ -12,24 +12,12 @@ using Microsoft.Win32;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels;
 using SelvoFen.App.Rise.Mvvm.Extensions;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Results;
-using SelvoFen.App.Rise.Mvvm.Validation;
-using SelvoFen.App.Rise.Mvvm.Validation.Rules;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Extensions;
-using SelvoFen.App.Rise.Mvvm.LoadData;
-using SelvoFen.App.Rise.Mvvm.Services;
-using SelvoFen.App.Rise.Mvvm.Engines;
-using SelvoFen.App.Rise.Mvvm.Converter;
 using SelvoFen.App.Rise.Mvvm.Commands;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
-using SelvoFen.App.UI.Resources.Controls.DataGridControl.Cells;
-using SelvoFen.Tools.Bases;
 using SelvoFen.App.Services;
-using SelvoFen.App.UI.Resources.Behavior;
-using SelvoFen.App.UI.Resources.Controls.DataGridControl;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Items.SearchItems;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

@@ -1,4 +1,3 @@
-using SelvoFen.App.Bases.Items;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using ReactiveUI.Fody.Helpers;
@@ -7,7 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
-using SelvoFen.App.Helpers;
             using SelvoFen.Attributes;
 
             namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items

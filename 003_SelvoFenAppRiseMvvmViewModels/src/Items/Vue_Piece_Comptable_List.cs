@@ -1,5 +1,3 @@
-using SelvoFen.Entities.Abstract;
-using SelvoFen.Entities_Lists.Abstract;
 using System;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
