@@ -1,21 +1,14 @@
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
 {
-    using Enums.NET;
     using SelvoFen.App.DataStores;
-    using SelvoFen.App.Extensions.Collection;
-    using SelvoFen.App.Extensions.Common;
     using SelvoFen.App.Extensions.Entities;
-    using SelvoFen.App.Extensions.String;
-    using SelvoFen.App.Parameters;
     using SelvoFen.App.Rise.Mvvm.ViewModels.Windows;
     using SelvoFen.App.Services;
     using SelvoFen.Entities;
     using SelvoFen.Entities.Base;
-    using SelvoFen.Entities.Core;
     using SelvoFen.Entities_Lists;
     using SelvoFen.Entities_Lists_Light;
     using SelvoFen.Entities_Views;
-    using SelvoFen.Functions.Core;
     using ReactiveUI;
     using ReactiveUI.Fody.Helpers;
     using Splat;

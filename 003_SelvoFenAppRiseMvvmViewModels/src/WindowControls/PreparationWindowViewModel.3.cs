@@ -2,20 +2,15 @@ using DynamicData;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.Helpers;
 using SelvoFen.App.Services;
-using SelvoFen.App.Software;
-using SelvoFen.App.ViewModels;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
-using SelvoFen.Entities_Lists_Serveur;
 using SelvoFen.Entities_Views;
-using SelvoFen.Enumerations;
 using SelvoFen.Extensions;
 using SelvoFen.Helpers;
 using SelvoFen.Strings;
 using Microsoft.Xaml.Behaviors;
 using ReactiveUI;
-using Smtp2Go.Api.Exceptions;
 using System;
 using System.Linq;
 using System.Reactive;
@@ -28,7 +23,6 @@ using static SelvoFen.Helpers.AltaTraduction;
 using static System.Reactive.Linq.Observable;
 using ReactiveUI.Fody.Helpers;
 using ReactiveCommand = ReactiveUI.ReactiveCommand;
-using SelvoFen.Entities_Lists_Embedded;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
 {

@@ -11,7 +11,6 @@ using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Views;
 using SelvoFen.Helpers;
-using SelvoFen.Logic.Reporting.ViewModel;
 using Microsoft.Office.Interop.Outlook;
 using ReactiveUI;
 using Telerik.Windows.Controls;

@@ -1,7 +1,4 @@
 using SelvoFen.App.DataStores;
-using SelvoFen.App.NetFramework;
-using SelvoFen.App.NetFramework.Services;
-using SelvoFen.App.NetFramework.Services.UserService;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;

@@ -1,14 +1,11 @@
-using SelvoFen.App.Commands;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Enums;
 using SelvoFen.App.Extensions;
 using SelvoFen.App.Services;
-using SelvoFen.App.Views.WindowControls;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
 using SelvoFen.Entities_Views;
-using SelvoFen.Entities_Views.Base;
 using SelvoFen.Strings;
 using System;
 using System.Collections.Generic;

@@ -4,12 +4,10 @@ using System.Reactive.Linq;
 using System.Threading.Tasks;
 using SelvoFen.App;
 using SelvoFen.App.Services;
-using SelvoFen.App.Entities;
 using Telerik.Windows.Controls;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using Splat;
-using SelvoFen.App.Logging;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Selectable;
 using SelvoFen.Extensions;
 

@@ -8,29 +8,14 @@ using System.Windows.Media;
 using System.Windows.Controls;
 using System.Windows;
 
-using SelvoFen.App.Mvvm.ViewModels.Items;
-using SelvoFen.App.Mvvm.ViewModels.Items.Checkable;
 using ReactiveUI.Fody.Helpers;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Lists;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Lists.Details;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Detail;
 using SelvoFen.App.Services;
-using SelvoFen.App.Rise.ViewModels.Items;
-using SelvoFen.App.Core.ViewModels;
-using SelvoFen.App.Collections.ObjectModel;
 using Telerik.Windows.Controls.GridView;
-using SelvoFen.App.Mvvm.ViewModels.Lists.Details;
-using SelvoFen.App.NetFramework.FTP;
 
 using Telerik.Windows.Data;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Lists;
-using SelvoFen.App.Mvvm.ViewModels;
-using SelvoFen.App.Rise.Mvvm.Views.Windows;
 
 using SelvoFen.Extensions;
 using SelvoFen.Strings;
-using SelvoFen.App.Rise.Mvvm.Interfaces;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Items.List;
 using SelvoFen.App.DataStores;
 using ReactiveUI;
 

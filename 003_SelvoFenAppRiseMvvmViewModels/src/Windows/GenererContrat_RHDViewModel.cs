@@ -1,7 +1,6 @@
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Services;
-using SelvoFen.App.ViewModel;
 using SelvoFen.Constants;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;

@@ -1,6 +1,5 @@
 using SelvoFen.App.Extensions;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Selectable;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Lists;
 using SelvoFen.App.Services;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Extensions;
@@ -11,15 +10,10 @@ using System.ComponentModel;
 using System.Threading.Tasks;
 
 using FontAwesome.Sharp;
-using SelvoFen.Common;
-using SelvoFen.Mail;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Lists.Details;
 using SelvoFen.App.DataStores;
 using SelvoFen.Helpers;
 using ReactiveUI;
 using NLog;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Detail;
-using SelvoFen.Entities.Business;
 using Newtonsoft.Json.Linq;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows

@@ -1,5 +1,4 @@
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Selectable;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Lists;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Extensions;
 using ReactiveUI.Fody.Helpers;

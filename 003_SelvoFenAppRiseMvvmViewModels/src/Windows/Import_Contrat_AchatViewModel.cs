@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Selectable;
-using SelvoFen.App.Rise.Mvvm.Views.Windows;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;

@@ -1,5 +1,4 @@
 using System;
-using SelvoFen.Common.Enumerables;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Selectable;
 using SelvoFen.App.Services;
 using System.ComponentModel;

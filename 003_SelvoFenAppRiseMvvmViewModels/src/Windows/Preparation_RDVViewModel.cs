@@ -1,9 +1,5 @@
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Rise.Mvvm.Mvvm;
-using SelvoFen.App.Rise.Mvvm.ViewModels.MainCategories;
 using SelvoFen.App.Services;
-using SelvoFen.App.Services.Window_Displayer;
-using SelvoFen.Entities_Lists_Light.Vue;
 using ReactiveUI.Fody.Helpers;
 using System;
 using System.Collections.Generic;

@@ -10,7 +10,6 @@ using System.ComponentModel;
 using SelvoFen.Entities_Lists;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Services;
-using SelvoFen.Common.Enumerables;
 using SelvoFen.Extensions;
 using System.Reactive.Linq;
 using ReactiveUI;

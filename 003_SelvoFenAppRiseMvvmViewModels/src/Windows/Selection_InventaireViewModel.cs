@@ -1,10 +1,7 @@
 using SelvoFen.App.Rise.Mvvm.Extensions;
-using SelvoFen.App.Rise.Mvvm.Mvvm;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Selectable;
 using SelvoFen.App.Services;
-using SelvoFen.App.Services.Window_Displayer;
 using SelvoFen.Entities_Lists.Base;
-using SelvoFen.Entities_Lists.Vue;
 using SelvoFen.Strings.Enums;
 using SelvoFen.Strings.Helpers;
 using ReactiveUI;

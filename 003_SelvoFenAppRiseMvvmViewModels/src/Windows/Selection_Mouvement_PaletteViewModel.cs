@@ -1,12 +1,6 @@
 using FluentFTP.Rules;
 using FontAwesome.Sharp;
-using SelvoFen.App.DataStores.Cloud;
-using SelvoFen.App.DataStores.Cloud.HTTP.Emplacements;
-using SelvoFen.App.DataStores.Cloud.HTTP.Expeditions;
 using SelvoFen.App.Rise.Mvvm.Extensions;
-using SelvoFen.App.Rise.Mvvm.Models;
-using SelvoFen.App.Rise.Mvvm.PopUps.Windows;
-using SelvoFen.App.Rise.Mvvm.Views.Windows;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
 using System.Windows;
-using Enums.NET;
 using FontAwesome.Sharp;
 using SelvoFen.App;
 using SelvoFen.App.DataStores;
@@ -16,7 +15,6 @@ using SelvoFen.Entities.Base;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
 using SelvoFen.Entities_Views;
-using SelvoFen.Enums;
 using SelvoFen.Extensions;
 using SelvoFen.Helpers;
 using ReactiveUI;
@@ -24,7 +22,6 @@ using ReactiveUI.Fody.Helpers;
 using Splat;
 using Splat.ModeDetection;
 using DialogResult = System.Windows.Forms.DialogResult;
-using SelvoFen.App.Services.WebServiceServeurAAA;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 {

@@ -10,12 +10,9 @@ using Splat;
 using ReactiveUI;
 using SelvoFen.App.Services;
 using SelvoFen.App.Rise.Mvvm.ViewModels;
-using SelvoFen.App.NetFramework;
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Generic;
 using SelvoFen.App.Rise.Mvvm.Extensions;
 
-using SelvoFen.App.Rise.Mvvm.Interfaces;
 
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;

@@ -1,16 +1,9 @@
 using SelvoFen.App.Rise.Mvvm.Extensions;
-using SelvoFen.App.Rise.Mvvm.Mvvm;
-using SelvoFen.App.Rise.Mvvm.Mvvm.Collections;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Selectable;
 using SelvoFen.App.Services;
-using SelvoFen.App.Services.Window_Displayer;
 using SelvoFen.Constants;
 using SelvoFen.Entities;
-using SelvoFen.Entities.Base.Links;
 using SelvoFen.Entities_Lists.Base;
-using SelvoFen.Entities_Lists.Vue_Links;
-using SelvoFen.Entities_Lists_Light.Base;
-using SelvoFen.ExternalEntities;
 using SelvoFen.Strings.Enums;
 using ReactiveUI.Fody.Helpers;
 using System;
@@ -19,18 +12,12 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using SelvoFen.App.Rise.Mvvm.ViewModels.MainCategories;
-using SelvoFen.App.Services.File;
 using SelvoFen.InternalEntities;
-using SelvoFen.Entities_Lists.Vue;
 using System.Collections.ObjectModel;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Windows;
 using System.Security;
-using SelvoFen.Entities_Lists.Vue_Link_Types;
 using SelvoFen.Entities_Lists;
-using SelvoFen.App.Rise.Mvvm.Views.UserControls.EntityContents;
 using SelvoFen.Entities_Lists_Light;
-using SelvoFen.Entities_Lists_Light.Vue;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 {

@@ -7,15 +7,10 @@ using Telerik.Windows.Data;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Extensions;
 using SelvoFen.App.Services;
-using SelvoFen.App.Views.Windows;
-using SelvoFen.Common.Services;
-using SelvoFen.Common.Utilities;
 using SelvoFen.Entities;
-using SelvoFen.Entities.Constants;
 using SelvoFen.Entities_Lists;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Button;
 using System.Windows.Media.TextFormatting;
-using static SelvoFen.App.ViewModels.ShellViewModel;
 using System.Management;
 using ReactiveUI.Fody.Helpers;
 

@@ -6,7 +6,6 @@ using ReactiveUI.Fody.Helpers;
 
 using SelvoFen.App.Services;
 using SelvoFen.App.Rise.Mvvm.ViewModels;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Generic;
 using SelvoFen.App.Rise.Mvvm.Extensions;
 
 using SelvoFen.Entities;

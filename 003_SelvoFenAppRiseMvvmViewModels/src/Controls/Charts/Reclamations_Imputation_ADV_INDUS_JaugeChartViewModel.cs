@@ -1,7 +1,6 @@
 using SelvoFen.App.Rise.Mvvm.ViewModels.Controls.Charts.Indicators;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Windows;
 using SelvoFen.App.Services;
-using SelvoFen.App.Services.Messages;
 using ReactiveUI;
 using System;
 using System.Linq;

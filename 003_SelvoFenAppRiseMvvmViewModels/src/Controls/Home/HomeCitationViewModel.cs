@@ -1,7 +1,6 @@
 using SelvoFen.Entities_Lists;
 using SelvoFen.App.Services;
 using SelvoFen.App.Rise.Mvvm.Commands;
-using SelvoFen.App.Rise.Mvvm.Navigation;
 using System.Threading.Tasks;
 using System.Linq;
 using System.Collections.Generic;

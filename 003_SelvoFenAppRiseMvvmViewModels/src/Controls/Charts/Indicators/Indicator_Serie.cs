@@ -7,7 +7,6 @@ using System.Linq.Expressions;
 using LiveCharts;
 using LiveCharts.Defaults;
 
-using LiveCharts.Wpf;
 using System.Reactive.Linq;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Controls.Charts.Indicators
