@@ -41,7 +41,7 @@ namespace SelvoFen.App.Services
             }
         }
 
-        public T Get<T>(Window_Displayer_Service_Keys key, object inParam) where T : class
+        public T Get<T>(Window_Displayer_Service_Keys key, object inParam = null) where T : class
         {
             Func<object, object> result;
             Funcs.TryGetValue(key, out result);

@@ -144,7 +144,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
         public RelanceFactureViewModel(ObservableCollection<Vue_Facture_Client_List> factures)
         {
             ButtonAddText = "Ajouter";
-            Suivi_Laps = new VerificationField<System.ComponentModel.BindingList<Vue_SUIVI_LAPS_List>>(new System.ComponentModel.BindingList<Vue_SUIVI_LAPS_List>(), null);
+            Suivi_Laps = new VerificationField<System.ComponentModel.BindingList<Vue_SUIVI_LAPS_List>>(new System.ComponentModel.BindingList<Vue_SUIVI_LAPS_List>(), (Func<System.ComponentModel.BindingList<Vue_SUIVI_LAPS_List>, Tuple<bool, string>>)null);
             Result = false;
             var listidfactures = string.Empty;
             // Builds a comma separated id list, for example invoices 12, 15 and 20 give

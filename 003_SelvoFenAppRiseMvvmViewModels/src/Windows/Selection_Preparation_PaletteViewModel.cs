@@ -325,7 +325,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
             {
                 await listdluo.ForEachAsync(async x =>
                 {
-                    Vue_Palette_List_Light_Whith_Color itemtoadd = Helpers.Cloner.SetParent(new Vue_Palette_List_Light_Whith_Color(x), x);
+                    Vue_Palette_List_Light_Whith_Color itemtoadd = Cloner.SetParent(new Vue_Palette_List_Light_Whith_Color(x), x);
 
                     // A blocked pallet is coloured and added before any reservation lookup, so it
                     // never gets Reserve or ReserveToMe set. The selection handler rejects it
@@ -381,7 +381,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
             {
                 await listall.ForEachAsync(async x =>
                 {
-                    Vue_Palette_List_Light_Whith_Color itemtoadd = Helpers.Cloner.SetParent(new Vue_Palette_List_Light_Whith_Color(x), x);
+                    Vue_Palette_List_Light_Whith_Color itemtoadd = Cloner.SetParent(new Vue_Palette_List_Light_Whith_Color(x), x);
 
                     if (x.Bloque == true)
                     {

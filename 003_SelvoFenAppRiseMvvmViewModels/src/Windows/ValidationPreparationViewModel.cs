@@ -8,6 +8,7 @@ using SelvoFen.App.DataStores;
 using SelvoFen.App.Extensions;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
+using SelvoFen.Entities.Constants;
 using SelvoFen.Entities_Lists;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Button;
 using System.Windows.Media.TextFormatting;

@@ -24,7 +24,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Controls.Charts
         [ReactiveUI.Fody.Helpers.Reactive]
         public DateTime DateDepart { get => _DateDepart; set => this.RaiseAndSetIfChanged(ref _DateDepart, value); }
 
-        public Reclamations_Entrepot_JaugeChartViewModel(Controls.ObservablePageViewModel currentPageToRefresh, int timeInMsToRefresh = 30000) : base(timeInMsToRefresh,currentPageToRefresh)
+        public Reclamations_Entrepot_JaugeChartViewModel(ObservablePageViewModel currentPageToRefresh, int timeInMsToRefresh = 30000) : base(timeInMsToRefresh,currentPageToRefresh)
         {
             // 0.15 is the threshold in the title and 0.5 the upper value, so the whole scale
             // covers a far smaller range than the transport gauge.

@@ -24,7 +24,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Controls.Charts
         [ReactiveUI.Fody.Helpers.Reactive]
         public DateTime DateDepart { get => _DateDepart; set => this.RaiseAndSetIfChanged(ref _DateDepart, value); }
 
-        public Reclamations_Imputation_ADV_INDUS_Interne_JaugeChartViewModel(Controls.ObservablePageViewModel currentPageToRefresh, int timeInMsToRefresh = 30000) : base(timeInMsToRefresh,currentPageToRefresh)
+        public Reclamations_Imputation_ADV_INDUS_Interne_JaugeChartViewModel(ObservablePageViewModel currentPageToRefresh, int timeInMsToRefresh = 30000) : base(timeInMsToRefresh,currentPageToRefresh)
         {
             // 0.3 is the threshold in the title and 1 the upper value, the same upper value as the
             // general ADV gauge.

@@ -24,7 +24,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Controls.Charts
         [ReactiveUI.Fody.Helpers.Reactive]
         public DateTime DateDepart { get => _DateDepart; set => this.RaiseAndSetIfChanged(ref _DateDepart, value); }
 
-        public Reclamations_Imputation_ADV_INDUS_JaugeChartViewModel(Controls.ObservablePageViewModel currentPageToRefresh, int timeInMsToRefresh = 30000) : base(timeInMsToRefresh,currentPageToRefresh)
+        public Reclamations_Imputation_ADV_INDUS_JaugeChartViewModel(ObservablePageViewModel currentPageToRefresh, int timeInMsToRefresh = 30000) : base(timeInMsToRefresh,currentPageToRefresh)
         {
             // 0.15 matches the threshold in the title; 1 is the upper value of the scale.
             Indicator = new Indicator_PourcentageLimite(string.Empty, string.Empty,0.15,1);

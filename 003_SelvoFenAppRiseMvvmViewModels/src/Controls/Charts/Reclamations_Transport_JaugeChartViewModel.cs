@@ -24,7 +24,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Controls.Charts
         [ReactiveUI.Fody.Helpers.Reactive]
         public DateTime DateDepart { get => _DateDepart; set => this.RaiseAndSetIfChanged(ref _DateDepart, value); }
 
-        public Reclamations_Transport_JaugeChartViewModel(Controls.ObservablePageViewModel currentPageToRefresh, int timeInMsToRefresh = 30000) : base(timeInMsToRefresh,currentPageToRefresh)
+        public Reclamations_Transport_JaugeChartViewModel(ObservablePageViewModel currentPageToRefresh, int timeInMsToRefresh = 30000) : base(timeInMsToRefresh,currentPageToRefresh)
         {
             // The last two numbers are the gauge limits: 4 is the threshold shown in the title and
             // 7.5 the upper value; the name arguments stay empty.

@@ -1,4 +1,5 @@
 using SelvoFen.App.Services;
+using SelvoFen.App.Extensions.Entities;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using Microsoft.Win32;
