@@ -5,6 +5,7 @@ using System.Reactive.Linq;
 using System.Threading.Tasks;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
+using Splat;
 using SelvoFen.App;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.Module;

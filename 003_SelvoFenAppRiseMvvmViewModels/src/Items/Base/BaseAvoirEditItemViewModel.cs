@@ -140,16 +140,16 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
             await base.Initialize_0_LoadListsAsync();
 
             AddLoadListTask(async () => {
-                List_Categorie_Avoir = (await DataAccessService.Current.Categorie_AvoirDataStore.GetViewItemsAsync(descending: false)).ToList();
+                List_Categorie_Avoir = (await DataAccessService.Current.Categorie_AvoirDataStore.GetViewItemsAsync(force: false)).ToList();
             });
             AddLoadListTask(async () => {
-                List_Reclamation = (await DataAccessService.Current.ReclamationDataStore.GetViewItemsAsync(descending: false)).ToList();
+                List_Reclamation = (await DataAccessService.Current.ReclamationDataStore.GetViewItemsAsync(force: false)).ToList();
             });
             AddLoadListTask(async () => {
-                List_Sous_Categorie_Avoir = (await DataAccessService.Current.Sous_Categorie_AvoirDataStore.GetViewItemsAsync(descending: false)).ToList();
+                List_Sous_Categorie_Avoir = (await DataAccessService.Current.Sous_Categorie_AvoirDataStore.GetViewItemsAsync(force: false)).ToList();
             });
             AddLoadListTask(async () => {
-                List_Devise = (await DataAccessService.Current.DeviseDataStore.GetViewItemsAsync(descending: false)).ToList();
+                List_Devise = (await DataAccessService.Current.DeviseDataStore.GetViewItemsAsync(force: false)).ToList();
             });
         }
 

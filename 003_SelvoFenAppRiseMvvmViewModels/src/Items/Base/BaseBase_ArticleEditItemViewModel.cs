@@ -176,7 +176,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
         /// The base class receives the identifier and the "code - label" message as delegates over
         /// the item, so it can use them without knowing T.
         /// </summary>
-        public BaseBase_ArticleEditItemViewModel(T item, bool _isNotMarchandise = false) : base(item, uniqueIdentifier: x => ((T)x)?.Identifiant, resourceKey_AddTitle: ResourceKeys.Add, resourceKey_EditTitle: ResourceKeys.Edit, message: x => ((T) x)?.Code_Article + " - " + ((T) x)?.Libelle_Facture)
+        public BaseBase_ArticleEditItemViewModel(T item, bool _isNotMarchandise = false) : base(item, GetIdentifierOfItem: x => ((T)x)?.Identifiant, resourceTitleForAdd: ResourceKeys.Add, resourceTitleForUpdate: ResourceKeys.Edit, funcToGetStringForUpdateInformation: x => ((T) x)?.Code_Article + " - " + ((T) x)?.Libelle_Facture)
         {
             isNotMarchandise = _isNotMarchandise;
 
@@ -636,7 +636,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
                 {
                     // Needs exactly 12 digits, and body + key must not already exist on another
                     // article. The article's own identifier is excluded.
-                    Code_EAN13.ResetVerificationRule(x => { return Verifications.And(Verifications.AndExactSize(Verifications.String.NotEmptyOrWhitespace(x), x, 12), Verifications.AndNotExistEAN13(x + Code_EAN13_Key, (long?)item?.Identifiant ?? 0)); });
+                    Code_EAN13.ResetVerificationRule(x => { return Verifications.And(Verifications.AndExactSize(Verifications.String.NotEmptyOrWhitespace(x), x, 12), () => Verifications.String.NotExistEAN13(x + Code_EAN13_Key, (long?)item?.Identifiant ?? 0)); });
                     Reference_Fournisseur.ResetVerificationRule(x => { return Verifications.String.MaxSize(x, 45); });
                     // The customs code must be non-empty and have exactly 8, 9 or 10 characters.
                     Nomenclature_CEE.ResetVerificationRule(x => { return Verifications.OrExactSize(Verifications.OrExactSize(Verifications.AndExactSize(Verifications.String.NotEmptyOrWhitespace(x), x, 8), x, 9), x, 10); });

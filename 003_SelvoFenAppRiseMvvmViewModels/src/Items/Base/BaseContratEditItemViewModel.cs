@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
+using Object = System.Object;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
 {
@@ -41,7 +42,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
         /// </summary>
         public async Task<List<Vue_Taux_TVA_List>> optimize_forChildrenToOptimize_List_Taux_Tva()
         {
-            return forChildrenToOptimize_List_Taux_Tva ?? (await DataAccessService.Current.Taux_TVADataStore.GetViewItemsAsync(withLog: false))?.ToList() ?? new List<Vue_Taux_TVA_List>();
+            return forChildrenToOptimize_List_Taux_Tva ?? (await DataAccessService.Current.Taux_TVADataStore.GetViewItemsAsync(force: false))?.ToList() ?? new List<Vue_Taux_TVA_List>();
         }
         #endregion
 
@@ -161,11 +162,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
             // Initialize_1_FKAsync relies on them being loaded first.
             AddLoadListTask(async () =>
             {
-                forChildrenToOptimize_ListPays = (await DataAccessService.Current.PaysDataStore.GetViewItemsAsync(withLog: false)).ToList();
+                forChildrenToOptimize_ListPays = (await DataAccessService.Current.PaysDataStore.GetViewItemsAsync(force: false)).ToList();
             });
             AddLoadListTask(async () =>
             {
-                forChildrenToOptimize_ListSousCatIndep = (await DataAccessService.Current.Sous_Categorie_IndependanteDataStore.GetViewItemsAsync(withLog: false)).ToList();
+                forChildrenToOptimize_ListSousCatIndep = (await DataAccessService.Current.Sous_Categorie_IndependanteDataStore.GetViewItemsAsync(force: false)).ToList();
             });
             AddLoadListTask(async () =>
             {
@@ -176,11 +177,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
             });
             AddLoadListTask(async () =>
             {
-                List_Devise = (await DataAccessService.Current.DeviseDataStore.GetViewItemsAsync(withLog: false)).ToList();
+                List_Devise = (await DataAccessService.Current.DeviseDataStore.GetViewItemsAsync(force: false)).ToList();
             });
             AddLoadListTask(async () =>
             {
-                List_Statut_Contrat = (await DataAccessService.Current.Statut_ContratDataStore.GetViewItemsAsync(withLog: false)).ToList();
+                List_Statut_Contrat = (await DataAccessService.Current.Statut_ContratDataStore.GetViewItemsAsync(force: false)).ToList();
             });
         }
 

@@ -176,10 +176,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
         {
             await base.Initialize_5_VerificationRules(item);
             // Content must be non-null, type and name non-blank, and the date set.
-            Contenu.ResetVerificationRule(x => SelvoFen.Verifications.Object.NotNull(x));
-            MIME_TYPE.ResetVerificationRule(x => SelvoFen.Verifications.String.NotEmptyOrWhitespace(x));
-            Nom_Fichier.ResetVerificationRule(x => SelvoFen.Verifications.String.NotEmptyOrWhitespace(x));
-            Date_Ajout_Fichier.ResetVerificationRule(x => SelvoFen.Verifications.DateTimePicker.NotEmpty(x));
+            Contenu.ResetVerificationRule(x => Verifications.Object.NotNull(x));
+            MIME_TYPE.ResetVerificationRule(x => Verifications.String.NotEmptyOrWhitespace(x));
+            Nom_Fichier.ResetVerificationRule(x => Verifications.String.NotEmptyOrWhitespace(x));
+            Date_Ajout_Fichier.ResetVerificationRule(x => Verifications.DateTimePicker.NotEmpty(x));
         }
         #endregion
 

@@ -17,6 +17,7 @@ using ReactiveUI.Fody.Helpers;
 using System.Diagnostics;
 using System.IO;
 using Attributes = SelvoFen.Attributes;
+using SelvoFen.App.Rise.Mvvm.Helpers;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
 {
     /// <summary>

@@ -57,7 +57,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
         /// The base receives selectors for the item's key and display name; both yield null for a
         /// null item.
         /// </summary>
-        public BasePersonneEditItemViewModel(T item, ResourceKeys pageTitleCreate, ResourceKeys pageTitleUpdate, string identifierFromAnotherModule = null) : base(item, base_item => ((Personne)(object)base_item)?.Identifiant, pageTitleCreate, pageTitleUpdate, base_item_name: base_item => ((Personne)(object)base_item)?.GetFullName(), identifierFromAnotherModule: identifierFromAnotherModule)
+        public BasePersonneEditItemViewModel(T item, ResourceKeys pageTitleCreate, ResourceKeys pageTitleUpdate, string identifierFromAnotherModule = null) : base(item, base_item => ((Personne)(object)base_item)?.Identifiant, pageTitleCreate, pageTitleUpdate, funcToGetStringForUpdateInformation: base_item => ((Personne)(object)base_item)?.GetFullName(), identifierFromAnotherModule: identifierFromAnotherModule)
         {
             Identifiant = new VerificationField<long>();
             Nom = new VerificationField<string>();
@@ -100,7 +100,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
 
         public override async Task Initialize_4_FromEntitySpecifics_AfterInitiateWhenAny(T item)
         {
-            await Task.Delay(delay: 0);
+            await Task.Delay(millisecondsDelay: 0);
 
             // List_Sex is filled in Initialize_0_LoadListsAsync and must be loaded before this
             // step. With no matching entry, Sex becomes null and fails its NotNull rule.
@@ -127,7 +127,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
 
         public override async Task Initialize_5_VerificationRules(T item)
         {
-            await Task.Delay(delay: 0);
+            await Task.Delay(millisecondsDelay: 0);
 
             Nom.ResetVerificationRule(x => Verifications.String.NotEmptyOrWhitespace(x).AndMaxSize(x, 255));
             Prenom.ResetVerificationRule(x => Verifications.String.NotEmptyOrWhitespace(x).AndMaxSize(x, 255));

@@ -73,8 +73,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
 
         #region Constructeur
 
-        public ObservableEditItemViewModel(T item, Func<T, long?> GetIdentifierOfItem, ResourceKeys resourceTitleForAdd, ResourceKeys resourceTitleForUpdate, Func<T, string> funcToGetStringForUpdateInformation = null, string idenifierFromAnotherModule = null, Func<object, Task> whatToDoAfterOpenedAndLoaded = null) :
-            this(item, GetIdentifierOfItem, Translation.GetTranslation(resourceTitleForAdd), Translation.GetTranslation(resourceTitleForUpdate), funcToGetStringForUpdateInformation, idenifierFromAnotherModule, whatToDoAfterOpenedAndLoaded)
+        public ObservableEditItemViewModel(T item, Func<T, long?> GetIdentifierOfItem, ResourceKeys resourceTitleForAdd, ResourceKeys resourceTitleForUpdate, Func<T, string> funcToGetStringForUpdateInformation = null, string identifierFromAnotherModule = null, Func<object, Task> whatToDoAfterOpenedAndLoaded = null) :
+            this(item, GetIdentifierOfItem, Translation.GetTranslation(resourceTitleForAdd), Translation.GetTranslation(resourceTitleForUpdate), funcToGetStringForUpdateInformation, identifierFromAnotherModule, whatToDoAfterOpenedAndLoaded)
         { }
 
         public List<IVerificationField> VerificationFields = new List<IVerificationField>();
@@ -1399,7 +1399,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
                 // Both sides are projected onto fresh TItem copies and compared property by
                 // property. The store update is skipped when they match, and the existing
                 // Identifiant is reported as success.
-                bool tmp = ManipulationProperties.AreEqualsByScanningProperties(Helpers.ManipulationProperties.SetProperties<TItem, TItemViewList>(new TItem(), associatedEntityWithforeignkeyset), Helpers.ManipulationProperties.SetProperties<TItem, TItemViewList>(new TItem(), item.GetAssociatedItem()));
+                bool tmp = ManipulationProperties.AreEqualsByScanningProperties(ManipulationProperties.SetProperties<TItem, TItemViewList>(new TItem(), associatedEntityWithforeignkeyset), ManipulationProperties.SetProperties<TItem, TItemViewList>(new TItem(), item.GetAssociatedItem()));
                 Tuple<bool, long> result = new Tuple<bool, long>(true, ManipulationProperties.GetIdentifiantProperty(associatedEntityWithforeignkeyset) ?? 0);
                 if (!tmp)
                     result = await dataStore.UpdateEntityAsync(associatedEntityWithforeignkeyset);

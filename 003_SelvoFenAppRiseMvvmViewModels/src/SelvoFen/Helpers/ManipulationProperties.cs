@@ -84,7 +84,7 @@ namespace SelvoFen.Helpers
         /// <summary>
         /// Sets to null every writable property that can hold null, but those named in exceptions.
         /// </summary>
-        public static void SetPropertiesToNull(object target, List<string> exceptions = null)
+        public static void SetPropertiesToNull(this object target, List<string> exceptions = null)
         {
             foreach (var property in target?.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance) ?? new PropertyInfo[0])
             {

@@ -4641,5 +4641,7 @@ namespace SelvoFen.Strings.Enums
         TypeDePêlette,
         typeévènement,
         État_Entreprise,
+        MessageBoxSaveTextElementKey,
+        MessageBoxIsModifiedTextTextElementKey,
     }
 }

@@ -31,7 +31,7 @@ namespace SelvoFen.Strings.Helpers
             }
         }
 
-        public static string GetTranslation(this ResourceKeys key)
+        public static string GetTranslation(ResourceKeys key)
         {
             return GetTranslationByText(key.ToString());
         }
@@ -42,6 +42,18 @@ namespace SelvoFen.Strings.Helpers
         public static string GetTranslationByText(string key)
         {
             return AppResources.ResourceManager.GetString(key, AppResources.Culture);
+        }
+    }
+
+    /// <summary>
+    /// key.GetTranslation(): the same text as Translation.GetTranslation(key). Apart from Translation
+    /// so that callers importing Translation with using static can still call GetTranslation(key).
+    /// </summary>
+    public static class TranslationExtensions
+    {
+        public static string GetTranslation(this ResourceKeys key)
+        {
+            return Translation.GetTranslation(key);
         }
     }
 }

@@ -16,6 +16,7 @@ namespace SelvoFen.App.Rise.Mvvm.Helpers
     public interface IComboBoxCollection {
         public void ChangeLostFocus(Action lostFocus);
         public void ChangeGotFocus(Action gotFocus);
+        public Task WaitForLoaded();
     }
     /// <summary>
     /// Entries come either from a data store or from two callbacks; the data store constructor
@@ -141,6 +142,14 @@ namespace SelvoFen.App.Rise.Mvvm.Helpers
         {
             // A null id is compared as 0.
             return Items?.FirstOrDefault(x => x.Identifiant == id.GetValueOrDefault());
+        }
+
+        /// <summary>
+        /// Reloads around the last record known, as the focus and first-load reloads do.
+        /// </summary>
+        public Task LoadItemsAsync()
+        {
+            return LoadItemsAsync(lastIdKnown);
         }
 
         public async Task LoadItemsAsync(long? id)

@@ -81,9 +81,9 @@ namespace SelvoFen.App.Rise.Mvvm.VirtualGrid
             bool fromAttribut = false;
             var resourceKey = new ResourceKeys();
             // Identifiant and IsSelected use fixed resource keys, ahead of any Title attribute.
-            if (property.Name == nameof(SelvoFen.Common.BusinessEntities.PersonnelModel.Identifiant))
+            if (property.Name == "Identifiant")
                 resourceKey = ResourceKeys.Column_IdentifiantMinuscule;
-            else if (property.Name == nameof(Vue_Calendrier_List.ItemViewModel.IsSelected))
+            else if (property.Name == "IsSelected")
                 resourceKey = ResourceKeys.Column_IsSelected;
             else
             {
