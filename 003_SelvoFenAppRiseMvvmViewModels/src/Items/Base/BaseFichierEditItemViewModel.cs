@@ -3,20 +3,9 @@ using System.Linq;
 using System.Reactive;
 using System.Threading.Tasks;
 using SelvoFen.App.Rise.Mvvm.Commands;
-using SelvoFen.App.Rise.Mvvm.Models;
-using SelvoFen.App.Rise.Mvvm.Report;
-using SelvoFen.App.Rise.Mvvm.Tools.Views;
-using SelvoFen.Database;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
-using SelvoFen.Model;
-using SelvoFen.Model.ForServer;
-using SelvoFen.MVVM;
-using SelvoFen.Report;
-using SelvoFen.Report.Base;
 using SelvoFen.Strings.Enums;
-using SelvoFen.Strings.ViewModelStrings;
-using SelvoFen.Types.Enums;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
 using Microsoft.Win32;
 using Newtonsoft.Json;
@@ -187,10 +176,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
         {
             await base.Initialize_5_VerificationRules(item);
             // Content must be non-null, type and name non-blank, and the date set.
-            Contenu.ResetVerificationRule(x => SelvoFen.Verifications.Object.NotNull(x));
-            MIME_TYPE.ResetVerificationRule(x => SelvoFen.Verifications.String.NotEmptyOrWhitespace(x));
-            Nom_Fichier.ResetVerificationRule(x => SelvoFen.Verifications.String.NotEmptyOrWhitespace(x));
-            Date_Ajout_Fichier.ResetVerificationRule(x => SelvoFen.Verifications.DateTimePicker.NotEmpty(x));
+            Contenu.ResetVerificationRule(x => Verifications.Object.NotNull(x));
+            MIME_TYPE.ResetVerificationRule(x => Verifications.String.NotEmptyOrWhitespace(x));
+            Nom_Fichier.ResetVerificationRule(x => Verifications.String.NotEmptyOrWhitespace(x));
+            Date_Ajout_Fichier.ResetVerificationRule(x => Verifications.DateTimePicker.NotEmpty(x));
         }
         #endregion
 
