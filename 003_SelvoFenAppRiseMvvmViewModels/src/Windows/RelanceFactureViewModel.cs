@@ -10,7 +10,6 @@ using System.ComponentModel;
 using SelvoFen.Entities_Lists;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Services;
-using SelvoFen.Common.Enumerables;
 using SelvoFen.Extensions;
 using System.Reactive.Linq;
 using ReactiveUI;
@@ -145,7 +144,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
         public RelanceFactureViewModel(ObservableCollection<Vue_Facture_Client_List> factures)
         {
             ButtonAddText = "Ajouter";
-            Suivi_Laps = new VerificationField<System.ComponentModel.BindingList<Vue_SUIVI_LAPS_List>>(new System.ComponentModel.BindingList<Vue_SUIVI_LAPS_List>(), null);
+            Suivi_Laps = new VerificationField<System.ComponentModel.BindingList<Vue_SUIVI_LAPS_List>>(new System.ComponentModel.BindingList<Vue_SUIVI_LAPS_List>(), (Func<System.ComponentModel.BindingList<Vue_SUIVI_LAPS_List>, Tuple<bool, string>>)null);
             Result = false;
             var listidfactures = string.Empty;
             // Builds a comma separated id list, for example invoices 12, 15 and 20 give

@@ -3,25 +3,13 @@ using System.Linq;
 using System.Reactive;
 using System.Threading.Tasks;
 using SelvoFen.App.Rise.Mvvm.Commands;
-using SelvoFen.App.Rise.Mvvm.Models;
-using SelvoFen.App.Rise.Mvvm.Report;
-using SelvoFen.App.Rise.Mvvm.Tools.Views;
 using SelvoFen.App.Services;
-using SelvoFen.Database;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists.Base;
-using SelvoFen.Enums;
 using SelvoFen.Helpers;
-using SelvoFen.Model;
-using SelvoFen.Model.ForServer;
-using SelvoFen.MVVM;
-using SelvoFen.Report;
-using SelvoFen.Report.Base;
 using SelvoFen.Strings;
 using SelvoFen.Strings.Enums;
-using SelvoFen.Strings.ViewModelStrings;
-using SelvoFen.Types.Enums;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using ReactiveUI;
@@ -29,6 +17,7 @@ using ReactiveUI.Fody.Helpers;
 using System.Diagnostics;
 using System.IO;
 using Attributes = SelvoFen.Attributes;
+using SelvoFen.App.Rise.Mvvm.Helpers;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
 {
     /// <summary>
