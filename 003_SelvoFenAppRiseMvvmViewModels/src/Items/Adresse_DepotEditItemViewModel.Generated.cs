@@ -22,6 +22,30 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// <summary>View model to deal with Adresse_Depot items</summary>
     public class Adresse_DepotEditItemViewModel : ObservableEditItemViewModel<Adresse_Depot>
     {
+        public Adresse_DepotEditItemViewModel(Adresse_Depot item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Adresse_Depot_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Adresse_Depot_Edit_Title_Update, null, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Picking = new();
+            Bloquer = new();
+            Hauteur_Max = new();
+            Poid_Max = new();
+            MultiPalette = new();
+            Depot = new();
+            Salle = new();
+            Allee = new();
+            Rayon = new();
+            Hauteur = new();
+            Famille = new();
+            Categorie = new();
+            Sous_Categorie = new();
+            Type_Conditionnement = new();
+            Conditionnement = new();
+            Article = new();
+            Type_Palette = new();
+            EndConstructor();
+        }
+
         #region Observable properties corresponding to entity properties
 
         /// <summary>Observable property to interact with the UI</summary>

@@ -18,6 +18,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class AlleeEditItemViewModel : ObservableEditItemViewModel<Allee>
     {
+        public AlleeEditItemViewModel(Allee item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Allee_Page_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Allee_Page_Edit_Title_Update, x => x?.Numero, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Numero = new();
+            EndConstructor();
+        }
+
         #region GETSET
 
         [Reactive]

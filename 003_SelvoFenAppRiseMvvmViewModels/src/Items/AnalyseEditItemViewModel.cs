@@ -17,6 +17,18 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class AnalyseEditItemViewModel : ObservableEditItemViewModel<Analyse>
     {
+        public AnalyseEditItemViewModel(Analyse item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Analyse_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Analyse_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Prix = new();
+            Quantite_UVC = new();
+            Contenu = new();
+            Fournisseur = new();
+            EndConstructor();
+        }
+
         #region [ Props ]
 
         // proprietes classiques

@@ -18,6 +18,25 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Bulletin_AnalyseEditItemViewModel : ObservableEditItemViewModel<Bulletin_Analyse>
     {
+        public Bulletin_AnalyseEditItemViewModel(Bulletin_Analyse item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Bulletin_Analyse_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Bulletin_Analyse_Edit_Title_Update, x => x?.Numero, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Detail_Commande_Client = new();
+            Numero = new();
+            Date_Demande = new();
+            Date_Dernier_Envoi = new();
+            Commentaire = new();
+            Envoye = new();
+            MappedInformation_Date_Livraison = new();
+            MappedInformation_Fournisseur = new();
+            MappedInformation_Client = new();
+            MappedInformation_Article = new();
+            MappedInformation_Commande_Client = new();
+            MappedInformation_Commande_Fournisseur = new();
+            EndConstructor();
+        }
+
         private Verifications.VerificationField<long> _Identifiant;
         private Verifications.VerificationField<long> _Detail_Commande_Client;
         private Verifications.VerificationField<string> _Numero;

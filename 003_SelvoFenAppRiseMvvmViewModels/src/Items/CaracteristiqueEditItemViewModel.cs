@@ -29,6 +29,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 	public class CaracteristiqueEditItemViewModel
 		: SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base.ObservableEditItemViewModel<SelvoFen.Entities.Caracteristique>
 	{
+		public CaracteristiqueEditItemViewModel(SelvoFen.Entities.Caracteristique item = null, string identifierFromAnotherModule = null)
+			: base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Caracteristique_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Caracteristique_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+		{
+			Identifiant = new();
+			Libelle = new();
+			Libelle_En = new();
+			Unite = new();
+			Categorie_Caracteristique = new();
+			EndConstructor();
+		}
+
 		#region Constructors
 
 		#endregion Constructors

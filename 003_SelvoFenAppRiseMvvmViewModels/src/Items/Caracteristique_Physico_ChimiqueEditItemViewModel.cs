@@ -27,6 +27,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 	public class Caracteristique_Physico_ChimiqueEditItemViewModel
 		: SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base.ObservableEditItemViewModel<SelvoFen.Entities.Caracteristique_Physico_Chimique>
 	{
+		public Caracteristique_Physico_ChimiqueEditItemViewModel(SelvoFen.Entities.Caracteristique_Physico_Chimique item = null, string identifierFromAnotherModule = null)
+			: base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Caracteristique_Physico_Chimique_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Caracteristique_Physico_Chimique_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+		{
+			Identifiant = new();
+			Libelle = new();
+			Libelle_En = new();
+			Unite = new();
+			Unite_En = new();
+			EndConstructor();
+		}
+
 		#region Constructors
 
 		#endregion Constructors

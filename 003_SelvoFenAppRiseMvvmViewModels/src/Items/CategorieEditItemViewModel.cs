@@ -17,6 +17,15 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class CategorieEditItemViewModel : ObservableEditItemViewModel<Categorie>
     {
+        public CategorieEditItemViewModel(Categorie item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Categorie_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Categorie_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Famille = new();
+            EndConstructor();
+        }
+
         private Verifications.VerificationField<long> _Identifiant;
         private Verifications.VerificationField<string> _Libelle;
         private Verifications.VerificationField<Vue_Famille_List> _Famille;

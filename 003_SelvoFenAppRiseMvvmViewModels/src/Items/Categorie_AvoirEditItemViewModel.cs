@@ -25,6 +25,24 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 	public class Categorie_AvoirEditItemViewModel
 		: ObservableEditItemViewModel<Categorie_Avoir>
 	{
+		public Categorie_AvoirEditItemViewModel(Categorie_Avoir item = null, string identifierFromAnotherModule = null)
+			: base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Categorie_Avoir_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Categorie_Avoir_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+		{
+			Identifiant = new();
+			Libelle = new();
+			Imputation_Client = new();
+			Imputation_Fournisseur = new();
+			Imputation_Transporteur = new();
+			Imputation_SELLEVIO = new();
+			Imputation_SELLEVIO_Entrepot = new();
+			Imputation_SELLEVIO_Logistique = new();
+			Imputation_SELLEVIO_Achat = new();
+			Imputation_SELLEVIO_ADV = new();
+			Imputation_SELLEVIO_Commerce = new();
+			Coefficient = new();
+			EndConstructor();
+		}
+
 		#region Champs observables
 
 		[Reactive]

@@ -15,6 +15,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Categorie_CaracteristiqueEditItemViewModel : ObservableEditItemViewModel<Categorie_Caracteristique>
     {
+        public Categorie_CaracteristiqueEditItemViewModel(Categorie_Caracteristique item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Categorie_Caracteristique_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Categorie_Caracteristique_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Libelle_En = new();
+            OrderFT = new();
+            IsNutritionnel = new();
+            EndConstructor();
+        }
+
         #region Properties
 
         [Reactive]

@@ -15,6 +15,16 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 	/// </summary>
 	public class CitationEditItemViewModel : ObservableEditItemViewModel<Entities.Citation>
 	{
+		public CitationEditItemViewModel(Entities.Citation item = null, string identifierFromAnotherModule = null)
+			: base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Citation_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Citation_Edit_Title_Update, x => x?.Titre, identifierFromAnotherModule)
+		{
+			Identifiant = new();
+			Titre = new();
+			Texte = new();
+			Auteur = new();
+			EndConstructor();
+		}
+
 		#region Form fields
 		[Reactive]
 		public VerificationField<long> Identifiant { get; set; }

@@ -27,6 +27,19 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class ComAchatEditItemViewModel : SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base.ObservableEditItemViewModel<SelvoFen.Entities.ComAchat>
     {
+        public ComAchatEditItemViewModel(SelvoFen.Entities.ComAchat item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.ComAchat_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.ComAchat_Edit_Title_Update, null, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Secteur = new();
+            Date_Reunion = new();
+            Salarie_Responsable = new();
+            MappedInformation_Salaries_Dynamique = new();
+            Salaries = new();
+            ComAchat_Contenus = new();
+            EndConstructor();
+        }
+
         #region Method binded to SelectFile in base class to provide specific IEnumerable
         //http://stackoverflow.com/questions/3683975/is-there-a-way-to-specify-a-set-of-constraints-on-a-generic-along-with-new
         public override async Task<IEnumerable<Vue_CHAT_List>> GetChatListAsync(SelvoFen.Entities.ComAchat item)

@@ -16,6 +16,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public class Commentaire_ArticleEditItemViewModel : ObservableEditItemViewModel<Commentaire_Article>
     {
+        public Commentaire_ArticleEditItemViewModel(Commentaire_Article item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Commentaire_Article_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Commentaire_Article_Edit_Title_Update, null, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Commentaire = new();
+            Preparation = new();
+            Client = new();
+            Article = new();
+            EndConstructor();
+        }
+
         #region vérifications
         [Reactive] public VerificationField<long?> Identifiant { get; set; }
 

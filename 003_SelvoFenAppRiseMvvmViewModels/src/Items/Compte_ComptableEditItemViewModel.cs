@@ -18,6 +18,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Compte_ComptableEditItemViewModel : ObservableEditItemViewModel<Compte_Comptable>
     {
+        public Compte_ComptableEditItemViewModel(Compte_Comptable item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Compte_Comptable_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Compte_Comptable_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Numero_Compte = new();
+            Libelle = new();
+            IsAbonnement = new();
+            Regroupement_Comptable = new();
+            EndConstructor();
+        }
+
 		/// <summary>Property <c>Identifiant</c> </summary>
 		[Reactive] public VerificationField<long> Identifiant { get; set; }
 		/// <summary>Property <c>Numero_Compte</c> </summary>

@@ -13,6 +13,16 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public class ConditionnementEditItemViewModel : ObservableEditItemViewModel<Conditionnement>
     {
+        public ConditionnementEditItemViewModel(Conditionnement item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Conditionnement_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Conditionnement_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            troisdecimales = new();
+            Type_Conditionnement = new();
+            EndConstructor();
+        }
+
         [Reactive] public Verifications.VerificationField<long> Identifiant { get; set; }
         [Reactive] public Verifications.VerificationField<string> Libelle { get; set; }
         [Reactive] public Verifications.VerificationField<bool> troisdecimales { get; set; }

@@ -14,6 +14,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class ContaminantEditItemViewModel : ObservableEditItemViewModel<Contaminant>
     {
+        public ContaminantEditItemViewModel(Contaminant item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Contaminant_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Contaminant_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Libelle_En = new();
+            InfoAAfficher = new();
+            InfoAAfficher_En = new();
+            EndConstructor();
+        }
+
         #region Properties
 
         [Reactive]

@@ -21,6 +21,18 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Deblocage_Financier_EnveloppeEditItemViewModel : ObservableEditItemViewModel<Deblocage_Financier_Enveloppe>
     {
+        public Deblocage_Financier_EnveloppeEditItemViewModel(Deblocage_Financier_Enveloppe item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Deblocage_Financier_Enveloppe_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Deblocage_Financier_Enveloppe_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Montant = new();
+            Date_Deblocage = new();
+            Enveloppe_Dollar = new();
+            Exclu_Credit = new();
+            EndConstructor();
+        }
+
         #region Chat
 
 

@@ -14,6 +14,19 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public class Delai_ReglementEditItemViewModel : ObservableEditItemViewModel<Delai_Reglement>
     {
+        public Delai_ReglementEditItemViewModel(Delai_Reglement item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Delai_Reglement_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Delai_Reglement_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Code = new();
+            Valeur = new();
+            FinDeMois = new();
+            FinDecade = new();
+            Le = new();
+            EndConstructor();
+        }
+
         #region Identifiant
         private Verifications.VerificationField<long> _Identifiant;
         public Verifications.VerificationField<long> Identifiant

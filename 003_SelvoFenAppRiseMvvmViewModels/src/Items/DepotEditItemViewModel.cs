@@ -12,6 +12,26 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public class DepotEditItemViewModel : ObservableEditItemViewModel<Depot>
     {
+        public DepotEditItemViewModel(Depot item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Depot_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Depot_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Selectable = new();
+            Direct = new();
+            Adresse = new();
+            Commentaire_Livraison = new();
+            IsDefault = new();
+            IsCasse = new();
+            IsDon = new();
+            IsEchantillons = new();
+            IsTransformation = new();
+            Hayon = new();
+            Ouverture_Debut = new();
+            Ouverture_Fin = new();
+            EndConstructor();
+        }
+
         #region Identifiant
         private Verifications.VerificationField<long> _Identifiant;
         public Verifications.VerificationField<long> Identifiant

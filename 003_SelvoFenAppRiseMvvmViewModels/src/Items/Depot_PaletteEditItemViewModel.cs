@@ -22,6 +22,19 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Depot_PaletteEditItemViewModel : ObservableEditItemViewModel<Depot_Palette>
     {
+        public Depot_PaletteEditItemViewModel(Depot_Palette item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Depot_Palette_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Depot_Palette_Edit_Title_Update, null, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Quantite = new();
+            Date_Depot = new();
+            Fournisseur = new();
+            Depot = new();
+            Transporteur = new();
+            Type_Palette = new();
+            EndConstructor();
+        }
+
 		#region  Properties
 
         private VerificationField<long> identifiant;

@@ -21,6 +21,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class DeviseEditItemViewModel : ObservableEditItemViewModel<Devise>
     {
+        public DeviseEditItemViewModel(Devise item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Devise_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Devise_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Sigle = new();
+            Code = new();
+            IsDefault = new();
+            EndConstructor();
+        }
+
         #region Propriétés
 		#region screen special
 

@@ -32,6 +32,16 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Emballage_MateriauxEditItemViewModel : ObservableEditItemViewModel<Emballage_Materiaux>
     {
+        public Emballage_MateriauxEditItemViewModel(Emballage_Materiaux item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Emballage_Materiaux_Page_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Emballage_Materiaux_Page_Edit_Title_Update, x => x?.Code, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Code = new();
+            Famille = new();
+            Materiaux = new();
+            EndConstructor();
+        }
+
         [Reactive] public VerificationField<long> Identifiant { get; set; }
         [Reactive] public VerificationField<string> Code { get; set; }
         [Reactive] public VerificationField<string> Famille { get; set; }

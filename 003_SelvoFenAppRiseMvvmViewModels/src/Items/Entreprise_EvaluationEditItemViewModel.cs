@@ -22,6 +22,26 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
 	public class Entreprise_EvaluationEditItemViewModel : ObservableEditItemViewModel<Entreprise_Evaluation>
 	{
+		public Entreprise_EvaluationEditItemViewModel(Entreprise_Evaluation item = null, string identifierFromAnotherModule = null)
+			: base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Entreprise_Evaluation_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Entreprise_Evaluation_Edit_Title_Update, null, identifierFromAnotherModule)
+		{
+			Identifiant = new();
+			Entreprise = new();
+			Date_Evaluation = new();
+			Relation_Commerciale_Selected = new();
+			Relation_Commerciale = new();
+			QOS_Selected = new();
+			QOS = new();
+			Reactivite_Selected = new();
+			Reactivite = new();
+			Note_Finale = new();
+			Conclusion = new();
+			Objet = new();
+			Action_Commentaire = new();
+			Envoye = new();
+			EndConstructor();
+		}
+
 		#region Properties
 
 		public override async Task<IEnumerable<Vue_SUIVI_LAPS_List>> GetSuivi_LapsListAsync(Entreprise_Evaluation item)

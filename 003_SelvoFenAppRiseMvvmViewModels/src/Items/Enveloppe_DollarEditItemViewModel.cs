@@ -15,6 +15,20 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items {
     #region Entité EnveloppeDollarEditItemViewModel
 
     public class Enveloppe_DollarEditItemViewModel : ObservableEditItemViewModel<Enveloppe_Dollar>  {
+        public Enveloppe_DollarEditItemViewModel(Enveloppe_Dollar item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Enveloppe_Dollar_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Enveloppe_Dollar_Edit_Title_Update, x => x?.Numero, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Numero = new();
+            Date_Debut = new();
+            Date_Fin = new();
+            Montant = new();
+            Valeur_Euro_Devise = new();
+            Banque = new();
+            Banque_Selected = new();
+            EndConstructor();
+        }
+
 
         /// <summary>
         /// Identifiant (Calcule)

@@ -11,6 +11,15 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public class Etat_EntrepriseEditItemViewModel : SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base.ObservableEditItemViewModel<SelvoFen.Entities.Etat_Entreprise>
     {
+        public Etat_EntrepriseEditItemViewModel(SelvoFen.Entities.Etat_Entreprise item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Etat_Entreprise_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Etat_Entreprise_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            A_Surveiller = new();
+            EndConstructor();
+        }
+
         [Reactive] public Verifications.VerificationField<long> Identifiant { get; set; }
         [Reactive] public Verifications.VerificationField<string> Libelle { get; set; }
         [Reactive] public Verifications.VerificationField<bool> A_Surveiller { get; set; }

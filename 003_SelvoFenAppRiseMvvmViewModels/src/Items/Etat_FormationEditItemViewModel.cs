@@ -22,6 +22,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 	/// </summary>
 	public class Etat_FormationEditItemViewModel : ObservableEditItemViewModel<Etat_Formation>
 	{
+		public Etat_FormationEditItemViewModel(Etat_Formation item = null, string identifierFromAnotherModule = null)
+			: base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Etat_Formation_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Etat_Formation_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+		{
+			Identifiant = new();
+			Libelle = new();
+			EndConstructor();
+		}
+
 
 
 		[Reactive()] public VerificationField<System.Int64> Identifiant { get; set; }

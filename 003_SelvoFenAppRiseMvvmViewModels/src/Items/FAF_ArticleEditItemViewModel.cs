@@ -19,6 +19,19 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class FAF_ArticleEditItemViewModel : ObservableEditItemViewModel<FAF_Article>
     {
+        public FAF_ArticleEditItemViewModel(FAF_Article item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.FAF_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.FAF_Edit_Title_Update, null, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Valeur = new();
+            Type_Valeur = new();
+            Montant = new();
+            Description = new();
+            Article = new();
+            Type_FAF = new();
+            EndConstructor();
+        }
+
 
         /// <summary>
         /// Méthode de chargement des listes propres à l'élément

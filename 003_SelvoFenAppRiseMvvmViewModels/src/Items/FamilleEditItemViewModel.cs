@@ -16,6 +16,16 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class FamilleEditItemViewModel : ObservableEditItemViewModel<Famille>
     {
+        public FamilleEditItemViewModel(Famille item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Famille_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Famille_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Libelle_Court = new();
+            GDSN_CLASS_GPC = new();
+            EndConstructor();
+        }
+
         #region Variables Déclarations
         
         private Verifications.VerificationField<long> identifiant;

@@ -16,6 +16,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class FonctionEditItemViewModel : ObservableEditItemViewModel<Fonction>
     {
+        public FonctionEditItemViewModel(Fonction item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Fonction_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Fonction_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            EndConstructor();
+        }
+
         #region Variables Déclarations
         
         private Verifications.VerificationField<long> identifiant;

@@ -19,6 +19,44 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public class FormationEditItemViewModel : Base.ObservableEditItemViewModel<Formation>
     {
+        public FormationEditItemViewModel(Formation item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Formation_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Formation_Edit_Title_Update, x => x?.Intitule, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Souhait = new();
+            Demande_Emloyeur = new();
+            Intitule = new();
+            Qualification = new();
+            Organisme = new();
+            Lieu = new();
+            Inter_Intra = new();
+            Avis_Organisme = new();
+            Avis_SEPAL = new();
+            Efficatite_Personnel = new();
+            Efficatite_Superviseur = new();
+            Commentaire_Facture_Recue = new();
+            Duree_Heure = new();
+            Cout_Formation = new();
+            Cout_Salaire = new();
+            Cout_Total = new();
+            Montant_Finance = new();
+            Montant_SEPAL = new();
+            Constitution = new();
+            Qualifiante = new();
+            Validation_Direction = new();
+            Type_Financement = new();
+            Attestation_Recue = new();
+            Support_Partage = new();
+            Facture_Recue = new();
+            Obligatoire = new();
+            Date_Souhait = new();
+            Date_Debut = new();
+            Date_Fin = new();
+            Etat_Formation = new();
+            Domaine_Formation = new();
+            EndConstructor();
+        }
+
         [Reactive] public VerificationField<long> Identifiant { get; set; }
         [Reactive] public VerificationField<string> Souhait { get; set; }
         [Reactive] public VerificationField<string> Demande_Emloyeur { get; set; }

@@ -33,6 +33,84 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Fournisseur_EvaluationEditItemViewModel : ObservableEditItemViewModel<Fournisseur_Evaluation>
     {
+        public Fournisseur_EvaluationEditItemViewModel(Fournisseur_Evaluation item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Fournisseur_Evaluation_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Fournisseur_Evaluation_Edit_Title_Update, null, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Fournisseur = new();
+            Famille = new();
+            Envoye = new();
+            Etat = new();
+            Etat_Entreprise = new();
+            Date_Evaluation = new();
+            Matiere_Allergenes_Selected = new();
+            Matiere_Allergenes = new();
+            Matiere_Contaminants_Chimiques_Selected = new();
+            Matiere_Contaminants_Chimiques = new();
+            Matiere_Contaminants_MicroBio_Selected = new();
+            Matiere_Contaminants_MicroBio = new();
+            Matiere_OGM_Selected = new();
+            Matiere_OGM = new();
+            Matiere_Ionisation_Selected = new();
+            Matiere_Ionisation = new();
+            Matiere_Fraude_Selected = new();
+            Matiere_Fraude = new();
+            Matiere_Commentaire = new();
+            Evaluation_Produit_NB_Reclas_Selected = new();
+            Evaluation_Produit_NB_Reclas = new();
+            Evaluation_Produit_Gravite_Reclas_Selected = new();
+            Evaluation_Produit_Gravite_Reclas = new();
+            Evaluation_Produit_Commentaire = new();
+            Milieu_Etude_Selected = new();
+            Milieu_Etude = new();
+            Milieu_Commentaire = new();
+            Materiel_Corps_Etrangers_Selected = new();
+            Materiel_Corps_Etrangers = new();
+            Materiel_Commentaire = new();
+            Main_Oeuvre_Origine_Selected = new();
+            Main_Oeuvre_Origine = new();
+            Main_Oeuvre_Legislation_Selected = new();
+            Main_Oeuvre_Legislation = new();
+            Main_Oeuvre_Commentaire = new();
+            Methode_Certification_Selected = new();
+            Methode_Certification = new();
+            Methode_Commentaire = new();
+            Risque_Commercial_Financier_Selected = new();
+            Risque_Commercial_Financier = new();
+            Risque_Commercial_Reactivite_Selected = new();
+            Risque_Commercial_Reactivite = new();
+            Risque_Commercial_Taux_Reponse_Selected = new();
+            Risque_Commercial_Taux_Reponse = new();
+            Risque_Commercial_Disponibilite_Selected = new();
+            Risque_Commercial_Disponibilite = new();
+            Risque_Commercial_Commentaire = new();
+            Transport_Confirmation_Production_Selected = new();
+            Transport_Confirmation_Production = new();
+            Transport_Commentaire = new();
+            Note_Finale = new();
+            Reclamations_Nombre = new();
+            Reclamations_Causes_Fr = new();
+            Reclamations_Causes_En = new();
+            Reclamations_Causes_Es = new();
+            Reclamations_Commentaires_Fr = new();
+            Reclamations_Commentaires_En = new();
+            Reclamations_Commentaires_Es = new();
+            Appreciations_Qualite_Produit_Fr = new();
+            Appreciations_Qualite_Produit_En = new();
+            Appreciations_Qualite_Produit_Es = new();
+            Appreciations_Entente_Commerciale_Fr = new();
+            Appreciations_Entente_Commerciale_En = new();
+            Appreciations_Entente_Commerciale_Es = new();
+            Appreciations_Qualite_Documents_Fr = new();
+            Appreciations_Qualite_Documents_En = new();
+            Appreciations_Qualite_Documents_Es = new();
+            Relation_Logistique_Fr = new();
+            Relation_Logistique_En = new();
+            Relation_Logistique_Es = new();
+            NewFournisseur = new();
+            EndConstructor();
+        }
+
 
         #region Verification Proeprties
         #region Identifiant

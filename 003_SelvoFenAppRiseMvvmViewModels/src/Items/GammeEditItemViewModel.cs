@@ -10,6 +10,16 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public class GammeEditItemViewModel : ObservableEditItemViewModel<Gamme>
     {
+        public GammeEditItemViewModel(Gamme item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Gamme_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Gamme_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Libelle_En = new();
+            Order_Tarif = new();
+            EndConstructor();
+        }
+
         #region [Rise Properties]
 
         [Reactive]

@@ -19,6 +19,15 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public class Gamme_RistourneEditItemViewModel : ObservableEditItemViewModel<Gamme_Ristourne>
     {
+        public Gamme_RistourneEditItemViewModel(Gamme_Ristourne item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Gamme_Ristourne_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Gamme_Ristourne_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Articles = new();
+            EndConstructor();
+        }
+
         #region Properties        
         private VerificationField<long> identifiant;
         [ReactiveUI.Fody.Helpers.Reactive]

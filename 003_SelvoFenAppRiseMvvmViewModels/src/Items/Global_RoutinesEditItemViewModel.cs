@@ -20,6 +20,13 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Global_RoutinesEditItemViewModel : ObservableEditItemViewModel<Global_Routines>
     {
+        public Global_RoutinesEditItemViewModel(Global_Routines item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Page_Actions_Specifiques_Categorie_Routines, SelvoFen.Strings.Enums.ResourceKeys.Page_Actions_Specifiques_Categorie_Routines, null, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            EndConstructor();
+        }
+
         [Reactive] public Verifications.VerificationField<long> Identifiant { get; set; }
         [Reactive] public BindingList<Routines_ProgrammeEditItemViewModelSelectable> Routines_ProgrammeList { get; set; }
         [Reactive] public Routines_ProgrammeEditItemViewModelSelectable Routines_ProgrammeList_Selected { get; set; }

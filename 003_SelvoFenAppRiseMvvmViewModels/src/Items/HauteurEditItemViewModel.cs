@@ -12,6 +12,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public class HauteurEditItemViewModel : ObservableEditItemViewModel<Hauteur>
     {
+        public HauteurEditItemViewModel(Hauteur item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Hauteur_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Hauteur_Edit_Title_Update, x => x?.Numero, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Numero = new();
+            EndConstructor();
+        }
+
         #region Properties
 
         [Reactive]

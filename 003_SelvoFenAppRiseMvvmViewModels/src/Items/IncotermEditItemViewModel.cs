@@ -12,6 +12,19 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public class IncotermEditItemViewModel : ObservableEditItemViewModel<Incoterm>
     {
+        public IncotermEditItemViewModel(Incoterm item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Incoterm_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Incoterm_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Droit_Douane = new();
+            Fret_Maritime = new();
+            Transport = new();
+            Assurance = new();
+            IsDDP = new();
+            EndConstructor();
+        }
+
         #region Properties
 
         [Reactive]

@@ -12,6 +12,20 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public class Informations_Bancaire_EntrepriseEditItemViewModel : ObservableEditItemViewModel<Informations_Bancaire>
     {
+        public Informations_Bancaire_EntrepriseEditItemViewModel(Informations_Bancaire item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Informations_Bancaires_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Informations_Bancaires_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Banque = new();
+            Guichet = new();
+            Numero_Compte = new();
+            Cle = new();
+            SWIFT = new();
+            IBAN = new();
+            EndConstructor();
+        }
+
         #region Properties
 
         [Reactive]

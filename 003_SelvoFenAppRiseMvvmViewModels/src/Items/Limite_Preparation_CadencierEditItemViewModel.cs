@@ -20,6 +20,18 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Limite_Preparation_CadencierEditItemViewModel : ObservableEditItemViewModel<Limite_Preparation_Cadencier>
     {
+        public Limite_Preparation_CadencierEditItemViewModel(Limite_Preparation_Cadencier item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Limite_Preparation_Cadencier_Page_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Limite_Preparation_Cadencier_Page_Edit_Title_Update, null, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Client = new();
+            Jour_Selected = new();
+            Jour = new();
+            Poids = new();
+            Nb_Palette = new();
+            EndConstructor();
+        }
+
         [Reactive]
         public VerificationField<long> Identifiant { get; set; }
         public VerificationField<Vue_Client_List> Client { get; set; }

@@ -18,6 +18,20 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public class LotEditItemViewModel : ObservableEditItemViewModel<Lot>
     {
+        public LotEditItemViewModel(Lot item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Lots_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Lots_Edit_Title_Update, x => x?.Numero, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Numero = new();
+            Numero_Fournisseur = new();
+            Solde = new();
+            Date_DLUO = new();
+            Date_Fabrication = new();
+            Article = new();
+            Fournisseur = new();
+            EndConstructor();
+        }
+
         #region Others
 
         #region CHAT

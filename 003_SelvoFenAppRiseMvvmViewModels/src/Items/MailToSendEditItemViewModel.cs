@@ -18,6 +18,22 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class MailToSendEditItemViewModel : SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base.ObservableEditItemViewModel<SelvoFen.Entities.MailToSend>
     {
+        public MailToSendEditItemViewModel(SelvoFen.Entities.MailToSend item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.MailToSend_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.MailToSend_Edit_Title_Update, null, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Date_Envoi = new();
+            Sujet = new();
+            Message = new();
+            Destinataires = new();
+            DestinatairesCC = new();
+            NomFichier = new();
+            CheminFichier = new();
+            Envoye = new();
+            Annule = new();
+            EndConstructor();
+        }
+
         public override async Task<IEnumerable<Vue_SUIVI_LAPS_List>> GetSuivi_LapsListAsync(MailToSend item)
         {
             // The follow-up history is read from the store on every call for the given mail;

@@ -9,6 +9,16 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public class MarqueEditItemViewModel : ObservableEditItemViewModel<Marque>
     {
+        public MarqueEditItemViewModel(Marque item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Marque_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Marque_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Dispo_Tarif_Global = new();
+            Marque_Sepal = new();
+            EndConstructor();
+        }
+
         /// <summary>
         /// Fody weaves change notification into these setters.
         /// </summary>

@@ -23,6 +23,16 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 	/// </summary>
 	public class Materiel_EntrepriseEditItemViewModel : ObservableEditItemViewModel<Materiel_Entreprise>
 	{
+		public Materiel_EntrepriseEditItemViewModel(Materiel_Entreprise item = null, string identifierFromAnotherModule = null)
+			: base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Materiel_Entreprise_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Materiel_Entreprise_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+		{
+			Identifiant = new();
+			Libelle = new();
+			Numero_Serie = new();
+			Archive = new();
+			EndConstructor();
+		}
+
 
 		
 		public override async Task<IEnumerable<Vue_FILE_LAPS_List>> GetFile_LapsListAsync(Materiel_Entreprise item)

@@ -16,6 +16,19 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 	/// </summary>
 	public class Message_AccueilEditItemViewModel : ObservableEditItemViewModel<Entities.Message_Accueil>
 	{
+		public Message_AccueilEditItemViewModel(Entities.Message_Accueil item = null, string identifierFromAnotherModule = null)
+			: base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Message_Accueil_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Message_Accueil_Edit_Title_Update, x => x?.Titre, identifierFromAnotherModule)
+		{
+			Identifiant = new();
+			Titre = new();
+			Texte = new();
+			Auteur = new();
+			Link = new();
+			Date_Debut = new();
+			Date_Fin = new();
+			EndConstructor();
+		}
+
 		#region Form fields
 		[Reactive]
 		public VerificationField<long> Identifiant { get; set; }

@@ -12,6 +12,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public class Mode_ReglementEditItemViewModel : ObservableEditItemViewModel<Mode_Reglement>
     {
+        public Mode_ReglementEditItemViewModel(Mode_Reglement item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Mode_Reglement_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Mode_Reglement_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Code = new();
+            IsTraite = new();
+            IsTraite_Accepte = new();
+            EndConstructor();
+        }
+
         public override async Task Initialize_5_VerificationRules(Mode_Reglement item)
         {
             // Awaiting a zero delay finishes at once; it only gives this async override an await,

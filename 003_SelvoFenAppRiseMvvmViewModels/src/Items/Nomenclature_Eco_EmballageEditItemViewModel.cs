@@ -19,6 +19,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Nomenclature_Eco_EmballageEditItemViewModel : ObservableEditItemViewModel<SelvoFen.Entities.Nomenclature_Eco_Emballage>
     {
+        public Nomenclature_Eco_EmballageEditItemViewModel(SelvoFen.Entities.Nomenclature_Eco_Emballage item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Nomenclature_Eco_Emballage_Page_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Nomenclature_Eco_Emballage_Page_Edit_Title_Update, x => x?.Code, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Code = new();
+            Categorie = new();
+            Designation = new();
+            Seuil = new();
+            EndConstructor();
+        }
+
         /// <summary>
         /// Propriété Identifiant
         /// </summary>

@@ -25,6 +25,24 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
 	public class Option_DollarEditItemViewModel : Base.ObservableEditItemViewModel<Option_Dollar>
 	{
+		public Option_DollarEditItemViewModel(Option_Dollar item = null, string identifierFromAnotherModule = null)
+			: base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Option_Dollar_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Option_Dollar_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+		{
+			Identifiant = new();
+			Date_Souscription = new();
+			Date_Fin = new();
+			Libelle = new();
+			Montant_EU = new();
+			Montant_USD = new();
+			Montant_EU_MAX = new();
+			Montant_USD_MAX = new();
+			Cours_Bonifie = new();
+			Barriere_KO = new();
+			Barriere_ACTIVANTE = new();
+			Vente_Dollar = new();
+			EndConstructor();
+		}
+
 		private VerificationField<long> _Identifiant;
 		public override async Task<IEnumerable<SelvoFen.Entities_Lists.Vue_CHAT_List>> GetChatListAsync(Option_Dollar item)
 		{

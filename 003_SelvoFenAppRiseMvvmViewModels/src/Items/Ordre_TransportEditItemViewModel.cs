@@ -33,6 +33,38 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Ordre_TransportEditItemViewModel : ObservableEditItemViewModel<Ordre_Transport>
     {
+        public Ordre_TransportEditItemViewModel(Ordre_Transport item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Ordre_Transport_Module_Title, SelvoFen.Strings.Enums.ResourceKeys.Ordre_Transport_Module_Title, x => x?.Numero, identifierFromAnotherModule)
+        {
+            Envoye = new();
+            Date_Envoye = new();
+            Identifiant = new();
+            Numero = new();
+            Numero_Fournisseur = new();
+            Date_Ordre_Transport = new();
+            Commentaire_Entete = new();
+            Commentaire_PiedPage = new();
+            Montant_Supplement = new();
+            Montant_Transport = new();
+            Montant_Total = new();
+            Transporteur = new();
+            Taux_TVA = new();
+            Nb_Palette = new();
+            Nb_Palette_Calcul_Transport = new();
+            NPFNP = new();
+            Demi_Palette = new();
+            Palette_Non_Geree_Transport = new();
+            MappedInformation_Client_Dynamique = new();
+            MappedInformation_Commande_Client_Dynamique = new();
+            MappedInformation_Commandes_Fournisseur_Dynamique = new();
+            MappedInformation_Factures_Dynamique = new();
+            Annule = new();
+            Sous_Traitant = new();
+            Date_Sous_Traitant = new();
+            Ordre_Transport_Contenus = new();
+            EndConstructor();
+        }
+
         #region lists of children to optimize
 
         public List<Vue_Transporteur_List> forChildrenToOptimize_List_Transitaire;

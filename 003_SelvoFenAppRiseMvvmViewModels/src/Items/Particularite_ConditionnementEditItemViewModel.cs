@@ -18,6 +18,15 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Particularite_ConditionnementEditItemViewModel : ObservableEditItemViewModel<Particularite_Conditionnement>
     {
+        public Particularite_ConditionnementEditItemViewModel(Particularite_Conditionnement item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Particularite_Conditionnement_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Particularite_Conditionnement_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Type_Conditionnement = new();
+            EndConstructor();
+        }
+
         [Reactive] public VerificationField<long> Identifiant { get; set; }
         [Reactive] public VerificationField<string> Libelle { get; set; }
         [Reactive] public VerificationField<Vue_Type_Conditionnement_List> Type_Conditionnement { get; set; }

@@ -14,6 +14,19 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class PaysEditItemViewModel : ObservableEditItemViewModel<Pays>
     {
+        public PaysEditItemViewModel(Pays item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Pays_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Pays_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Code = new();
+            Code_ISO_3166_2 = new();
+            Code_Logipal = new();
+            GDSN_EAL08 = new();
+            CEE = new();
+            EndConstructor();
+        }
+
         [Reactive] public VerificationField<long> Identifiant { get; set; }
 
         [Reactive] public VerificationField<string> Libelle { get; set; }

@@ -20,6 +20,23 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public class Plan_ControleEditItemViewModel : Base.ObservableEditItemViewModel<SelvoFen.Entities.Plan_Controle>
     {
+        public Plan_ControleEditItemViewModel(SelvoFen.Entities.Plan_Controle item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Plan_Controle_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Plan_Controle_Edit_Title_Update, null, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Date_Demande = new();
+            Date_Preparation_Commande = new();
+            Date_Expedition = new();
+            Resultat = new();
+            Commentaire = new();
+            Verifie = new();
+            Fournisseur = new();
+            Article_Analyse = new();
+            Article = new();
+            Type_Plan_Controle = new();
+            EndConstructor();
+        }
+
         public override async Task<IEnumerable<Vue_CHAT_List>> GetChatListAsync(SelvoFen.Entities.Plan_Controle item)
         {
             return await DataAccessService.Current.CHATDataStore.GetChatsOfPlan_ControleAsync(item);

@@ -24,6 +24,52 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Point_Proprete_EntrepotEditItemViewModel : ObservableEditItemViewModel<Point_Proprete_Entrepot>
     {
+        public Point_Proprete_EntrepotEditItemViewModel(Point_Proprete_Entrepot item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Point_Proprete_Entrepot_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Point_Proprete_Entrepot_Edit_Title_Update, null, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Date_Point_Proprete = new();
+            Allees_Propres = new();
+            Quais_Propres = new();
+            Picking_Defilme = new();
+            Picking_Escalier = new();
+            Picking_H2 = new();
+            Extincteurs = new();
+            Poubelles = new();
+            ZNC_Propre = new();
+            Porte_Fermee = new();
+            Expeds_Propres = new();
+            Tri_Dechets = new();
+            Tentative_Intrusion = new();
+            Infrastructure = new();
+            Racks = new();
+            Issue_Secours = new();
+            EPI = new();
+            Consignes_Hygiene = new();
+            Exterieur = new();
+            Conditionnement_Conforme = new();
+            Allees_Propres_Commentaire = new();
+            Quais_Propres_Commentaire = new();
+            Picking_Defilme_Commentaire = new();
+            Picking_Escalier_Commentaire = new();
+            Picking_H2_Commentaire = new();
+            Extincteurs_Commentaire = new();
+            Poubelles_Commentaire = new();
+            ZNC_Propre_Commentaire = new();
+            Porte_Fermee_Commentaire = new();
+            Expeds_Propres_Commentaire = new();
+            Tri_Dechets_Commentaire = new();
+            Tentative_Intrusion_Commentaire = new();
+            Infrastructure_Commentaire = new();
+            Racks_Commentaire = new();
+            Issue_Secours_Commentaire = new();
+            EPI_Commentaire = new();
+            Consignes_Hygiene_Commentaire = new();
+            Exterieur_Commentaire = new();
+            Conditionnement_Conforme_Commentaire = new();
+            EndConstructor();
+        }
+
         #region Les Foreign Keys en Chat
         /// <summary>Gestion asynchrone des chats</summary>
         public override async Task<IEnumerable<Vue_CHAT_List>> GetChatListAsync(Point_Proprete_Entrepot item)

@@ -17,6 +17,21 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
 	public class Promo_Fournisseur_CascadeEditItemViewModel : ObservableEditItemViewModel<Entities.Promo_Fournisseur_Cascade>
 	{
+		public Promo_Fournisseur_CascadeEditItemViewModel(Entities.Promo_Fournisseur_Cascade item = null, string identifierFromAnotherModule = null)
+			: base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Promo_Fournisseur_Cascade_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Promo_Fournisseur_Cascade_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+		{
+			Identifiant = new();
+			Libelle = new();
+			RFL_Valeur = new();
+			CPV_Valeur = new();
+			RPP_Valeur = new();
+			Date_Debut = new();
+			Date_Fin = new();
+			Fournisseur = new();
+			Articles = new();
+			EndConstructor();
+		}
+
 		#region Method
 		public override async Task<IEnumerable<Entities_Lists.Vue_CHAT_List>?> GetChatListAsync(Entities.Promo_Fournisseur_Cascade? item)
 		{

@@ -21,6 +21,20 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class ProvisionEditItemViewModel : ObservableEditItemViewModel<Abonnement>
     {
+        public ProvisionEditItemViewModel(Abonnement item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Abonnement_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Abonnement_Edit_Title_Update, null, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Numero_Compte = new();
+            Montant = new();
+            Libelle = new();
+            IsProvision = new();
+            Date_Application_Debut = new();
+            Date_Application_Fin = new();
+            Compte_Comptable = new();
+            EndConstructor();
+        }
+
         // <Dependancy_NavigationProviso_EditItemViewModelProperties_SpecificDependancyProperties>
         #region SpecificDependancyProperties
 

@@ -15,6 +15,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Raison_MAJ_FTEditItemViewModel : ViewModels.Items.Base.ObservableEditItemViewModel<Raison_MAJ_FT>
     {
+        public Raison_MAJ_FTEditItemViewModel(Raison_MAJ_FT item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Raison_MAJ_FT_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Raison_MAJ_FT_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            EndConstructor();
+        }
+
 
         #region Properties Management
 

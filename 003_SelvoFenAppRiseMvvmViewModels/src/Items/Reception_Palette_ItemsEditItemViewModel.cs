@@ -20,6 +20,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public class Reception_Palette_ItemsEditItemViewModel : ObservableEditItemViewModel<Vue_Palette_List>
     {
+        public Reception_Palette_ItemsEditItemViewModel(Vue_Palette_List item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Reception_Palette_Items_Page_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Reception_Palette_Items_Page_Edit_Title_Update, x => x?.Numero, identifierFromAnotherModule)
+        {
+            EndConstructor();
+        }
+
         #region SetByPass
         /// <summary>
         /// SetByPass : enregistre le ViewModel courant pour la validation du choix de palette

@@ -17,6 +17,15 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Regroupement_ComptableEditItemViewModel : ObservableEditItemViewModel<Regroupement_Comptable>
     {
+        public Regroupement_ComptableEditItemViewModel(Regroupement_Comptable item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Regroupement_Comptable_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Regroupement_Comptable_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            OrderAffichage = new();
+            EndConstructor();
+        }
+
         [Reactive]
         public VerificationField<long> Identifiant { get; set; }
         [Reactive]

@@ -20,6 +20,20 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     //reservation
     public class Reservation_CampagneEditItemViewModel : Base.ObservableEditItemViewModel<SelvoFen.Entities.Reservation_Campagne>
     {
+        public Reservation_CampagneEditItemViewModel(SelvoFen.Entities.Reservation_Campagne item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Reservation_Campagne_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Reservation_Campagne_Edit_Title_Update, null, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Client = new();
+            Article = new();
+            Date_Debut = new();
+            Date_Fin = new();
+            Quantite = new();
+            Solde = new();
+            Adherent = new();
+            EndConstructor();
+        }
+
         /// <summary>
         /// One grid row per member company, holding last year's and this year's quantities and a
         /// highlight colour name.

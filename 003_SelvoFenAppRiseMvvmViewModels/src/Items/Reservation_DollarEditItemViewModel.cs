@@ -20,6 +20,28 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Reservation_DollarEditItemViewModel : Base.ObservableEditItemViewModel<Reservation_Dollar>
     {
+        public Reservation_DollarEditItemViewModel(Reservation_Dollar item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Reservation_Dollar_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Reservation_Dollar_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Montant = new();
+            Transit = new();
+            Non_Debite = new();
+            Transit_Banque = new();
+            Non_Debite_Banque = new();
+            Date_Paiement = new();
+            Deblocage_Financier_Enveloppe = new();
+            Enveloppe_Dollar = new();
+            Commande_Fournisseur = new();
+            Facture_Fournisseur = new();
+            Avoir_Fournisseur = new();
+            Fournisseur = new();
+            Transit_Banque_Selected = new();
+            Non_Debite_Banque_Selected = new();
+            EndConstructor();
+        }
+
         #region Implements abstract
         public override async Task<IEnumerable<Vue_CHAT_List>> GetChatListAsync(Reservation_Dollar item)
             => await DataAccessService.Current.CHATDataStore.GetChatsOfReservation_DollarAsync(item);

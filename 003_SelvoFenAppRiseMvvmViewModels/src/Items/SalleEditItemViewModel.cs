@@ -14,6 +14,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class SalleEditItemViewModel : ObservableEditItemViewModel<Salle>
     {
+        public SalleEditItemViewModel(Salle item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Salle_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Salle_Edit_Title_Update, x => x?.Numero, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Numero = new();
+            EndConstructor();
+        }
+
         [ReactiveUI.Fody.Helpers.Reactive]
         public VerificationField<long> Identifiant { get; set; }
 

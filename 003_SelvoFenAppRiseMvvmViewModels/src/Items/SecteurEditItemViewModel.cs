@@ -14,6 +14,19 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class SecteurEditItemViewModel : ObservableEditItemViewModel<Secteur>
     {
+        public SecteurEditItemViewModel(Secteur item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Secteur_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Secteur_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Tarif = new();
+            IsRHD = new();
+            IsIndustrie = new();
+            IsTransport = new();
+            IsFournisseur = new();
+            EndConstructor();
+        }
+
         [ReactiveUI.Fody.Helpers.Reactive]
         public VerificationField<long> Identifiant { get; set; }
 

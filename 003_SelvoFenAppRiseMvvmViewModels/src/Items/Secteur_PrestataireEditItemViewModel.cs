@@ -22,6 +22,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 	/// </summary>
 	public class Secteur_PrestataireEditItemViewModel : ObservableEditItemViewModel<Secteur_Prestataire>
 	{
+		public Secteur_PrestataireEditItemViewModel(Secteur_Prestataire item = null, string identifierFromAnotherModule = null)
+			: base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Secteur_Prestataire_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Secteur_Prestataire_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+		{
+			Identifiant = new();
+			Libelle = new();
+			EndConstructor();
+		}
+
 
 
 		[Reactive()] public VerificationField<System.Int64> Identifiant { get; set; }

@@ -19,6 +19,15 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Security_GroupEditItemViewModel : ObservableEditItemViewModel<Security_Group>
     {
+        public Security_GroupEditItemViewModel(Security_Group item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Security_Group_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Security_Group_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Contenu = new();
+            EndConstructor();
+        }
+
         readonly bool isDefaultRights = false;
 
         [ReactiveUI.Fody.Helpers.Reactive]

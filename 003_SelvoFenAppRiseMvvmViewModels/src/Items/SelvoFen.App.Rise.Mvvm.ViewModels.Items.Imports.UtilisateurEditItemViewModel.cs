@@ -17,6 +17,25 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public class UtilisateurEditItemViewModel : ObservableEditItemViewModel<Utilisateur>
     {
+        public UtilisateurEditItemViewModel(Utilisateur item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Utilisateur_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Utilisateur_Edit_Title_Update, x => x?.Login, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Login = new();
+            Password = new();
+            Conge_Valideur = new();
+            IsTabletteMode = new();
+            Salarie = new();
+            Depot = new();
+            Security = new();
+            Security_Group = new();
+            EtiquettePrinterName = new();
+            PreparationPalettePrinterName = new();
+            PreparationBonLivraisonPrinterName = new();
+            Type_Tickets = new();
+            EndConstructor();
+        }
+
         #region Properties
 
         [Reactive] public Verifications.VerificationField<long> Identifiant { get; set; }

@@ -21,6 +21,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     public class ServiceEditItemViewModel
         : ObservableEditItemViewModel<Service>
     {
+        public ServiceEditItemViewModel(Service item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Service_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Service_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            EndConstructor();
+        }
+
         #region VariablesLocales
 
 

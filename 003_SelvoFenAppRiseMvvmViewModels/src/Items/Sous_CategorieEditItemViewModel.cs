@@ -26,6 +26,15 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     public class Sous_CategorieEditItemViewModel
         : ObservableEditItemViewModel<Sous_Categorie>
     {
+        public Sous_CategorieEditItemViewModel(Sous_Categorie item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Sous_Categorie_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Sous_Categorie_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Categorie = new();
+            EndConstructor();
+        }
+
         #region VariablesLocales
 
 

@@ -18,6 +18,16 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Sous_Categorie_AvoirEditItemViewModel : ViewModels.Items.Base.ObservableEditItemViewModel<Sous_Categorie_Avoir>
     {
+        public Sous_Categorie_AvoirEditItemViewModel(Sous_Categorie_Avoir item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Sous_Categorie_Avoir_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Sous_Categorie_Avoir_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Categorie_Avoir = new();
+            Coefficient = new();
+            EndConstructor();
+        }
+
 
         #region Properties Management
 

@@ -21,6 +21,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     public class Sous_Categorie_IndependanteEditItemViewModel
         : ObservableEditItemViewModel<Sous_Categorie_Independante>
     {
+        public Sous_Categorie_IndependanteEditItemViewModel(Sous_Categorie_Independante item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Sous_Categorie_Independante_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Sous_Categorie_Independante_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            EndConstructor();
+        }
+
         #region VariablesLocales
 
 

@@ -27,6 +27,16 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     public class Sous_ConditionnementEditItemViewModel
         : ObservableEditItemViewModel<Sous_Conditionnement>
     {
+        public Sous_ConditionnementEditItemViewModel(Sous_Conditionnement item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Sous_Conditionnement_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Sous_Conditionnement_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Conditionnement = new();
+            Type_Conditionnement = new();
+            EndConstructor();
+        }
+
         #region VariablesLocales
 
 

@@ -20,6 +20,16 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Sous_Sous_CategorieEditItemViewModel : ObservableEditItemViewModel<Sous_Sous_Categorie>
     {
+        public Sous_Sous_CategorieEditItemViewModel(Sous_Sous_Categorie item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Sous_Sous_Categorie_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Sous_Sous_Categorie_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Sous_Categorie = new();
+            Categorie = new();
+            EndConstructor();
+        }
+
 		[Reactive] public VerificationField<long> Identifiant { get; set; }
 		[Reactive] public VerificationField<string> Libelle { get; set; }
 		

@@ -17,6 +17,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class StatutEditItemViewModel : ObservableEditItemViewModel<Statut>
     {
+        public StatutEditItemViewModel(Statut item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Statut_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Statut_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            EndConstructor();
+        }
+
 		[Reactive] public VerificationField<long> Identifiant { get; set; }
 		[Reactive] public VerificationField<string> Libelle { get; set; }
 		

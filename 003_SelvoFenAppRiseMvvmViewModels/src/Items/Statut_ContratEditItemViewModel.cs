@@ -18,6 +18,19 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Statut_ContratEditItemViewModel : ObservableEditItemViewModel<Statut_Contrat>
     {
+        public Statut_ContratEditItemViewModel(Statut_Contrat item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Statut_Contrat_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Statut_Contrat_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Valide = new();
+            No_Commande = new();
+            Clos = new();
+            Depasse = new();
+            BackgroundToSet = new();
+            EndConstructor();
+        }
+
 		[Reactive] public VerificationField<long> Identifiant { get; set; }
 		[Reactive] public VerificationField<string> Libelle { get; set; }
 		[Reactive] public VerificationField<bool> Valide { get; set; }

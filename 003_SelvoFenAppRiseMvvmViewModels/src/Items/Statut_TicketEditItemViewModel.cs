@@ -12,6 +12,18 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Statut_TicketEditItemViewModel : ObservableEditItemViewModel<Entities.Statut_Ticket>
     {
+        public Statut_TicketEditItemViewModel(Entities.Statut_Ticket item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Statut_Ticket_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Statut_Ticket_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            IsClos = new();
+            IsEchec = new();
+            IsAlerte_Repondeur = new();
+            IsAlerte_Createur = new();
+            EndConstructor();
+        }
+
         #region Specifics
 
         [ReactiveUI.Fody.Helpers.Reactive]

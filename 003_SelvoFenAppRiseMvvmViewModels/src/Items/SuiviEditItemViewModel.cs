@@ -20,6 +20,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public class SuiviEditItemViewModel : ObservableEditItemViewModel<Suivi>
     {
+        public SuiviEditItemViewModel(Suivi item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Suivi_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Suivi_Edit_Title_Update, null, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            ObjectBDD = new();
+            IdentifiantObjectBDD = new();
+            Date_Fin_Suivi = new();
+            Utilisateur = new();
+            EndConstructor();
+        }
+
         [Reactive]
         public Verifications.VerificationField<long> Identifiant { get; set; }
         [Reactive]

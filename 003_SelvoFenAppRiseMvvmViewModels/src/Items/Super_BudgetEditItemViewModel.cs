@@ -20,6 +20,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public class Super_BudgetEditItemViewModel : ObservableEditItemViewModel<Super_Budget>
     {
+        public Super_BudgetEditItemViewModel(Super_Budget item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Super_Budget_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Super_Budget_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Date_Debut = new();
+            Date_Fin = new();
+            Montant = new();
+            EndConstructor();
+        }
+
         #region Specifics Properties
 
         [Reactive]

@@ -17,6 +17,12 @@ namespace  SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Taux_TVAEditItemViewModel : ObservableEditItemViewModel<Taux_TVA>
     {
+        public Taux_TVAEditItemViewModel(Taux_TVA item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Taux_TVA_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Taux_TVA_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            EndConstructor();
+        }
+
         #region Fields (for binding in edit mode, giving error message)
         [Reactive] public Verifications.VerificationField<long> Identifiant { get; set; } = default(long);
         [Reactive] public Verifications.VerificationField<double?> Valeur { get; set; } = default(double?);

@@ -30,6 +30,18 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Type_AdresseEditItemViewModel : ObservableEditItemViewModel<Type_Adresse>
     {
+        public Type_AdresseEditItemViewModel(Type_Adresse item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Type_Adresse_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Type_Adresse_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Default_For_Facture = new();
+            Default_For_OT = new();
+            Default_For_Livraison = new();
+            Default_For_Courrier = new();
+            EndConstructor();
+        }
+
         #region Properties
 
         /// <summary>

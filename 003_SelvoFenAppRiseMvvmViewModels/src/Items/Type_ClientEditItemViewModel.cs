@@ -13,6 +13,16 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public class Type_ClientEditItemViewModel : ObservableEditItemViewModel<Type_Client>
     {
+        public Type_ClientEditItemViewModel(Type_Client item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Type_Client_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Type_Client_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Visite_Groupe = new();
+            Frequence_Annuelle_Visite = new();
+            EndConstructor();
+        }
+
         [Reactive] public VerificationField<long> Identifiant { get; set; }
         [Reactive] public VerificationField<string> Libelle { get; set; }
         [Reactive] public VerificationField<bool> Visite_Groupe { get; set; }

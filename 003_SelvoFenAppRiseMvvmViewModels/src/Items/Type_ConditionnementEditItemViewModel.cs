@@ -29,6 +29,15 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Type_ConditionnementEditItemViewModel : ObservableEditItemViewModel<Type_Conditionnement>
     {
+        public Type_ConditionnementEditItemViewModel(Type_Conditionnement item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Type_Conditionnement_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Type_Conditionnement_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            GDSN_EAL06 = new();
+            EndConstructor();
+        }
+
         #region Properties
 
         [Reactive] public VerificationField<long> Identifiant { get; set; }

@@ -29,6 +29,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Type_CongeEditItemViewModel : ObservableEditItemViewModel<Type_Conge>
     {
+        public Type_CongeEditItemViewModel(Type_Conge item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Type_Conge_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Type_Conge_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Is_CP_RTT = new();
+            IsExceptionnel = new();
+            Absence_Forfait_Jour = new();
+            EndConstructor();
+        }
+
         #region Properties
 
         [Reactive] public VerificationField<long> Identifiant { get; set; }

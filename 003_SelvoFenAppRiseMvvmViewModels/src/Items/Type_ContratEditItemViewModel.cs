@@ -29,6 +29,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Type_ContratEditItemViewModel : ObservableEditItemViewModel<Type_Contrat>
     {
+        public Type_ContratEditItemViewModel(Type_Contrat item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Type_Contrat_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Type_Contrat_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            EndConstructor();
+        }
+
         #region Properties
 
         [Reactive] public VerificationField<long> Identifiant { get; set; }

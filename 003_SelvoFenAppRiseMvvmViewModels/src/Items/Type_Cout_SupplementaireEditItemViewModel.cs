@@ -29,6 +29,15 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Type_Cout_SupplementaireEditItemViewModel : ObservableEditItemViewModel<Type_Cout_Supplementaire>
     {
+        public Type_Cout_SupplementaireEditItemViewModel(Type_Cout_Supplementaire item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Type_Cout_Supplementaire_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Type_Cout_Supplementaire_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Defaut_Tarif = new();
+            EndConstructor();
+        }
+
         #region Properties
 
         [Reactive] public VerificationField<long> Identifiant { get; set; }

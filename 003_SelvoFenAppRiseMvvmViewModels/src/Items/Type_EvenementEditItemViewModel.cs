@@ -29,6 +29,15 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Type_EvenementEditItemViewModel : ObservableEditItemViewModel<Type_Evenement>
     {
+        public Type_EvenementEditItemViewModel(Type_Evenement item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Type_Evenement_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Type_Evenement_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            AlExterieur = new();
+            EndConstructor();
+        }
+
         #region Properties
 
         [Reactive] public VerificationField<long> Identifiant { get; set; }

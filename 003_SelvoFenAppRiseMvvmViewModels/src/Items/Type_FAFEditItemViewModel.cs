@@ -15,6 +15,20 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     public class Type_FAFEditItemViewModel
             : ObservableEditItemViewModel<SelvoFen.Entities.Type_FAF>
     {
+        public Type_FAFEditItemViewModel(SelvoFen.Entities.Type_FAF item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Type_FAF_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Type_FAF_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            IsAssurance = new();
+            IsFretMaritime = new();
+            IsTransportUsinePortO = new();
+            IsTransport_Supp = new();
+            IsREP = new();
+            IsDouanes = new();
+            EndConstructor();
+        }
+
         /// <summary>
         /// Après avoir initialisé les caractéristiques spécifiques de l'entité et juste avant de vérifier les propriétés (verification rules)
         /// [SURCHARGE]. Initialisation spécifique (valeurs des propriétés) en fonction des caractéristiques de l'entitée

@@ -43,6 +43,23 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
 
         }
+
+        public Type_Mouvement_InterneEditItemViewModel(SelvoFen.Entities.Type_Mouvement_Interne item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Type_Mouvement_Interne_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Type_Mouvement_Interne_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Code = new();
+            IsRangement = new();
+            IsCasse = new();
+            IsDon = new();
+            IsEchantillons = new();
+            IsDeplacement = new();
+            IsTransformation = new();
+            IsCorrection = new();
+            IsRetourFournisseur = new();
+            EndConstructor();
+        }
         #region propriété spécifiques :
         /// <summary>
         /// Obtient ou défini l'identifiant

@@ -15,6 +15,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     public class Type_Paiement_BudgetEditItemViewModel
             : ObservableEditItemViewModel<SelvoFen.Entities.Type_Paiement_Budget>
     {
+        public Type_Paiement_BudgetEditItemViewModel(SelvoFen.Entities.Type_Paiement_Budget item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Type_Paiement_Budget_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Type_Paiement_Budget_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            EndConstructor();
+        }
+
         
         /// <summary>
         /// Définit pour chaque vérificationField si besoin les règles supplémentaires (verification rules)

@@ -15,6 +15,21 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     public class Type_PaletteEditItemViewModel
             : ObservableEditItemViewModel<SelvoFen.Entities.Type_Palette>
     {
+        public Type_PaletteEditItemViewModel(SelvoFen.Entities.Type_Palette item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Type_Palette_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Type_Palette_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Libelle_Court = new();
+            Longeur = new();
+            Largeur = new();
+            Poid = new();
+            Coefficient_Camion = new();
+            GDSN_EAL12 = new();
+            GDSN_EAL13 = new();
+            EndConstructor();
+        }
+
         
         /// <summary>
         /// Définit pour chaque vérificationField si besoin les règles supplémentaires (verification rules)

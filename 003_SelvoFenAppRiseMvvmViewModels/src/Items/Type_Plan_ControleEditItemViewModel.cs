@@ -15,6 +15,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     public class Type_Plan_ControleEditItemViewModel
             : ObservableEditItemViewModel<SelvoFen.Entities.Type_Plan_Controle>
     {
+        public Type_Plan_ControleEditItemViewModel(SelvoFen.Entities.Type_Plan_Controle item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Type_Plan_Controle_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Type_Plan_Controle_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            EndConstructor();
+        }
+
        
         /// <summary>
         /// Définit pour chaque vérificationField si besoin les règles supplémentaires (verification rules)

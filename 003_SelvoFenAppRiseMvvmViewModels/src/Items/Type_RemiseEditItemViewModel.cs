@@ -24,6 +24,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Type_RemiseEditItemViewModel : ObservableEditItemViewModel<Type_Remise>
     {
+        public Type_RemiseEditItemViewModel(Type_Remise item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Type_Remise_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Type_Remise_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            EndConstructor();
+        }
+
         #region Commun
 
         [Reactive] public VerificationField<long> Identifiant { get; set; }

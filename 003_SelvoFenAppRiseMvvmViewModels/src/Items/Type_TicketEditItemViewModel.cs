@@ -16,6 +16,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Type_TicketEditItemViewModel : ObservableEditItemViewModel<Type_Ticket>
     {
+        public Type_TicketEditItemViewModel(Type_Ticket item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Type_Ticket_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Type_Ticket_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Delai_Reponse = new();
+            IsSourcing = new();
+            IsReservation = new();
+            EndConstructor();
+        }
+
         [Reactive] public VerificationField<long> Identifiant { get; set; }
         [Reactive] public VerificationField<string> Libelle { get; set; }
         [Reactive] public VerificationField<int> Delai_Reponse { get; set; }

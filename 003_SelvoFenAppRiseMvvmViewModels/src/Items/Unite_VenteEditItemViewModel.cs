@@ -23,6 +23,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Unite_VenteEditItemViewModel : ObservableEditItemViewModel<Unite_Vente>
     {
+        public Unite_VenteEditItemViewModel(Unite_Vente item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Unite_Vente_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Unite_Vente_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            KG_Litre = new();
+            EDI_Code = new();
+            GDSN_EAL01 = new();
+            EndConstructor();
+        }
+
         #region Commun
 
         [Reactive] public VerificationField<long> Identifiant { get; set; }

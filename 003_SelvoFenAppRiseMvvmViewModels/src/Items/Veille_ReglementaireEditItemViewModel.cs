@@ -22,6 +22,19 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public class Veille_ReglementaireEditItemViewModel : ObservableEditItemViewModel<Veille_Reglementaire>
     {
+        public Veille_ReglementaireEditItemViewModel(Veille_Reglementaire item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Veille_Reglementaire_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Veille_Reglementaire_Edit_Title_Update, null, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Date_Enregistrement = new();
+            Date_Cloture = new();
+            Notification = new();
+            Motif = new();
+            Commentaire = new();
+            Veille_Reglementaire_Familles = new();
+            EndConstructor();
+        }
+
         #region Chats
         public override async Task<IEnumerable<Vue_CHAT_List>> GetChatListAsync(Veille_Reglementaire item)
         {

@@ -27,6 +27,21 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Veille_SanitaireEditItemViewModel : ObservableEditItemViewModel<Veille_Sanitaire>
     {
+        public Veille_SanitaireEditItemViewModel(Veille_Sanitaire item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Veille_Sanitaire_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Veille_Sanitaire_Edit_Title_Update, null, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Date_Enregistrement = new();
+            Date_Cloture = new();
+            Notification = new();
+            Motif = new();
+            Commentaire = new();
+            Famille = new();
+            Origine = new();
+            Veille_Sanitaire_Articles = new();
+            EndConstructor();
+        }
+
         #region LinkedRecords
 
         public override async Task<IEnumerable<Vue_CHAT_List>> GetChatListAsync(Veille_Sanitaire item)
