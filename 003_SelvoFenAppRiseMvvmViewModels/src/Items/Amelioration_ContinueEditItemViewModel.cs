@@ -123,5 +123,29 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             else
                 return await DataAccessService.Current.Amelioration_ContinueDataStore.AddEntityAsync(toAddOrUpdate);
         }
+
+        public override async Task<IEnumerable<Vue_CHAT_List>> GetChatListAsync(Amelioration_Continue item)
+        {
+            return await DataAccessService.Current.CHATDataStore.GetChatsOfAmelioration_ContinueAsync(item);
+        }
+
+        public override bool SetForeignKeyChat(CHAT chat, long identifier)
+        {
+            // A null chat is skipped, and the method returns true either way.
+            if (chat != null)
+                chat.Amelioration_Continue = identifier;
+
+            return true;
+        }
+
+        public override async Task<IEnumerable<Vue_FILE_LAPS_List>> GetFile_LapsListAsync(Amelioration_Continue item)
+        {
+            return await DataAccessService.Current.FILE_LAPSDataStore.GetFILE_LAPSsOfAmelioration_ContinueAsync(item);
+        }
+
+        public override void SetForeignKeyFile_Laps(FILE_LAPS file, long identifier)
+        {
+            file.Amelioration_Continue = identifier;
+        }
     }
 }

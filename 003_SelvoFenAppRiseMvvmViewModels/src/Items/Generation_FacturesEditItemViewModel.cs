@@ -66,5 +66,19 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             else
                 return await DataAccessService.Current.Generation_FacturesDataStore.AddEntityAsync(toAddOrUpdate);
         }
+
+        public override async Task<IEnumerable<Vue_CHAT_List>> GetChatListAsync(Generation_Factures item)
+        {
+            return await DataAccessService.Current.CHATDataStore.GetChatsOfGeneration_FacturesAsync(item);
+        }
+
+        public override bool SetForeignKeyChat(CHAT chat, long identifier)
+        {
+            // A null chat is skipped, and the method returns true either way.
+            if (chat != null)
+                chat.Generation_Factures = identifier;
+
+            return true;
+        }
     }
 }

@@ -115,5 +115,19 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             return result;
         }
+
+        public override async Task<IEnumerable<Vue_CHAT_List>> GetChatListAsync(Palette_Reservation item)
+        {
+            return await DataAccessService.Current.CHATDataStore.GetChatsOfPalette_ReservationAsync(item);
+        }
+
+        public override bool SetForeignKeyChat(CHAT chat, long identifier)
+        {
+            // A null chat is skipped, and the method returns true either way.
+            if (chat != null)
+                chat.Palette_Reservation = identifier;
+
+            return true;
+        }
     }
 }

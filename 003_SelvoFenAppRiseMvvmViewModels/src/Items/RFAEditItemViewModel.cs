@@ -28,6 +28,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     {
         #region Properties
         [Reactive] public VerificationField<long> Identifiant { get; set; }
+
+        [Reactive] public BindingList<Budget_Piece_ComptableItemViewModel> Budget_Piece_Comptables { get; set; } = new BindingList<Budget_Piece_ComptableItemViewModel>();
+        [Reactive] public Budget_Piece_ComptableItemViewModel Budget_Piece_Comptables_Selected { get; set; }
+        [Reactive] public List<Budget_Piece_ComptableItemViewModel> Budget_Piece_Comptables_Removed { get; set; } = new List<Budget_Piece_ComptableItemViewModel>();
+        public ReactiveCommand<object, Unit> RemoveBudget_Piece_ComptableCommand { get; private set; }
         [Reactive] public VerificationField<string> Libelle { get; set; }
         [Reactive] public VerificationField<string> Commentaire { get; set; }
         [Reactive] public VerificationField<DateTime> Date_Debut { get; set; }
@@ -107,6 +112,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         protected override void InitializeMoreCommands()
         {
             base.InitializeMoreCommands();
+            RemoveBudget_Piece_ComptableCommand = Command.Create<object>(x => Budget_Piece_Comptables.TryToRemove(Budget_Piece_Comptables_Selected, Budget_Piece_Comptables_Removed), this);
             AddRFA_ProgressiveCommand = Command.Create<object>(x => RFA_Progressives.Add(new RFA_ProgressiveItemViewModel()), this);
             RemoveRFA_ProgressiveCommand = Command.Create<object>(x => RFA_Progressives.TryToRemove(RFA_Progressives_Selected, RFA_Progressives_Removed), this);
             AddRFA_ObjectifCommand = Command.Create<object>(x => RFA_Objectifs.Add(new RFA_ObjectifItemViewModel()), this);
@@ -115,6 +121,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         #endregion
 
         #region Initialize
+        /// <summary>
+        /// The accounting document rows find this screen through the bypass service.
+        /// </summary>
+        public override void SetByPassService()
+        {
+            ByPassService_WithReturn.Current.Initialize(ByPassService_WithReturn_Keys.ObservableEditInstance, () => this);
+        }
+
         public override async Task Initialize_0_LoadListsAsync()
         {
             await base.Initialize_0_LoadListsAsync();
@@ -132,6 +146,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         public override async Task Initialize_2_NNAsync(RFA item)
         {
             await base.Initialize_2_NNAsync(item);
+
+            Budget_Piece_Comptables = ((await DataAccessService.Current.Budget_Piece_ComptableDataStore.GetItemsOfRFAsAsync(item?.Identifiant ?? 0)) ?? new List<Vue_Budget_Piece_Comptable_List>())
+                .Select(x => new Budget_Piece_ComptableItemViewModel(x, this)).AsBindingList();
 
             (await DataAccessService.Current.RFA_ClientDataStore.GetItemsLeftAsync(item?.Identifiant ?? 0)).ToList()
                 .ForEach(x => Clients_Base.Add(List_Clients.FirstOrDefault(y => y.Identifiant == x.Client)));
@@ -171,6 +188,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             if (result.Item1)
             {
                 long identifiant = result.Item2;
+                await SaveCollectionMappedNNWithIdentifier_ItemViewModel<Budget_Piece_ComptableItemViewModel, Budget_Piece_Comptable, Vue_Budget_Piece_Comptable_List>(
+                    Budget_Piece_Comptables.Where(x => x.Identifiant == 0), Budget_Piece_Comptables.Where(x => x.Identifiant != 0), Budget_Piece_Comptables_Removed.Where(x => x.Identifiant != 0),
+                    DataAccessService.Current.Budget_Piece_ComptableDataStore, x => x.RFA = identifiant);
 
                 await SaveCollectionMappedNNWithoutIdentifier_Entity(Clients_Added, Clients_Removed, DataAccessService.Current.RFA_ClientDataStore, true, identifiant,
                     x => new RFA_Client { RFA = identifiant, Client = x.Identifiant });
@@ -191,5 +211,29 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             return result;
         }
         #endregion
+
+        public override async Task<IEnumerable<Vue_CHAT_List>> GetChatListAsync(RFA item)
+        {
+            return await DataAccessService.Current.CHATDataStore.GetChatsOfRFAAsync(item);
+        }
+
+        public override bool SetForeignKeyChat(CHAT chat, long identifier)
+        {
+            // A null chat is skipped, and the method returns true either way.
+            if (chat != null)
+                chat.RFA = identifier;
+
+            return true;
+        }
+
+        public override async Task<IEnumerable<Vue_FILE_LAPS_List>> GetFile_LapsListAsync(RFA item)
+        {
+            return await DataAccessService.Current.FILE_LAPSDataStore.GetFILE_LAPSsOfRFAAsync(item);
+        }
+
+        public override void SetForeignKeyFile_Laps(FILE_LAPS file, long identifier)
+        {
+            file.RFA = identifier;
+        }
     }
 }

@@ -78,5 +78,19 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             return result;
         }
+
+        public override async Task<IEnumerable<Vue_CHAT_List>> GetChatListAsync(Reservation_Quantite item)
+        {
+            return await DataAccessService.Current.CHATDataStore.GetChatsOfReservation_QuantiteAsync(item);
+        }
+
+        public override bool SetForeignKeyChat(CHAT chat, long identifier)
+        {
+            // A null chat is skipped, and the method returns true either way.
+            if (chat != null)
+                chat.Reservation_Quantite = identifier;
+
+            return true;
+        }
     }
 }

@@ -121,5 +121,29 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             return result;
         }
+
+        public override async Task<IEnumerable<Vue_CHAT_List>> GetChatListAsync(Ristourne_Fournisseur item)
+        {
+            return await DataAccessService.Current.CHATDataStore.GetChatsOfRistourne_FournisseurAsync(item);
+        }
+
+        public override bool SetForeignKeyChat(CHAT chat, long identifier)
+        {
+            // A null chat is skipped, and the method returns true either way.
+            if (chat != null)
+                chat.Ristourne_Fournisseur = identifier;
+
+            return true;
+        }
+
+        public override async Task<IEnumerable<Vue_FILE_LAPS_List>> GetFile_LapsListAsync(Ristourne_Fournisseur item)
+        {
+            return await DataAccessService.Current.FILE_LAPSDataStore.GetFILE_LAPSsOfRistourne_FournisseurAsync(item);
+        }
+
+        public override void SetForeignKeyFile_Laps(FILE_LAPS file, long identifier)
+        {
+            file.Ristourne_Fournisseur = identifier;
+        }
     }
 }

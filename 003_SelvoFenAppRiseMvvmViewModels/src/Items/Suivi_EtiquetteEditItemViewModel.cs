@@ -1,8 +1,10 @@
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
+using SelvoFen.Entities_Lists;
 using SelvoFen.Strings.Enums;
 using ReactiveUI.Fody.Helpers;
+using System.Collections.Generic;
 using System;
 using System.Threading.Tasks;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
@@ -75,6 +77,30 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 return await DataAccessService.Current.Suivi_EtiquetteDataStore.UpdateEntityAsync(toAddOrUpdate);
             else
                 return await DataAccessService.Current.Suivi_EtiquetteDataStore.AddEntityAsync(toAddOrUpdate);
+        }
+
+        public override async Task<IEnumerable<Vue_CHAT_List>> GetChatListAsync(Suivi_Etiquette item)
+        {
+            return await DataAccessService.Current.CHATDataStore.GetChatsOfSuivi_EtiquetteAsync(item);
+        }
+
+        public override bool SetForeignKeyChat(CHAT chat, long identifier)
+        {
+            // A null chat is skipped, and the method returns true either way.
+            if (chat != null)
+                chat.Suivi_Etiquette = identifier;
+
+            return true;
+        }
+
+        public override async Task<IEnumerable<Vue_FILE_LAPS_List>> GetFile_LapsListAsync(Suivi_Etiquette item)
+        {
+            return await DataAccessService.Current.FILE_LAPSDataStore.GetFILE_LAPSsOfSuivi_EtiquetteAsync(item);
+        }
+
+        public override void SetForeignKeyFile_Laps(FILE_LAPS file, long identifier)
+        {
+            file.Suivi_Etiquette = identifier;
         }
     }
 }

@@ -137,5 +137,29 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             return result;
         }
+
+        public override async Task<IEnumerable<Vue_CHAT_List>> GetChatListAsync(Validation_Etiquette item)
+        {
+            return await DataAccessService.Current.CHATDataStore.GetChatsOfValidation_EtiquetteAsync(item);
+        }
+
+        public override bool SetForeignKeyChat(CHAT chat, long identifier)
+        {
+            // A null chat is skipped, and the method returns true either way.
+            if (chat != null)
+                chat.Validation_Etiquette = identifier;
+
+            return true;
+        }
+
+        public override async Task<IEnumerable<Vue_FILE_LAPS_List>> GetFile_LapsListAsync(Validation_Etiquette item)
+        {
+            return await DataAccessService.Current.FILE_LAPSDataStore.GetFILE_LAPSsOfValidation_EtiquetteAsync(item);
+        }
+
+        public override void SetForeignKeyFile_Laps(FILE_LAPS file, long identifier)
+        {
+            file.Validation_Etiquette = identifier;
+        }
     }
 }

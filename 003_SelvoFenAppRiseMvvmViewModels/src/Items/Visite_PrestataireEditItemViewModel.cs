@@ -4,6 +4,12 @@ using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Strings.Enums;
 using ReactiveUI.Fody.Helpers;
+using SelvoFen.App.Rise.Mvvm.Commands;
+using SelvoFen.Extensions;
+using ReactiveUI;
+using System.ComponentModel;
+using System.Reactive;
+using SelvoFen.App.Rise.Mvvm.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,6 +25,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     public class Visite_PrestataireEditItemViewModel : ObservableEditItemViewModel<Visite_Prestataire>
     {
         [Reactive] public VerificationField<long> Identifiant { get; set; }
+
+        [Reactive] public BindingList<Budget_Piece_ComptableItemViewModel> Budget_Piece_Comptables { get; set; } = new BindingList<Budget_Piece_ComptableItemViewModel>();
+        [Reactive] public Budget_Piece_ComptableItemViewModel Budget_Piece_Comptables_Selected { get; set; }
+        [Reactive] public List<Budget_Piece_ComptableItemViewModel> Budget_Piece_Comptables_Removed { get; set; } = new List<Budget_Piece_ComptableItemViewModel>();
+        public ReactiveCommand<object, Unit> RemoveBudget_Piece_ComptableCommand { get; private set; }
         [Reactive] public VerificationField<string> Motif { get; set; }
         [Reactive] public VerificationField<Vue_Contrat_Prestataire_List> Contrat_Prestataire { get; set; }
         [Reactive] public VerificationField<Vue_Prestataire_List> Prestataire { get; set; }
@@ -47,6 +58,20 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             EndConstructor();
         }
 
+        /// <summary>
+        /// The accounting document rows find this screen through the bypass service.
+        /// </summary>
+        public override void SetByPassService()
+        {
+            ByPassService_WithReturn.Current.Initialize(ByPassService_WithReturn_Keys.ObservableEditInstance, () => this);
+        }
+
+        protected override void InitializeMoreCommands()
+        {
+            base.InitializeMoreCommands();
+            RemoveBudget_Piece_ComptableCommand = Command.Create<object>(x => Budget_Piece_Comptables.TryToRemove(Budget_Piece_Comptables_Selected, Budget_Piece_Comptables_Removed), this);
+        }
+
         public override async Task Initialize_0_LoadListsAsync()
         {
             await base.Initialize_0_LoadListsAsync();
@@ -65,6 +90,18 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             Materiel_Entreprise.Value = List_Materiel_Entreprise?.FirstOrDefault(x => x.Identifiant == item?.Materiel_Entreprise);
         }
 
+        /// <summary>
+        /// The accounting documents point at the attachments, which the base class loaded just
+        /// before this step.
+        /// </summary>
+        public override async Task Initialize_2_NNAsync(Visite_Prestataire item)
+        {
+            await base.Initialize_2_NNAsync(item);
+
+            Budget_Piece_Comptables = ((await DataAccessService.Current.Budget_Piece_ComptableDataStore.GetItemsOfVisite_PrestatairesAsync(item?.Identifiant ?? 0)) ?? new List<Vue_Budget_Piece_Comptable_List>())
+                .Select(x => new Budget_Piece_ComptableItemViewModel(x, this)).AsBindingList();
+        }
+
         public override async Task Initialize_5_VerificationRules(Visite_Prestataire item)
         {
             await base.Initialize_5_VerificationRules(item);
@@ -80,10 +117,43 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             toAddOrUpdate.Prestataire = Prestataire.Value?.Identifiant;
             toAddOrUpdate.Materiel_Entreprise = Materiel_Entreprise.Value?.Identifiant;
 
-            if (IsEditing)
-                return await DataAccessService.Current.Visite_PrestataireDataStore.UpdateEntityAsync(toAddOrUpdate);
-            else
-                return await DataAccessService.Current.Visite_PrestataireDataStore.AddEntityAsync(toAddOrUpdate);
+            var result = IsEditing
+                ? await DataAccessService.Current.Visite_PrestataireDataStore.UpdateEntityAsync(toAddOrUpdate)
+                : await DataAccessService.Current.Visite_PrestataireDataStore.AddEntityAsync(toAddOrUpdate);
+
+            if (result.Item1)
+            {
+                long identifiant = result.Item2;
+                await SaveCollectionMappedNNWithIdentifier_ItemViewModel<Budget_Piece_ComptableItemViewModel, Budget_Piece_Comptable, Vue_Budget_Piece_Comptable_List>(
+                    Budget_Piece_Comptables.Where(x => x.Identifiant == 0), Budget_Piece_Comptables.Where(x => x.Identifiant != 0), Budget_Piece_Comptables_Removed.Where(x => x.Identifiant != 0),
+                    DataAccessService.Current.Budget_Piece_ComptableDataStore, x => x.Visite_Prestataire = identifiant);
+            }
+
+            return result;
+        }
+
+        public override async Task<IEnumerable<Vue_CHAT_List>> GetChatListAsync(Visite_Prestataire item)
+        {
+            return await DataAccessService.Current.CHATDataStore.GetChatsOfVisite_PrestataireAsync(item);
+        }
+
+        public override bool SetForeignKeyChat(CHAT chat, long identifier)
+        {
+            // A null chat is skipped, and the method returns true either way.
+            if (chat != null)
+                chat.Visite_Prestataire = identifier;
+
+            return true;
+        }
+
+        public override async Task<IEnumerable<Vue_FILE_LAPS_List>> GetFile_LapsListAsync(Visite_Prestataire item)
+        {
+            return await DataAccessService.Current.FILE_LAPSDataStore.GetFILE_LAPSsOfVisite_PrestataireAsync(item);
+        }
+
+        public override void SetForeignKeyFile_Laps(FILE_LAPS file, long identifier)
+        {
+            file.Visite_Prestataire = identifier;
         }
     }
 }
