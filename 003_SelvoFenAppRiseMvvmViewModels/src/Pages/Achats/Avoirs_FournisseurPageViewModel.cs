@@ -1,11 +1,9 @@
 using FontAwesome.WPF;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Enums;
-using SelvoFen.App.Helpers;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Services;
-using SelvoFen.ComparisonEngine.Engine;
 using SelvoFen.Constants;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;

@@ -3,12 +3,10 @@ using FontAwesome.WPF;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.Commands;
 using SelvoFen.App.Services;
-using SelvoFen.App.Views.Pages.Achats;
 using SelvoFen.Constants;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Views;
-using SelvoFen.Entities_Views.Edition;
 using SelvoFen.Strings.Enums;
 
 using ReactiveUI.Fody.Helpers;

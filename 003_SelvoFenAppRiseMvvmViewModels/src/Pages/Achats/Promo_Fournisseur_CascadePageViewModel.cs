@@ -1,16 +1,12 @@
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
-using SelvoFen.App.Rise.Mvvm.Views.Pages.Achats;
 using SelvoFen.App.Services;
 using SelvoFen.Constants;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Helpers;
-using SelvoFen.Model;
-using SelvoFen.Strings_All;
-using SelvoFen.Tools.PrismAndMore.Grid;
 using ReactiveUI;
 using System;
 using System.Collections;

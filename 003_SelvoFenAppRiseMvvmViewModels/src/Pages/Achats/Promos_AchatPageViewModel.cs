@@ -3,7 +3,6 @@ using FontAwesome.WPF;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Services;
-using SelvoFen.App.Views.Pages.Achats;
 using SelvoFen.Constants;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Helpers;

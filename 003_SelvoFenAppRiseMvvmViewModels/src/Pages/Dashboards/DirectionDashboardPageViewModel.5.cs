@@ -1,15 +1,6 @@
-using SelvoFen.App.NetFramework.Helpers;
-using SelvoFen.App.NetFramework.Messages;
-using SelvoFen.App.NetFramework.Messages.Geoloc;
-using SelvoFen.App.NetFramework.Messages.Robe;
 using SelvoFen.App.Rise.Mvvm.Commands;
 using SelvoFen.App.Rise.Mvvm.Helpers;
 using SelvoFen.App.Rise.Mvvm.Messages;
-using SelvoFen.App.Rise.Mvvm.Specifications;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Columns;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Base;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Registers;
-using SelvoFen.Common.Enums.SELVOFEN._01._Databases;
 using SelvoFen.Strings;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;

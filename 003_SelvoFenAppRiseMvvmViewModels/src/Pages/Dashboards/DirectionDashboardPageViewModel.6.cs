@@ -1,17 +1,12 @@
 using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using System.Reactive.Threading.Tasks;
-using SelvoFen.App.NetFramework.Commands;
-using SelvoFen.App.NetFramework.Controls;
 using NLog;
 using MessageBox = System.Windows.MessageBox;
-using SelvoFen.Domain;
 using ReactiveUI.Fody.Helpers;
 using Telerik.Windows.Controls;
 using LiveCharts;
 using Telerik.Windows.Data;
-using SelvoFen.Common;
-using SelvoFen.App.NetFramework.WPF.Converters.DataGrid;
 using ReactiveUI;
 using Telerik.Windows.Controls.GridView;
 

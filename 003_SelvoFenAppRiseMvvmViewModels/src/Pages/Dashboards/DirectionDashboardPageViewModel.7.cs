@@ -1,12 +1,5 @@
 using DynamicData;
 using DynamicData.Aggregation;
-using SelvoFen.App.NetFramework.Common.Type;
-using SelvoFen.App.Rise.Mvvm.Models.Objects.Cds;
-using SelvoFen.App.Rise.Mvvm.Services.Consumers;
-using SelvoFen.App.Rise.Mvvm.Services.Providers;
-using SelvoFen.App.Rise.Mvvm.Utils;
-using SelvoFen.NetFramework.Net472.Rise.Mvvm.Validators;
-using SelvoFen.Strings.Rise;
 using System.Reactive.Concurrency;
 using System.Reactive.Linq;
 

@@ -1,4 +1,3 @@
-using SelvoFen.App.NetFramework;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using System;

@@ -1,29 +1,17 @@
 using System;
 using System.Windows.Media;
-using SelvoFen.App.Rise.Mvvm.Models.Dtos;
 using ReactiveUI.Fody.Helpers;
 using DynamicData;
 using ReactiveUI;
 using System.Reactive.Linq;
 using FontAwesome.WPF;
-using SelvoFen.Models.Entities;
-using SelvoFen.NetFramework.Extensions;
-using SelvoFen.App.NetFramework;
 using Splat;
 using static SelvoFen.App.NetFramework.GlobalConstantValues;
-using SelvoFen.NetFramework.Enums;
 using System.Windows.Controls;
-using SelvoFen.App.Rise.Mvvm.Models;
-using SelvoFen.App.Rise.Mvvm.Models.Events;
-using SelvoFen.Models.EntityFramework;
-using System.Data.Entity;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows;
 using Telerik.Windows.Controls.GridView;
 using System.Windows.Threading;
-using Splat.Drawing;
-using SelvoFen.Models.Repository;
-using SelvoFen.NetFramework.Resources;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 {

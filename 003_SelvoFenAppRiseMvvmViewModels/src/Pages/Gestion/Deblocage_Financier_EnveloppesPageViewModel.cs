@@ -7,7 +7,6 @@ using SelvoFen.Constants;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Helpers;
-using SelvoFen.Logic;
 using SelvoFen.Strings.Enums;
 using ReactiveUI;
 using System;
@@ -15,8 +14,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using SelvoFen.Strings;
-using SelvoFen.Strings.Constants;
-using SelvoFen.ExceptionHandler;
 using System.Reactive;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Gestion

@@ -10,13 +10,10 @@ using ResourceKeys = SelvoFen.Strings.Enums.ResourceKeys;
 using SecurityKeys = SelvoFen.Constants.SecurityKeys;
 
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Rise.Mvvm.ProgressReport;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;
 using SelvoFen.Helpers;
-using SelvoFen.Helpers.Extensions;
-using SelvoFen.Logging;
 using SelvoFen.Strings;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;

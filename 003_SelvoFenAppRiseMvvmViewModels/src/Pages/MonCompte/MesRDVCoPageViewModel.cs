@@ -1,16 +1,10 @@
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Extends;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Controls.Common;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Popups;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Popups.Document;
 using SelvoFen.App.Services;
 using SelvoFen.Constants;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
-using SelvoFen.Latino;
-using SelvoFen.Latino.engine;
 using SelvoFen.Strings.Enums;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;

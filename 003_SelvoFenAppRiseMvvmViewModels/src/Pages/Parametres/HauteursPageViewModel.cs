@@ -1,6 +1,5 @@
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Generic;
 using SelvoFen.App.Services;
 using SelvoFen.Constants;
 using SelvoFen.Entities;

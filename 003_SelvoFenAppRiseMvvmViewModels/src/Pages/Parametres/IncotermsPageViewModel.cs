@@ -7,7 +7,6 @@ using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Helpers;
 using SelvoFen.Strings.Enums;
-using FluentFTP.Helpers;
 using Splat;
 using System;
 using System.Collections.Generic;

@@ -8,11 +8,9 @@ using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Services;
 using SelvoFen.Constants;
-using SelvoFen.Core.Items;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Helpers;
-using SelvoFen.Logger;
 using SelvoFen.Strings.Enums;
 using Telerik.Windows.Controls;
 

@@ -1,7 +1,6 @@
 using ReactiveUI;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Services;
-using SelvoFen.App.Services.Navigation;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;
@@ -10,7 +9,6 @@ using SelvoFen.Helpers;
 using SelvoFen.Strings.Enums;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.Constants;
-using SelvoFen.App.Rise.Converters.ItemControls;
 
 using System.Collections.Generic;
 using System.Linq;

@@ -8,7 +8,6 @@ using System.Threading;
 using System.Threading.Tasks;
 
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Filters.Entities_Lists;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Services;

@@ -7,7 +7,6 @@ using ReactiveUI.Fody.Helpers;
 using Splat;
 using System.Reactive;
 using System.Threading;
-using SelvoFen.App.Commands;
 using SelvoFen.App.Services;
 using SelvoFen.Constants;
 using SelvoFen.Entities;
@@ -18,8 +17,6 @@ using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Parametres;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Others.Others;
 using SelvoFen.Constants;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using SelvoFen.App.ViewModels.Base;
 using SelvoFen.Entities;
 using SelvoFen.Constants;
 using System.Linq;

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using Enums.NET;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;

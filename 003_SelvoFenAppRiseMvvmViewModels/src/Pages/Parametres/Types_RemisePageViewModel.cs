@@ -1,5 +1,4 @@
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Interfaces;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Services;

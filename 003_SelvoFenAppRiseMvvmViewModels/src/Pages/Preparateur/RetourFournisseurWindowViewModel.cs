@@ -1,21 +1,14 @@
 #region Directives
 
 using SelvoFen.App.Rise.Mvvm.Commands;
-using SelvoFen.App.Constantes;
 using SelvoFen.App.Extensions.Entities;
-using SelvoFen.App.Extensions.GenericQuery;
 using SelvoFen.App.Rise.Mvvm.Helpers;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Windows;
 using SelvoFen.App.Services;
-using SelvoFen.App.Services.GenericKey;
-using SelvoFen.App.ViewModels;
-using SelvoFen.App.ViewModels.Windows;
 using SelvoFen.Constants;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
-using SelvoFen.Entities_Nested;
-using SelvoFen.Strings.UI;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using System;

@@ -2,7 +2,6 @@ using SelvoFen.App.Enums;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Selectable;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Others;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Pages;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Windows;
 using SelvoFen.App.Services;

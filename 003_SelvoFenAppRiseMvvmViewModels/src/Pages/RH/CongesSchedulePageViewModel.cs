@@ -20,9 +20,6 @@ using SelvoFen.Strings.Enums;
 using SelvoFen.Strings.Helpers;
 using ReactiveUI.Fody.Helpers;
 using static SelvoFen.App.Rise.Mvvm.ViewModels.Items.CongeEditItemViewModel;
-using SelvoFen.App.Rise.Mvvm.Handlers.AutoComplete;
-using SelvoFen.App.Rise.Mvvm.Handlers.IndexBased;
-using SelvoFen.App.Rise.Mvvm.Handlers.IndexBased.QueryOptions;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.RH;
 

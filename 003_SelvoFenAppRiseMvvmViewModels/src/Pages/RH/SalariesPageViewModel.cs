@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using SelvoFen.App.Rise.Mvvm.Commands;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
-using SelvoFen.App.Rise.Mvvm.Views.Pages.RH;
 using SelvoFen.App.Services;
 using SelvoFen.Constants;
 using SelvoFen.Entities;

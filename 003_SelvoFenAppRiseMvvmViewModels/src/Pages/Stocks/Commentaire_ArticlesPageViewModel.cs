@@ -1,21 +1,16 @@
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Messages;
-using SelvoFen.App.Rise.Mvvm.Constants;
 using SelvoFen.App.Rise.Mvvm.Messages;
 using SelvoFen.App.Rise.Mvvm.Messages.Selection;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Selection;
 using SelvoFen.App.Services;
 using SelvoFen.Constants;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities.Base;
 using SelvoFen.Helpers;
-using SelvoFen.Logging;
 using SelvoFen.Strings.Enums;
-using SelvoFen.Structs;
 
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;

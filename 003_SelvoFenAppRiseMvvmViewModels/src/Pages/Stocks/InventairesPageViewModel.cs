@@ -6,7 +6,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Boites;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Selectable;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Windows;
@@ -16,7 +15,6 @@ using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
 using SelvoFen.Helpers;
-using SelvoFen.Printing;
 using SelvoFen.Strings.Enums;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Stocks

@@ -6,7 +6,6 @@ using SelvoFen.Constants;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Helpers;
-using SelvoFen.MVVM.Services;
 using SelvoFen.Strings.Enums;
 using ReactiveUI;
 using System;

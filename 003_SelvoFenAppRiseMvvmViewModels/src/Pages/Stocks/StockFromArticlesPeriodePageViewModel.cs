@@ -1,15 +1,10 @@
 using DynamicData.Binding;
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Framework;
-using SelvoFen.App.NetFramework;
 using SelvoFen.App.Services;
-using SelvoFen.App.ViewModels;
-using SelvoFen.App.ViewModels.Pages;
 using SelvoFen.Constants;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Views;
-using SelvoFen.Enums;
 using SelvoFen.Helpers;
 using SelvoFen.Strings;
 using Microsoft.Win32;
@@ -21,7 +16,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Telerik.Windows.Controls;
-using Telerik.Windows.Controls.Data.DataManipulation;
 using Telerik.Windows.Controls.GridView;
 using Telerik.Windows.Data;
 

@@ -6,7 +6,6 @@ using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Reports;
 using SelvoFen.Strings.Enums;
-using SelvoFen.Wrappers;
 using FontAwesome.Sharp;
 using SelvoFen.App.Rise.Mvvm.Helpers;
 using SelvoFen.Helpers;
@@ -14,8 +13,6 @@ using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes;
 
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Services;
-using Telerik.Windows.Controls.DocumentPreview.Search;
-using Enums;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using System.Windows.Media;

@@ -1,15 +1,11 @@
 using SelvoFen.App.DataStores;
-using SelvoFen.App.DataStores.CloudOnlyWithDefaultValues;
 using SelvoFen.App.Enums;
-using SelvoFen.App.Helpers.Filters;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Selectable;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Windows;
 using SelvoFen.App.Services;
-using SelvoFen.App.ViewModels.Windows;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;
 using SelvoFen.Entities_Lists;
-using SelvoFen.Entities_Lists.Criteres;
 using SelvoFen.Entities_Lists_Light;
 using System;
 using System.Collections.Generic;
