@@ -33,6 +33,7 @@ using SelvoFen.App.Rise.Mvvm.ViewModels.Popups.Workflow;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Logistique
 {
+    using Constants = SelvoFen.Constants;
     /// <summary>
     /// Page listing transport rates; the TarifsPerimes flag decides whether expired rates are
     /// loaded as well.

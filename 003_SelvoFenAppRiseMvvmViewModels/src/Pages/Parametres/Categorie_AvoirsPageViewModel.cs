@@ -1,5 +1,5 @@
 using Entities = SelvoFen.Entities;
-using MVVM_Main = SelvoFen.App.Rise.Mvvm.ViewModels.Pages.CrudPageViewModel<SelvoFen.Entities_Lists.Vue_Categorie_Avoir_List>;
+using MVVM_Main = SelvoFen.App.Rise.Mvvm.ViewModels.CrudPageViewModel<SelvoFen.Entities_Lists.Vue_Categorie_Avoir_List>;
 using Constants = SelvoFen.Constants;
 using DataStore = SelvoFen.App.DataStores;
 using EL = SelvoFen.Entities_Lists;
@@ -15,6 +15,7 @@ using System.Threading.Tasks;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 {
+    using Constants = SelvoFen.Constants;
     /// <summary>
     /// Settings page for credit-note categories; list, add, edit, duplicate and delete each go
     /// through the Categorie_Avoir data store and are gated by the three security keys below.

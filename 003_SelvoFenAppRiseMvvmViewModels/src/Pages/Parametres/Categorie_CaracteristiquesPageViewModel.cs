@@ -20,6 +20,7 @@ using ReactiveUI;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 {
+  using Constants = SelvoFen.Constants;
   /// <summary>
   /// Settings page listing characteristic categories; the base page drives listing, add, duplicate,
   /// edit and delete through these overrides against the category data store.

@@ -20,6 +20,7 @@ using ReactiveUI;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 {
+  using Constants = SelvoFen.Constants;
   /// <summary>
   /// Settings page listing welcome messages; the base page drives the list and the add, duplicate,
   /// edit and delete actions through these overrides against the welcome message data store.

@@ -26,6 +26,7 @@ using System.Threading.Tasks;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Qualite
 {
+    using Constants = SelvoFen.Constants;
     public class Fournisseur_EvaluationPageViewModel : CrudPageViewModel<Vue_Fournisseur_Evaluation_List>
     {
         #region Abstract Methods

@@ -12,6 +12,7 @@ using SelvoFen.App.Services;
 
 namespace SelvoFen.App.Rise.Mvvm.Module
 {
+  using Constants = SelvoFen.Constants;
   public class Module : ReactiveObject
   {
     public Module() 

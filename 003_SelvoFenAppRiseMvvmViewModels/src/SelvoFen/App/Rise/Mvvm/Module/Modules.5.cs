@@ -1,4 +1,5 @@
 namespace SelvoFen.App.Rise.Mvvm.Module;
+using Constants = SelvoFen.Constants;
 
 using System.Collections.Generic;
 using Enums;

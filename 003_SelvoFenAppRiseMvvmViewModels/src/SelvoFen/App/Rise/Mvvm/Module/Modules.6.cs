@@ -2,6 +2,7 @@ using System.Collections.Generic;
 
 namespace SelvoFen.App.Rise.Mvvm.Module
 {
+    using Constants = SelvoFen.Constants;
     public static partial class Modules
     {
         private static IEnumerable<Module> InitializeModulesDisponibles_Qualite()
