@@ -15,6 +15,7 @@ using System.Threading.Tasks;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 {
+	using Helpers = SelvoFen.Helpers;
 	/// <summary>
 	/// List page for physico-chemical characteristics. Adding, duplicating, editing and deleting
 	/// follow the same flow as the other settings pages. Each action is gated by one of the

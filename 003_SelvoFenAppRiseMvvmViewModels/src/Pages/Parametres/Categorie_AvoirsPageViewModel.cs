@@ -16,6 +16,7 @@ using System.Threading.Tasks;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 {
     using Constants = SelvoFen.Constants;
+    using Helpers = SelvoFen.Helpers;
     /// <summary>
     /// Settings page for credit-note categories; list, add, edit, duplicate and delete each go
     /// through the Categorie_Avoir data store and are gated by the three security keys below.

@@ -15,6 +15,7 @@ using System.Threading.Tasks;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 {
+	using Helpers = SelvoFen.Helpers;
 	/// <summary>
 	/// List page for quotations. Each action is gated by one of the security keys returned below.
 	/// </summary>

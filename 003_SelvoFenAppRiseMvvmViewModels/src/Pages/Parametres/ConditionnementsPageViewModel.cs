@@ -16,6 +16,7 @@ using System.Threading.Tasks;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 {
     using Constants = SelvoFen.Constants;
+    using Helpers = SelvoFen.Helpers;
     /// <summary>
     /// Settings page for packaging types; same pattern as the other parameter pages, with four
     /// kinds of linked records checked before delete.

@@ -16,6 +16,7 @@ using System.Threading.Tasks;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 {
     using Constants = SelvoFen.Constants;
+    using Helpers = SelvoFen.Helpers;
     /// <summary>
     /// Settings page for payment terms; only customers and suppliers are counted as linked records
     /// before a delete.

@@ -19,6 +19,7 @@ using SelvoFen.Strings.Enums;
 using ReactiveUI;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 {
+    using Helpers = SelvoFen.Helpers;
     /// <summary>
     /// Page model for depots; deletion checks cover many more linked record types than the training
     /// pages.

@@ -19,6 +19,7 @@ using SelvoFen.Strings.Enums;
 using ReactiveUI;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 {
+    using Helpers = SelvoFen.Helpers;
     /// <summary>
     /// Page model for training domains, built the same way as the training state page on the shared
     /// base.

@@ -19,6 +19,7 @@ using SelvoFen.Strings.Enums;
 using ReactiveUI;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 {
+    using Helpers = SelvoFen.Helpers;
     /// <summary>
     /// Page model for training states; the generic base drives listing, add, duplicate, edit and
     /// delete, and this class supplies only the data store calls and permission keys.

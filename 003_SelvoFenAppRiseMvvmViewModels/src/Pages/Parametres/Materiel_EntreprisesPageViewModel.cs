@@ -17,6 +17,7 @@ using System.Windows.Media;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 {
+	using Helpers = SelvoFen.Helpers;
 	/// <summary>
 	/// List page for company equipment. The add, edit and delete actions are each gated by one of
 	/// the security keys returned below.

@@ -11,7 +11,6 @@ using System.Threading.Tasks;
 using System;
 using SelvoFen.Entities.Base;
 using SelvoFen.Strings.Enums;
-using Strings = SelvoFen.Strings.StringsRessources;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Reporting.Loaders;
 using System.Reactive.Linq;
