@@ -1,41 +1,17 @@
-using SelvoFen.App.NetFramework.Helpers;
-using SelvoFen.App.Rise.Logic.Helpers;
-using SelvoFen.App.Rise.Logic.Helpers.Maths;
-using SelvoFen.App.Rise.Logic.Helpers.Tranches;
 using SelvoFen.App.Rise.Mvvm.Extensions;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Lists;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Pages;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Paie;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Production;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Parameters;
-using SelvoFen.App.Rise.Repositories.Data;
-using SelvoFen.App.Rise.Repositories.Data.Views.Camions_et_Chauffeurs;
-using SelvoFen.App.Rise.Repositories.Data.Views.Commande_Client;
-using SelvoFen.App.Rise.Repositories.Data.Views.Commande_Fournisseur;
-using SelvoFen.App.Rise.Repositories.Data.Views.Contrat_Ligne_Article;
-using SelvoFen.App.Rise.Repositories.Data.Views.Contrat_Vente;
-using SelvoFen.App.Rise.Repositories.Data.Views.Marchandises;
-using SelvoFen.App.Rise.Repositories.Data.Views.Paies;
-using SelvoFen.App.Rise.Repositories.Data.Views.Preparation;
-using SelvoFen.App.Rise.Repositories.Data.Views.Production;
-using SelvoFen.App.Rise.Repositories.Data.Views.Stocks;
-using SelvoFen.App.Rise.Repositories.Data.Views.Tranches;
-using SelvoFen.Common.Enums;
 using SelvoFen.Entities;
-using SelvoFen.Entities.Views;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
-using SelvoFen.Entities_Parameters;
-using SelvoFen.Entities_Parameters.Tranches;
 using SelvoFen.Strings;
 using Newtonsoft.Json;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
-    public class Detail_Commande_ClientItemViewModel : BaseDetailItemViewModel<Vue_Detail_Commande_Client_List, Detail_Commande_Client>
+    public partial class Detail_Commande_ClientItemViewModel : BaseDetailItemViewModel<Vue_Detail_Commande_Client_List, Detail_Commande_Client>
     {
-        public Vue_Detail_Contrat_Vente_List_Light Detail_Contrat { get; set; }
+        public partial Vue_Detail_Contrat_Vente_List_Light Detail_Contrat { get; set; }
 
         private bool Detail_Contrat_Article(Vue_Article_List_Light x)
         {
@@ -44,7 +20,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             return x.Identifiant == Detail_Contrat?.Article;
         }
 
-        public Commande_ClientEditItemViewModel myCommande_Client { get; }
+        public partial Commande_ClientEditItemViewModel myCommande_Client { get; }
 
         private bool Extra_Article_Tranche_Nombre_Palette_Sol(Vue_Tranche_List x)
         {

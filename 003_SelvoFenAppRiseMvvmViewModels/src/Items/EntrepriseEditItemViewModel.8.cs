@@ -1,15 +1,9 @@
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Requests;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
-using SelvoFen.App.Rise.Mvvm.Views;
 using SelvoFen.App.Services;
-using SelvoFen.Common;
-using SelvoFen.Converters;
-using SelvoFen.CustomAttributes;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Extensions;
-using SelvoFen.TypeConverters;
 using System;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
 using System.ComponentModel;
@@ -48,14 +42,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         [CustomAttribute("x != null or item?.Client_Prospect == true")]
         [CustomAttribute(1, nameof(Vue_Salarie_List.Commercial))]
         [CustomAttribute(2, nameof(Vue_Salarie_List.Aide_Commercial))]
-        public VerificationField<Vue_Salarie_List> Client_Salarie_Representant { get; set; }
+        public partial VerificationField<Vue_Salarie_List> Client_Salarie_Representant { get; set; }
 
         [Description("VALIDATION_CODE_ENTREPRISE_NOT_EMPTY_MAX_SIZE_START_WITH_C_ALPHANUM")]
         [Order(30)]
         [Field(true)]
         [Datagrid(1)]
         [ColumnDefinition(150, ColumnUnitType.Pixel)]
-        public VerificationField<BindingList<Vue_Adresse_Entreprise_List>> Adresse_Entreprises { get; set; }
+        public partial VerificationField<BindingList<Vue_Adresse_Entreprise_List>> Adresse_Entreprises { get; set; }
 
         /// <summary>
         /// Supplies the "Code_Postal_Ville" display for the selected address row;
@@ -66,7 +60,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         [Datagrid(1)]
         [DataType(typeof(DateTime?))]
         [CustomAttribute(nameof(Vue_Adresse_Entreprise_List.Code_Postal_Ville))]
-        public Vue_Adresse_Entreprise_List Adresse_Entreprises_Selected { get; set; }
+        public partial Vue_Adresse_Entreprise_List Adresse_Entreprises_Selected { get; set; }
 
         [Description("COMBOBOX_MESSAGERIE_LOCATION")]
         [Order(39)]
@@ -94,7 +88,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         [Datagrid(2)]
         [ColumnDefinition(150, ColumnUnitType.Pixel)]
         [CustomAttribute(MaskType.Numeric, "[0-9]+$")]
-        public VerificationField<double?> Client_Assurance_Credit { get; set; }
+        public partial VerificationField<double?> Client_Assurance_Credit { get; set; }
 
         [Description("TEXTBOX_ASSURANCE_CREDIT_DEMANDE_DESCRIPTION")]
         [Order(40)]
@@ -115,7 +109,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// <summary>
         /// This field is public and set only in PopulateObject.
         /// </summary>
-        public double? assurance_credit_client_init;
+        public partial double? assurance_credit_client_init { get; set; }
         #endregion
 
         #region Coordonnees

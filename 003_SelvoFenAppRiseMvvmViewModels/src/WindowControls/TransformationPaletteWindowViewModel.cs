@@ -4,8 +4,6 @@ using SelvoFen.App.Extensions.Entities;
 using SelvoFen.App.Rise.Mvvm.Commands;
 using SelvoFen.App.Rise.Mvvm.Helpers;
 using SelvoFen.App.Services;
-using SelvoFen.App.Services.Apis;
-using SelvoFen.App.ViewModels;
 using SelvoFen.Constants;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;
@@ -13,9 +11,6 @@ using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
 using SelvoFen.Entities_Views;
 using SelvoFen.Helpers;
-using SelvoFen.Launcher;
-using SelvoFen.WCFServices.Clients;
-using SelvoFen.WCFServices.Helpers;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Windows;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
@@ -67,6 +62,21 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
         #endregion
 
         #region Constructeur
+        public TransformationPaletteWindowViewModel() : this(null)
+        {
+        }
+
+        /// <summary>
+        /// With a pallet, the window searches it at once from its number (SCAN is searched at the
+        /// end of the initialisation).
+        /// </summary>
+        public TransformationPaletteWindowViewModel(Vue_Palette_List_Light_Stock palette) : base("Transformation de palette")
+        {
+            ComeFromPaletteDirect = palette != null;
+            SCAN = palette?.Numero ?? string.Empty;
+
+            EndConstructor();
+        }
         #endregion
 
         #region Destructeur
