@@ -19,6 +19,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
         [Reactive]
         public BindingList<SelectableObject<Entities_Lists.Vue_Contact_List>> List { get; set; }
 
+        /// <summary>
+        /// Lists the contacts of the company before the window shows them.
+        /// </summary>
+        public Choix_ContactsViewModel(long? entreprise) : base()
+        {
+            Result = false;
+            List = new BindingList<SelectableObject<Entities_Lists.Vue_Contact_List>>();
+            Task.Run(async () => await LoadDatasAsync(entreprise)).Wait();
+            EndConstructor();
+        }
+
         public override void Dispose()
         {
             base.Dispose();

@@ -20,6 +20,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
         [Reactive]
         public BindingList<SelectableObject<Entities_Lists_Light.Vue_Detail_Contrat_Vente_List_Light>> List { get; set; }
 
+        /// <summary>
+        /// Lists the lines of the last version of the sales contract before the window shows them.
+        /// </summary>
+        public Choix_Details_Contrat_VenteViewModel(long? idcv) : base()
+        {
+            Result = false;
+            List = new BindingList<SelectableObject<Entities_Lists_Light.Vue_Detail_Contrat_Vente_List_Light>>();
+            Task.Run(async () => await LoadDatasAsync(idcv)).Wait();
+            EndConstructor();
+        }
+
         public override void Dispose()
         {
             base.Dispose();

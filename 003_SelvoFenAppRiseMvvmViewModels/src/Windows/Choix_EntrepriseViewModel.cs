@@ -24,6 +24,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
         [Reactive]
         public BindingList<SelectableObject<Tuple<long, string, string>>> List { get; set; }
 
+        /// <summary>
+        /// Lists the companies given (identifier and two labels each), all ticked.
+        /// </summary>
+        public Choix_EntrepriseViewModel(System.Collections.Generic.List<Tuple<long, string, string>> listEntreprise) : base()
+        {
+            Result = false;
+            List = new BindingList<SelectableObject<Tuple<long, string, string>>>();
+            Task.Run(async () => await LoadDatasAsync(listEntreprise)).Wait();
+            EndConstructor();
+        }
+
         public override void Dispose()
         {
             base.Dispose();

@@ -49,6 +49,20 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 		{
 		}
 
+	/// <summary>
+	/// centrale (a bool) chooses whether contracts are generated for the purchasing groups or for
+	/// the other clients.
+	/// </summary>
+	public GenererContrat_RHDViewModel(object centrale) : base()
+	{
+	    Centrale = centrale as bool?;
+	    Date_Debut = DateTime.Today;
+	    Date_Fin = DateTime.Today;
+	    Tester = false;
+	    Clients = new ObservableCollection<Vue_Client_List>();
+	    EndConstructor();
+	}
+
 	public override void Dispose()
 	{
 		base.Dispose();

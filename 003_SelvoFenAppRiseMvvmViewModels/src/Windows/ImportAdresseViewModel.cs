@@ -6,6 +6,9 @@ using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Extensions;
 using System.ComponentModel;
+using System;
+using System.Collections.ObjectModel;
+using System.Linq;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 {
@@ -23,6 +26,16 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 
         [Reactive]
         public BindingList<SelectableObject<Vue_Adresse_List>> List { get; set; }
+
+        /// <summary>
+        /// Lists the addresses given by the opener (Item2); Item1 is the supplier they belong to.
+        /// </summary>
+        public ImportAdresseViewModel(Tuple<Vue_Fournisseur_List, ObservableCollection<Vue_Adresse_List>> tuple) : base()
+        {
+            Result = false;
+            List = new BindingList<SelectableObject<Vue_Adresse_List>>((tuple?.Item2 ?? new ObservableCollection<Vue_Adresse_List>()).Select(x => new SelectableObject<Vue_Adresse_List>(x)).ToList());
+            EndConstructor();
+        }
 
         public override void Dispose()
         {

@@ -33,6 +33,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
         #region Overrides handling
 
         /// <summary>
+        /// Lists the transport lines of the supplier's invoices before the window shows them.
+        /// </summary>
+        public Import_Avoir_Fournisseur_TransportViewModel(Entities_Lists.Vue_Fournisseur_List fournisseur) : base()
+        {
+            Result = false;
+            List = new BindingList<SelectableObject<Vue_Detail_Facture_Fournisseur_Transport_List>>();
+            Task.Run(async () => await assignList(fournisseur)).Wait();
+            EndConstructor();
+        }
+
+        /// <summary>
         /// Disposes the object.
         /// </summary>
         public override void Dispose()

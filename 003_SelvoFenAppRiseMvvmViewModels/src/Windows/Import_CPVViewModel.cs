@@ -4,6 +4,10 @@ using SelvoFen.Extensions;
 using ReactiveUI.Fody.Helpers;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Threading.Tasks;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 {
@@ -22,6 +26,28 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
         public BindingList<SelectableObject<Vue_Article_List>> List { get; set; }
 
         #region Overrides handling
+
+        /// <summary>
+        /// Lists the articles given by the opener (Item2) or, without them, the articles of the supplier
+        /// (Item1), or else every article.
+        /// </summary>
+        public Import_CPVViewModel(Tuple<Vue_Fournisseur_List, ObservableCollection<Vue_Article_List>> tuple) : base()
+        {
+            Result = false;
+            List = new BindingList<SelectableObject<Vue_Article_List>>();
+            Task.Run(async () =>
+            {
+                IEnumerable<Vue_Article_List> articles = tuple?.Item2;
+                if (articles == null)
+                {
+                    articles = tuple?.Item1 != null
+                        ? await DataAccessService.Current.FournisseurDataStore.GetArticlesAsync(tuple.Item1)
+                        : await DataAccessService.Current.ArticleDataStore.GetViewItemsAsync(false);
+                }
+                List = new BindingList<SelectableObject<Vue_Article_List>>((articles ?? new List<Vue_Article_List>()).Select(x => new SelectableObject<Vue_Article_List>(x)).ToList());
+            }).Wait();
+            EndConstructor();
+        }
 
         /// <summary>
         /// Disposes the object.

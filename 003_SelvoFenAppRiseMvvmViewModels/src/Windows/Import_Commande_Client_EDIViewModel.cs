@@ -42,6 +42,21 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 
      
 
+        /// <summary>
+        /// Lists the contract lines given by the opener; only one may be chosen.
+        /// </summary>
+        public Import_Commande_Client_EDIViewModel(List<Vue_Detail_Contrat_Vente_List_Light> detailscontrat) : base()
+        {
+            Result = false;
+            List = new System.ComponentModel.BindingList<SelectableObject<Vue_Detail_Contrat_Vente_List_Light>>((detailscontrat ?? new List<Vue_Detail_Contrat_Vente_List_Light>()).Select(x =>
+            {
+                var item = new SelectableObject<Vue_Detail_Contrat_Vente_List_Light>(x);
+                item.WhatToDoWhenSelectionChanged = ControlSelectionUniqueAsync;
+                return item;
+            }).ToList());
+            EndConstructor();
+        }
+
         public override void Dispose()
         {
             base.Dispose();

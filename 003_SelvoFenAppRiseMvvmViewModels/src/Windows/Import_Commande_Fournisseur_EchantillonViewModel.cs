@@ -8,6 +8,9 @@ using SelvoFen.Entities_Lists_Light;
 using SelvoFen.Extensions;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 {
@@ -25,6 +28,22 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 		/// </summary>
 		[Reactive]
 		public BindingList<SelectableObject<Vue_Article_List_Light>> List { get; set; }
+
+		/// <summary>
+		/// Lists the articles of the order's supplier, to add them as samples to the order.
+		/// </summary>
+		public Import_Commande_Fournisseur_EchantillonViewModel(Commande_FournisseurEditItemViewModel commande) : base()
+		{
+		    Result = false;
+		    List = new BindingList<SelectableObject<Vue_Article_List_Light>>();
+		    Task.Run(async () =>
+		    {
+		        long? fournisseur = commande?.Fournisseur?.Value?.Identifiant;
+		        var articles = await DataAccessService.Current.ArticleDataStore.GetLightItemsAsync();
+		        List = new BindingList<SelectableObject<Vue_Article_List_Light>>((articles ?? new List<Vue_Article_List_Light>()).Where(x => fournisseur == null || x.Fournisseur == fournisseur).Select(x => new SelectableObject<Vue_Article_List_Light>(x)).ToList());
+		    }).Wait();
+		    EndConstructor();
+		}
 
 		public override void Dispose()
 		{

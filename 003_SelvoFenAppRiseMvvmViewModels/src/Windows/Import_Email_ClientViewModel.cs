@@ -7,6 +7,9 @@ using SelvoFen.Entities_Lists;
 using SelvoFen.Extensions;
 using NLog;
 using ReactiveUI.Fody.Helpers;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 {
@@ -25,6 +28,21 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 		/// </summary>
 		[Reactive]
 		public BindingList<SelectableObject<Vue_Client_List>> List { get; set; }
+
+		/// <summary>
+		/// Lists the clients that use the article, to choose who receives its updated sheet.
+		/// </summary>
+		public Import_Email_ClientViewModel(long? idarticle) : base()
+		{
+		    Result = false;
+		    List = new BindingList<SelectableObject<Vue_Client_List>>();
+		    Task.Run(async () =>
+		    {
+		        var clients = await DataAccessService.Current.ClientDataStore.GetClientsUsingArticleAsync(idarticle.GetValueOrDefault());
+		        List = new BindingList<SelectableObject<Vue_Client_List>>((clients ?? new List<Vue_Client_List>()).Select(x => new SelectableObject<Vue_Client_List>(x)).ToList());
+		    }).Wait();
+		    EndConstructor();
+		}
 
 		public override void Dispose()
 		{

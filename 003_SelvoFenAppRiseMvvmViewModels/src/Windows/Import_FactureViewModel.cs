@@ -8,6 +8,7 @@ using ReactiveUI.Fody.Helpers;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 {
@@ -25,6 +26,21 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
         /// so the bound view stays in step.
         /// </summary>
         [Reactive] public BindingList<SelectableObject<Vue_Facture_Client_List>> List { get; set; }
+
+        #endregion
+
+        #region Constructors
+
+        /// <summary>
+        /// Lists the invoices given by the opener (Item2); Item1 holds the clients they were taken
+        /// from.
+        /// </summary>
+        public Import_FactureViewModel(Tuple<List<Vue_Client_List>, List<Vue_Facture_Client_List>> param) : base()
+        {
+            Result = false;
+            List = new BindingList<SelectableObject<Vue_Facture_Client_List>>((param?.Item2 ?? new List<Vue_Facture_Client_List>()).Select(x => new SelectableObject<Vue_Facture_Client_List>(x)).ToList());
+            EndConstructor();
+        }
 
         #endregion
 
@@ -50,6 +66,21 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 
         [Reactive] public bool Result { get; set; } = false;
         [Reactive] public BindingList<SelectableObject<Vue_Avoir_Client_List>> List { get; set; }
+
+        #endregion
+
+        #region Constructors
+
+        /// <summary>
+        /// Lists the credit notes given by the opener (Item2); Item1 holds the clients they were
+        /// taken from.
+        /// </summary>
+        public Import_AvoirViewModel(Tuple<List<Vue_Client_List>, List<Vue_Avoir_Client_List>> param) : base()
+        {
+            Result = false;
+            List = new BindingList<SelectableObject<Vue_Avoir_Client_List>>((param?.Item2 ?? new List<Vue_Avoir_Client_List>()).Select(x => new SelectableObject<Vue_Avoir_Client_List>(x)).ToList());
+            EndConstructor();
+        }
 
         #endregion
 

@@ -42,6 +42,25 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 
       
 
+        /// <summary>
+        /// Lists the pallets offered (Item1); those also in Item2 start ticked. The total of the ticked
+        /// pallets follows each tick.
+        /// </summary>
+        public Import_PaletteViewModel(Tuple<System.ComponentModel.BindingList<Vue_Palette_List_Light>, List<Vue_Palette_List_Light>> selectedpalettes) : base()
+        {
+            Result = false;
+            var dejaSelectionnees = selectedpalettes?.Item2?.Select(x => x.Identifiant).ToList() ?? new List<long>();
+            List = new System.ComponentModel.BindingList<SelectableObject<Vue_Palette_List_Light>>((selectedpalettes?.Item1?.ToList() ?? new List<Vue_Palette_List_Light>()).Select(x =>
+            {
+                var item = new SelectableObject<Vue_Palette_List_Light>(x);
+                item.Selected = dejaSelectionnees.Contains(x.Identifiant);
+                item.WhatToDoWhenSelectionChanged = RefreshTotalAsync;
+                return item;
+            }).ToList());
+            Task.Run(async () => await RefreshTotalAsync()).Wait();
+            EndConstructor();
+        }
+
         public override void Dispose()
         {
             base.Dispose();

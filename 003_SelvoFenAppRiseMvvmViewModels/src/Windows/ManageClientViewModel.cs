@@ -7,6 +7,8 @@ using SelvoFen.App.Rise.Mvvm.Extensions;
 using SelvoFen.App.DataStores;
 using SelvoFen.Entities;
 using ReactiveUI;
+using System.Collections.ObjectModel;
+using System.Linq;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 {
@@ -41,6 +43,16 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
         public BindingList<SelectableObject<Vue_Client_List>> List { get { return list; } set { this.RaiseAndSetIfChanged(ref list, value); } }
         #endregion List
         #endregion Properties
+
+        /// <summary>
+        /// Lists the clients given by the opener.
+        /// </summary>
+        public ManageClientViewModel(ObservableCollection<Vue_Client_List> clients) : base()
+        {
+            Result = false;
+            List = new BindingList<SelectableObject<Vue_Client_List>>((clients ?? new ObservableCollection<Vue_Client_List>()).Select(x => new SelectableObject<Vue_Client_List>(x)).ToList());
+            EndConstructor();
+        }
 
         #region IDisposable Support
         public override void Dispose()

@@ -72,6 +72,18 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
             });
         }
 
+        /// <summary>
+        /// Lists the lines of the client group for the articles of the given lines (and their referent
+        /// and child articles), the given lines ticked.
+        /// </summary>
+        public ManageDetail_Contrat_VenteViewModel(BindingList<Vue_Detail_Contrat_Vente_List> Detail_Contrat_Ventes) : base()
+        {
+            Result = false;
+            List = new BindingList<SelectableObject<SelvoFen.Entities_Lists_Light.Vue_Detail_Contrat_Vente_List_Light>>();
+            Task.Run(async () => await Initialize(Detail_Contrat_Ventes ?? new BindingList<Vue_Detail_Contrat_Vente_List>())).Wait();
+            EndConstructor();
+        }
+
         public override void Dispose()
         {
             base.Dispose();

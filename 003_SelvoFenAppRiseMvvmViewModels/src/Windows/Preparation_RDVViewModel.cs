@@ -27,6 +27,18 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
         {
         }
 
+        /// <summary>
+        /// Lists the clients before the window shows them; the argument is not used.
+        /// </summary>
+        public Preparation_RDVViewModel(object nothingToSet) : base()
+        {
+            Date_Debut = DateTime.Today;
+            Date_Fin = DateTime.Today;
+            Clients = new List<Entities_Lists_Light.Vue_Client_List_Light>();
+            Task.Run(async () => await GetCategoryAndroidList()).Wait();
+            EndConstructor();
+        }
+
         public override void Dispose()
         {
             base.Dispose();

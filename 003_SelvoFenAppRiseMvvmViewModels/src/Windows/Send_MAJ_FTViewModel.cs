@@ -44,6 +44,18 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
         {
             
         }
+        /// <summary>
+        /// Lists the reasons of a technical sheet update before the window shows them.
+        /// </summary>
+        public Send_MAJ_FTViewModel(Article article) : base()
+        {
+            Article = article;
+            Raison_MAJ_FT_Selected = new ObservableCollection<Entities_Lists.Vue_Raison_MAJ_FT_List>();
+            Raisons_MAJ_FT = new List<Entities_Lists.Vue_Raison_MAJ_FT_List>();
+            Task.Run(async () => await GetCategoryAndroidList()).Wait();
+            EndConstructor();
+        }
+
         public override void Dispose()
         {
             

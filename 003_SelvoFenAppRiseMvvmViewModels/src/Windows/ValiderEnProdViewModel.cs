@@ -36,7 +36,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 
         #region Methodes
 
-        public override async Task LoadAsyncCode()
+        public async Task LoadAsyncCode()
         {
             // A missing order reads address 0 and supplier 0.
             var adresse = await DataAccessService.Current.AdresseDataStore.GetViewItemAsync(Commande?.Adresse_Chargement ?? 0, false);
@@ -70,6 +70,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
                     Commentaire_Chargement = ((Selected_Adresse as Adresse_Entreprise)?.Commentaire_Enlevement ?? string.Empty) == string.Empty ? (Selected_Adresse as Adresse_Entreprise)?.Commentaire_Livraison : (Selected_Adresse as Adresse_Entreprise)?.Commentaire_Enlevement;
                 }
             }
+        }
+
+        /// <summary>
+        /// Loads the pickup address of the supplier order before the window shows it.
+        /// </summary>
+        public ValiderEnProdViewModel(Vue_Commande_Fournisseur_List commande) : base()
+        {
+            Result = false;
+            Commande = commande;
+            Task.Run(async () => await LoadAsyncCode()).Wait();
+            EndConstructor();
         }
 
         public override void Dispose()
