@@ -1,27 +1,13 @@
 using SelvoFen.App.Services;
-using SelvoFen.App.UtilityDots;
 
 using SelvoFen.Attributes;
-using SelvoFen.CommonTools;
-using SelvoFen.Constantes;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists.Base;
 using SelvoFen.Entities_Lists_Light;
-using SelvoFen.MVVM.Attributes.CaseUseAttribute;
-using SelvoFen.MVVM.Base.Interfaces;
-using SelvoFen.MyStyle;
-using SelvoFen.MyStyle.LookUpManagement;
 using SelvoFen.App;
 using SelvoFen.App.DataStores;
-using SelvoFen.App.NetFramework;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.Rise.Mvvm.Views;
 using SelvoFen.Entities_Lists;
-using SelvoFen.Enums;
-using SelvoFen.FUNCTION;
-using SelvoFen.MVVM.Base.ViewModels;
-using SelvoFen.MVVM.Enums;
-using SelvoFen.MVVM.Tools;
 using SelvoFen.Strings;
 using Newtonsoft.Json.Linq;
 using ReactiveUI;
@@ -100,7 +86,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// associé à Detail_Contrat
         /// </summary> 
         [Reactive]
-        public Vue_Detail_Contrat_Vente_List_Light Detail_Contrat { get => _Detail_Contrat; set => this.RaiseAndSetIfChanged(ref _Detail_Contrat, value); }
+        public partial Vue_Detail_Contrat_Vente_List_Light Detail_Contrat { get => _Detail_Contrat; set => this.RaiseAndSetIfChanged(ref _Detail_Contrat, value); }
 
         /// <summary>
         /// Id of the contract line, kept next to Detail_Contrat, which holds the matching row from
@@ -214,7 +200,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// <summary>
         /// La commande en cour de modification (la class modal)
         /// </summary>
-        public Commande_ClientEditItemViewModel myCommande_Client => ByPassService_WithReturn.Current.Get<Commande_ClientEditItemViewModel>(ByPassService_WithReturn_Keys.CurrentCommandSelectedi);
+        public partial Commande_ClientEditItemViewModel myCommande_Client => ByPassService_WithReturn.Current.Get<Commande_ClientEditItemViewModel>(ByPassService_WithReturn_Keys.CurrentCommandSelectedi);
 
         /// <summary>
         /// ListSource Detail_Contrat_Vente (les lignes de contrat de ventes)

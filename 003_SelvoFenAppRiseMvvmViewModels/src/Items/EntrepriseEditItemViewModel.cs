@@ -1,20 +1,9 @@
-using SelvoFen.App.Models.Access_Datas;
-using SelvoFen.App.Models.Datas_Capture;
-using SelvoFen.App.Models.Datas_Core;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Others;
 using SelvoFen.App.Services;
-using SelvoFen.App.ViewsModels.Others;
-using SelvoFen.App.Wpf.Controls;
-using SelvoFen.App.Wpf.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
-using SelvoFen.Entities_Lists.Navigation;
-using SelvoFen.Events;
-using SelvoFen.Services;
 using SelvoFen.Strings;
-using SelvoFen.Tools;
 using Microsoft.Xaml.Behaviors.Core;
 using Microsoft.Xaml.Behaviors.Layout;
 using ReactiveUI;
@@ -165,7 +154,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// notification. It keeps the incoming credit insurance value for comparison rather than
         /// for binding.
         /// </summary>
-        public double? assurance_credit_client_init { get; set; } = ResolveNullValue.getIncomingValue<double>(ByPassService_WithReturn<EntrepriseEditItemViewModel>.Current.Exist(ByPassService_WithReturn_Keys.TransfertEntrepriseEditItemViewModel, (args) => args.Item.Assurance_Credit_Client.Value), 0);
+        public partial double? assurance_credit_client_init { get; set => field = value; } = ResolveNullValue.getIncomingValue<double>(ByPassService_WithReturn<EntrepriseEditItemViewModel>.Current.Exist(ByPassService_WithReturn_Keys.TransfertEntrepriseEditItemViewModel, (args) => args.Item.Assurance_Credit_Client.Value), 0);
         [Reactive] public Verifications.VerificationField<bool> IsTransporteur { get; set; } = new Verifications.VerificationField<bool>(ByPassService_WithReturn<EntrepriseEditItemViewModel>.Current.Exist(ByPassService_WithReturn_Keys.TransfertEntrepriseEditItemViewModel, (args) => args.Item.IsTransporteur.Value == true));
         [Reactive] public bool wasTransporteur { get; set; } = false;
         [ObservableAsProperty] public bool IsTransporteur_IsReadOnly { get; }

@@ -1,17 +1,8 @@
 using DynamicData;
-using Enums;
-using SelvoFen.App.Converters;
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Framework;
-using SelvoFen.App.Rise.Mvvm.Framework;
 using SelvoFen.App.Rise.Mvvm.Helpers;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Embedded;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Embedded.Securite;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Lists;
-using SelvoFen.App.Rise.Mvvm.Views.Lists;
-using SelvoFen.App.Rise.Mvvm.Views.Others;
 using SelvoFen.App.Services;
 using SelvoFen.Constants;
 using SelvoFen.Entities;
@@ -28,14 +19,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
-using TenScaleControl;
-using Reponses = SelvoFen.App.Rise.Mvvm.Views.Others.ConfirmThreeButtonViewModel.Reponses;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public partial class ReclamationEditItemViewModel : ObservableEditItemViewModel<SelvoFen.Entities.Reclamation>
     {
-        protected async Task SendMailFournisseurCommandAsync(bool testChanges)
+        // Outlook variant of the supplier mail; the command runs SendMailFournisseurCommandAsync (ReclamationEditItemViewModel.3.cs).
+        protected async Task SendMailFournisseurOutlookCommandAsync(bool testChanges)
         {
             string Sujet = string.Empty;
             List<string> Fichiers = null;
@@ -57,7 +47,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                         Vue_Reclamation_List itemSaved = await DataAccessService.Current.ReclamationDataStore.GetViewItemAsync(id);
 
                         if (itemSaved != null)
-                            return new LazyViewModel<ReclamationEditItemViewModel>(() => new ReclamationEditItemViewModel(itemSaved, null, async (object edititemvm) => { await (edititemvm as ReclamationEditItemViewModel).SendMailFournisseurCommandAsync(false); }));
+                            return new LazyViewModel<ReclamationEditItemViewModel>(() => new ReclamationEditItemViewModel(itemSaved, null, async (object edititemvm) => { await (edititemvm as ReclamationEditItemViewModel).SendMailFournisseurOutlookCommandAsync(false); }));
                         else return null;
                     };
 
