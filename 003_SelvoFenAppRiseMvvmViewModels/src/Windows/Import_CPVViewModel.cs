@@ -8,6 +8,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
+using SelvoFen.App.Services;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 {
