@@ -4,12 +4,10 @@ using System.Reactive.Linq;
 using System.Threading.Tasks;
 using SelvoFen.App;
 using SelvoFen.App.Services;
-using SelvoFen.App.Entities;
 using Telerik.Windows.Controls;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using Splat;
-using SelvoFen.App.Logging;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Selectable;
 using SelvoFen.Extensions;
 
@@ -25,6 +23,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 
         [Reactive]
         public BindingList<SelectableObject<Tuple<long, string, string>>> List { get; set; }
+
+        /// <summary>
+        /// Lists the companies given (identifier and two labels each), all ticked.
+        /// </summary>
+        public Choix_EntrepriseViewModel(System.Collections.Generic.List<Tuple<long, string, string>> listEntreprise) : base()
+        {
+            Result = false;
+            List = new BindingList<SelectableObject<Tuple<long, string, string>>>();
+            Task.Run(async () => await LoadDatasAsync(listEntreprise)).Wait();
+            EndConstructor();
+        }
 
         public override void Dispose()
         {

@@ -1,7 +1,6 @@
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Services;
-using SelvoFen.App.ViewModel;
 using SelvoFen.Constants;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;
@@ -49,6 +48,20 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 		protected override async Task Initialize()
 		{
 		}
+
+	/// <summary>
+	/// centrale (a bool) chooses whether contracts are generated for the purchasing groups or for
+	/// the other clients.
+	/// </summary>
+	public GenererContrat_RHDViewModel(object centrale) : base()
+	{
+	    Centrale = centrale as bool?;
+	    Date_Debut = DateTime.Today;
+	    Date_Fin = DateTime.Today;
+	    Tester = false;
+	    Clients = new ObservableCollection<Vue_Client_List>();
+	    EndConstructor();
+	}
 
 	public override void Dispose()
 	{

@@ -1,6 +1,5 @@
 using SelvoFen.App.Extensions;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Selectable;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Lists;
 using SelvoFen.App.Services;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Extensions;
@@ -11,15 +10,10 @@ using System.ComponentModel;
 using System.Threading.Tasks;
 
 using FontAwesome.Sharp;
-using SelvoFen.Common;
-using SelvoFen.Mail;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Lists.Details;
 using SelvoFen.App.DataStores;
 using SelvoFen.Helpers;
 using ReactiveUI;
 using NLog;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Detail;
-using SelvoFen.Entities.Business;
 using Newtonsoft.Json.Linq;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
@@ -37,6 +31,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
         public BindingList<SelectableObject<Vue_Detail_Facture_Fournisseur_Transport_List>> List { get; set; }
 
         #region Overrides handling
+
+        /// <summary>
+        /// Lists the transport lines of the supplier's invoices before the window shows them.
+        /// </summary>
+        public Import_Avoir_Fournisseur_TransportViewModel(Entities_Lists.Vue_Fournisseur_List fournisseur) : base()
+        {
+            Result = false;
+            List = new BindingList<SelectableObject<Vue_Detail_Facture_Fournisseur_Transport_List>>();
+            Task.Run(async () => await assignList(fournisseur)).Wait();
+            EndConstructor();
+        }
 
         /// <summary>
         /// Disposes the object.

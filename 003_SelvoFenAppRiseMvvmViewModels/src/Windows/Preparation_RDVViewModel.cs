@@ -1,9 +1,5 @@
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Rise.Mvvm.Mvvm;
-using SelvoFen.App.Rise.Mvvm.ViewModels.MainCategories;
 using SelvoFen.App.Services;
-using SelvoFen.App.Services.Window_Displayer;
-using SelvoFen.Entities_Lists_Light.Vue;
 using ReactiveUI.Fody.Helpers;
 using System;
 using System.Collections.Generic;
@@ -29,6 +25,18 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
         #endregion Public Properties
         protected override async Task Initialize()
         {
+        }
+
+        /// <summary>
+        /// Lists the clients before the window shows them; the argument is not used.
+        /// </summary>
+        public Preparation_RDVViewModel(object nothingToSet) : base()
+        {
+            Date_Debut = DateTime.Today;
+            Date_Fin = DateTime.Today;
+            Clients = new List<Entities_Lists_Light.Vue_Client_List_Light>();
+            Task.Run(async () => await GetCategoryAndroidList()).Wait();
+            EndConstructor();
         }
 
         public override void Dispose()
