@@ -6,10 +6,8 @@ using Telerik.Windows.Controls;
 using Telerik.Windows.Data;
 using System.Windows.Data;
 using System.Windows;
-using SelvoFen.App.Nf.ViewModels;
 using SelvoFen.Strings.Enums;
 using SelvoFen.App.Services;
-using SelvoFen.App.Nf;
 using System.ComponentModel;
 using System.Reactive.Linq;
 using SelvoFen.Strings.Helpers;
@@ -303,7 +301,7 @@ namespace SelvoFen.App.Rise.Win.Helpers
                                         var count = new CountFunction { Caption = "Nb : " };
                                         e.Column.AggregateFunctions.Add(count);
                                         break;
-                                    case Attributes.FooterType.Avg:
+                                    case Attributes.FooterType.Average:
                                         var avg = new AverageFunction { Caption = "Moyenne : " };
 
                                         if (formatToSetOnTotalIfNeeded != null)
@@ -311,7 +309,7 @@ namespace SelvoFen.App.Rise.Win.Helpers
 
                                         e.Column.AggregateFunctions.Add(avg);
                                         break;
-                                    case Attributes.FooterType.Min:
+                                    case Attributes.FooterType.Minimum:
                                         var min = new MinFunction { Caption = "Minimum : " };
 
                                         if (formatToSetOnTotalIfNeeded != null)
@@ -319,7 +317,7 @@ namespace SelvoFen.App.Rise.Win.Helpers
 
                                         e.Column.AggregateFunctions.Add(min);
                                         break;
-                                    case Attributes.FooterType.Max:
+                                    case Attributes.FooterType.Maximum:
                                         var max = new MaxFunction { Caption = "Maximum : " };
 
                                         if (formatToSetOnTotalIfNeeded != null)

@@ -1,5 +1,4 @@
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
-using SelvoFen.Common.Logging;
 using SelvoFen.Entities;
 using SelvoFen.Strings.Enums;
 using SelvoFen.Strings.Helpers;
