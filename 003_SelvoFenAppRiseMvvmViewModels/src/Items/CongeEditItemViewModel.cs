@@ -25,7 +25,35 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// and on save checks for training clashes before writing the request.
     /// </summary>
     public class CongeEditItemViewModel : ObservableEditItemViewModel<Conge>
-    { 
+    {
+        public CongeEditItemViewModel(Conge item = null, bool fromMyConges = false, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Conge_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Conge_Edit_Title_Update, null, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Date_Debut = new();
+            Date_Fin = new();
+            Valide = new();
+            Nombre_Jour = new();
+            Debut = new();
+            Fin = new();
+            Commentaire = new();
+            Commentaire_Valide = new();
+            Conge_Valideur = new();
+            Routine_Envoye_Creation = new();
+            Routine_Envoye_Validation = new();
+            Salaire = new();
+            Commentaire_Salaire = new();
+            Mode_Recuperation = new();
+            Commentaire_Recuperation = new();
+            Salarie = new();
+            Salarie_Valide = new();
+            Type_Conge = new();
+            Text_Conge = new();
+            // Opened from the page of my own leaves.
+            FromMyConges = fromMyConges;
+            EndConstructor();
+        }
+ 
         #region "VerificationFields"
         private bool FromMyConges = false;
         private bool? backValide = null;

@@ -17,6 +17,19 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public class Objectif_CommerciauxEditItemViewModel : ObservableEditItemViewModel<Objectif_Commerciaux>
     {
+        public Objectif_CommerciauxEditItemViewModel(Objectif_Commerciaux item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Objectif_Commerciaux_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Objectif_Commerciaux_Edit_Title_Update, null, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Salarie = new();
+            Secteur = new();
+            Annee = new();
+            CA = new();
+            Poids = new();
+            Marge = new();
+            EndConstructor();
+        }
+
         protected override void InitializeMoreCommands() { base.InitializeMoreCommands(); }
 
 

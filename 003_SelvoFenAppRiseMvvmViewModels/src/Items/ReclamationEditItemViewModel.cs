@@ -16,6 +16,65 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public partial class ReclamationEditItemViewModel : ObservableEditItemViewModel<Reclamation>
     {
+        public ReclamationEditItemViewModel(Reclamation item = null, List<Vue_Reclamation_Contenu_List> contenus = null, Func<object, Task> onEditItemValidatedActionAsynchronously = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Reclamation_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Reclamation_Edit_Title_Update, x => x?.Numero, identifierFromAnotherModule, onEditItemValidatedActionAsynchronously)
+        {
+            // Lines given by the caller (a claim made from traceability) are added to the loaded
+            // ones; without any, none is added.
+            _contenus = contenus ?? new List<Vue_Reclamation_Contenu_List>();
+            Retour_Produit = new();
+            Date_Retour_Produit = new();
+            Demande_Avoir_Client = new();
+            Demande_Avoir_Fournisseur = new();
+            Demande_Facturation = new();
+            Demande_Facturation_Commentaire = new();
+            Categorie_Avoir = new();
+            Sous_Categorie_Avoir = new();
+            Client = new();
+            Fournisseur = new();
+            Transporteur = new();
+            Depot_Retour_Produit = new();
+            Ordre_Transport = new();
+            Identifiant = new();
+            Numero = new();
+            Numero_Client = new();
+            Date_Cloture = new();
+            Date_Cloture_Client = new();
+            Date_Reclamation = new();
+            Criticite = new();
+            Origine = new();
+            Clos = new();
+            Clos_Client = new();
+            Clos_Fournisseur = new();
+            Clos_Transporteur = new();
+            Mails_Client = new();
+            Mails_Fournisseur = new();
+            Mails_Transporteur = new();
+            Supplement_Client_Prix = new();
+            Supplement_Client_Libelle = new();
+            Supplement_Fournisseur_Prix = new();
+            Supplement_Fournisseur_Libelle = new();
+            Supplement_Transporteur_Prix = new();
+            Supplement_Transporteur_Libelle = new();
+            Commentaire = new();
+            Echanges_Objet = new();
+            Imputation_Client = new();
+            Imputation_Fournisseur = new();
+            Imputation_Transporteur = new();
+            Imputation_SELLEVIO = new();
+            Imputation_SELLEVIO_Entrepot = new();
+            Imputation_SELLEVIO_Logistique = new();
+            Imputation_SELLEVIO_Achat = new();
+            Imputation_SELLEVIO_ADV = new();
+            Imputation_SELLEVIO_Commerce = new();
+            Date_Deduction_Client = new();
+            Date_Remboursement_Client = new();
+            Montant_Deduction_Client = new();
+            Montant_Remboursement_Client = new();
+            Depot = new();
+            EndConstructor();
+        }
+
         #region Private Fields
 
         /// <summary>

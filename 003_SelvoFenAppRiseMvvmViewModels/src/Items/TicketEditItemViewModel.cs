@@ -31,6 +31,36 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class TicketEditItemViewModel : ObservableEditItemViewModel<Ticket>
     {
+        public TicketEditItemViewModel(Ticket item = null, bool fromMyAccount = false, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Ticket_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Ticket_Edit_Title_Update, null, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Date_Creation = new();
+            Sujet = new();
+            Article_Libre = new();
+            Date_Debut = new();
+            Date_Fin = new();
+            Quantite = new();
+            Alerte_Creation = new();
+            Demande_Etiquette = new();
+            Demande_FT = new();
+            Demande_Echantillon = new();
+            Demande_Tarif = new();
+            Aboutissement = new();
+            Date_Cloture = new();
+            Salarie_Repondeur = new();
+            Type_Ticket = new();
+            Client = new();
+            Depot = new();
+            Article = new();
+            Famille = new();
+            Statut_Ticket = new();
+            Ticket_Demandeurs = new();
+            // Opened from the page of my own tickets.
+            FromMyAccount = fromMyAccount;
+            EndConstructor();
+        }
+
         private bool FromMyAccount;
 
         /// <summary>
