@@ -238,10 +238,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         #endregion
 
         #region Constructors
-        public EntrepriseEditItemViewModel() : base()
+        public EntrepriseEditItemViewModel() : this(null, ComeFromModuleEntreprise.Client)
 		{ }
 
-		public EntrepriseEditItemViewModel(Guid identifier) : base(identifier)
+		public EntrepriseEditItemViewModel(Guid identifier) : this(null, ComeFromModuleEntreprise.Client)
 		{ }
         #endregion
 
