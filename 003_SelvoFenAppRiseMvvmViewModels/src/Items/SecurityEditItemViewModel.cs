@@ -35,6 +35,21 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// Adds a row for every SecurityKeys name not yet listed and refreshes DefaultAccess on
         /// rows already present.
         /// </summary>
+        /// <summary>
+        /// The rights list holds one row per security key: the access stored on the security and
+        /// the default access of its group.
+        /// </summary>
+        public SecurityEditItemViewModel(Security item, Security_Group groupSecurityAssociated, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Securitys_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Securitys_Edit_Title_Update, null, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Contenu = new();
+            IsDefaultRights = new();
+            ContenuList = new BindingList<SecurityKeyEditItemViewModel>();
+            ResetSecurity_Group(groupSecurityAssociated);
+            EndConstructor();
+        }
+
         public void ResetSecurity_Group(Security_Group groupSecurityAssociated)
         {
             // A key absent from either JSON counts as false, for the user's access and for the
