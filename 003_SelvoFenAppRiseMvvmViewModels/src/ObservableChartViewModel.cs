@@ -2,6 +2,7 @@ using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using System;
 using System.Reactive;
+using System.Reactive.Linq;
 using System.Threading.Tasks;
 using SelvoFen.App.Services;
 using SelvoFen.App.Rise.Mvvm.Commands;
@@ -83,6 +84,48 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels
 		public ReactiveCommand<object, Unit> RefreshCommand { get; private set; }
 
 		/// <summary>
+		/// A chart of the page currentPageToRefresh, reloaded every timeInMsToRefresh ms while that
+		/// page is the one shown (0: never reloaded, no refresher shown). The count runs in steps
+		/// of INTERVALTIME_IN_MS; ActualTime is the time gone since the last reload.
+		/// </summary>
+		public ObservableChartViewModel(int timeInMsToRefresh, ObservablePageViewModel currentPageToRefresh)
+		{
+			TimeInMsToRefresh = timeInMsToRefresh;
+			ShowRefresher = timeInMsToRefresh > 0;
+			ActualTime = 0;
+
+			this.WhenAnyValue(x => x.TimeInMsToRefresh)
+				.Select(calculateTimeToShow)
+				.ToPropertyEx(this, x => x.TimeInMsToRefreshInformation);
+
+			if (timeInMsToRefresh > 0)
+			{
+				AddToWhenAnys(Observable.Interval(TimeSpan.FromMilliseconds(INTERVALTIME_IN_MS))
+					.Subscribe(_ => CountBeforeRefresh(currentPageToRefresh)));
+			}
+		}
+
+		/// <summary>
+		/// One step of the count; at TimeInMsToRefresh the chart is reloaded, unless a reload is
+		/// still running or another page is shown.
+		/// </summary>
+		private void CountBeforeRefresh(ObservablePageViewModel currentPageToRefresh)
+		{
+			if (IsInRefresh || IsLoading)
+				return;
+			if (currentPageToRefresh != null && ShellViewModel.Current?.CurrentPageViewModel != currentPageToRefresh)
+				return;
+
+			ActualTime += INTERVALTIME_IN_MS;
+			if (ActualTime >= TimeInMsToRefresh)
+			{
+				IsInRefresh = true;
+				ActualTime = 0;
+				RefreshAsync(null);
+			}
+		}
+
+		/// <summary>
 		/// Méthode de vérification et de rafraichissement du graph.
 		/// </summary>
 		/// <param name="sender"></param>
@@ -98,6 +141,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels
 			}
 			catch (Exception e)
 			{
+			}
+			finally
+			{
+				IsInRefresh = false;
 			}
 		}
 
