@@ -21,6 +21,9 @@ namespace SelvoFen.App.Enums
         Outils,
         Profilage,
         RessourcesHumaines,
-        Parametre
+        Parametre,
+        MonCompte,
+        Preparateur,
+        ActionsSpecifiques
     }
 }

@@ -656,5 +656,9 @@ namespace SelvoFen.Constants
         pageQualiteVeilleSanitaireAddAccess,
         pageQualiteVeilleSanitaireDeleteAccess,
         pageQualiteVeilleSanitaireEditAccess,
+        Particularité_ConditionnementMenu,
+        Preparateur_Reception,
+        Preparateur_PreparationCommande,
+        Preparateur_RetourClient,
     }
 }

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
-using static SelvoFen.Strings.StringsContainer;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Actions_Specifiques
 {
@@ -17,6 +16,20 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Actions_Specifiques
     /// </summary>
     public class AdresseGeneratorPageViewModel : Items.Base.ObservableEditItemViewModel<Depot>
     {
+        public AdresseGeneratorPageViewModel(Depot item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Adresse_Generator_Module_Title, SelvoFen.Strings.Enums.ResourceKeys.Adresse_Generator_Module_Title, null, identifierFromAnotherModule)
+        {
+            Depot = new();
+            Salle = new();
+            AlleeMin = new();
+            AlleeMax = new();
+            RangeeMin = new();
+            RangeeMax = new();
+            HauteurMin = new();
+            HauteurMax = new();
+            EndConstructor();
+        }
+
         [ReactiveUI.Fody.Helpers.Reactive] public Verifications.VerificationField<Vue_Depot_List> Depot { get; set; }
 
         [ReactiveUI.Fody.Helpers.Reactive] public Verifications.VerificationField<Vue_Salle_List> Salle { get; set; }

@@ -16,6 +16,21 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.MonCompte
     /// </summary>
     public class ResetMDPPageViewModel : ObservableEditItemViewModel<Utilisateur>
     {
+        #region Constructors
+
+        /// <summary>
+        /// Constructor: the item is the user whose password is replaced.
+        /// </summary>
+        public ResetMDPPageViewModel(Utilisateur item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.ResetMDPPageViewModelTitle, SelvoFen.Strings.Enums.ResourceKeys.ResetMDPPageViewModelTitle, null, identifierFromAnotherModule)
+        {
+            Password1 = new();
+            Password2 = new();
+            EndConstructor();
+        }
+
+        #endregion
+
         #region Inputs
  
         /// <summary>
