@@ -848,5 +848,67 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		}
 
 
+		// Backing fields of the properties above (the piece names them and raises changes through them).
+		private Double acuj;
+		private Double acuk;
+		private Double acul;
+		private Double acum;
+		private Double acun;
+		private Double acuo;
+		private Double acup;
+		private Double acuq;
+		private Double acur;
+		private Double acus;
+		private Double acut;
+		private Double acuu;
+		private Double acuv;
+		private Double acuw;
+		private Double acux;
+		private Double acuy;
+		private Double acuz;
+		private Double acva;
+		private Double acvb;
+		private Double acvc;
+		private Double acvd;
+		private Double acve;
+		private Double acvf;
+		private Double acvg;
+		private Double acvh;
+		private Double acvi;
+		private Double acvj;
+		private Double acvk;
+		private Double acvl;
+		private Double acvm;
+		private Double acvn;
+		private Double acvo;
+		private Double acvp;
+		private Double acvq;
+		private Double acvr;
+		private Double acvs;
+		private Double acvt;
+		private Double acvu;
+		private Double acvv;
+		private Double acvw;
+		private Double acvx;
+		private Double acvy;
+		private Double acvz;
+		private Double acwa;
+		private Double acwb;
+		private Double acwc;
+		private Double acwd;
+		private Double acwe;
+		private Double acwf;
+		private Double acwg;
+		private Double acwh;
+		private Double acwi;
+		private Double acwj;
+		private Double acwk;
+		private Double acwl;
+		private Double acwm;
+		private Double acwn;
+		private Double acwo;
+		private Double acwp;
+		private Double acwq;
+		private Double acwr;
 	}
 }

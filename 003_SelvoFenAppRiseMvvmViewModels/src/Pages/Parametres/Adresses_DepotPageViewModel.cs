@@ -25,7 +25,6 @@ using FontAwesome.WPF;
 using SelvoFen.App.DataStores;
 using BaseDataStore = SelvoFen.App.DataStores.BaseDataStoreCloud<SelvoFen.Entities.Adresse_Depot, SelvoFen.Entities_Lists.Vue_Adresse_Depot_List>;
 using ObservableEditItemViewModel = SelvoFen.App.Rise.Mvvm.ViewModels.Items.Adresse_DepotEditItemViewModel;
-using ObservableItemViewModel = SelvoFen.App.Rise.Mvvm.ViewModels.Items.Vue_Adresse_Depot_ListViewModel;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 {

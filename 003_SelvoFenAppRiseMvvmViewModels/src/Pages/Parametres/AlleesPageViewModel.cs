@@ -25,7 +25,6 @@ using FontAwesome.WPF;
 using SelvoFen.App.DataStores;
 using BaseDataStore = SelvoFen.App.DataStores.BaseDataStoreCloud<SelvoFen.Entities.Allee, SelvoFen.Entities_Lists.Vue_Allee_List>;
 using ObservableEditItemViewModel = SelvoFen.App.Rise.Mvvm.ViewModels.Items.AlleeEditItemViewModel;
-using ObservableItemViewModel = SelvoFen.App.Rise.Mvvm.ViewModels.Items.Vue_Allee_ListViewModel;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 {

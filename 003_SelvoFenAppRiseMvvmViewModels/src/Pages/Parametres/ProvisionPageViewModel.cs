@@ -26,7 +26,6 @@ using System.Data;
 using SelvoFen.App.DataStores;
 using BaseDataStore = SelvoFen.App.DataStores.BaseDataStoreCloud<SelvoFen.Entities.Abonnement, SelvoFen.Entities_Lists.Vue_Abonnement_List>;
 using ObservableEditItemViewModel = SelvoFen.App.Rise.Mvvm.ViewModels.Items.ProvisionEditItemViewModel;
-using ObservableItemViewModel = SelvoFen.App.Rise.Mvvm.ViewModels.Items.Vue_Abonnement_ListViewModel;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 {

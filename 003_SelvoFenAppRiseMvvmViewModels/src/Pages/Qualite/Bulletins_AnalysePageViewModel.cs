@@ -10,7 +10,6 @@ using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Extensions;
 using SelvoFen.Helpers;
-using SelvoFen.Helpers.Tiers;
 using FontAwesome.WPF;
 using SelvoFen.App.Rise.Mvvm.Helpers;
 using SelvoFen.Strings.Enums;

@@ -3,7 +3,6 @@ using SelvoFen.App.Enums;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Selectable;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Others;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Pages;
 using SelvoFen.App.Rise.Mvvm.Helpers;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Windows;

@@ -17,7 +17,6 @@ using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Windows;
 using System.Windows.Media;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Immobilisations;
 using SelvoFen.Helpers;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Repertoire

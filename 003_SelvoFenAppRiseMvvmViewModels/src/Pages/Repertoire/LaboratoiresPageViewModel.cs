@@ -1,12 +1,10 @@
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Rise.Mvvm.Services.Dialog;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Services;
 using SelvoFen.Constants;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
-using SelvoFen.Enums;
 using SelvoFen.Helpers;
 using SelvoFen.Strings.Enums;
 using ReactiveUI;

@@ -22,9 +22,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Stocks
     using SelvoFen.App.Rise.Mvvm.ViewModels;
     using SelvoFen.InternalEntities;
     using SelvoFen.App.DataStores;
-    using EtiquetteMod = Entities.EtiquetteMod;
     using SelvoFen.Entities_Lists_Light;
-    using SelvoFen.Entities_Lists_Light.Culture_Etiquette;
 
     public class ArticlesPageViewModel : CrudPageViewModel<Vue_Article_List>
     {

@@ -13,10 +13,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Stocks
     using SelvoFen.Entities_Lists;
     using SelvoFen.Entities_Lists_Light;
     using SelvoFen.Extensions;
-    using SelvoFen.FormatterPrinter;
-    using SelvoFen.GraphicalProperties;
     using SelvoFen.Helpers;
-    using SelvoFen.Reporting;
     using SelvoFen.Strings.Enums;
     using SelvoFen.Strings.Helpers;
     using Microsoft.Xaml.Behaviors.Core;

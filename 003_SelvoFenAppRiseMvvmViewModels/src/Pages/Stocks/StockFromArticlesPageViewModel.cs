@@ -1,10 +1,8 @@
 using FontAwesome.WPF;
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Logging;
 using SelvoFen.App.Rise.Mvvm.Helpers;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Pages;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Sections;
 using SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Windows;
 using SelvoFen.App.Services;
