@@ -109,7 +109,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels
         /// useWaitingCursor asks for a fresh read of the rows (the page shows its loading state
         /// meanwhile); false only filters the rows already read again.
         /// </summary>
-        public virtual async Task SearchCommandAsync(bool useWaitingCursor)
+        public virtual async Task SearchCommandAsync(bool useWaitingCursor = true)
         {
             await LoadDataAsync(false, useWaitingCursor);
         }
@@ -259,7 +259,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels
             return new List<Tuple<string, FontAwesomeIcon, Action<object>, bool?>>();
         }
 
-        protected Tuple<string, FontAwesomeIcon, Action<object>, bool?> GenerateActionSupplementaire(string libelle, FontAwesomeIcon icon, Action<object> action, bool? canExecute)
+        protected static Tuple<string, FontAwesomeIcon, Action<object>, bool?> GenerateActionSupplementaire(string libelle, FontAwesomeIcon icon, Action<object> action, bool? canExecute = null)
         {
             return new Tuple<string, FontAwesomeIcon, Action<object>, bool?>(libelle, icon, action, canExecute);
         }

@@ -98,7 +98,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels
             return null;
         }
 
-        public override async Task SearchCommandAsync(bool useWaitingCursor)
+        public override async Task SearchCommandAsync(bool useWaitingCursor = true)
         {
             await base.SearchCommandAsync(useWaitingCursor);
 

@@ -140,6 +140,15 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Base
       return false;
     }
 
+    /// <summary>
+    /// Opens the view model as a dialog, whatever its kind, and returns once the dialog is
+    /// closed.
+    /// </summary>
+    public async Task<bool> AutoNavigateAsClosingDialogAsync()
+    {
+      return await NavigateInWindowAndWaitAsync();
+    }
+
     public async Task<bool> NavigateInWindowAndWaitAsync()
     {
       IRoutableViewModel routableViewModel = (IRoutableViewModel)lazyValue.Value;
