@@ -1,6 +1,5 @@
 using SelvoFen.App.Rise.Mvvm.Commands;
 using SelvoFen.App.Rise.Mvvm.Helpers;
-using SelvoFen.App.Rise.Mvvm.Messages;
 using SelvoFen.Strings;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;

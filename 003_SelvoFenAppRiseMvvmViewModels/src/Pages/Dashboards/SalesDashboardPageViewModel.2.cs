@@ -12,7 +12,6 @@ using System.Timers;
 using System.Windows;
 using System.Windows.Media;
 using Telerik.Windows.Controls;
-using static SelvoFen.App.Rise.Mvvm.Enums.PageEnum;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 {

@@ -6,7 +6,6 @@ using ReactiveUI;
 using System.Reactive.Linq;
 using FontAwesome.WPF;
 using Splat;
-using static SelvoFen.App.NetFramework.GlobalConstantValues;
 using System.Windows.Controls;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows;

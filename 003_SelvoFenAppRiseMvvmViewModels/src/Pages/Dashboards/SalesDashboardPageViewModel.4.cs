@@ -1,12 +1,6 @@
 using DynamicData;
-using SelvoFen.AdditionalInformationAttribute;
-using SelvoFen.App.Controls.Exceptions;
-using SelvoFen.App.CustomControls;
 using SelvoFen.App.Services;
-using SelvoFen.App.Services.Navigation;
-using SelvoFen.App.ViewModels.Pages.MasterDetails;
 using SelvoFen.Entities;
-using SelvoFen.Entities_Exports;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Views;
 using ReactiveUI;
@@ -21,7 +15,6 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Documents;
 using System.Windows.Media;
-using SelvoFen.App.Rise.Mvvm.Services.Exceptions;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 {

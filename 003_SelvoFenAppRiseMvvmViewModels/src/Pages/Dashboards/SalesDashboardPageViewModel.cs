@@ -13,7 +13,6 @@ using System.Reactive.Concurrency;
 using System.Reactive.Linq;
 using System.Windows;
 using System.Windows.Media;
-using Color = SelvoFen.UserPatterns.Filtering.Templates.Patterns.Natures.Enums.Output.Color;
 using Control = System.Windows.Controls.Control;
 using Rect = System.Windows.Rect;
 using ReactiveUI;
@@ -21,7 +20,6 @@ using ReactiveUI.Fody.Helpers;
 using Telerik.Windows.Data;
 using System.Reactive.Disposables;
 using DynamicData;
-using ComponentsColors = SelvoFen.App.NetFramework.Services.Sql_Export.Modules.ComponentsColors;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 {

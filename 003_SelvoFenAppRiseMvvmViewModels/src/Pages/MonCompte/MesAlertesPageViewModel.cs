@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using static SelvoFen.App.Services.WindowsService;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.MonCompte
 {   

@@ -8,8 +8,6 @@ using System.Windows.Controls;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
-using SelvoFen.App.Rise.Mvvm.Views.Main;
-using SelvoFen.App.Rise.Mvvm.Views.Pages.Parametres;
 using SelvoFen.App.Services;
 using SelvoFen.Constants;
 using SelvoFen.Entities;

@@ -1,7 +1,6 @@
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
-using SelvoFen.App.Rise.Wpf.Dialogs;
 using SelvoFen.App.Services;
 using SelvoFen.Constants;
 using SelvoFen.Entities;

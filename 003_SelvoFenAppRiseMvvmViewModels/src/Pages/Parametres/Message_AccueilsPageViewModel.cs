@@ -12,7 +12,6 @@ using System;
 using SelvoFen.Entities.Base;
 using SelvoFen.Strings.Enums;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
-using SelvoFen.App.Reporting.Loaders;
 using System.Reactive.Linq;
 using System.Reactive;
 using ReactiveUI;

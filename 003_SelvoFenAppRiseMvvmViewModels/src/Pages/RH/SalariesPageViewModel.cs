@@ -12,7 +12,6 @@ using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Views;
 using SelvoFen.Helpers;
 using FontAwesome.WPF;
-using SelvoFen.App.Rise.Mvvm.Commands.Base;
 using System.Windows.Media;
 using SelvoFen.Strings.Enums;
 

@@ -11,7 +11,6 @@ using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Views;
 using SelvoFen.Helpers;
 using FontAwesome.WPF;
-using SelvoFen.App.Rise.Mvvm.Commands.Base;
 using SelvoFen.Strings.Enums;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.RH;

@@ -1,6 +1,4 @@
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Rise.Mvvm.Messages;
-using SelvoFen.App.Rise.Mvvm.Messages.Selection;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;

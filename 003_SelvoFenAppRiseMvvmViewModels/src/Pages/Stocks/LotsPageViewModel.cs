@@ -18,7 +18,6 @@ using SelvoFen.Strings.Helpers;
 using SelvoFen.App.Rise.Mvvm.Helpers;
 using SelvoFen.Helpers;
 using SelvoFen.Entities;
-using static SelvoFen.App.Rise.Mvvm.ViewModels.Pages.SearchWindowViewModel;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Stocks
 {

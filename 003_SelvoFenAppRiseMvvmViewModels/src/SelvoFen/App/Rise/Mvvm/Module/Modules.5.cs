@@ -4,25 +4,13 @@ using Constants = SelvoFen.Constants;
 using System.Collections.Generic;
 using Enums;
 using SelvoFen.App.BufferMemory;
-using SelvoFen.App.NetFramework.Enums;
-using SelvoFen.App.Rise.Mvvm.Pages;
-using SelvoFen.App.Rise.Mvvm.Secured;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Pages;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Achats;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.AideAuxChauffeurs;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Comptes;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Contacts;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.DossiersChauffeur;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Edi;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Fret;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Gestion;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Gestion.Achat;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Reglement;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Stocks;
 using SelvoFen.Strings.Enums;
 
-using static SelvoFen.App.Strings.ResourcesService;
 
 public static partial class Modules
 {
