@@ -11,6 +11,7 @@ namespace FontAwesome.WPF
         Inbox = 0xf01c,
         Lock = 0xf023,
         Print = 0xf02f,
+        PrintSolid = 0xf02f,
         Indent = 0xf03c,
         MapMarker = 0xf041,
         PencilSquareOutline = 0xf044,
