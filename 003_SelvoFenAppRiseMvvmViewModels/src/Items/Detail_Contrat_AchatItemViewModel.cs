@@ -1,3 +1,18 @@
+using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
+using SelvoFen.App.Services;
+using SelvoFen.Attributes;
+using SelvoFen.Entities;
+using SelvoFen.Entities_Lists;
+using SelvoFen.Entities_Lists_Light;
+using SelvoFen.Helpers;
+using ReactiveUI;
+using ReactiveUI.Fody.Helpers;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reactive.Linq;
+using System.Threading.Tasks;
+
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 
 public class Detail_Contrat_AchatItemViewModel :

@@ -1,5 +1,6 @@
 #region MasterUsings
 using ReactiveUI;
+using ReactiveUI.Fody.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;

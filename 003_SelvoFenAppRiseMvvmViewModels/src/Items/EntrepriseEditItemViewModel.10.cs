@@ -299,22 +299,22 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             // Watchers are attached only after every field has been loaded, and Skip(1) drops the
             // current value that WhenAnyValue sends on subscribe. Without it, loading would fire
             // every change handler once as if the user had edited the field.
-            Client_Compte_Payeur.WhenAnyValue(x => x.Value).Skip(1).Subscribe(Client_Compte_Payeur_Changed);
-            Client_Secteur.WhenAnyValue(x => x.Value).Skip(1).Subscribe(Client_Secteur_Changed);
-            Client_Code.WhenAnyValue(x => x.Value).Skip(1).Subscribe(Client_Code_Changed);
-            Client_Generer_Tarif.WhenAnyValue(x => x.Value).Skip(1).Subscribe(Client_Generer_Tarif_Changed);
-            Client_Generer_Tarif_Centrale.WhenAnyValue(x => x.Value).Skip(1).Subscribe(Client_Generer_Tarif_Centrale_Changed);
-            EDI_BL.WhenAnyValue(x => x.Value).Skip(1).Subscribe(EDI_BL_Changed);
-            EDI_Facture.WhenAnyValue(x => x.Value).Skip(1).Subscribe(EDI_Facture_Changed);
-            Client_Forfait_Transport.WhenAnyValue(x => x.Value).Skip(1).Subscribe(Client_Forfait_Transport_Changed);
-            Fournisseur_Maritime.WhenAnyValue(x => x.Value).Skip(1).Subscribe(Fournisseur_Maritime_Changed);
+            Client_Compte_Payeur.WhenAnyValue(x => x.Value).Skip(1).Subscribe(OnClientComptePayeurChanged);
+            Client_Secteur.WhenAnyValue(x => x.Value).Skip(1).Subscribe(OnClientSecteurChanged);
+            Client_Code.WhenAnyValue(x => x.Value).Skip(1).Subscribe(OnClientCodeChanged);
+            Client_Generer_Tarif.WhenAnyValue(x => x.Value).Skip(1).Subscribe(OnClientGenererTarifChanged);
+            Client_Generer_Tarif_Centrale.WhenAnyValue(x => x.Value).Skip(1).Subscribe(OnClientGenererTarifCentraleChanged);
+            EDI_BL.WhenAnyValue(x => x.Value).Skip(1).Subscribe(OnEdiBlChanged);
+            EDI_Facture.WhenAnyValue(x => x.Value).Skip(1).Subscribe(OnEdiFactureChanged);
+            Client_Forfait_Transport.WhenAnyValue(x => x.Value).Skip(1).Subscribe(OnForcerDepartChanged);
+            Fournisseur_Maritime.WhenAnyValue(x => x.Value).Skip(1).Subscribe(OnFournisseurDelaiLongChanged);
             // The two delivery-delay watchers have no Skip(1), so their handlers also run once on
             // subscribe with the loaded selection.
-            Client_Direct_Delai_Livraison_En_Heures_Selected.WhenAnyValue(x => x.Value).Subscribe(Client_Direct_Delai_Livraison_En_Heures_Selected_Changed);
-            Client_Depot_Delai_Livraison_En_Heures_Selected.WhenAnyValue(x => x.Value).Subscribe(Client_Depot_Delai_Livraison_En_Heures_Selected_Changed);
+            Client_Direct_Delai_Livraison_En_Heures_Selected.WhenAnyValue(x => x.Value).Subscribe(OnClientDirectDelaiChanged);
+            Client_Depot_Delai_Livraison_En_Heures_Selected.WhenAnyValue(x => x.Value).Subscribe(OnClientDepotDelaiChanged);
             // Each call to UpdateContent adds another set of subscriptions that are never disposed
             // here. Calling it twice on the same instance makes each handler run once per call.
-            Client_Salarie_Representant.WhenAnyValue(x => x.Value).Skip(1).Subscribe(Client_Salarie_Representant_Changed);
+            Client_Salarie_Representant.WhenAnyValue(x => x.Value).Skip(1).Subscribe(OnClientSalarieRepresentantChanged);
         }
     }
 }

@@ -41,12 +41,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             AddLoadListTask(async () =>
             {
-                this.List_Etat_Entreprise = (await DataAccessService.Current.Etat_EntrepriseDataStore.GetViewItemsAsync(isFromSearch: false)).ToList();
+                this.List_Etat_Entreprise = (await DataAccessService.Current.Etat_EntrepriseDataStore.GetViewItemsAsync(force: false)).ToList();
             });
 
             AddLoadListTask(async () =>
             {
-                this.List_Statut = (await DataAccessService.Current.StatutDataStore.GetViewItemsAsync(isFromSearch: false)).ToList();
+                this.List_Statut = (await DataAccessService.Current.StatutDataStore.GetViewItemsAsync(force: false)).ToList();
             });
 
 
@@ -65,18 +65,18 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             #region List for client
             AddLoadListTask(async () =>
             {
-                var list = await DataAccessService.Current.Delai_ReglementDataStore.GetViewItemsAsync(isFromSearch: false);
+                var list = await DataAccessService.Current.Delai_ReglementDataStore.GetViewItemsAsync(force: false);
                 this.Client_List_Delai_Reglement = list.OrderBy(x => x.Libelle).ToList();
             });
 
             AddLoadListTask(async () =>
             {
-                this.Client_List_Mode_Reglement = (await DataAccessService.Current.Mode_ReglementDataStore.GetViewItemsAsync(isFromSearch: false)).ToList();
+                this.Client_List_Mode_Reglement = (await DataAccessService.Current.Mode_ReglementDataStore.GetViewItemsAsync(force: false)).ToList();
             });
 
             AddLoadListTask(async () =>
             {
-                this.Client_List_Type_Client = (await DataAccessService.Current.Type_ClientDataStore.GetViewItemsAsync(isFromSearch: false)).ToList();
+                this.Client_List_Type_Client = (await DataAccessService.Current.Type_ClientDataStore.GetViewItemsAsync(force: false)).ToList();
             });
 
 
@@ -84,19 +84,19 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             {
                 // Representatives and sales-admin staff are fetched by separate calls so each task
                 // owns its own list; both keep only staff whose Parti flag is false.
-                var res_1 = await DataAccessService.Current.SalarieDataStore.GetViewItemsAsync(isFromSearch: false);
+                var res_1 = await DataAccessService.Current.SalarieDataStore.GetViewItemsAsync(force: false);
                 this.Client_List_Salarie_Representant = res_1.Where(x => x.Parti == false).ToList();
             });
 
             AddLoadListTask(async () =>
             {
-                var res_2 = await DataAccessService.Current.SalarieDataStore.GetViewItemsAsync(isFromSearch: false);
+                var res_2 = await DataAccessService.Current.SalarieDataStore.GetViewItemsAsync(force: false);
                 this.Client_List_Salarie_ADV = res_2.Where(x => x.Parti == false).ToList();
             });
 
             AddLoadListTask(async () =>
             {
-                this.Client_List_Secteur = (await DataAccessService.Current.SecteurDataStore.GetViewItemsAsync(isFromSearch: false)).ToList();
+                this.Client_List_Secteur = (await DataAccessService.Current.SecteurDataStore.GetViewItemsAsync(force: false)).ToList();
             });
 
             AddLoadListTask(async () =>
@@ -106,12 +106,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             AddLoadListTask(async () =>
             {
-                this.List_Client_Transporteurs = (await DataAccessService.Current.TransporteurDataStore.GetViewItemsAsync(isFromSearch: false)).ToList();
+                this.List_Client_Transporteurs = (await DataAccessService.Current.TransporteurDataStore.GetViewItemsAsync(force: false)).ToList();
             });
 
             AddLoadListTask(async () =>
             {
-                var res = await DataAccessService.Current.ClientDataStore.GetViewItemsAsync(isFromSearch: false);
+                var res = await DataAccessService.Current.ClientDataStore.GetViewItemsAsync(force: false);
                 // Only clients with a non-blank code can be offered as paying account; the list
                 // holds codes, not records.
                 this.Client_List_Compte_Payeur = res.Where(x => string.IsNullOrWhiteSpace(x.Code) == false).Select(x => x.Code).ToList();
@@ -129,7 +129,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             AddLoadListTask(async () =>
             {
-                var list = await DataAccessService.Current.Delai_ReglementDataStore.GetViewItemsAsync(isFromSearch: false);
+                var list = await DataAccessService.Current.Delai_ReglementDataStore.GetViewItemsAsync(force: false);
                 // Unlike the client list, a null Libelle is ordered as an empty string here, so it
                 // sorts first.
                 this.Fournisseur_List_Delai_Reglement = list.OrderBy(x => x.Libelle ?? "").ToList();
@@ -137,12 +137,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             AddLoadListTask(async () =>
             {
-                this.Fournisseur_List_Mode_Reglement = (await DataAccessService.Current.Mode_ReglementDataStore.GetViewItemsAsync(isFromSearch: false)).ToList();
+                this.Fournisseur_List_Mode_Reglement = (await DataAccessService.Current.Mode_ReglementDataStore.GetViewItemsAsync(force: false)).ToList();
             });
 
             AddLoadListTask(async () =>
             {
-                this.Fournisseur_List_Incoterm = (await DataAccessService.Current.IncotermDataStore.GetViewItemsAsync(isFromSearch: false)).ToList();
+                this.Fournisseur_List_Incoterm = (await DataAccessService.Current.IncotermDataStore.GetViewItemsAsync(force: false)).ToList();
             });
 
 
@@ -152,26 +152,26 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             AddLoadListTask(async () =>
             {
-                this.Fournisseur_List_Secteur = (await DataAccessService.Current.SecteurDataStore.GetViewItemsAsync(isFromSearch: false)).ToList();
+                this.Fournisseur_List_Secteur = (await DataAccessService.Current.SecteurDataStore.GetViewItemsAsync(force: false)).ToList();
             });
 
 
             AddLoadListTask(async () =>
             {
-                this.Fournisseur_List_Devise = (await DataAccessService.Current.DeviseDataStore.GetViewItemsAsync(isFromSearch: false)).ToList();
+                this.Fournisseur_List_Devise = (await DataAccessService.Current.DeviseDataStore.GetViewItemsAsync(force: false)).ToList();
             });
 
             AddLoadListTask(async () =>
             {
                 // The agent choice is drawn from the full supplier list, without filtering.
-                this.Fournisseur_List_Agent = (await DataAccessService.Current.FournisseurDataStore.GetViewItemsAsync(isFromSearch: false)).ToList();
+                this.Fournisseur_List_Agent = (await DataAccessService.Current.FournisseurDataStore.GetViewItemsAsync(force: false)).ToList();
             });
 
 
 
             AddLoadListTask(async () =>
             {
-                var Fournisseurs = await DataAccessService.Current.FournisseurDataStore.GetViewItemsAsync(isFromSearch: false);
+                var Fournisseurs = await DataAccessService.Current.FournisseurDataStore.GetViewItemsAsync(force: false);
                 // Same rule as the client paying-account list: blank or whitespace codes are
                 // skipped.
                 this.Fournisseur_List_Compte_Payeur = Fournisseurs.Where(x => string.IsNullOrWhiteSpace(x.Code) == false).Select(x => x.Code).ToList();
@@ -189,7 +189,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             AddLoadListTask(async () =>
             {
-                this.Prestataire_List_Secteur_Prestataire = (await DataAccessService.Current.Secteur_PrestataireDataStore.GetViewItemsAsync(isFromSearch: false)).ToList();
+                this.Prestataire_List_Secteur_Prestataire = (await DataAccessService.Current.Secteur_PrestataireDataStore.GetViewItemsAsync(force: false)).ToList();
             });
 
 
@@ -208,7 +208,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// </summary>
         protected async Task LoadTVA_Fournisseur()
         {
-            Fournisseur_List_Taux_TVA = (await DataAccessService.Current.Taux_TVADataStore.GetViewItemsAsync(isFromSearch: false)).ToList();
+            Fournisseur_List_Taux_TVA = (await DataAccessService.Current.Taux_TVADataStore.GetViewItemsAsync(force: false)).ToList();
             // The extra entry must be added before the sort so it takes part in the ordering.
             Fournisseur_List_Taux_TVA.Add(new Vue_Taux_TVA_List() { Libelle = "TVA Article" });
             Fournisseur_List_Taux_TVA = Fournisseur_List_Taux_TVA.OrderByDescending(x => x.Code).ToList();
@@ -220,14 +220,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// </summary>
         protected async Task LoadTVA_Transporteur()
         {
-            List_Taux_TVA_Transport = (await DataAccessService.Current.Taux_TVADataStore.GetViewItemsAsync(isFromSearch: false)).ToList();
+            List_Taux_TVA_Transport = (await DataAccessService.Current.Taux_TVADataStore.GetViewItemsAsync(force: false)).ToList();
             List_Taux_TVA_Transport.Add(new Vue_Taux_TVA_List() { Libelle = "TVA Article" });
             List_Taux_TVA_Transport = List_Taux_TVA_Transport.OrderByDescending(x => x.Code).ToList();
         }
 
         protected async Task LoadTVA_Client()
         {
-            Client_List_Taux_TVA = (await DataAccessService.Current.Taux_TVADataStore.GetViewItemsAsync(isFromSearch: false)).ToList();
+            Client_List_Taux_TVA = (await DataAccessService.Current.Taux_TVADataStore.GetViewItemsAsync(force: false)).ToList();
             // The client variant of the extra "TVA Article" entry also carries a Valeur of 5.5,
             // unlike the supplier and transport variants.
             Client_List_Taux_TVA.Add(new Vue_Taux_TVA_List() { Libelle = "TVA Article", Valeur = 5.5 });
