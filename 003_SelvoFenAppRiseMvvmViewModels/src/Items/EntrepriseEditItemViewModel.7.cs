@@ -37,7 +37,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             var currentItem = await Services.DataAccessService.Current.ClientDataStore.GetWithCode(x);
 
             if (currentItem != null)
-                Client_Assurance_Credit.Value = currentItem?.Assurance_Credit ?? false;
+                Client_Assurance_Credit.Value = currentItem?.Assurance_Credit;
         }
         async void OnClientSalarieRepresentantChanged(Vue_Salarie_List x)
         {
@@ -158,7 +158,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         Tuple<bool, string> ValidateArchiveRaison(string x)
         {
             if (Archive?.Value == true)
-                if (x.IsNullOrEmpty())
+                if (string.IsNullOrEmpty(x))
                     return new Tuple<bool, string>(Verifications.KO, "Merci de spécifier la raison de l'archivage.");
                 else
                     return new Tuple<bool, string>(Verifications.OK, string.Empty);
