@@ -5,9 +5,8 @@ using SelvoFen.Entities_Lists;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     /// <summary>
-    /// Backing fields of the properties that EntrepriseEditItemViewModel.fody-weaver.cs declares
-    /// in their woven form (getter and RaiseAndSetIfChanged setter on a named field); that piece
-    /// names the fields but does not hold them.
+    /// Backing fields of the properties written out in EntrepriseEditItemViewModel.fody-weaver.cs,
+    /// each of the type of its property.
     /// </summary>
     public partial class EntrepriseEditItemViewModel
     {
