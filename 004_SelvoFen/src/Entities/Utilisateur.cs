@@ -10,6 +10,8 @@ namespace SelvoFen.Entities
     {
         [Title(ResourceKeys.Login)]
         public string Login { get; set; }
+        [Title(ResourceKeys.Salarie_Matricule)]
+        public string Matricule { get; set; }
         [Title(ResourceKeys.Password)]
         public string Password { get; set; }
         [Hide]

@@ -13,7 +13,7 @@ using SelvoFen.App.Services;
 namespace SelvoFen.App.Rise.Mvvm.Module
 {
   using Constants = SelvoFen.Constants;
-  public class Module : ReactiveObject
+  public partial class Module : ReactiveObject
   {
     public Module() 
     { 

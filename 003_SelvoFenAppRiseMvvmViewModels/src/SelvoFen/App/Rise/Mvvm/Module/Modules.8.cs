@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Threading.Tasks;
 
-using SelvoFen.App.Rise.Mvvm.Guide;
-using SelvoFen.App.Rise.Mvvm.Library;
-using SelvoFen.App.Rise.Mvvm.StatusBar;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Pages;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Achats;
@@ -22,15 +19,6 @@ using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.RH;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Stocks;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes;
 using SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls;
-using SelvoFen.Core.Exceptions;
-using SelvoFen.Models.Gantt;
-using SelvoFen.Models.Mvvm.Guide;
-using SelvoFen.Models.Mvvm.ViewModels.Pages;
-using SelvoFen.Models.Mvvm.ViewModels.Pages.Achats;
-using SelvoFen.Models.Mvvm.ViewModels.Pages.Parametres;
-using SelvoFen.Models.Mvvm.ViewModels.Pages.Qualite;
-using SelvoFen.Models.Mvvm.ViewModels.Pages.Ventes;
-using SelvoFen.Models.ViewModels.Pages.Achats;
 
 namespace SelvoFen.App.Rise.Mvvm.Module
 {
