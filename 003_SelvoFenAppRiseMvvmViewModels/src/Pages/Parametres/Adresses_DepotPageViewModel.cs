@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using System.Windows.Controls;
 using System.Reactive;
 using System.Windows;
@@ -12,6 +13,7 @@ using System.Reactive.Linq;
 using Splat;
 using Microsoft.Win32;
 using SelvoFen.Helpers;
+using SelvoFen.Extensions;
 using SelvoFen.Constants;
 using SelvoFen.App.Services;
 using SelvoFen.Strings.Enums;
@@ -69,7 +71,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 		{
 			// The editor is built lazily; null opens an empty form for a new location.
 			return await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() =>
-					new ObservableEditItemViewModel(null)));
+					new Adresse_DepotEditItemViewModel(null)));
 		}
 
 		protected override async Task<LazyViewModel<ObservableEditItemViewModel>> DuplicateAsync(Vue_Adresse_Depot_List item)
@@ -79,7 +81,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 			var itemDuplicate = (await DataAccessService.Current.Adresse_DepotDataStore.GetViewItemAsync(item?.Identifiant ?? 0)).Clone();
 
 			return await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() =>
-					new ObservableEditItemViewModel(itemDuplicate)));
+					new Adresse_DepotEditItemViewModel(itemDuplicate)));
 
 		}
 
@@ -89,7 +91,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 			// location.
 			var itemUpdate = (await DataAccessService.Current.Adresse_DepotDataStore.GetViewItemAsync(item?.Identifiant ?? 0));
 			return await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() =>
-					new ObservableEditItemViewModel(itemUpdate)));
+					new Adresse_DepotEditItemViewModel(itemUpdate)));
 		}
 
 		protected override async Task<bool?> DeleteAsync(Vue_Adresse_Depot_List item)
@@ -112,9 +114,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 			return await Task.FromResult(listAssociations);
 		}
 
-		protected override List<(string title, FontAwesomeIcon icon, Action<object> action, bool? exclusiveSelection)> GetActionsSupplementairesMenuClicDroit()
+		protected override List<Tuple<string, FontAwesomeIcon, Action<object>, bool?>> GetActionsSupplementairesMenuClicDroit()
 		{
-			return new List<(string title, FontAwesomeIcon icon, Action<object> action, bool? exclusiveSelection)>()
+			return new List<Tuple<string, FontAwesomeIcon, Action<object>, bool?>>()
 			{
 				// Right-click action that prints labels for the current selection.
 				GenerateActionSupplementaire("Imprimer Etiquettes", FontAwesomeIcon.Print ,async x => { await ImprimerEtiquetteAsync(); } , true),

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using System.Windows.Controls;
 using System.Reactive;
 using System.Windows;
@@ -73,7 +74,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 		{
 			// The editor is created lazily; passing null starts a blank aisle.
 			return await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() =>
-					new ObservableEditItemViewModel(null)));
+					new AlleeEditItemViewModel(null)));
 		}
 
 		protected override async Task<LazyViewModel<ObservableEditItemViewModel>> DuplicateAsync(Vue_Allee_List item)
@@ -83,7 +84,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 			var itemDuplicate = (await DataAccessService.Current.AlleeDataStore.GetViewItemAsync(item?.Identifiant ?? 0)).Clone();
 
 			return await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() =>
-					new ObservableEditItemViewModel(itemDuplicate)));
+					new AlleeEditItemViewModel(itemDuplicate)));
 
 		}
 
@@ -93,7 +94,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 			// aisle.
 			var itemUpdate = (await DataAccessService.Current.AlleeDataStore.GetViewItemAsync(item?.Identifiant ?? 0));
 			return await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() =>
-					new ObservableEditItemViewModel(itemUpdate)));
+					new AlleeEditItemViewModel(itemUpdate)));
 		}
 
 		protected override async Task<bool?> DeleteAsync(Vue_Allee_List item)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using System.Windows.Controls;
 using System.Reactive;
 using System.Windows;
@@ -81,7 +82,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 			// The editor is built lazily and only when first needed; a null argument opens an
 			// empty form for a new provision.
 			return await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() =>
-					new ObservableEditItemViewModel(null)));
+					new ProvisionEditItemViewModel(null)));
 		}
 
 		protected override async Task<LazyViewModel<ObservableEditItemViewModel>> DuplicateAsync(Vue_Abonnement_List item)
@@ -91,7 +92,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 			var itemDuplicate = (await DataAccessService.Current.AbonnementDataStore.GetViewItemAsync(item?.Identifiant ?? 0)).Clone();
 
 			return await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() =>
-					new ObservableEditItemViewModel(itemDuplicate)));
+					new ProvisionEditItemViewModel(itemDuplicate)));
 
 		}
 
@@ -101,7 +102,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 			// same record.
 			var itemUpdate = (await DataAccessService.Current.AbonnementDataStore.GetViewItemAsync(item?.Identifiant ?? 0));
 			return await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() =>
-					new ObservableEditItemViewModel(itemUpdate)));
+					new ProvisionEditItemViewModel(itemUpdate)));
 		}
 
 		protected override async Task<bool?> DeleteAsync(Vue_Abonnement_List item)

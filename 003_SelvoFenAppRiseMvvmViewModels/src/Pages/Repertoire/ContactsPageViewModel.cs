@@ -1,5 +1,6 @@
 using FontAwesome.WPF;
 using SelvoFen.App.DataStores;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Services;
 using SelvoFen.Constants;

@@ -23,6 +23,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Stocks
     using SelvoFen.InternalEntities;
     using SelvoFen.App.DataStores;
     using SelvoFen.Entities_Lists_Light;
+    using SelvoFen.Extensions;
+    using SelvoFen.Helpers;
 
     public class ArticlesPageViewModel : CrudPageViewModel<Vue_Article_List>
     {
