@@ -660,5 +660,17 @@ namespace SelvoFen.Constants
         Preparateur_Reception,
         Preparateur_PreparationCommande,
         Preparateur_RetourClient,
+        Dropdown_PageType_RemiseDeFidélité_Ajouter,
+        Dropdown_PageType_RemiseDeFidélité_Modifier,
+        Dropdown_PageType_RemiseDeFidélité_Supprimer,
+        ParamètreTauxTVA_Ajout,
+        ParamètreTauxTVA_Modification,
+        ParamètreTauxTVA_Suppression,
+        ParamètreTypeAdresse_Ajout,
+        ParamètreTypeAdresse_Modification,
+        ParamètreTypeAdresse_Suppression,
+        ParamètreTypeBudget_Ajout,
+        ParamètreTypeBudget_Modification,
+        ParamètreTypeBudget_Suppression,
     }
 }

@@ -47,48 +47,48 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
             UVC_Value = UVC_Value_LastYear = UVC_Value_LastYearADate = 0;
 
             PourcentageVisitesClient = await DataAccessService.Current.ClientDataStore.GetPourcentageVisitesAsync(DateAnalyse,
-                SelectedVendeur?.Identifiant,
-                SelectedSecteur?.Identifiant,
-                SelectedClient?.Identifiant,
-                SelectedClientGroupe?.Identifiant);
+                Salaries_Selected?.Identifiant,
+                Secteurs_Selected?.Identifiant,
+                Clients_Selected?.Identifiant,
+                Groupes_Selected?.Identifiant);
 
             // Data is always loaded for the whole calendar year, even in monthly mode. The monthly
             // distribution and the yearly charts need all twelve months.
             var values = await DataAccessService.Current.TDB_CommerceDataStore.GetItemsWithDatesSalarieSecteurAsync(
                     new DateTime(DateAnalyse.Year, 1, 1),
                     new DateTime(DateAnalyse.Year, 12, 31),
-                    SelectedVendeur?.Identifiant,
-                    SelectedSecteur?.Identifiant,
-                    SelectedFamille?.Identifiant,
-                    SelectedMarque?.Identifiant,
-                    SelectedFournisseur?.Identifiant,
-                    SelectedArticles?.Any() != true ? null : SelectedArticles?.Select(a => a.Identifiant.ToString())?.Aggregate((concat, str) => concat + "," + str),
-                    SelectedClient?.Identifiant,
-                    SelectedClientGroupe?.Identifiant,
+                    Salaries_Selected?.Identifiant,
+                    Secteurs_Selected?.Identifiant,
+                    Familles_Selected?.Identifiant,
+                    Marques_Selected?.Identifiant,
+                    Fournisseurs_Selected?.Identifiant,
+                    Articles_Selected?.Any() != true ? null : Articles_Selected?.Select(a => a.Identifiant.ToString())?.Aggregate((concat, str) => concat + "," + str),
+                    Clients_Selected?.Identifiant,
+                    Groupes_Selected?.Identifiant,
                     MOM);
 
             IEnumerable<Vue_Objectif_Commerciaux_List> objectifs = new List<Vue_Objectif_Commerciaux_List>();
             // Objectives exist only per salesperson and sector. Any product, customer, group or
             // supplier filter makes them meaningless, so they stay empty.
-            if (SelectedFamille == null &&
-                SelectedMarque == null &&
-                SelectedClient == null &&
-                SelectedClientGroupe == null &&
-                SelectedFournisseur == null &&
-                !SelectedArticles.Any())
+            if (Familles_Selected == null &&
+                Marques_Selected == null &&
+                Clients_Selected == null &&
+                Groupes_Selected == null &&
+                Fournisseurs_Selected == null &&
+                !Articles_Selected.Any())
             {
-                objectifs = await DataAccessService.Current.Objectif_CommerciauxDataStore.GetItemsOfSalarieAndSecteurAsync(SelectedVendeur, SelectedSecteur, DateAnalyse.Year);
+                objectifs = await DataAccessService.Current.Objectif_CommerciauxDataStore.GetItemsOfSalarieAndSecteurAsync(Salaries_Selected, Secteurs_Selected, DateAnalyse.Year);
             }
 
             List<Vue_Secteur_List> secteursALoop;
             // With no selected sector, every known sector must have objectives for the objective
             // check below to pass.
-            if (SelectedSecteur == null)
+            if (Secteurs_Selected == null)
                 secteursALoop = Secteurs;
             else
             {
                 secteursALoop = new List<Vue_Secteur_List>();
-                secteursALoop.Add(SelectedSecteur);
+                secteursALoop.Add(Secteurs_Selected);
             }
 
             // Objectives are used only when every sector in scope has at least one objective row.

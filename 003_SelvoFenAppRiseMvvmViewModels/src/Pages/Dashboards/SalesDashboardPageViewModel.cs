@@ -172,7 +172,6 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
         /// assigned. Each tuple holds one string and three doubles, read through Item1 to Item4.
         /// </summary>
         [Reactive] public List<Tuple<string,double,double,double>> CA_RegionalesClients { get; set; }
-        [Reactive] public List<Tuple<string,double,double,double>> Clients_Non_Mouvementes { get; set; }
 
         
    
