@@ -15,6 +15,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Stocks
     using System.Threading.Tasks;
     using System.Windows.Media;
     using SelvoFen.Constants;
+    using Constants = SelvoFen.Constants;
     using FontAwesome.WPF;
     using System.Collections.Generic;
     using System.IO;
