@@ -30,7 +30,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 
         #region 2. Constructeurs
         public Domaine_FormationsPageViewModel()
-            : base(resourceKeysForTitle: ResourceKeys.Domaine_Formations)
+            : base(resourceKeyTitle: ResourceKeys.Domaine_Formations)
         {
             // Called after the base constructor has received the title key, finishing the setup
             // the base needs.

@@ -30,7 +30,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 
         #region 2. Constructeurs
         public Etat_FormationsPageViewModel()
-            : base(resourceKeysForTitle: ResourceKeys.Etat_Formations)
+            : base(resourceKeyTitle: ResourceKeys.Etat_Formations)
         {
             // EndConstructor runs last so the base finishes setup after the title key has been
             // passed in.

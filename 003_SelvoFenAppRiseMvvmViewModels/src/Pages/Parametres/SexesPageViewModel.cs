@@ -34,8 +34,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 
         public SexesPageViewModel()
             : base(
-                  resourceKeysForTitle: ResourceKeys.Sex_key,
-                  iAuthorisationService: null)
+                  resourceKeyTitle: ResourceKeys.Sex_key)
         {
             EndConstructor();
         }

@@ -46,16 +46,16 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
         protected override async Task<IEnumerable<Vue_Sous_Categorie_Avoir_List>> GetAllItemsAsync(CancellationToken cts) => await DataAccessService.Current.Sous_Categorie_AvoirDataStore.GetViewItemsAsync(false);
 
         /// <summary>
-        /// The edit view model is created lazily by the factory, with IsLaunchAutomatiquely set to
+        /// The edit view model is created lazily by the factory, with fromWeakBuffer set to
         /// false.
         /// </summary>
-        protected override async Task<LazyViewModel<ObservableEditItemViewModel>> AddAsync() => await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() => new Sous_Categorie_AvoirEditItemViewModel(), IsLaunchAutomatiquely: false));
+        protected override async Task<LazyViewModel<ObservableEditItemViewModel>> AddAsync() => await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() => new Sous_Categorie_AvoirEditItemViewModel(), fromWeakBuffer: false));
 
         protected override async Task<LazyViewModel<ObservableEditItemViewModel>> DuplicateAsync(Vue_Sous_Categorie_Avoir_List item)
         {
             // Duplicating edits a Clone of the stored item. A null row falls back to identifier 0.
             var itemDuplicate = (await DataAccessService.Current.Sous_Categorie_AvoirDataStore.GetViewItemAsync(item?.Identifiant ?? 0)).Clone();
-            return await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() => new Sous_Categorie_AvoirEditItemViewModel(itemDuplicate), IsLaunchAutomatiquely: false));
+            return await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() => new Sous_Categorie_AvoirEditItemViewModel(itemDuplicate), fromWeakBuffer: false));
         }
 
         protected override async Task<LazyViewModel<ObservableEditItemViewModel>> EditAsync(Vue_Sous_Categorie_Avoir_List item)
@@ -63,7 +63,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
             // Edit hands over the fetched entity directly, without cloning. A null row falls back
             // to identifier 0.
             var itemUpdate = await DataAccessService.Current.Sous_Categorie_AvoirDataStore.GetViewItemAsync(item?.Identifiant ?? 0);
-            return await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() => new Sous_Categorie_AvoirEditItemViewModel(itemUpdate), IsLaunchAutomatiquely: false));
+            return await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() => new Sous_Categorie_AvoirEditItemViewModel(itemUpdate), fromWeakBuffer: false));
         }
 
         protected override async Task<bool?> DeleteAsync(Vue_Sous_Categorie_Avoir_List item)

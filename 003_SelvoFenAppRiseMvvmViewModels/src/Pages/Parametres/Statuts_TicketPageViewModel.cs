@@ -47,23 +47,23 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 
         /// <summary>
         /// The edit view model is created only when the lazy factory runs, with
-        /// IsLaunchAutomatiquely set to false.
+        /// fromWeakBuffer set to false.
         /// </summary>
-        protected override async Task<LazyViewModel<ObservableEditItemViewModel>> AddAsync() => await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() => new Statut_TicketEditItemViewModel(), IsLaunchAutomatiquely: false));
+        protected override async Task<LazyViewModel<ObservableEditItemViewModel>> AddAsync() => await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() => new Statut_TicketEditItemViewModel(), fromWeakBuffer: false));
 
         protected override async Task<LazyViewModel<ObservableEditItemViewModel>> DuplicateAsync(Vue_Statut_Ticket_List item)
         {
             // Duplicate works on a Clone of the stored status. A null row falls back to identifier
             // 0.
             var itemDuplicate = (await DataAccessService.Current.Statut_TicketDataStore.GetViewItemAsync(item?.Identifiant ?? 0)).Clone();
-            return await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() => new Statut_TicketEditItemViewModel(itemDuplicate), IsLaunchAutomatiquely: false));
+            return await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() => new Statut_TicketEditItemViewModel(itemDuplicate), fromWeakBuffer: false));
         }
 
         protected override async Task<LazyViewModel<ObservableEditItemViewModel>> EditAsync(Vue_Statut_Ticket_List item)
         {
             // Edit uses the fetched status itself. A null row falls back to identifier 0.
             var itemUpdate = await DataAccessService.Current.Statut_TicketDataStore.GetViewItemAsync(item?.Identifiant ?? 0);
-            return await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() => new Statut_TicketEditItemViewModel(itemUpdate), IsLaunchAutomatiquely: false));
+            return await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() => new Statut_TicketEditItemViewModel(itemUpdate), fromWeakBuffer: false));
         }
 
         protected override async Task<bool?> DeleteAsync(Vue_Statut_Ticket_List item)

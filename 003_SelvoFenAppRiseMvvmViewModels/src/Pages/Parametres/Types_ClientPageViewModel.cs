@@ -33,8 +33,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 
         public Types_ClientPageViewModel()
             : base(
-                  resourceKeysForTitle: ResourceKeys.Type_Client_key,
-                  iAuthorisationService: null)
+                  resourceKeyTitle: ResourceKeys.Type_Client_key)
         {
             EndConstructor();
         }

@@ -34,7 +34,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 
         protected override async Task<IEnumerable<Vue_Type_Remise_List>> GetAllItemsAsync(CancellationToken cts) => await DataAccessService.Current.Type_RemiseDataStore.GetViewItemsAsync();
 
-        protected override async Task<LazyViewModel<ObservableEditItemViewModel>> AddAsync() => await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() => new Type_RemiseEditItemViewModel(), wasAddAction: false));
+        protected override async Task<LazyViewModel<ObservableEditItemViewModel>> AddAsync() => await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() => new Type_RemiseEditItemViewModel(), fromWeakBuffer: false));
 
         protected override async Task<LazyViewModel<ObservableEditItemViewModel>> DuplicateAsync(Vue_Type_Remise_List item)
         {

@@ -34,8 +34,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 
         public Types_TicketPageViewModel()
             : base(
-                  resourceKeysForTitle: ResourceKeys.Type_Ticket_key,
-                  iAuthorisationService: null)
+                  resourceKeyTitle: ResourceKeys.Type_Ticket_key)
         {
             EndConstructor();
         }

@@ -34,7 +34,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 
         protected override async Task<IEnumerable<Vue_Unite_Vente_List>> GetAllItemsAsync(CancellationToken cts) => await DataAccessService.Current.Unite_VenteDataStore.GetViewItemsAsync();
 
-        protected override async Task<LazyViewModel<ObservableEditItemViewModel>> AddAsync() => await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() => new Unite_VenteEditItemViewModel(), wasAddAction: false));
+        protected override async Task<LazyViewModel<ObservableEditItemViewModel>> AddAsync() => await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() => new Unite_VenteEditItemViewModel(), fromWeakBuffer: false));
 
         protected override async Task<LazyViewModel<ObservableEditItemViewModel>> DuplicateAsync(Vue_Unite_Vente_List item)
         {

@@ -33,7 +33,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 
         protected override async Task<IEnumerable<Vue_Utilisateur_List>> GetAllItemsAsync(CancellationToken cts) => await DataAccessService.Current.UtilisateurDataStore.GetViewItemsAsync();
 
-        protected override async Task<LazyViewModel<ObservableEditItemViewModel>> AddAsync() => await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() => new UtilisateurEditItemViewModel(), wasAddAction: false));
+        protected override async Task<LazyViewModel<ObservableEditItemViewModel>> AddAsync() => await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() => new UtilisateurEditItemViewModel(), fromWeakBuffer: false));
 
         protected override async Task<LazyViewModel<ObservableEditItemViewModel>> DuplicateAsync(Vue_Utilisateur_List item)
         {

@@ -184,7 +184,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Qualite
                 // The subject starts with the tracking tag and number of the first selected
                 // report, followed by the order list. The recipient is the customer's analysis
                 // report address.
-                OutlookManipulator.OpenNewMailAndTestOutlookInstalled(itemE?.Email_Bon_Analyse, SelvoFen.Helpers.ExchangeMail.MAIL_SUIVI, SuiviTags.GetTag(nameof(SuiviTagActionTypes.BA), selectedItem.Identifiant) + " " + selectedItem.Numero + cc, filePath: null,
+                OutlookManipulator.OpenNewMailAndTestOutlookInstalled(itemE?.Email_Bon_Analyse, SelvoFen.Helpers.ExchangeMail.MAIL_SUIVI, SuiviTags.GetTag(nameof(SuiviTagActionTypes.BA), selectedItem.Identifiant) + " " + selectedItem.Numero + cc, attachmentsPaths: null,
                      message: msg
                     );
 
