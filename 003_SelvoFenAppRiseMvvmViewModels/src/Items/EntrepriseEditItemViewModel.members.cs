@@ -34,7 +34,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// provider): the module sets the roles ticked and locked at start.
         /// </summary>
         public EntrepriseEditItemViewModel(Entreprise itemEntreprise, ComeFromModuleEntreprise comeFrom, string identifierFromAnotherModule = null)
-            : base(itemEntreprise, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Entreprise_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Entreprise_Edit_Title_Update, null, identifierFromAnotherModule)
+            : base(itemEntreprise, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Entreprise_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Entreprise_Edit_Title_Update, x => x?.Raison_Sociale, identifierFromAnotherModule)
         {
             this.comeFrom = comeFrom;
             Facture_Mail = new();
