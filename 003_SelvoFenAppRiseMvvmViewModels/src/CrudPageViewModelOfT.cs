@@ -215,6 +215,47 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels
             await SearchCommandAsync(true);
         }
 
+        /// <summary>
+        /// Each row of ids is read again and replaced in place, as for one id; the rows are then
+        /// filtered again once. Without the means to read a row (or when one cannot be found),
+        /// the whole list is read again.
+        /// </summary>
+        public async Task RefreshList_UpdateItem(IEnumerable<long> ids)
+        {
+            var funcToGetId = FuncToGetIdentifier();
+            var storeFuncToGetViewItem = AccesToGetViewItemFuncOfDatastore();
+
+            if (storeFuncToGetViewItem != null && funcToGetId != null && ids != null)
+            {
+                try
+                {
+                    bool allReplaced = true;
+
+                    foreach (long id in ids.ToList())
+                    {
+                        var newItem = await storeFuncToGetViewItem(id) as T;
+                        var tmpItem = AllItems?.FirstOrDefault(x => funcToGetId(x) == id);
+
+                        if (newItem != null && tmpItem != null)
+                            AllItems[AllItems.IndexOf(tmpItem)] = newItem;
+                        else
+                            allReplaced = false;
+                    }
+
+                    if (allReplaced)
+                    {
+                        await SearchCommandAsync(false);
+                        return;
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }
+
+            await SearchCommandAsync(true);
+        }
+
         #endregion
 
         #region Selection
