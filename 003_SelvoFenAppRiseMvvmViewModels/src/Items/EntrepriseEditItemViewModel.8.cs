@@ -1,6 +1,8 @@
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Services;
+using SelvoFen.CustomAttributes;
+using SelvoFen.Attributes;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Extensions;
@@ -238,10 +240,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         #endregion
 
         #region Constructors
-        public EntrepriseEditItemViewModel() : base()
+        public EntrepriseEditItemViewModel() : this(null, ComeFromModuleEntreprise.Client)
 		{ }
 
-		public EntrepriseEditItemViewModel(Guid identifier) : base(identifier)
+		public EntrepriseEditItemViewModel(Guid identifier) : this(null, ComeFromModuleEntreprise.Client)
 		{ }
         #endregion
 

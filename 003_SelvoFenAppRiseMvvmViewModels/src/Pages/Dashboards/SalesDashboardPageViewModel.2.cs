@@ -1,21 +1,5 @@
-using SelvoFen.AddInModule;
-using SelvoFen.API;
-using SelvoFen.API.ImportExportModule;
-using SelvoFen.API.ImportExportModule.Enums;
-using SelvoFen.App.Rise.Mvvm.Contracts.Services;
-using SelvoFen.App.Rise.Mvvm.Enums;
-using SelvoFen.App.Rise.Mvvm.Models.Enums;
-using SelvoFen.Application.GlobalCalcul;
-using SelvoFen.Application.GlobalCalculation.Services;
-using SelvoFen.Collections.Immutable;
-using SelvoFen.Core;
-using SelvoFen.Core.DAL;
-using SelvoFen.Core.Interfaces.Models.DataModels;
-using SelvoFen.Core.Interfaces.Models.ViewModels;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Views;
-using SelvoFen.Entities_ViewsFilters;
-using SelvoFen.Properties;
 using SelvoFen.Strings;
 using NLog;
 using ReactiveUI.Fody.Helpers;
@@ -28,7 +12,6 @@ using System.Timers;
 using System.Windows;
 using System.Windows.Media;
 using Telerik.Windows.Controls;
-using static SelvoFen.App.Rise.Mvvm.Enums.PageEnum;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 {

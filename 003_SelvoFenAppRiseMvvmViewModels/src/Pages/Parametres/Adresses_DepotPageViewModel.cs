@@ -3,41 +3,30 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using System.Windows.Controls;
 using System.Reactive;
 using System.Windows;
-using SelvoFen.App.Rise.Mvvm.DevTools;
 using ReactiveUI;
 using System.Threading;
 using System.Reactive.Linq;
 using Splat;
 using Microsoft.Win32;
-using SelvoFen.App.Rise.Mvvm.Services;
-using SelvoFen.App.Rise.Mvvm.Views.Parametres;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Pickings;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Dashboards;
-using SelvoFen.App.Rise.Mvvm.Views;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Xtra;
 using SelvoFen.Helpers;
+using SelvoFen.Extensions;
 using SelvoFen.Constants;
-using SelvoFen.App.Models;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Lists;
 using SelvoFen.App.Services;
 using SelvoFen.Strings.Enums;
 using SelvoFen.App;
-using SelvoFen.FrameworkDesktop.Helpers;
 using SelvoFen.Strings;
 using SelvoFen.Entities;
-using SelvoFen.FrameworkDesktop;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
-using SelvoFen.Conversion;
 using Telerik.Windows.Controls;
 using FontAwesome.WPF;
 using SelvoFen.App.DataStores;
 using BaseDataStore = SelvoFen.App.DataStores.BaseDataStoreCloud<SelvoFen.Entities.Adresse_Depot, SelvoFen.Entities_Lists.Vue_Adresse_Depot_List>;
 using ObservableEditItemViewModel = SelvoFen.App.Rise.Mvvm.ViewModels.Items.Adresse_DepotEditItemViewModel;
-using ObservableItemViewModel = SelvoFen.App.Rise.Mvvm.ViewModels.Items.Vue_Adresse_Depot_ListViewModel;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 {
@@ -82,7 +71,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 		{
 			// The editor is built lazily; null opens an empty form for a new location.
 			return await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() =>
-					new ObservableEditItemViewModel(null)));
+					new Adresse_DepotEditItemViewModel(null)));
 		}
 
 		protected override async Task<LazyViewModel<ObservableEditItemViewModel>> DuplicateAsync(Vue_Adresse_Depot_List item)
@@ -92,7 +81,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 			var itemDuplicate = (await DataAccessService.Current.Adresse_DepotDataStore.GetViewItemAsync(item?.Identifiant ?? 0)).Clone();
 
 			return await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() =>
-					new ObservableEditItemViewModel(itemDuplicate)));
+					new Adresse_DepotEditItemViewModel(itemDuplicate)));
 
 		}
 
@@ -102,7 +91,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 			// location.
 			var itemUpdate = (await DataAccessService.Current.Adresse_DepotDataStore.GetViewItemAsync(item?.Identifiant ?? 0));
 			return await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() =>
-					new ObservableEditItemViewModel(itemUpdate)));
+					new Adresse_DepotEditItemViewModel(itemUpdate)));
 		}
 
 		protected override async Task<bool?> DeleteAsync(Vue_Adresse_Depot_List item)
@@ -125,9 +114,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 			return await Task.FromResult(listAssociations);
 		}
 
-		protected override List<(string title, FontAwesomeIcon icon, Action<object> action, bool? exclusiveSelection)> GetActionsSupplementairesMenuClicDroit()
+		protected override List<Tuple<string, FontAwesomeIcon, Action<object>, bool?>> GetActionsSupplementairesMenuClicDroit()
 		{
-			return new List<(string title, FontAwesomeIcon icon, Action<object> action, bool? exclusiveSelection)>()
+			return new List<Tuple<string, FontAwesomeIcon, Action<object>, bool?>>()
 			{
 				// Right-click action that prints labels for the current selection.
 				GenerateActionSupplementaire("Imprimer Etiquettes", FontAwesomeIcon.Print ,async x => { await ImprimerEtiquetteAsync(); } , true),

@@ -3,41 +3,29 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using System.Windows.Controls;
 using System.Reactive;
 using System.Windows;
-using SelvoFen.App.Rise.Mvvm.DevTools;
 using ReactiveUI;
 using System.Threading;
 using System.Reactive.Linq;
 using Splat;
 using Microsoft.Win32;
-using SelvoFen.App.Rise.Mvvm.Services;
-using SelvoFen.App.Rise.Mvvm.Views.Parametres;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Pickings;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Dashboards;
-using SelvoFen.App.Rise.Mvvm.Views;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Xtra;
 using SelvoFen.Helpers;
 using SelvoFen.Constants;
-using SelvoFen.App.Models;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Lists;
 using SelvoFen.App.Services;
 using SelvoFen.Strings.Enums;
 using SelvoFen.App;
-using SelvoFen.FrameworkDesktop.Helpers;
 using SelvoFen.Strings;
 using SelvoFen.Entities;
-using SelvoFen.FrameworkDesktop;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
-using SelvoFen.Conversion;
 using Telerik.Windows.Controls;
 using FontAwesome.WPF;
 using SelvoFen.App.DataStores;
 using BaseDataStore = SelvoFen.App.DataStores.BaseDataStoreCloud<SelvoFen.Entities.Allee, SelvoFen.Entities_Lists.Vue_Allee_List>;
 using ObservableEditItemViewModel = SelvoFen.App.Rise.Mvvm.ViewModels.Items.AlleeEditItemViewModel;
-using ObservableItemViewModel = SelvoFen.App.Rise.Mvvm.ViewModels.Items.Vue_Allee_ListViewModel;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 {
@@ -86,7 +74,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 		{
 			// The editor is created lazily; passing null starts a blank aisle.
 			return await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() =>
-					new ObservableEditItemViewModel(null)));
+					new AlleeEditItemViewModel(null)));
 		}
 
 		protected override async Task<LazyViewModel<ObservableEditItemViewModel>> DuplicateAsync(Vue_Allee_List item)
@@ -96,7 +84,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 			var itemDuplicate = (await DataAccessService.Current.AlleeDataStore.GetViewItemAsync(item?.Identifiant ?? 0)).Clone();
 
 			return await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() =>
-					new ObservableEditItemViewModel(itemDuplicate)));
+					new AlleeEditItemViewModel(itemDuplicate)));
 
 		}
 
@@ -106,7 +94,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 			// aisle.
 			var itemUpdate = (await DataAccessService.Current.AlleeDataStore.GetViewItemAsync(item?.Identifiant ?? 0));
 			return await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() =>
-					new ObservableEditItemViewModel(itemUpdate)));
+					new AlleeEditItemViewModel(itemUpdate)));
 		}
 
 		protected override async Task<bool?> DeleteAsync(Vue_Allee_List item)

@@ -11,15 +11,14 @@ using System.Threading.Tasks;
 using System;
 using SelvoFen.Entities.Base;
 using SelvoFen.Strings.Enums;
-using Strings = SelvoFen.Strings.StringsRessources;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
-using SelvoFen.App.Reporting.Loaders;
 using System.Reactive.Linq;
 using System.Reactive;
 using ReactiveUI;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 {
+  using Constants = SelvoFen.Constants;
   /// <summary>
   /// Settings page listing characteristics; the base page drives listing, add, duplicate, edit and
   /// delete through the overrides below, each bound to the characteristic data store.

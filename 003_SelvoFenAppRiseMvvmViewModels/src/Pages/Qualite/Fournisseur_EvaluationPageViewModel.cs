@@ -1,18 +1,12 @@
-using Enums.NET;
 using FontAwesome.WPF;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Enums;
 using SelvoFen.App.Rise.Mvvm.Helpers;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Base.Simple;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
-using SelvoFen.App.Rise.Mvvm.Views.Pages;
-using SelvoFen.App.Rise.Mvvm.Views.Popup;
-using SelvoFen.App.Rise.Mvvm.Views.UserControls.Commentaire;
 using SelvoFen.App.Services;
 using SelvoFen.Constants;
 using SelvoFen.Entities;
-using SelvoFen.Entities.Filters;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Extensions;
 using SelvoFen.Helpers;
@@ -26,6 +20,7 @@ using System.Threading.Tasks;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Qualite
 {
+    using Constants = SelvoFen.Constants;
     public class Fournisseur_EvaluationPageViewModel : CrudPageViewModel<Vue_Fournisseur_Evaluation_List>
     {
         #region Abstract Methods

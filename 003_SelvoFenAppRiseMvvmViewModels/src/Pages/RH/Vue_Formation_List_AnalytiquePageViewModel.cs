@@ -4,7 +4,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using SelvoFen.App.Rise.Mvvm.Commands;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
-using SelvoFen.App.Rise.Mvvm.Views.Pages.RH;
 using SelvoFen.App.Services;
 using SelvoFen.Constants;
 using SelvoFen.Entities;
@@ -12,7 +11,6 @@ using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Views;
 using SelvoFen.Helpers;
 using FontAwesome.WPF;
-using SelvoFen.App.Rise.Mvvm.Commands.Base;
 using SelvoFen.Strings.Enums;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.RH;

@@ -15,6 +15,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Stocks
     using System.Threading.Tasks;
     using System.Windows.Media;
     using SelvoFen.Constants;
+    using Constants = SelvoFen.Constants;
     using FontAwesome.WPF;
     using System.Collections.Generic;
     using System.IO;
@@ -22,9 +23,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Stocks
     using SelvoFen.App.Rise.Mvvm.ViewModels;
     using SelvoFen.InternalEntities;
     using SelvoFen.App.DataStores;
-    using EtiquetteMod = Entities.EtiquetteMod;
     using SelvoFen.Entities_Lists_Light;
-    using SelvoFen.Entities_Lists_Light.Culture_Etiquette;
+    using SelvoFen.Extensions;
+    using SelvoFen.Helpers;
 
     public class ArticlesPageViewModel : CrudPageViewModel<Vue_Article_List>
     {

@@ -12,7 +12,8 @@ using SelvoFen.App.Services;
 
 namespace SelvoFen.App.Rise.Mvvm.Module
 {
-  public class Module : ReactiveObject
+  using Constants = SelvoFen.Constants;
+  public partial class Module : ReactiveObject
   {
     public Module() 
     { 
