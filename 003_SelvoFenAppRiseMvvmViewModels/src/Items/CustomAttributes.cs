@@ -63,20 +63,6 @@ namespace SelvoFen.CustomAttributes
     }
 
     /// <summary>
-    /// Type the field's value is shown as, when it differs from the property's type.
-    /// </summary>
-    [AttributeUsage(AttributeTargets.Property, AllowMultiple = false)]
-    public class DataTypeAttribute : Attribute
-    {
-        public Type Type { get; private set; }
-
-        public DataTypeAttribute(Type type)
-        {
-            Type = type;
-        }
-    }
-
-    /// <summary>
     /// Extra information on a field, one attribute per item: the condition it is checked
     /// against, a member of its values to show (with its rank when there are several), or its
     /// input mask and pattern.
