@@ -524,10 +524,12 @@ namespace SelvoFen.App.Rise.Mvvm.Helpers
                             {
                                 // A variable field ends at the first group separator (0x1D). The
                                 // separator is consumed together with the content, so the next
-                                // pass starts on the next code.
+                                // pass starts on the next code. The separator is searched
+                                // ordinally, as Contains does: a culture-aware search ignores
+                                // this control character and would find it at 0.
                                 if (barcode.Contains(END_GROUP_CODE))
                                 {
-                                    int indice = barcode.IndexOf(END_GROUP_CODE);
+                                    int indice = barcode.IndexOf(END_GROUP_CODE, StringComparison.Ordinal);
                                     content = barcode.Substring(0, indice);
                                     if (content.Length < GS1_Current_Group.Size)
                                     {
