@@ -13,7 +13,6 @@ using System.Collections.Generic;
 using System.Reactive.Disposables;
 using System.Windows.Controls;
 using static System.Net.WebRequestMethods;
-using static SelvoFen.Bibliotheque.ListOfTypes;
 using SelvoFen.Entities_Lists_Light;
 using SelvoFen.App.Constants;
 using Telerik.Windows.Controls.TreeListView;

@@ -10,8 +10,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Controls;
 using static SelvoFen.App.Services.ByPassService_WithReturn;
-using static SelvoFen.Strings.MessageKeys;
-using static SelvoFen.Strings.MessageKeys.Messages;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public partial class Assignation_TicketItemViewModel : ObservableItemViewModel<Vue_Assignation_Ticket_List, Assignation_Ticket>

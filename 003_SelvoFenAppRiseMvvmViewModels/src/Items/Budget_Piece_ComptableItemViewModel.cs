@@ -12,8 +12,6 @@ using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using System.Reactive.Threading.Tasks;
 using System.Threading.Tasks;
-using static SelvoFen.App.Services.ByPassService;
-using static SelvoFen.MyToolBox;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;

@@ -9,7 +9,6 @@ using SelvoFen.App.Enums;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.Entities.Base;
-using static SelvoFen.App.ViewModels.Lists.ListViewModel<SelvoFen.App.Enums.Navigation,SelvoFen.Entities.Settings.UserSettings>;
 using ReactiveUI.Fody.Helpers;
 using SelvoFen.Entities_Lists;
 using static SelvoFen.App.Rise.Mvvm.Verifications;

@@ -5,7 +5,6 @@ using ReactiveUI.Fody.Helpers;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using static SelvoFen.App.Rise.Mvvm.ViewModels.Base.EnumsParam;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

@@ -11,8 +11,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Controls;
 using static SelvoFen.App.Services.ByPassService_WithReturn;
-using static SelvoFen.Strings.MessageKeys;
-using static SelvoFen.Strings.MessageKeys.Messages;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public partial class Enveloppe_Dollar_Facture_FournisseurItemViewModel : ObservableItemViewModel<Vue_Enveloppe_Dollar_Facture_Fournisseur_List, Enveloppe_Dollar_Facture_Fournisseur>

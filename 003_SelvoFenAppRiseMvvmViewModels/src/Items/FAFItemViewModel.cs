@@ -11,8 +11,6 @@ using System.Linq;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
 using System.Windows.Interop;
-using static SelvoFen.App.Services.CloudConnexionInfoService;
-using static SelvoFen.App.Services.MappingService;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

@@ -10,7 +10,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
-using static SelvoFen.App.Services.MappingService;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

@@ -21,15 +21,12 @@ using System.Reactive.Linq;
 using System.Threading.Tasks;
 using Telerik.Windows.Controls.RadialMenu.Commands;
 using Telerik.Reporting;
-using static SelvoFen.App.Structs.Adresse;
-using static SelvoFen.App.Services.DataSynchronisationService.SynchroniserService;
 using Microsoft.Win32;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls.Primitives;
 using SocketMobile.Capture;
 using SelvoFen.Entities_Lists;
-using static SelvoFen.App.Extensions.BaseTableGroupProvider.ManyToManyEntity;
 using SelvoFen.Entities;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
