@@ -507,7 +507,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             {
 
                 var List_ExceptionValue = new List<string>() { "Identifiant", "Base_Article", "Quantite", "Quantite_Colis", "Quantite_Palette", "Detail", "Contrat_Achat", "List_Contrat_Achat", "Detail_Contrat_Vente", "Contrat_Vente" };
-                this.SetProperties(await DataAccessService.Current.ArticleDataStore.GetViewItemAsync(Article_Selected.Identifiant, ignoreSearchFilter: false), List_ExceptionValue);
+                this.SetProperties(await DataAccessService.Current.ArticleDataStore.GetViewItemAsync(Article_Selected.Identifiant, force: false), List_ExceptionValue);
                 Article = Article_Selected?.Identifiant;
 
 
@@ -594,7 +594,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 var commande = ByPassService_WithReturn.Current.Get<Commande_FournisseurEditItemViewModel>(ByPassService_WithReturn_Keys.ThisAddressViewModel);
 
 
-                List_Article = Contrat_Achat == null ? (await ByPassService_WithReturn.Current.Get<Commande_FournisseurEditItemViewModel>(ByPassService_WithReturn_Keys.ThisAddressViewModel).optimize_forChildrenToOptimize_List_Articles()).Where(x => !x.IsNotMarchandise ? commande?.Depot?.Value?.IsEchantillons ?? false : true).Where(x => Identifiant != 0 ? !(x.Valide ?? false) || x.Identifiant == Article : !(x.Valide ?? false) || commande?.Depot?.Value?.IsEchantillons ?? false).ToList() : new List<Vue_Article_List_Light>();
+                List_Article = Contrat_Achat == null ? (await ByPassService_WithReturn.Current.Get<Commande_FournisseurEditItemViewModel>(ByPassService_WithReturn_Keys.ThisAddressViewModel).optimize_forChildrenToOptimize_List_Articles()).Where(x => !x.IsNotMarchandise ? commande?.Depot?.Value?.IsEchantillons ?? false : true).Where(x => Identifiant != 0 ? !(x.Valide ?? false) || x.Identifiant == Article : !(x.Valide ?? false) || (commande?.Depot?.Value?.IsEchantillons ?? false)).ToList() : new List<Vue_Article_List_Light>();
 
 
 

@@ -12,7 +12,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Reactive;
 using System.Threading.Tasks;
-using static SelvoFen.App.Services.ReportingNS.ReportingExportService;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

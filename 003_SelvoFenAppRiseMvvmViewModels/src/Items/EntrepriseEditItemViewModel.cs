@@ -154,7 +154,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// notification. It keeps the incoming credit insurance value for comparison rather than
         /// for binding.
         /// </summary>
-        public partial double? assurance_credit_client_init { get; set => field = value; } = ResolveNullValue.getIncomingValue<double>(ByPassService_WithReturn<EntrepriseEditItemViewModel>.Current.Exist(ByPassService_WithReturn_Keys.TransfertEntrepriseEditItemViewModel, (args) => args.Item.Assurance_Credit_Client.Value), 0);
+        public partial double? assurance_credit_client_init { get; set => field = value; } = ResolveNullValue.getIncomingValue<double>(ByPassService_WithReturn<EntrepriseEditItemViewModel>.Current.Exist(ByPassService_WithReturn_Keys.TransfertEntrepriseEditItemViewModel, (args) => args.Item.Client_Assurance_Credit.Value), 0);
         [Reactive] public Verifications.VerificationField<bool> IsTransporteur { get; set; } = new Verifications.VerificationField<bool>(ByPassService_WithReturn<EntrepriseEditItemViewModel>.Current.Exist(ByPassService_WithReturn_Keys.TransfertEntrepriseEditItemViewModel, (args) => args.Item.IsTransporteur.Value == true));
         [Reactive] public bool wasTransporteur { get; set; } = false;
         [ObservableAsProperty] public bool IsTransporteur_IsReadOnly { get; }

@@ -22,7 +22,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 // In full mode the movement is dated on the inventory date at 01:00. For example,
                 // an inventory on 14 March gives 14 March 01:00. With no inventory date, it falls
                 // back to 1 January of year 1 at 01:00. In light mode the current time is used.
-                myMouvement.Date_Mouvement = IsLight.Value ? DateTime.Now : new DateTime(Date_Inventaire?.Value.Year ?? 1, Date_Inventaire?.Value.Month ?? 1, Date_Inventaire?.Value.Day ?? 1, 1, 0, 0);
+                myMouvement.Date_Mouvement = IsLight.Value ? DateTime.Now : new DateTime(Date_Inventaire?.Value?.Year ?? 1, Date_Inventaire?.Value?.Month ?? 1, Date_Inventaire?.Value?.Day ?? 1, 1, 0, 0);
                 myMouvement.Date_Saisie = DateTime.Now;
                 myMouvement.Salarie_Saisie = ShellViewModel.Current.ConnectedUser?.Identifiant;
                 myMouvement.Adresse_Depot_IN = myAddress.Identifiant;
@@ -93,7 +93,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             if (myPalette != null)
             {
                 Mouvement_Interne myMouvement = new Mouvement_Interne();
-                myMouvement.Date_Mouvement = IsLight.Value ? DateTime.Now : new DateTime(Date_Inventaire?.Value.Year ?? 1, Date_Inventaire?.Value.Month ?? 1, Date_Inventaire?.Value.Day ?? 1, 1, 0, 0);
+                myMouvement.Date_Mouvement = IsLight.Value ? DateTime.Now : new DateTime(Date_Inventaire?.Value?.Year ?? 1, Date_Inventaire?.Value?.Month ?? 1, Date_Inventaire?.Value?.Day ?? 1, 1, 0, 0);
                 myMouvement.Date_Saisie = DateTime.Now;
                 myMouvement.Salarie_Saisie = ShellViewModel.Current.ConnectedUser?.Identifiant;
 
@@ -193,7 +193,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                             myPalette.Lot = newLot.Identifiant;
 
                         Mouvement_Interne myMouvement = new Mouvement_Interne();
-                        myMouvement.Date_Mouvement = IsLight.Value ? DateTime.Now : new DateTime(Date_Inventaire?.Value.Year ?? 1, Date_Inventaire?.Value.Month ?? 1, Date_Inventaire?.Value.Day ?? 1, 1, 0, 0);
+                        myMouvement.Date_Mouvement = IsLight.Value ? DateTime.Now : new DateTime(Date_Inventaire?.Value?.Year ?? 1, Date_Inventaire?.Value?.Month ?? 1, Date_Inventaire?.Value?.Day ?? 1, 1, 0, 0);
                         myMouvement.Date_Saisie = DateTime.Now;
                         myMouvement.Salarie_Saisie = ShellViewModel.Current.ConnectedUser?.Identifiant;
                         myMouvement.Quantite = quantiteUvc;
