@@ -92,12 +92,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     Imputation_Client_IsReadOnly = !(x?.Imputation_Client ?? true);
                     Imputation_Fournisseur_IsReadOnly = !(x?.Imputation_Fournisseur ?? true);
                     Imputation_Transporteur_IsReadOnly = !(x?.Imputation_Transporteur ?? true);
-                    Imputation_SEPAL_IsReadOnly = !(x?.Imputation_SEPAL ?? true);
-                    Imputation_SEPAL_Entrepot_IsReadOnly = !(x?.Imputation_SEPAL_Entrepot ?? true);
-                    Imputation_SEPAL_Logistique_IsReadOnly = !(x?.Imputation_SEPAL_Logistique ?? true);
-                    Imputation_SEPAL_Achat_IsReadOnly = !(x?.Imputation_SEPAL_Achat ?? true);
-                    Imputation_SEPAL_ADV_IsReadOnly = !(x?.Imputation_SEPAL_ADV ?? true);
-                    Imputation_SEPAL_Commerce_IsReadOnly = !(x?.Imputation_SEPAL_Commerce ?? true);
+                    Imputation_SELLEVIO_IsReadOnly = !(x?.Imputation_SEPAL ?? true);
+                    Imputation_SELLEVIO_Entrepot_IsReadOnly = !(x?.Imputation_SEPAL_Entrepot ?? true);
+                    Imputation_SELLEVIO_Logistique_IsReadOnly = !(x?.Imputation_SEPAL_Logistique ?? true);
+                    Imputation_SELLEVIO_Achat_IsReadOnly = !(x?.Imputation_SEPAL_Achat ?? true);
+                    Imputation_SELLEVIO_ADV_IsReadOnly = !(x?.Imputation_SEPAL_ADV ?? true);
+                    Imputation_SELLEVIO_Commerce_IsReadOnly = !(x?.Imputation_SEPAL_Commerce ?? true);
                 });
             this.WhenAnyValue(x => x.Categorie_Avoir.Value)
                 .Skip(1)
@@ -109,12 +109,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     Imputation_Client.Value = (x?.Imputation_Client ?? true) && Imputation_Client.Value;
                     Imputation_Fournisseur.Value = (x?.Imputation_Fournisseur ?? true) && Imputation_Fournisseur.Value;
                     Imputation_Transporteur.Value = (x?.Imputation_Transporteur ?? true) && Imputation_Transporteur.Value;
-                    Imputation_SEPAL.Value = (x?.Imputation_SEPAL ?? true) && Imputation_SEPAL.Value;
-                    Imputation_SEPAL_Entrepot.Value = (x?.Imputation_SEPAL_Entrepot ?? true) && Imputation_SEPAL_Entrepot.Value;
-                    Imputation_SEPAL_Logistique.Value = (x?.Imputation_SEPAL_Logistique ?? true) && Imputation_SEPAL_Logistique.Value;
-                    Imputation_SEPAL_Achat.Value = (x?.Imputation_SEPAL_Achat ?? true) && Imputation_SEPAL_Achat.Value;
-                    Imputation_SEPAL_ADV.Value = (x?.Imputation_SEPAL_ADV ?? true) && Imputation_SEPAL_ADV.Value;
-                    Imputation_SEPAL_Commerce.Value = (x?.Imputation_SEPAL_Commerce ?? true) && Imputation_SEPAL_Commerce.Value;
+                    Imputation_SELLEVIO.Value = (x?.Imputation_SEPAL ?? true) && Imputation_SELLEVIO.Value;
+                    Imputation_SELLEVIO_Entrepot.Value = (x?.Imputation_SEPAL_Entrepot ?? true) && Imputation_SELLEVIO_Entrepot.Value;
+                    Imputation_SELLEVIO_Logistique.Value = (x?.Imputation_SEPAL_Logistique ?? true) && Imputation_SELLEVIO_Logistique.Value;
+                    Imputation_SELLEVIO_Achat.Value = (x?.Imputation_SEPAL_Achat ?? true) && Imputation_SELLEVIO_Achat.Value;
+                    Imputation_SELLEVIO_ADV.Value = (x?.Imputation_SEPAL_ADV ?? true) && Imputation_SELLEVIO_ADV.Value;
+                    Imputation_SELLEVIO_Commerce.Value = (x?.Imputation_SEPAL_Commerce ?? true) && Imputation_SELLEVIO_Commerce.Value;
                 });
 
             //Mise à jour de clos client selon l'imputation chez le client

@@ -28,17 +28,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             
             Imputation_Transporteur.ResetVerificationRule(x => Verifications.Object.NotNull(x));
 
-            Imputation_SEPAL.ResetVerificationRule(x => Verifications.Object.NotNull(x));
+            Imputation_SELLEVIO.ResetVerificationRule(x => Verifications.Object.NotNull(x));
 
-            Imputation_SEPAL_Entrepot.ResetVerificationRule(x => Verifications.Object.NotNull(x));
+            Imputation_SELLEVIO_Entrepot.ResetVerificationRule(x => Verifications.Object.NotNull(x));
 
-            Imputation_SEPAL_Logistique.ResetVerificationRule(x => Verifications.Object.NotNull(x));
+            Imputation_SELLEVIO_Logistique.ResetVerificationRule(x => Verifications.Object.NotNull(x));
 
-            Imputation_SEPAL_Achat.ResetVerificationRule(x => Verifications.Object.NotNull(x));
+            Imputation_SELLEVIO_Achat.ResetVerificationRule(x => Verifications.Object.NotNull(x));
 
-            Imputation_SEPAL_ADV.ResetVerificationRule(x => Verifications.Object.NotNull(x));
+            Imputation_SELLEVIO_ADV.ResetVerificationRule(x => Verifications.Object.NotNull(x));
 
-            Imputation_SEPAL_Commerce.ResetVerificationRule(x => Verifications.Object.NotNull(x));
+            Imputation_SELLEVIO_Commerce.ResetVerificationRule(x => Verifications.Object.NotNull(x));
 
             // The deduction date is required only when the deduction amount is above zero; a zero
             // or negative amount always passes.
