@@ -208,7 +208,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             Certifie_Autre_Libelle.AddTestAssocie(Certifie_Autre);
             // The code must be either empty or exactly 13 characters long. For example, "" passes,
             // 13 characters pass, and 12 or 14 fail.
-            EDI_GLN.ResetVerificationRule(x => OrExactSize(Verifications.String.MustBeEmpty(x), x, 13));
+            EDI_GLN.ResetVerificationRule(x => Verifications.OrExactSize(Verifications.String.MustBeEmpty(x), x, 13));
         }
         public override async Task<Tuple<bool, long>> SaveAsync()
         {

@@ -15,7 +15,6 @@ using System.Windows.Controls;
 using static System.Net.WebRequestMethods;
 using SelvoFen.Entities_Lists_Light;
 using SelvoFen.App.Constants;
-using Telerik.Windows.Controls.TreeListView;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using System.Net.WebSockets;

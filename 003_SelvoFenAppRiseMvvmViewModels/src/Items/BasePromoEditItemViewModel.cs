@@ -214,13 +214,13 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             // The start date must be set and not after the end date; for example start 10 March
             // with end 5 March fails on both fields.
             Date_Debut.ResetVerificationRule(x =>
-                AndInferiorOrEqual(DateTimePicker.NotEmpty(x), x, Date_Fin.Value));
+                Verifications.AndInferiorOrEqual(DateTimePicker.NotEmpty(x), x, Date_Fin.Value));
             // Linked so that changing the end date re-checks the start date, and the reverse
             // below.
             Date_Debut.AddTestAssocie(Date_Fin);
 
             Date_Fin.ResetVerificationRule(x =>
-                AndSuperiorOrEqual(DateTimePicker.NotEmpty(x), x, Date_Debut.Value));
+                Verifications.AndSuperiorOrEqual(DateTimePicker.NotEmpty(x), x, Date_Debut.Value));
             Date_Fin.AddTestAssocie(Date_Debut);
 
             // At least one article must be linked.

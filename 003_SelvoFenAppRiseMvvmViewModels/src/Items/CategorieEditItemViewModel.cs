@@ -83,7 +83,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         {
             await Task.Delay(0);
             // Libelle must be non-blank and at most 255 characters.
-            this.Libelle.ResetVerificationRule(x => AndMaxSize(Verifications.String.NotEmptyOrWhitespace(x), x, 255));
+            this.Libelle.ResetVerificationRule(x => Verifications.AndMaxSize(Verifications.String.NotEmptyOrWhitespace(x), x, 255));
             this.Famille.ResetVerificationRule(x => Verifications.Object.NotNull(x));
         }
 

@@ -5,7 +5,6 @@ using System.Reactive.Linq;
 using System.Threading.Tasks;
 using SelvoFen.App.Services;
 using Telerik.Windows.Controls.GridView;
-using Telerik.Windows.Controls.ItemsControls;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using ReactiveUI.Fody.Helpers;
 using SelvoFen.Entities;
@@ -13,7 +12,6 @@ using SelvoFen.Entities_Lists;
 using SelvoFen.Attributes;
 using ReactiveUI;
 using Splat;
-using Telerik.Windows.Controls.FieldList;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

@@ -15,7 +15,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reactive;
 using static SelvoFen.App.Services.DataAccessService;
-using static SelvoFen.App.Services.IDGenerator;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

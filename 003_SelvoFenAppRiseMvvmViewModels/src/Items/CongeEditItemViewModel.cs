@@ -16,7 +16,6 @@ using SelvoFen.App.Services;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.Strings;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
-using Smtp2Go.Api.Models.Emails;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {

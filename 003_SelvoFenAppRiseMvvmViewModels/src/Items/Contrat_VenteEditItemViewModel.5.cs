@@ -8,7 +8,6 @@ using SelvoFen.Extensions;
 using SelvoFen.Strings;
 using Newtonsoft.Json;
 using ReactiveUI.Fody.Helpers;
-using Smtp2Go.Api;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -7,7 +7,6 @@ using SelvoFen.Strings;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;
 using SelvoFen.Entities_Lists;
-using SelvoFen.Mvvm;
 
 using SelvoFen.App.Rise.Mvvm.Extensions;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
@@ -31,7 +30,6 @@ using Splat;
 using Telerik.Windows.Data;
 using System.Runtime.Remoting;
 using Telerik.Windows.Controls.GridView;
-using Smtp2Go.Api.Objects;
 using Microsoft.Office.Interop.Outlook;
 
 #endregion

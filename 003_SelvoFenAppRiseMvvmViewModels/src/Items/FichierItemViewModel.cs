@@ -3,16 +3,13 @@ using SelvoFen.App.Services;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.Attributes;
 using Telerik.Windows.Controls;
-using Telerik.Windows.Controls.Data.DataFilter;
 using Telerik.Windows.Controls.GridView;
-using PropertyChanged;
 using ReactiveUI.Fody.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
-using Telerik.Windows.Controls.RadialMenu.Commands;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items

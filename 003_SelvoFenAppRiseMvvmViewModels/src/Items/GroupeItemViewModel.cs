@@ -12,7 +12,7 @@ using System.Reactive.Linq;
 using System.Threading.Tasks;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;
-using Smtp2Go.Api; using SelvoFen.Strings;
+using SelvoFen.Strings;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     /// <summary>

@@ -20,7 +20,6 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 	using SelvoFen.Strings;
 	using ReactiveUI;
 	using ReactiveUI.Fody.Helpers;
-	using Smtp2Go.Api.V3.Search;
 	using static SelvoFen.App.Rise.Mvvm.Verifications;
 
 	public class Option_DollarEditItemViewModel : Base.ObservableEditItemViewModel<Option_Dollar>

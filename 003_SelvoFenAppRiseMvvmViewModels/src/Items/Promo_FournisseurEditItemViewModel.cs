@@ -1,5 +1,6 @@
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
+    using System;
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
     using System.Linq;
@@ -109,13 +110,13 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
         #region Save Management
 
-        public override async Task<(bool Result, long Identifier)> SaveAsync()
+        public override async Task<Tuple<bool, long>> SaveAsync()
         {
             await base.SaveBaseAsync();
 
             // The promo row is written first because its identifier is needed for the link rows;
             // on a failed save no links are touched.
-            var result = ((bool Result, long Identifier)) (IsEditing ? await DATA.Current.PromoDataStore.UpdateEntityAsync(this.toAddOrUpdate) : await DATA.Current.PromoDataStore.AddEntityAsync(this.toAddOrUpdate));
+            (bool Result, long Identifier) result = (IsEditing ? await DATA.Current.PromoDataStore.UpdateEntityAsync(this.toAddOrUpdate) : await DATA.Current.PromoDataStore.AddEntityAsync(this.toAddOrUpdate)).ToValueTuple();
 
             #region MAJ des liens n-n
             // Articles and suppliers are synchronised in turn: only the differences against the
@@ -145,7 +146,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             }
             #endregion MAJ des liens n-n
 
-            return result;
+            return result.ToTuple();
         }
 
 

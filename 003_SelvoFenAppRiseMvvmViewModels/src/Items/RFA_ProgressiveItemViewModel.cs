@@ -9,7 +9,7 @@ using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using ReactiveUI;
 using Telerik.Windows.Controls;
-using System.Reactive.Linq; using Smtp2Go.Api; using SelvoFen.Strings;
+using System.Reactive.Linq; using SelvoFen.Strings;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     /// <summary>

@@ -1,5 +1,6 @@
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
+    using System;
     using System.Threading.Tasks;
     using SelvoFen.Entities;
     using SelvoFen.Entities.Base;
@@ -47,7 +48,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
         #region Save Management
 
-        public override async Task<(bool Result, long Identifier)> SaveAsync()
+        public override async Task<Tuple<bool, long>> SaveAsync()
         {
             // Updates when editing an existing record, otherwise inserts, and returns the store's
             // result and identifier as is.

@@ -37,7 +37,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             await Task.Delay(0);
             
             // The label must have non-blank text and is also limited to 255 in size.
-            Libelle.ResetVerificationRule(x => AndMaxSize(Verifications.String.NotEmptyOrWhitespace(x), x, 255));
+            Libelle.ResetVerificationRule(x => Verifications.AndMaxSize(Verifications.String.NotEmptyOrWhitespace(x), x, 255));
         }
 
         public override async Task<Tuple<bool, long>> SaveAsync()

@@ -98,7 +98,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             await Task.Delay(0);
 
             this.Libelle
-                .ResetVerificationRule(x => AndMaxSize(Verifications.String.NotEmptyOrWhitespace(x), x, 255));
+                .ResetVerificationRule(x => Verifications.AndMaxSize(Verifications.String.NotEmptyOrWhitespace(x), x, 255));
             // A parent category must be selected.
             this.Categorie
                 .ResetVerificationRule(x => Verifications.Object.NotNull(x));

@@ -1,5 +1,6 @@
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
+    using System;
     using System.Collections.Generic;
     using System.Linq;
     using System.Threading.Tasks;
@@ -90,7 +91,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
         #region Save Management
 
-        public override async Task<(bool Result, long Identifier)> SaveAsync()
+        public override async Task<Tuple<bool, long>> SaveAsync()
         {
             // Only the category's identifier is written to the entity; with no category selected
             // it is stored as 0.

@@ -58,7 +58,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             // The label must contain non-whitespace text and be at most 255 characters.
             Libelle
-                .ResetVerificationRule(x => AndMaxSize(Verifications.String.NotEmptyOrWhitespace(x), x, 255));
+                .ResetVerificationRule(x => Verifications.AndMaxSize(Verifications.String.NotEmptyOrWhitespace(x), x, 255));
         }
 
         #region SaveAsync

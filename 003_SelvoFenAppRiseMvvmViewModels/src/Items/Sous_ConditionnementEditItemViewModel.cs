@@ -129,7 +129,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             await Task.Delay(0);
 
             this.Libelle
-                .ResetVerificationRule(x => AndMaxSize(Verifications.String.NotEmptyOrWhitespace(x), x, 255));
+                .ResetVerificationRule(x => Verifications.AndMaxSize(Verifications.String.NotEmptyOrWhitespace(x), x, 255));
             this.Conditionnement
                 .ResetVerificationRule(x => Verifications.Object.NotNull(x));
             // A type must be selected even though only the packaging is written to the entity.

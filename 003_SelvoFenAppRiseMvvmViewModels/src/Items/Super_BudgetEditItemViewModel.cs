@@ -58,7 +58,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             await Task.Delay(0);
 
             // Start date is required and must be on or before the current end date.
-            Date_Debut.ResetVerificationRule(x => AndInferiorOrEqual(
+            Date_Debut.ResetVerificationRule(x => Verifications.AndInferiorOrEqual(
                     Verifications.DateTimePicker.NotEmpty(x),
                     x,
                     Date_Fin.Value
@@ -69,7 +69,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             // End date is required and must be on or after the start date, mirroring the rule
             // above.
-            Date_Fin.ResetVerificationRule(x => AndSuperiorOrEqual(
+            Date_Fin.ResetVerificationRule(x => Verifications.AndSuperiorOrEqual(
                     Verifications.DateTimePicker.NotEmpty(x),
                     x,
                     Date_Debut.Value
@@ -80,7 +80,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             Montant.ResetVerificationRule(x => Verifications.Double.NotEmpty(x));
 
             // Label must have non-blank text and at most 300 characters.
-            Libelle.ResetVerificationRule(x => AndMaxSize(
+            Libelle.ResetVerificationRule(x => Verifications.AndMaxSize(
                     Verifications.String.NotEmptyOrWhitespace(x),
                     x,
                     300

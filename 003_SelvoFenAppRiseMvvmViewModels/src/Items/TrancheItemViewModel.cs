@@ -1,4 +1,3 @@
-using LiveCharts.Wpf.Charts.Base;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Services;
 using SelvoFen.Constants;

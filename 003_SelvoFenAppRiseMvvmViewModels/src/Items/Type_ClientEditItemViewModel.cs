@@ -33,9 +33,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             await Task.Delay(0);
 
             // Label is required, not blank, and at most 255 characters.
-            Libelle.ResetVerificationRule(x => AndMaxSize(String.NotEmptyOrWhitespace(x), x, 255));
+            Libelle.ResetVerificationRule(x => Verifications.AndMaxSize(String.NotEmptyOrWhitespace(x), x, 255));
             // Frequency must be filled in and zero or more; zero is allowed.
-            Frequence_Annuelle_Visite.ResetVerificationRule(x => AndSuperiorOrEqual(Int.NotEmpty(x), x, 0));
+            Frequence_Annuelle_Visite.ResetVerificationRule(x => Verifications.AndSuperiorOrEqual(Int.NotEmpty(x), x, 0));
         }
 
         public override async Task<Tuple<bool, long>> SaveAsync()

@@ -57,7 +57,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             // The label must not be blank and must be at most 255 characters; both checks must
             // pass.
-            Libelle.ResetVerificationRule(x => AndMaxSize(String.NotEmptyOrWhitespace(x), x, 255));
+            Libelle.ResetVerificationRule(x => Verifications.AndMaxSize(String.NotEmptyOrWhitespace(x), x, 255));
         }
 
         #endregion Initialize ( Reset derived )

@@ -63,7 +63,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             await Task.Delay(0);
 
             // Same rule as the discount type screen: not blank, and 255 characters at most.
-            Libelle.ResetVerificationRule(x => AndMaxSize(String.NotEmptyOrWhitespace(x), x, 255));
+            Libelle.ResetVerificationRule(x => Verifications.AndMaxSize(String.NotEmptyOrWhitespace(x), x, 255));
         }
 
         #endregion Initialize ( Reset derived )

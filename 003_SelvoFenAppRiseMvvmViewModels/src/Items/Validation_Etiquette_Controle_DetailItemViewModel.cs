@@ -19,7 +19,6 @@ using Splat;
 
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
-using Telerik.Windows.Controls.Navigation;
 
 using SelvoFen.Entities;
 
