@@ -28,6 +28,14 @@ public class ObservableItemViewModel<T, TChild> : ObservableItemViewModel where 
         AssociatedItem = item;
     }
 
+    /// <summary>
+    /// A row built without an entity (the list rows' parameterless constructors): AssociatedItem
+    /// stays null until the row is filled.
+    /// </summary>
+    public ObservableItemViewModel() : this(null)
+    {
+    }
+
     public override void EndConstructor()
     {
         EndConstructor(true);

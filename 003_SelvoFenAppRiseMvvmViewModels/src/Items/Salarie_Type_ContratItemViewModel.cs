@@ -13,7 +13,7 @@ using SelvoFen.App.Extensions;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     #region EDIT ONLY
-    public class Salarie_Type_ContratItemViewModel : Base.ObservableItemViewModel<Vue_Salarie_Type_Contrat_List, Salarie_Type_Contrat>
+    public class Salarie_Type_ContratItemViewModel : ObservableItemViewModel<Vue_Salarie_Type_Contrat_List, Salarie_Type_Contrat>
     {
         #region Public static methods
 

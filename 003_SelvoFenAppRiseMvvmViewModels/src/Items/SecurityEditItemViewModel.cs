@@ -109,7 +109,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             // instead of being saved here.
             if (FromAnotherModule)
             {
-                await WaitingFormService.Current.EndActionAsync(IdentifierFromAnotherModule, Helpers.Cloner.SetParent(new Vue_Security_List(), toAddOrUpdate));
+                await WaitingFormService.Current.EndActionAsync(IdentifierFromAnotherModule, SelvoFen.Helpers.Cloner.SetParent(new Vue_Security_List(), toAddOrUpdate));
                 return new System.Tuple<bool, long>(true, toAddOrUpdate.Identifiant);
             }
             else if (IsEditing)

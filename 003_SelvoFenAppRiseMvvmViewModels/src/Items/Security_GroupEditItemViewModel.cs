@@ -107,7 +107,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             // screen carries them too.
             if (FromAnotherModule)
             {
-                await WaitingFormService.Current.EndActionAsync(IdentifierFromAnotherModule, Helpers.Cloner.SetParent(new Vue_Security_Group_List(), toAddOrUpdate));
+                await WaitingFormService.Current.EndActionAsync(IdentifierFromAnotherModule, SelvoFen.Helpers.Cloner.SetParent(new Vue_Security_Group_List(), toAddOrUpdate));
                 return new System.Tuple<bool, long>(true, toAddOrUpdate.Identifiant);
             }
             else if (IsEditing)

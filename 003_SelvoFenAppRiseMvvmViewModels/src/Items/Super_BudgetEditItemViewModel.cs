@@ -9,6 +9,7 @@ using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Extensions;
 using SelvoFen.Attributes;
 using SelvoFen.App.Services;
+using SelvoFen.Entities;
 using SelvoFen.Entities.Base;
 using SelvoFen.Entities_Lists;
 using ReactiveUI;
