@@ -87,6 +87,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         [Reactive] public VerificationField<DateTime?> Date_Souhait { get; set; }
         [Reactive] public VerificationField<DateTime?> Date_Debut { get; set; }
         [Reactive] public VerificationField<DateTime?> Date_Fin { get; set; }
+        /// <summary>
+        /// The request date shown on the training: copied by its requesters' rows from the one that holds a date.
+        /// </summary>
+        [Reactive] public DateTime? Date_Demande { get; set; }
         [Reactive] public VerificationField<Vue_Etat_Formation_List> Etat_Formation { get; set; }
         [Reactive] public VerificationField<Vue_Domaine_Formation_List> Domaine_Formation { get; set; }
 
@@ -239,17 +243,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             if (retour.Item1)
             {
                 await SaveCollectionMappedNNWithIdentifier_ItemViewModel<Formation_ParticipantsItemViewModel, Formation_Participants, Vue_Formation_Participants_List>(
-                    itemsViewModel_toAdd: Formation_Participants.Where(x => x.Identifiant == 0 && x.Salarie != 0).ToList(),
-                    itemsViewModel_toUpdate: Formation_Participants.Where(x => x.Identifiant != 0 && x.Salarie != 0).ToList(),
-                    itemsViewModel_toRemove: Formation_Participants_Supprimes.Where(x => x.Identifiant != 0),
+                    listAdded: Formation_Participants.Where(x => x.Identifiant == 0 && x.Salarie != 0).ToList(),
+                    listUpdated: Formation_Participants.Where(x => x.Identifiant != 0 && x.Salarie != 0).ToList(),
+                    listRemoved: Formation_Participants_Supprimes.Where(x => x.Identifiant != 0),
                     dataStore: Services.DataAccessService.Current.Formation_ParticipantsDataStore,
-                    action_ForIdentifier: (x => x.Formation = retour.Item2));
+                    setForeignKey: (x => x.Formation = retour.Item2));
                 await SaveCollectionMappedNNWithIdentifier_ItemViewModel<Formation_DemandeursItemViewModel, Formation_Demandeurs, Vue_Formation_Demandeurs_List>(
-                    itemsViewModel_toAdd: Formation_Demandeurs.Where(x => x.Identifiant == 0 && x.Salarie != 0),
-                    itemsViewModel_toUpdate: Formation_Demandeurs.Where(x => x.Identifiant != 0 && x.Salarie != 0),
-                    itemsViewModel_toRemove: Formation_Demandeurs_Removed.Where(x => x.Identifiant != 0),
+                    listAdded: Formation_Demandeurs.Where(x => x.Identifiant == 0 && x.Salarie != 0),
+                    listUpdated: Formation_Demandeurs.Where(x => x.Identifiant != 0 && x.Salarie != 0),
+                    listRemoved: Formation_Demandeurs_Removed.Where(x => x.Identifiant != 0),
                     dataStore: Services.DataAccessService.Current.Formation_DemandeursDataStore,
-                    action_ForIdentifier: (x => x.Formation = retour.Item2));
+                    setForeignKey: (x => x.Formation = retour.Item2));
 
             }
 

@@ -53,10 +53,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         #region Other properties
 
         /// <summary>
-        /// Resolved on every read from the bypass service, keyed by FormationViewModel. It yields
+        /// Resolved on every read from the bypass service, keyed by Formation (the key FormationEditItemViewModel registers itself under). It yields
         /// the parent training edit view model that Initialize_4 writes to.
         /// </summary>
-        public FormationEditItemViewModel myFormation => ByPassService_WithReturn.Current.Get<FormationEditItemViewModel>(FormationViewModel);
+        public FormationEditItemViewModel myFormation => ByPassService_WithReturn.Current.Get<FormationEditItemViewModel>(ByPassService_WithReturn_Keys.Formation);
         #endregion Other properties
 
         #region FK Properties

@@ -38,7 +38,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// Looked up on every access, so it reflects whichever training edit view model is
         /// currently registered.
         /// </summary>
-        public FormationEditItemViewModel myFormation => SelvoFen.App.Services.ByPassService_WithReturn.Current.Get<FormationEditItemViewModel>(SelvoFen.App.Services.ByPassService_WithReturn_Keys.Formation_Items);
+        public FormationEditItemViewModel myFormation => SelvoFen.App.Services.ByPassService_WithReturn.Current.Get<FormationEditItemViewModel>(SelvoFen.App.Services.ByPassService_WithReturn_Keys.Formation);
         #endregion
 
         #region Constructors

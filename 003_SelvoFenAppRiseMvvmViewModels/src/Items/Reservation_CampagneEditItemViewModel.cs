@@ -250,20 +250,20 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             // The start date must be set and must not be after Date_Fin. Because the rule reads
             // the other field, the two fields are tied so that both tests stay in step.
             Date_Debut.ResetVerificationRule(x => Verifications.AndInferior(
-                test: Verifications.DateTimePicker.NotEmpty(x),
+                from: Verifications.DateTimePicker.NotEmpty(x),
                 x,
                 Date_Fin.Value));
             Date_Debut.AddTestAssocie(Date_Fin);
 
             Date_Fin.ResetVerificationRule(x => Verifications.AndSuperior(
-                test: Verifications.DateTimePicker.NotEmpty(x),
+                from: Verifications.DateTimePicker.NotEmpty(x),
                 x,
                 Date_Debut.Value));
             Date_Fin.AddTestAssocie(Date_Debut);
 
             // Quantite must be filled and must pass AndPositive.
             Quantite.ResetVerificationRule(x => Verifications.AndPositive(
-                test: Verifications.Double.NotEmpty(x),
+                from: Verifications.Double.NotEmpty(x),
                 x));
 
             Client.ResetVerificationRule(x => Verifications.Object.NotNull(x));

@@ -461,29 +461,29 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 				// contract row with no Type_Contrats is skipped.
 				await SaveCollectionMappedNNWithIdentifier_ItemViewModel
 				(
-					listItemsViewModelToAdd: ListSalarie_Type_Contrat.Where(x => x.Identifiant == 0 && x.Type_Contrats != null).ToList(),
-					listItemsViewModelToUpdate: ListSalarie_Type_Contrat.Where(x => x.Identifiant != 0).ToList(),
-					listItemsViewModelToDelete: ListSalarie_Type_Contrat_Supprimes,
+					listAdded: ListSalarie_Type_Contrat.Where(x => x.Identifiant == 0 && x.Type_Contrats != null).ToList(),
+					listUpdated: ListSalarie_Type_Contrat.Where(x => x.Identifiant != 0).ToList(),
+					listRemoved: ListSalarie_Type_Contrat_Supprimes,
 					dataStore: DataAccessService.Current.Salarie_Type_ContratDataStore,
-					associateExtraProperties: x => x.Salarie = retour.Item2
+					setForeignKey: x => x.Salarie = retour.Item2
 				);
 				await SaveCollectionMappedNNWithIdentifier_ItemViewModel
 				(
-					listItemsViewModelToAdd: ListAssignation_Tickets.Where(x => x.Identifiant == 0).ToList(),
-					listItemsViewModelToUpdate: ListAssignation_Tickets.Where(x => x.Identifiant != 0).ToList(),
-					listItemsViewModelToDelete: ListAssignation_Tickets_Supprimes,
+					listAdded: ListAssignation_Tickets.Where(x => x.Identifiant == 0).ToList(),
+					listUpdated: ListAssignation_Tickets.Where(x => x.Identifiant != 0).ToList(),
+					listRemoved: ListAssignation_Tickets_Supprimes,
 					dataStore: DataAccessService.Current.Assignation_TicketDataStore,
-					associateExtraProperties: x => x.Salarie = retour.Item2
+					setForeignKey: x => x.Salarie = retour.Item2
 				);
 				// A new salary row with no Salaire is skipped. Rows in
 				// ListSalarie_Salaire_Supprimes are sent for deletion.
 				await SaveCollectionMappedNNWithIdentifier_ItemViewModel
 				(
-					listItemsViewModelToAdd: ListSalarie_Salaire.Where(x => x.Identifiant == 0 && x.Salaire != null).ToList(),
-					listItemsViewModelToUpdate: ListSalarie_Salaire.Where(x => x.Identifiant != 0).ToList(),
-					listItemsViewModelToDelete: ListSalarie_Salaire_Supprimes,
+					listAdded: ListSalarie_Salaire.Where(x => x.Identifiant == 0 && x.Salaire != null).ToList(),
+					listUpdated: ListSalarie_Salaire.Where(x => x.Identifiant != 0).ToList(),
+					listRemoved: ListSalarie_Salaire_Supprimes,
 					dataStore: DataAccessService.Current.Salarie_SalaireDataStore,
-					associateExtraProperties: x => x.Salarie = retour.Item2
+					setForeignKey: x => x.Salarie = retour.Item2
 				);
 
 				await AfterSaveItemAsync(retour.Item2);

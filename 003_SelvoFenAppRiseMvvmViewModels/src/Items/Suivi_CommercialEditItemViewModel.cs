@@ -547,7 +547,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     // Identifiant 0 means a new address, so it is added. Otherwise it is updated.
                     // Either way the returned identifier is used only when the store reports
                     // success.
-                    if (Adresse_Prospect.Value.Identifiant != 0)
+                    if (Adresse_Prospect.Value.Identifiant.Value != 0)
                     {
                         var dataStore = DataAccessService.Current.AdresseDataStore;
                         var retour1 = await dataStore.UpdateEntityAsync(await Adresse_Prospect.Value.GetEntityToSaveAsync());
@@ -612,7 +612,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     ListContact_Prospect.Where(x => x.Identifiant == 0 && x.Nom != null).ToList(),
                     ListContact_Prospect.Where(x => x.Identifiant != 0).ToList(),
                     ListContact_Prospect_Supprimes,
-                    DataAccessService.Current.Contact_ProspectDataStore, toAdd: x => x.Suivi_Commercial = retour.Item2);
+                    DataAccessService.Current.Contact_ProspectDataStore, setForeignKey: x => x.Suivi_Commercial = retour.Item2);
             }
 
             return retour;

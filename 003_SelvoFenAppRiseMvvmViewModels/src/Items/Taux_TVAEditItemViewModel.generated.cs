@@ -24,13 +24,13 @@ namespace  SelvoFen.App.Rise.Mvvm.ViewModels.Items
         }
 
         #region Fields (for binding in edit mode, giving error message)
-        [Reactive] public Verifications.VerificationField<long> Identifiant { get; set; } = default(long);
-        [Reactive] public Verifications.VerificationField<double?> Valeur { get; set; } = default(double?);
-        [Reactive] public Verifications.VerificationField<string> Libelle { get; set; } = default(string);
-        [Reactive] public Verifications.VerificationField<int?> Code { get; set; } = default(int?);
-        [Reactive] public Verifications.VerificationField<string> Compte_Comptable_Achat { get; set; } = default(string);
-        [Reactive] public Verifications.VerificationField<string> Compte_Comptable_Vente { get; set; } = default(string);
-        [Reactive] public Verifications.VerificationField<bool> Neutralise { get; set; } = default(bool);
+        [Reactive] public Verifications.VerificationField<long> Identifiant { get; set; } = new(default(long));
+        [Reactive] public Verifications.VerificationField<double?> Valeur { get; set; } = new(default(double?));
+        [Reactive] public Verifications.VerificationField<string> Libelle { get; set; } = new(default(string));
+        [Reactive] public Verifications.VerificationField<int?> Code { get; set; } = new(default(int?));
+        [Reactive] public Verifications.VerificationField<string> Compte_Comptable_Achat { get; set; } = new(default(string));
+        [Reactive] public Verifications.VerificationField<string> Compte_Comptable_Vente { get; set; } = new(default(string));
+        [Reactive] public Verifications.VerificationField<bool> Neutralise { get; set; } = new(default(bool));
         
         
         

@@ -168,7 +168,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             AddLoadListTask(async () =>
             {
                 // Soft-deleted families are left out of the choices.
-                List_Veille_Reglementaire_Familles = (await DataAccessService.Current.FamilleDataStore.GetViewItemsAsync(softDeletedToo: false)).ToList();
+                List_Veille_Reglementaire_Familles = (await DataAccessService.Current.FamilleDataStore.GetViewItemsAsync(force: false)).ToList();
             });
         }
 
@@ -237,7 +237,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     Veille_Reglementaire_Familles_Added,
                     Veille_Reglementaire_Familles_Removed,
                     DataAccessService.Current.Veille_Reglementaire_FamilleDataStore,
-                    sorting: true,
+                    mappedItemIsRight: true,
                     retour.Item2,
                     x => new Veille_Reglementaire_Famille() { Veille_Reglementaire = retour.Item2, Famille = x.Identifiant });
             }
