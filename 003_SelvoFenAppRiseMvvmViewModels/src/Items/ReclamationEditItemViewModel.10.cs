@@ -81,11 +81,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                         var newDetail = new Detail_Facture_ClientItemViewModel(null, item.Detail_Commande_Client?.Identifiant, toAdd);
                         await newDetail.WaitUntilEndOfLoadingAsync();
 
-                        // Matches are found by order number, then by content; if none is found,
+                        // Matches are found by the order, then by the order line; if none is found,
                         // the property is left null.
-                        newDetail.Commande_Client = newDetail.List_Commande_Client.FirstOrDefault(x => x.Numero == item.Detail_Commande_Client?.Commande_Client?.Numero);
+                        newDetail.Commande_Client = newDetail.List_Commande_Client.FirstOrDefault(x => x.Identifiant == item.Detail_Commande_Client?.Commande_Client);
                         await newDetail.LoadDetailsCommande_ClientAsync(newDetail.Commande_Client);
-                        newDetail.Detail_Commande_Client = newDetail.List_Detail_Commande_Client.FirstOrDefault(x => x.Contenu == item.Detail_Commande_Client?.Contenu);
+                        newDetail.Detail_Commande_Client = newDetail.List_Detail_Commande_Client.FirstOrDefault(x => x.Identifiant == item.Detail_Commande_Client?.Identifiant);
 
                         await newDetail.LoadValuesOfDetailAsync();
                         await newDetail.ExecuteWhenAnyForTva(newDetail?.TVA_Selected?.Identifiant);

@@ -104,11 +104,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     Detail_Facture_ClientItemViewModel detail_Facture_ClientItemViewModel = new Detail_Facture_ClientItemViewModel(null, null, toAdd);
                     await detail_Facture_ClientItemViewModel.WaitUntilEndOfLoadingAsync(false);
                     detail_Facture_ClientItemViewModel.Commande_Client = null;
-                    // The article is chosen by code prefix: "9900" when the supplier article code
+                    // The article is chosen by code prefix: "9900" when the supplier line's article text
                     // contains "transport" (case-insensitive), otherwise "92100". A null supplier
-                    // article code makes ToLower throw, which the empty catch swallows, and no
+                    // article text makes ToLower throw, which the empty catch swallows, and no
                     // invoice opens.
-                    detail_Facture_ClientItemViewModel.Article_Selected = detail_Facture_ClientItemViewModel.List_Article.FirstOrDefault((Vue_Article_List_Light x) => x.Code_Article.StartsWith((item.Detail_Commande_Fournisseur?.Article?.Code_Article).ToLower().Contains("transport") ? "9900" : "92100"));
+                    detail_Facture_ClientItemViewModel.Article_Selected = detail_Facture_ClientItemViewModel.List_Article.FirstOrDefault((Vue_Article_List_Light x) => x.Code_Article.StartsWith((item.Detail_Commande_Fournisseur?.MappedInformation_Article).ToLower().Contains("transport") ? "9900" : "92100"));
                     // If no article matches the prefix, the supplier line's own article is loaded
                     // and added to the list, so the line still gets an article when the lookup
                     // returns one.

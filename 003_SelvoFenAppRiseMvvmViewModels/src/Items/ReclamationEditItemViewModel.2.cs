@@ -257,7 +257,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
                 client.IsBusy = false;
 
-                await GenerationRetourAutomatique(avoirAdd.ID, true);
+                await GenerationRetourAutomatique_Value(avoirAdd.ID, true);
 
                 // GenerationRetourAutomatique catches its own exceptions. This success message
                 // therefore appears even when that step failed.
@@ -275,7 +275,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// closes the reclamation. Any exception is shown in a message box and stops the remaining
         /// steps, but rows saved earlier stay saved.
         /// </summary>
-        private async Task GenerationRetourAutomatique(long idAvoir, Boolean typeRetour)
+        // Variant over the entity's own credit notes (this.Value.Avoirs); the credit note command runs GenerationRetourAutomatique of ReclamationEditItemViewModel.6.cs.
+        private async Task GenerationRetourAutomatique_Value(long idAvoir, Boolean typeRetour)
         {
             try
             {

@@ -23,7 +23,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     public partial class ReclamationEditItemViewModel : ObservableEditItemViewModel<Reclamation>
     {
         #region Initialization
-        public async Task OpenedAfterValidation()
+        // The automatic return that GenererAvoirRetourClientCommandAsync (piece 8) runs once the
+        // credit note is saved: its body reads idAvoir and typeRetour (first commit: OpenedAfterValidation()).
+        public async Task GenerationRetourAutomatique(long idAvoir, Boolean typeRetour)
         {
             Vue_Avoir_Client_List avoirSauvegardeLoaded;
             Vue_Avoir_Client_List avoirSauvegarde = await DataAccessService.Current.Avoir_ClientDataStore.GetViewItemAsync(idAvoir);

@@ -213,7 +213,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
                                             // Unlike the credit-note loop, this one does not
                                             // filter on Detail_Commande_Client, and it reads
-                                            // item.Detail_Commande_Client.Commande_Client below.
+                                            // the invoice line's Commande_Client below.
                                             foreach (var item in detailsOfFactureAAnnuler)
                                             {
                                                 var doesItMatch = await DataAccessService.Current.ArticleDataStore.GetViewItemAsync(item.Article);
@@ -222,9 +222,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
                                                 var toAddFactureItem = new Detail_Facture_ClientItemViewModel(null, item.Detail_Commande_Client, toAddFacture);
                                                 await toAddFactureItem.WaitUntilEndOfLoadingAsync(false);
-                                                toAddFactureItem.Commande_Client = toAddFactureItem.List_Commande_Client.FirstOrDefault(x => x.Identifiant == item.Detail_Commande_Client.Commande_Client.Identifiant);
+                                                toAddFactureItem.Commande_Client = toAddFactureItem.List_Commande_Client.FirstOrDefault(x => x.Identifiant == item.Commande_Client);
                                                 await toAddFactureItem.LoadDetailsCommande_ClientAsync(toAddFactureItem.Commande_Client);
-                                                toAddFactureItem.Detail_Commande_Client = toAddFactureItem.List_Detail_Commande_Client.FirstOrDefault(x => x.Identifiant == item.Detail_Commande_Client.Identifiant);
+                                                toAddFactureItem.Detail_Commande_Client = toAddFactureItem.List_Detail_Commande_Client.FirstOrDefault(x => x.Identifiant == item.Detail_Commande_Client);
                                                 await toAddFactureItem.LoadValuesOfDetailAsync();
                                                 await toAddFactureItem.ExecuteWhenAnyForTva(toAddFactureItem?.TVA_Selected?.Identifiant);
                                                 await Task.Delay(250);
@@ -236,12 +236,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                                                 // CPV and promotions are loaded first, then the
                                                 // promotion and discount fields are overwritten with
                                                 // the invoice's own values. A null
-                                                // Promo_Supplementaire_Pourcentage becomes 0.
+                                                // Promo_Supplementaire_Pourcentage becomes false.
                                                 await toAddFactureItem.LoadCPVAndPromoAsync(false);
                                                 toAddFactureItem.Promo = item.Promo;
                                                 toAddFactureItem.Promo_Pourcentage = item.Promo_Pourcentage;
                                                 toAddFactureItem.Promo_Supplementaire = item.Promo_Supplementaire;
-                                                toAddFactureItem.Promo_Supplementaire_Pourcentage = item.Promo_Supplementaire_Pourcentage ?? 0;
+                                                toAddFactureItem.Promo_Supplementaire_Pourcentage = item.Promo_Supplementaire_Pourcentage ?? false;
                                                 toAddFactureItem.Remise_CPV = item.Remise_CPV;
                                                 toAddFactureItem.Remise_Lissage = item.Remise_Lissage;
                                                 toAddFactureItem.Remise_Volume_Logistique = item.Remise_Volume_Logistique;
@@ -329,9 +329,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                             {
                                 var toAddFactureItem = new Detail_Facture_ClientItemViewModel(null, item.Detail_Commande_Client, toAddFacture);
                                 await toAddFactureItem.WaitUntilEndOfLoadingAsync(false);
-                                toAddFactureItem.Commande_Client = toAddFactureItem.List_Commande_Client.FirstOrDefault(x => x.Identifiant == item.Detail_Commande_Client.Commande_Client.Identifiant);
+                                toAddFactureItem.Commande_Client = toAddFactureItem.List_Commande_Client.FirstOrDefault(x => x.Identifiant == item.Commande_Client);
                                 await toAddFactureItem.LoadDetailsCommande_ClientAsync(toAddFactureItem.Commande_Client);
-                                toAddFactureItem.Detail_Commande_Client = toAddFactureItem.List_Detail_Commande_Client.FirstOrDefault(x => x.Identifiant == item.Detail_Commande_Client.Identifiant);
+                                toAddFactureItem.Detail_Commande_Client = toAddFactureItem.List_Detail_Commande_Client.FirstOrDefault(x => x.Identifiant == item.Detail_Commande_Client);
                                 await toAddFactureItem.LoadValuesOfDetailAsync();
                                 await toAddFactureItem.ExecuteWhenAnyForTva(toAddFactureItem?.TVA_Selected?.Identifiant);
                                 await Task.Delay(250);
@@ -341,7 +341,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                                 toAddFactureItem.Promo = item.Promo;
                                 toAddFactureItem.Promo_Pourcentage = item.Promo_Pourcentage;
                                 toAddFactureItem.Promo_Supplementaire = item.Promo_Supplementaire;
-                                toAddFactureItem.Promo_Supplementaire_Pourcentage = item.Promo_Supplementaire_Pourcentage ?? 0;
+                                toAddFactureItem.Promo_Supplementaire_Pourcentage = item.Promo_Supplementaire_Pourcentage ?? false;
                                 toAddFactureItem.Remise_CPV = item.Remise_CPV;
                                 toAddFactureItem.Remise_Lissage = item.Remise_Lissage;
                                 toAddFactureItem.Remise_Volume_Logistique = item.Remise_Volume_Logistique;
