@@ -98,6 +98,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels
             return null;
         }
 
+        /// <summary>
+        /// Name under which the documents of a row are filed; null when the page files none.
+        /// </summary>
+        public virtual string FuncForGED_DocumentName(T item)
+        {
+            return null;
+        }
+
         public override async Task SearchCommandAsync(bool useWaitingCursor = true)
         {
             await base.SearchCommandAsync(useWaitingCursor);

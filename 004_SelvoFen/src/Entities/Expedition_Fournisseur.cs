@@ -123,6 +123,81 @@ namespace SelvoFen.Entities
             }
         }
 
+        // Payment, sending and accounting-export state of the shipment, which a duplicate does
+        // not carry over.
+        private Boolean _Paye;
+        [Title(ResourceKeys.Paid)]
+        public Boolean Paye
+        {
+            get
+            {
+                return _Paye;
+            }
+            set
+            {
+                if (value != _Paye)
+                {
+                    _Paye = value;
+                    NotifyPropertyChanged();
+                }
+            }
+        }
+
+        private DateTime? _Date_Paiement;
+        [StringFormat(StringFormatStandard.DateSansHeure)]
+        [Title(ResourceKeys.PaymentDate)]
+        public DateTime? Date_Paiement
+        {
+            get
+            {
+                return _Date_Paiement;
+            }
+            set
+            {
+                if (value != _Date_Paiement)
+                {
+                    _Date_Paiement = value;
+                    NotifyPropertyChanged();
+                }
+            }
+        }
+
+        private Boolean _Envoye;
+        [Hide(true)]
+        public Boolean Envoye
+        {
+            get
+            {
+                return _Envoye;
+            }
+            set
+            {
+                if (value != _Envoye)
+                {
+                    _Envoye = value;
+                    NotifyPropertyChanged();
+                }
+            }
+        }
+
+        private Boolean _Exporte_Sage;
+        [Title(ResourceKeys.ExportedSage)]
+        public Boolean Exporte_Sage
+        {
+            get
+            {
+                return _Exporte_Sage;
+            }
+            set
+            {
+                if (value != _Exporte_Sage)
+                {
+                    _Exporte_Sage = value;
+                    NotifyPropertyChanged();
+                }
+            }
+        }
+
         #endregion Propri閠閟
     }
 }

@@ -3,7 +3,6 @@ using SelvoFen.App.DataStores;
 using SelvoFen.App.Enums;
 using SelvoFen.App.Rise.Mvvm.Helpers;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Forms;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Windows;

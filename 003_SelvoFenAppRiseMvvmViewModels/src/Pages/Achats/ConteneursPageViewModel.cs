@@ -1,12 +1,9 @@
 #region References
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.Helpers;
-using SelvoFen.App.Rise.Mvvm.Enums.Pages.Achats;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
-using SelvoFen.App.Rise.Mvvm.Views.Pages.Achats;
 using SelvoFen.Constants;
-using SelvoFen.App.Rise.Mvvm.Enums.Pages;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Helpers;

@@ -19,7 +19,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
-using Telerik.Windows.Controls.Legend;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Achats
 {

@@ -48,7 +48,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Gestion
         ///     <para>Class constructor.</para>
         /// </summary>
         public Enveloppe_DollarsPageViewModel()
-            : base(Title: ResourceKeys.Enveloppes_Dollar)
+            : base(resourceKeyTitle: ResourceKeys.Enveloppes_Dollar)
         {
             // EndConstructor is called last, after the base constructor has set the title, so that
             // nothing it starts runs on a half-built page.

@@ -9,7 +9,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using static SelvoFen.Strings.StringsContainer;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Gestion
 {
@@ -37,20 +36,20 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Gestion
             return await DataAccessService.Current.Generation_FacturesDataStore.GetViewItemsAsync(false);
         }
 
-        protected override async Task<LazyViewModel<Items.Base.ObservableEditItemViewModel>> AddAsync()
+        protected override async Task<LazyViewModel<ObservableEditItemViewModel>> AddAsync()
         {
             // A null entity opens the edit item in create mode; the view model is built lazily,
             // only when first needed.
-            return await Task.FromResult(new LazyViewModel<Items.Base.ObservableEditItemViewModel>(() => new Items.Generation_FacturesEditItemViewModel(null)));
+            return await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() => new Items.Generation_FacturesEditItemViewModel(null)));
         }
 
-        protected override async Task<LazyViewModel<Items.Base.ObservableEditItemViewModel>> EditAsync(Vue_Generation_Factures_List item)
+        protected override async Task<LazyViewModel<ObservableEditItemViewModel>> EditAsync(Vue_Generation_Factures_List item)
         {
             // A null item falls back to identifier 0, and the row is reloaded from the store so
             // the editor works on current data rather than the list row.
             var itemUpdate = await DataAccessService.Current.Generation_FacturesDataStore.GetViewItemAsync(item?.Identifiant ?? 0, false);
 
-            return await Task.FromResult(new LazyViewModel<Items.Base.ObservableEditItemViewModel>(() => new Items.Generation_FacturesEditItemViewModel(itemUpdate)));
+            return await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() => new Items.Generation_FacturesEditItemViewModel(itemUpdate)));
         }
 
         /// <summary>

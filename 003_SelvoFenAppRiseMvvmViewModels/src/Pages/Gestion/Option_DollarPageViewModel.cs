@@ -10,11 +10,9 @@ using ItemEditViewModel = SelvoFen.App.Rise.Mvvm.ViewModels.Items.Option_DollarE
 
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Services;
-using SelvoFen.App.Validations;
 using SelvoFen.Constants;
 using SelvoFen.Entities.Base;
 using SelvoFen.Helpers;
-using SelvoFen.Logging;
 using SelvoFen.Strings;
 using SelvoFen.Strings.Enums;
 using FontAwesome.WPF;

@@ -11,6 +11,7 @@ using SelvoFen.Entities.Base;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Helpers;
 using SelvoFen.Strings.Enums;
+using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using System;
 using System.Collections.Generic;
@@ -64,7 +65,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Logistique
             // Skip(1) drops the value WhenAnyValue emits on subscription, so the list is only
             // searched again when the cancelled-orders toggle actually changes, not once more
             // during construction.
-            WhenAnyValue(x => x.OTAnnules).Skip(1).Subscribe(async x => await SearchCommandAsync(true));
+            this.WhenAnyValue(x => x.OTAnnules).Skip(1).Subscribe(async x => await SearchCommandAsync(true));
 
             EndConstructor();
         }
@@ -85,7 +86,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Logistique
             int isTransitaire = lotc.Any(x => ((Ordre_Transport_Contenu)x).Transitaire != null) ? 1 : 0;
             param.Add("TransitaireON", isTransitaire);
             //We Force to use RapportImpression2 then I can have the name of the second order if exist
-            this.RapportImpression2 = isTransitaire != 0 ? Rapports.Ordre_Transport : (Rapports?)null;
+            this.RapportImpression2 = isTransitaire != 0 ? Rapports.Ordre_Transport : (Rapport)null;
             return param;
         }
         public async override Task<Dictionary<string, object>> GetMoreParametersRapportImpression2()
@@ -96,7 +97,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Logistique
             int isTransitaire = lotc.Any(x => ((Ordre_Transport_Contenu)x).Transitaire != null) ? 2 : 0;
             param.Add("TransitaireON", isTransitaire);
             //We Force to use RapportImpression2 then I can have the name of the second order if exist
-            this.RapportImpression2 = isTransitaire != 0 ? Rapports.Ordre_Transport : (Rapports?)null;
+            this.RapportImpression2 = isTransitaire != 0 ? Rapports.Ordre_Transport : (Rapport)null;
             return param;
         }
 

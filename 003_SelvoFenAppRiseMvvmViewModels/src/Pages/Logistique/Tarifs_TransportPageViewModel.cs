@@ -1,13 +1,9 @@
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Extends;
-using SelvoFen.App.Helpers.Device;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Popups;
 using SelvoFen.App.Services;
 using SelvoFen.Constants;
 using SelvoFen.Entities;
-using SelvoFen.Entities.SqlManagement;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Helpers;
 using SelvoFen.Strings.Enums;
@@ -24,12 +20,7 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Interop;
 using System.Windows.Media;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Popups.ComplexChoice;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Logistique;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Popups.Document;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Popups.Document.Impression;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Popups.History.Base;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Popups.Workflow;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Logistique
 {

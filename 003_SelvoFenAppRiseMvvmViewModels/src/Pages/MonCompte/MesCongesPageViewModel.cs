@@ -14,7 +14,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Media;
-using static SelvoFen.App.Services.WindowsService;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.MonCompte
 {   

@@ -98,6 +98,18 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Preparateur
 
         #endregion Properties
 
+        #region Constructors
+
+        /// <summary>
+        /// Return of a pallet to its supplier, chosen by scan.
+        /// </summary>
+        public RetourFournisseurWindowViewModel() : base(SelvoFen.Strings.Helpers.Translation.GetTranslation(SelvoFen.Strings.Enums.ResourceKeys.RetourFournisseur_Palette_Title))
+        {
+            EndConstructor();
+        }
+
+        #endregion Constructors
+
         public ReactiveCommand<object, Unit> SearchCommand { get; private set; }
         private async void SearchAsync(object sender)
         {

@@ -14,7 +14,6 @@ using SelvoFen.Entities_Views;
 using SelvoFen.Helpers;
 using SelvoFen.Strings.Enums;
 using FontAwesome.WPF;
-using SelvoFen.App.Rise.Mvvm.Commands.Base;
 using System.Windows.Media;
 using SelvoFen.Entities.Base;
 

@@ -29,14 +29,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
         public override Func<Vue_Avoir_Client_List, long> FuncToGetIdentifier() => x => x.Identifiant;
 
         public override Func<long, System.Threading.Tasks.Task<object>> AccesToGetViewItemFuncOfDatastore() => async x => 
-            await DataAccessService.Current.Avoir_ClientDataStore.GetViewItemAsync(Identifiant: x);
+            await DataAccessService.Current.Avoir_ClientDataStore.GetViewItemAsync(id: x);
 
         public override SecurityKeys? GetSecurityKey_Add() => SecurityKeys.User_Write_Vente_Avoir_CreerAvoir_BoutonValider;
         public override SecurityKeys? GetSecurityKey_Edit() => SecurityKeys.User_Write_Vente_Avoir_ModifierAvoir_BoutonValider;
         public override SecurityKeys? GetSecurityKey_Delete() => SecurityKeys.User_Write_Vente_Avoir_SupprimerAvoir_BoutonValider;
 
         public Avoirs_ClientPageViewModel()
-        : base(titre: ResourceKeys.Title_Vente_Avoir_Client, rapportEnum: Rapports.Avoir_Client)
+        : base(resourceKeyTitle: ResourceKeys.Title_Vente_Avoir_Client, rapportImpression: Rapports.Avoir_Client)
         {
             EndConstructor();
         }
@@ -95,7 +95,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
             };
             // A null item falls back to identifier 0, so the store is asked for id 0 instead of
             // this throwing here.
-            var vac = await DataAccessService.Current.Avoir_ClientDataStore.GetViewItemAsync(Identifiant: item?.Identifiant ?? 0);
+            var vac = await DataAccessService.Current.Avoir_ClientDataStore.GetViewItemAsync(id: item?.Identifiant ?? 0);
             Avoir_Client itemDuplicate = Cloner.Clone(vac, proptoskip);
             return await System.Threading.Tasks.Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() => new Avoir_ClientEditItemViewModel(itemDuplicate, true, null)));
         }
@@ -107,7 +107,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
                 FlyoutService.Current.ShowFlyout("Attention", "Facturation bloquée par la comptabilité, merci de réessayer plus tard.");
                 return null;
             }
-            var vac = await DataAccessService.Current.Avoir_ClientDataStore.GetViewItemAsync(Identifiant: item?.Identifiant ?? 0);
+            var vac = await DataAccessService.Current.Avoir_ClientDataStore.GetViewItemAsync(id: item?.Identifiant ?? 0);
             Avoir_Client itemUpdate = vac;
             return await System.Threading.Tasks.Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() => new Avoir_ClientEditItemViewModel(itemUpdate, true, null)));
         }

@@ -25,14 +25,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
         public override Func<Vue_Budget_List, long> FuncToGetIdentifier() => x => x.Identifiant;
 
         public override Func<long, System.Threading.Tasks.Task<object>> AccesToGetViewItemFuncOfDatastore() => async x =>
-            await DataAccessService.Current.BudgetDataStore.GetViewItemAsync(Identifiant: x);
+            await DataAccessService.Current.BudgetDataStore.GetViewItemAsync(id: x);
 
         public override SecurityKeys? GetSecurityKey_Add() => SecurityKeys.Configuration_Projets_Budget_CreerBudget_BoutonValider;
         public override SecurityKeys? GetSecurityKey_Edit() => SecurityKeys.Configuration_Projets_Budget_ModifierBudget_BoutonValider;
         public override SecurityKeys? GetSecurityKey_Delete() => SecurityKeys.Configuration_Projets_Budget_SupprimerBudget_BoutonValider;
 
         public BudgetsPageViewModel()
-        : base(titre: ResourceKeys.Title_Vente_Budget_Client)
+        : base(resourceKeyTitle: ResourceKeys.Title_Vente_Budget_Client)
         {
             EndConstructor();
         }
@@ -51,7 +51,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
         protected override async System.Threading.Tasks.Task<LazyViewModel<ObservableEditItemViewModel>> DuplicateAsync(Vue_Budget_List item)
         {
             // A null item falls back to identifier 0 rather than throwing here.
-            var vsa = await DataAccessService.Current.BudgetDataStore.GetViewItemAsync(Identifiant: item?.Identifiant ?? 0);
+            var vsa = await DataAccessService.Current.BudgetDataStore.GetViewItemAsync(id: item?.Identifiant ?? 0);
             // The whole budget is copied with no fields skipped, so the duplicate keeps every
             // value of the source.
             Entities.Budget itemDuplicate = Cloner.Clone(vsa);
@@ -60,7 +60,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
 
         protected override async System.Threading.Tasks.Task<LazyViewModel<ObservableEditItemViewModel>> EditAsync(Vue_Budget_List item)
         {
-            var vsa = await DataAccessService.Current.BudgetDataStore.GetViewItemAsync(Identifiant: item?.Identifiant ?? 0);
+            var vsa = await DataAccessService.Current.BudgetDataStore.GetViewItemAsync(id: item?.Identifiant ?? 0);
             // The loaded entity is handed to the editor as is, not copied; changes apply to this
             // instance.
             Entities.Budget itemUpdate = vsa;

@@ -90,7 +90,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
         /// </summary>
         protected override async Task<IEnumerable<Calendrier_Preparation>> GetAllItemsAsync(CancellationToken cts)
         {
-            var x = await DataAccessService.Current.Commande_ClientDataStore.GetCalendrierAsync(depotId: this.DepotSelectionne?.Identifiant);
+            var x = await DataAccessService.Current.Commande_ClientDataStore.GetCalendrierAsync(depot: this.DepotSelectionne?.Identifiant);
 
             return x;
         }
@@ -146,9 +146,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
                 icon: FontAwesomeIcon.PaperPlane,
                 command: async x =>
                 {
-                    // print: true is passed along with the mail send; its effect is decided inside
+                    // impression: true is passed along with the mail send; its effect is decided inside
                     // SendAsync.
-                    await Commandes_ClientPageViewModel.SendAsync(await DataAccessService.Current.Commande_ClientDataStore.GetViewItemAsync(this.SelectedItem?.idCommande ?? 0), print: true);
+                    await Commandes_ClientPageViewModel.SendAsync(await DataAccessService.Current.Commande_ClientDataStore.GetViewItemAsync(this.SelectedItem?.idCommande ?? 0), impression: true);
                 },
                 isVisible: true);
 

@@ -34,7 +34,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
         public override SecurityKeys? GetSecurityKey_Edit() => SecurityKeys.Edit_Commission_MOM;
         public override SecurityKeys? GetSecurityKey_Delete() => SecurityKeys.Delete_Commission_MOM;
 
-        public Commission_MOMPageViewModel() : base(title: ResourceKeys.Settings_Fees)
+        public Commission_MOMPageViewModel() : base(resourceKeyTitle: ResourceKeys.Settings_Fees)
         {
             // EndConstructor runs last so the base finishes its setup after the title is set.
             this.EndConstructor();
@@ -55,7 +55,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
                 return new Commission_MOMEditItemViewModel();
             });
 
-            var lazy = new LazyViewModel<ObservableEditItemViewModel>(createItem: createItem, isDialog: false);
+            var lazy = new LazyViewModel<ObservableEditItemViewModel>(valueFactory: createItem, fromWeakBuffer: false);
             return await Task.FromResult(result: lazy);
         }
 
@@ -67,14 +67,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
         {
             var item_Recup = await DataAccessService.Current.Commission_MOMDataStore.GetViewItemAsync(item?.Identifiant ?? 0);
 
-            var itemDuplicate = Cloner.Clone(value: item_Recup);
+            var itemDuplicate = Cloner.Clone(itemToClone: item_Recup);
 
             var createItem = new Func<ObservableEditItemViewModel>(() =>
             {
                 return new Commission_MOMEditItemViewModel(itemDuplicate);
             });
 
-            var lazy = new LazyViewModel<ObservableEditItemViewModel>(createItem: createItem, isDialog: false);
+            var lazy = new LazyViewModel<ObservableEditItemViewModel>(valueFactory: createItem, fromWeakBuffer: false);
             return await Task.FromResult(result: lazy);
         }
 
@@ -91,7 +91,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
                 return new Commission_MOMEditItemViewModel(itemUpdate);
             });
 
-            var lazy = new LazyViewModel<ObservableEditItemViewModel>(createItem: createItem, isDialog: false);
+            var lazy = new LazyViewModel<ObservableEditItemViewModel>(valueFactory: createItem, fromWeakBuffer: false);
 
             return await Task.FromResult(result: lazy);
         }

@@ -34,7 +34,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
         public override SecurityKeys? GetSecurityKey_Edit() => SecurityKeys.Edit_Contrat_Date;
         public override SecurityKeys? GetSecurityKey_Delete() => SecurityKeys.Delete_Contrat_Date;
 
-        public Contrat_DatePageViewModel() : base(title: ResourceKeys.Date_Agreement)
+        public Contrat_DatePageViewModel() : base(resourceKeyTitle: ResourceKeys.Date_Agreement)
         {
             // EndConstructor runs last so the base finishes its setup after the title is set.
             this.EndConstructor();
@@ -55,7 +55,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
                 return new Contrat_DateEditItemViewModel();
             });
 
-            var lazy = new LazyViewModel<ObservableEditItemViewModel>(createItem: createItem, isDialog: false);
+            var lazy = new LazyViewModel<ObservableEditItemViewModel>(valueFactory: createItem, fromWeakBuffer: false);
             return await Task.FromResult(result: lazy);
         }
 
@@ -67,14 +67,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
         {
             var item_Recup = await DataAccessService.Current.Contrat_DateDataStore.GetViewItemAsync(item?.Identifiant ?? 0);
 
-            var itemDuplicate = Cloner.Clone(value: item_Recup);
+            var itemDuplicate = Cloner.Clone(itemToClone: item_Recup);
 
             var createItem = new Func<ObservableEditItemViewModel>(() =>
             {
                 return new Contrat_DateEditItemViewModel(itemDuplicate);
             });
 
-            var lazy = new LazyViewModel<ObservableEditItemViewModel>(createItem: createItem, isDialog: false);
+            var lazy = new LazyViewModel<ObservableEditItemViewModel>(valueFactory: createItem, fromWeakBuffer: false);
             return await Task.FromResult(result: lazy);
         }
 
@@ -91,7 +91,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
                 return new Contrat_DateEditItemViewModel(itemUpdate);
             });
 
-            var lazy = new LazyViewModel<ObservableEditItemViewModel>(createItem: createItem, isDialog: false);
+            var lazy = new LazyViewModel<ObservableEditItemViewModel>(valueFactory: createItem, fromWeakBuffer: false);
 
             return await Task.FromResult(result: lazy);
         }

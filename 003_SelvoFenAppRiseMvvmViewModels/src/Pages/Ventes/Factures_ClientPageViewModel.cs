@@ -3,7 +3,6 @@ using FontAwesome.WPF;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Enums;
 using SelvoFen.App.Rise.Mvvm.Helpers;
-using SelvoFen.App.Rise.Mvvm.Properties;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls;
@@ -17,6 +16,7 @@ using SelvoFen.Extensions;
 using SelvoFen.Helpers;
 using SelvoFen.Reports;
 using SelvoFen.Strings.Enums;
+using ReactiveUI;
 
 using System;
 using System.Collections.Generic;
@@ -29,6 +29,7 @@ using System.Windows.Media;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
 {
+    using Constants = SelvoFen.Constants;
     public class Factures_ClientPageViewModel : CrudPageViewModel<Vue_Facture_Client_List>
     {
         public override Func<Vue_Facture_Client_List, long> FuncToGetIdentifier()
@@ -360,7 +361,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
                             IsLoading = true;
 
                             //on génère la relance
-                            var itemRelanceDb = await ((IEditItemDataStore<Relance>)DataAccessService.Current.RelanceDataStore).GetItemAsync(returnOfWindow.Identifiant);
+                            var itemRelanceDb = await ((IDataStore<Relance, Vue_Relance_List>)DataAccessService.Current.RelanceDataStore).GetItemAsync(returnOfWindow.Identifiant);
                             var newrelance = itemRelanceDb ?? new Relance();
 
                             // Date_Saisie and Salarie_Saisie are set only on a new reminder.
@@ -381,7 +382,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
                             // type.
                             if (newrelance.Identifiant == 0)
                             {
-                                result = await ((IEditItemOnlineDataStore<Relance, Vue_Relance_List>)DataAccessService.Current.RelanceDataStore).AddEntityAsync(newrelance);
+                                result = await ((IDataStore<Relance, Vue_Relance_List>)DataAccessService.Current.RelanceDataStore).AddEntityAsync(newrelance);
 
                                 if (result.Item1)
                                 {
@@ -536,7 +537,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
                             }
                             else
                             {
-                                result = await ((IEditItemOnlineDataStore<Relance, Vue_Relance_List>)DataAccessService.Current.RelanceDataStore).UpdateEntityAsync(newrelance);
+                                result = await ((IDataStore<Relance, Vue_Relance_List>)DataAccessService.Current.RelanceDataStore).UpdateEntityAsync(newrelance);
 
                                 if (!result.Item1)
                                 {
@@ -611,7 +612,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
                         {
                             item.Date_Paiement = null;
                             item.Paye = false;
-                            var result = await ((IEditItemOnlineDataStore<Facture_Client, Vue_Facture_Client_List>)DataAccessService.Current.Facture_ClientDataStore).UpdateEntityAsync(item);
+                            var result = await ((IDataStore<Facture_Client, Vue_Facture_Client_List>)DataAccessService.Current.Facture_ClientDataStore).UpdateEntityAsync(item);
 
                             if (result.Item1)
                             {
@@ -630,7 +631,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
                                 // Date_Debut from the date dialog is used as the payment date.
                                 item.Date_Paiement = ask1DateViewModel.Date_Debut;
                                 item.Paye = true;
-                                var result = await ((IEditItemOnlineDataStore<Facture_Client, Vue_Facture_Client_List>)DataAccessService.Current.Facture_ClientDataStore).UpdateEntityAsync(item);
+                                var result = await ((IDataStore<Facture_Client, Vue_Facture_Client_List>)DataAccessService.Current.Facture_ClientDataStore).UpdateEntityAsync(item);
 
                                 if (result.Item1)
                                 {

@@ -77,7 +77,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
         {
             // All changes what the data store returns, so the search must be forced; a cached list
             // would still show the previous scope.
-            await this.SearchCommandAsync(forceUpdate: true);
+            await this.SearchCommandAsync(true);
         }
 
         private async void OnSelectionItemChanged(Vue_Analyse_Detail_Contrat_Vente_List x)
@@ -103,7 +103,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
                     // Identifiant, or by 0 when nothing is selected.
                     var CV = await DataAccessService.Current.Contrat_VenteDataStore.Get_Contrat_Vente_With_DetailAsync(SelectedItem?.Identifiant ?? 0);
                     await Contrats_VentePageViewModel.UpdateInfosContratAsync(CV);
-                }, forListItems: true)
+                }, true)
             };
         }
     }
