@@ -31,5 +31,13 @@ namespace SelvoFen.Extensions
             // as they are.
             return chaine.Replace('î', 'i').Replace('ô', 'o').Replace('à', 'a').Replace('é', 'e').Replace('è', 'e');
         }
+
+        /// <summary>
+        /// True for a null or empty string or one of white space only, as string.IsNullOrWhiteSpace.
+        /// </summary>
+        public static bool IsNullOrWhiteSpace(this string chaine)
+        {
+            return String.IsNullOrWhiteSpace(chaine);
+        }
     }
 }

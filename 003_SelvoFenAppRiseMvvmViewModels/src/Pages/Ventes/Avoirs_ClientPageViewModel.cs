@@ -10,7 +10,6 @@ using SelvoFen.App.Services;
 using SelvoFen.Constants;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
-using static SelvoFen.App.Rise.Mvvm.ViewModels.Items.CloudReadOnlyCrudItemViewModel<SelvoFen.Entities.Avoir_Client, SelvoFen.Entities_Lists.Vue_Avoir_Client_List>;
 using SelvoFen.Entities_Lists_Light;
 using SelvoFen.Extensions;
 using SelvoFen.Helpers;

@@ -6,7 +6,6 @@ using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.Helpers;
 using System.Linq;
 using SelvoFen.Entities.Base;
-using static SelvoFen.App.Rise.Mvvm.ViewModels.Items.CloudReadWriteCrudItemViewModel<SelvoFen.Entities.Budget, SelvoFen.Entities_Lists.Vue_Budget_List>;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Services;

@@ -1,14 +1,10 @@
 using FontAwesome.WPF;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Enums;
-using SelvoFen.App.Libraries.Print_Generators;
-using SelvoFen.App.Managers;
-using SelvoFen.App.Managers.Droits;
 using SelvoFen.App.Rise.Mvvm.Helpers;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls;
-using SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls.Import;
 using SelvoFen.App.Services;
 using SelvoFen.Constants;
 using SelvoFen.Entities;

@@ -6,18 +6,17 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using SelvoFen.App.Rise.Mvvm.Views.Windows;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Windows;
 using SelvoFen.Extensions;
 using SelvoFen.App.Rise.Mvvm.Helpers;
 using ReactiveUI;
 using System.IO;
 using System.Text.RegularExpressions;
-using SelvoFen.App.Rise.Mvvm.Views.Windows;
 using SelvoFen.App.Enums;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
 {
+    using Constants = SelvoFen.Constants;
     public partial class Contrats_VentePageViewModel : CrudPageViewModel<Vue_Contrat_Vente_List>
     {
         /// <summary>

@@ -5,17 +5,14 @@ using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Windows;
 using SelvoFen.App.Services;
-using SelvoFen.App_Helpers;
 using SelvoFen.Constants;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Helpers;
-using SelvoFen.MVVM.Enums;
 using SelvoFen.Reports;
 using Newtonsoft.Json;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
-using Smtp2Go.Api.Models.Emails;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -24,14 +21,10 @@ using System.Net.Mail;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Reactive.Disposables;
-using SelvoFen.Parsers;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Selectable;
 using Telerik.Windows.Data;
-using SelvoFen.Managers;
 using SelvoFen.Entities.Base;
-using SelvoFen.Helpers.Extensions;
 using System.Runtime;
-using SelvoFen.MVVM;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
 {
@@ -386,7 +379,7 @@ Pour rappel, le thon que nous mettons sur le marché respecte strictement la ré
             if (selectedItem != null)
             {
                 // The contract id is passed as the report's only parameter.
-                await ReportingService.Current.ShowReportAsync(Rapports.Contrat_RHD_Detail, parameters: selectedItem.Identifiant);
+                await ReportingService.Current.ShowReportAsync(Rapports.Contrat_RHD_Detail, false, identifiant: selectedItem.Identifiant);
             }
         }
 

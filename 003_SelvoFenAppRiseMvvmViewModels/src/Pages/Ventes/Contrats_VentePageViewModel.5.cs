@@ -435,7 +435,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
                     dico.Add("cv1", identifiant1);
                     dico.Add("cv2", identifiant2);
 
-                    await ReportingService.Current.ShowReportAsync(Enums.Rapports.Comparatif_Contrat_Vente, false, dico : dico);
+                    await ReportingService.Current.ShowReportAsync(Enums.Rapports.Comparatif_Contrat_Vente, false, null, moreParameters: dico);
                 }
                 else
                 {

@@ -16,32 +16,20 @@ using System.Threading.Tasks;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Enums;
 using SelvoFen.App.Extensions;
-using SelvoFen.App.Models;
 using SelvoFen.App.Rise.Mvvm.Helpers;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Shells;
 using SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Windows;
 using SelvoFen.App.Services;
-using SelvoFen.App.Services.Configuration;
-using SelvoFen.App.Services.InterProcess;
-using SelvoFen.App.Services.Storage;
-using SelvoFen.App.Services.Storage.FTP;
-using SelvoFen.App.Services.Storage.SharedFolder;
 using SelvoFen.Constants;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
 using SelvoFen.Extensions;
-using SelvoFen.Models;
-using SelvoFen.Models.Export;
-using SelvoFen.Models.TempTable;
 using SelvoFen.Reports;
 using SelvoFen.Strings;
-using SelvoFen.Strings.DAL;
-using SelvoFen.Utils;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
 {
@@ -58,7 +46,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
 
             if ((selectedItems?.Count() ?? 0) > 1)
             {
-                _ = MessageBoxService.Current.ShowMessageBoxInformation("Merci de ne sélectionner qu'un seul élément", true);
+                MessageBoxService.Current.ShowMessageBoxInformation("Merci de ne sélectionner qu'un seul élément", true);
                 return toReturn;
             }
 
@@ -249,7 +237,7 @@ Pour rappel, le thon que nous mettons sur le marché respecte strictement la ré
 
             if ((selectedItems?.Count() ?? 0) > 1)
             {
-                _ = MessageBoxService.Current.ShowMessageBoxInformation("Merci de ne sélectionner qu'un seul élément", true);
+                MessageBoxService.Current.ShowMessageBoxInformation("Merci de ne sélectionner qu'un seul élément", true);
                 return toReturn;
             }
 

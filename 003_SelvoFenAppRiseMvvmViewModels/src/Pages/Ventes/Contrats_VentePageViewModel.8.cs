@@ -7,15 +7,12 @@ using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Reports;
 using SelvoFen.Strings.Enums;
-using SelvoFen.Wrappers;
 using FontAwesome.Sharp;
 using SelvoFen.App.Rise.Mvvm.Helpers;
 using SelvoFen.Helpers;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Services;
-using Telerik.Windows.Controls.DocumentPreview.Search;
-using Enums;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Selectable;
@@ -33,7 +30,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
         /// sending. Returns the contract's identifier, or an empty list when nothing or more than
         /// one item is selected.
         /// </summary>
-        protected async Task<List<long>> PointContratAsync(IEnumerable<Vue_Contrat_Vente_List> selectedItems)
+        protected static async Task<List<long>> PointContratAsync(IEnumerable<Vue_Contrat_Vente_List> selectedItems)
         {
             List<long> r = new List<long>();
 

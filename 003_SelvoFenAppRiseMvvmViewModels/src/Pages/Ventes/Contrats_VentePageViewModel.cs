@@ -1,6 +1,4 @@
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Elements.NotificationMessages;
-using SelvoFen.App.Misc;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Services;
@@ -8,7 +6,6 @@ using SelvoFen.Constants;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Extensions;
-using SelvoFen.Parameters;
 using SelvoFen.Strings.Enums;
 using ReactiveUI;
 using System;
@@ -18,7 +15,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
 using Telerik.Windows.Controls;
-using static SelvoFen.Enums.NotificationMessageItems;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
 {
@@ -72,9 +68,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
                 // brush that is not a solid colour.
                 System.Windows.Media.SolidColorBrush z = converter.ConvertFromString(c.BackgroundToSet ?? "Transparent") as System.Windows.Media.SolidColorBrush;
 
-                // The returned task is discarded. Entries are added in the order the statuses come
-                // back.
-                _ = AddLegende(c.Libelle, z);
+                // Entries are added in the order the statuses come back.
+                AddLegende(c.Libelle, z);
             }
         }
 
