@@ -1,4 +1,3 @@
-using GalaSoft.MvvmLight.CommandWpf;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Enums;
 using SelvoFen.App.Extensions;
@@ -8,28 +7,20 @@ using SelvoFen.Attributes;
 using SelvoFen.Extensions;
 using SelvoFen.Helpers;
 using Telerik.Windows.Controls;
-using Telerik.Windows.Controls.Data.DataFilter;
 using Telerik.Windows.Controls.GridView;
-using PropertyChanged;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using System;
-using ImpromptuInterface;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
-using Telerik.Windows.Controls.RadialMenu.Commands;
-using Telerik.Reporting;
-using static SelvoFen.App.Structs.Adresse;
-using static SelvoFen.App.Services.DataSynchronisationService.SynchroniserService;
 using Microsoft.Win32;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls.Primitives;
 using SocketMobile.Capture;
 using SelvoFen.Entities_Lists;
-using static SelvoFen.App.Extensions.BaseTableGroupProvider.ManyToManyEntity;
 using SelvoFen.Entities;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
