@@ -820,7 +820,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     // copied onto the linked client and supplier orders when they differ. This
                     // comparison includes time of day, unlike the whole-day check in SaveAsync.
                     // Every updated order number is listed in a single message.
-                    if (cc?.Depot == Constants.SocieteConstants.DEPOT_ENTREPOT && (cc.Date_Depart != item.Date_Chargement || cc.Date_Livraison != item.Date_Livraison))
+                    if (cc?.Depot == SelvoFen.Constants.SocieteConstants.DEPOT_ENTREPOT && (cc.Date_Depart != item.Date_Chargement || cc.Date_Livraison != item.Date_Livraison))
                     {
                         cc.Date_Livraison = item.Date_Livraison;
                         cc.Date_Depart = item.Date_Chargement;
@@ -831,7 +831,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 if (item.Commande_Fournisseur?.Identifiant > 0)
                 {
                     Vue_Commande_Fournisseur_List cc = await DataAccessService.Current.Commande_FournisseurDataStore.GetViewItemAsync(item.Commande_Fournisseur?.Identifiant);
-                    if (cc?.Depot == Constants.SocieteConstants.DEPOT_ENTREPOT && (cc?.Date_Livraison != item.Date_Livraison || cc?.Date_Depart != item.Date_Chargement))
+                    if (cc?.Depot == SelvoFen.Constants.SocieteConstants.DEPOT_ENTREPOT && (cc?.Date_Livraison != item.Date_Livraison || cc?.Date_Depart != item.Date_Chargement))
                     {
                         cc.Date_Livraison = item.Date_Livraison;
                         cc.Date_Depart = item.Date_Chargement;

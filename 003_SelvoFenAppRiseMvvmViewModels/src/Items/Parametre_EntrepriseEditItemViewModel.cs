@@ -133,13 +133,48 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
         #region Constructeurs
         public Parametre_EntrepriseEditItemViewModel(bool pIsEditingHandler = true, bool preventInitiateVerificationRules = false)
-            : base(pIsEditingHandler: pIsEditingHandler, preventInitiateVerificationRules: preventInitiateVerificationRules)
+            : this(pListItem: null, pItem: null, preventInitiateVerificationRules: preventInitiateVerificationRules)
         {
         }
 
         public Parametre_EntrepriseEditItemViewModel(Vue_Parametre_Entreprise_List pListItem = null, Parametre_Entreprise pItem = null, Func<bool> pIsEditingHandler = null, bool? pIsIdle = null, bool preventInitiateVerificationRules = false)
-             : base(pListItem: pListItem, pItem: pItem, pIsIdle: pIsIdle, pIsEditingHandler: pIsEditingHandler, preventInitiateVerificationRules: preventInitiateVerificationRules)
+             : base(pItem ?? pListItem, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Parametre_Entreprise_Page_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Parametre_Entreprise_Page_Edit_Title_Update, x => x?.ParamEntreprise_Libelle_Entreprise)
         {
+            // The settings shown are pItem, else the list row; every verification field is created
+            // before EndConstructor loads the form.
+            Identifiant = new();
+            ParamEntreprise_Libelle_Entreprise = new();
+            ParamEntreprise_InfoEntrepriseCapital = new();
+            ParamEntreprise_Libelle_Entreprise3 = new();
+            ParamEntreprise_Siret = new();
+            ParamEntreprise_TVA_Intra = new();
+            ParamEntreprise_Adresse = new();
+            ParamEntreprise_Telephone = new();
+            ParamEntreprise_Fax = new();
+            ParamEntreprise_Commande_Pied_Page = new();
+            ParamEntreprise_Facture_Pied_Page = new();
+            ParamEntreprise_Facture_Bas_Page = new();
+            ParamEntreprise_Contrat_Vente_Bas_Page = new();
+            ParamEntreprise_Contrat_Achat_Bas_Page = new();
+            ParamEntreprise_Bon_Livraison_Bas_Page = new();
+            ParamMail_Article_Marge_Prix_Achat = new();
+            ParamMail_Facture_Retard_Paiement = new();
+            ParamMail_Entreprisee_VIES = new();
+            ParamMail_Commande_Client_Assurance_Credit = new();
+            Text_Conge = new();
+            Limite_Preparation_POIDS = new();
+            Limitte_Preparation_NB_PALETTE = new();
+            NB_Interimaire_Entrepot = new();
+            Adresse_Facturation = new();
+            Masquer_Tuile = new();
+            ParamEntreprise_Cachet_Signature = new();
+            ParamEntreprise_Commande_Pied_Page_En = new();
+            ParamEntreprise_Facture_Pied_Page_En = new();
+            ParamEntreprise_Facture_Bas_Page_En = new();
+            ParamEntreprise_Contrat_Vente_Bas_Page_En = new();
+            ParamEntreprise_Bon_Livraison_Bas_Page_En = new();
+            ParamEntreprise_Contrat_Achat_Bas_Page_En = new();
+            EndConstructor();
         }
         #endregion
 
