@@ -230,13 +230,13 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             {
                 if (this.isArchive == true)
                 {
-                    await DataAccessService.Current.ArticleDataStore.ArchivageContratsAutoAsync((long)this.Identifiant);
-                    await DataAccessService.Current.ArticleDataStore.ArchivageAlerteAutoAsync((long)this.Identifiant, ShellViewModel.Current.ConnectedUser.Salarie.GetValueOrDefault(), 0);
+                    await DataAccessService.Current.ArticleDataStore.ArchivageContratsAutoAsync(this.Identifiant.Value);
+                    await DataAccessService.Current.ArticleDataStore.ArchivageAlerteAutoAsync(this.Identifiant.Value, ShellViewModel.Current.ConnectedUser.Salarie.GetValueOrDefault(), 0);
                 }
 
                 if (this.isUnArchive == true)
                 {
-                    await DataAccessService.Current.ArticleDataStore.ArchivageAlerteAutoAsync((long)this.Identifiant, ShellViewModel.Current.ConnectedUser.Salarie.GetValueOrDefault(), 1);
+                    await DataAccessService.Current.ArticleDataStore.ArchivageAlerteAutoAsync(this.Identifiant.Value, ShellViewModel.Current.ConnectedUser.Salarie.GetValueOrDefault(), 1);
                 }
             }
 

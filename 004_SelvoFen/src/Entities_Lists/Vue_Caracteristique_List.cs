@@ -18,5 +18,10 @@ namespace SelvoFen.Entities_Lists
         #endregion
 
         #endregion
+        /// <summary>
+        /// Value (French, English) of the characteristic that an article takes on import, as Article_Caracteristique holds it.
+        /// </summary>
+        public string Valeur { get; set; }
+        public string Valeur_En { get; set; }
     }
 }

@@ -11,5 +11,10 @@ namespace SelvoFen.Entities_Lists
         {
 
         }
+
+        /// <summary>
+        /// The unit's code as the list view shows it ("UC" for the consumer unit).
+        /// </summary>
+        public string Code { get; set; }
     }
 }
