@@ -80,19 +80,19 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         public VerificationField<Vue_Adresse_Entreprise_List> Adresse_Entreprise { get; set; } = new VerificationField<Vue_Adresse_Entreprise_List>();
 
         [Reactive]
-        public VerificationField<bool> Forfait_Transport { get; set; } = new VerificationField<bool>(memberName: null);
+        public VerificationField<bool> Forfait_Transport { get; set; } = new VerificationField<bool>();
 
         [Reactive]
-        public VerificationField<bool> IsContrat_Global { get; set; } = new VerificationField<bool>(memberName: null);
+        public VerificationField<bool> IsContrat_Global { get; set; } = new VerificationField<bool>();
 
         [Reactive]
-        public VerificationField<bool> IsGeneratedAuto { get; set; } = new VerificationField<bool>(memberName: null);
+        public VerificationField<bool> IsGeneratedAuto { get; set; } = new VerificationField<bool>();
 
         [Reactive]
-        public VerificationField<bool> IsRHDDirect { get; set; } = new VerificationField<bool>(memberName: null);
+        public VerificationField<bool> IsRHDDirect { get; set; } = new VerificationField<bool>();
 
         [Reactive]
-        public VerificationField<bool> DisableParentEnfant { get; set; } = new VerificationField<bool>(memberName: null);
+        public VerificationField<bool> DisableParentEnfant { get; set; } = new VerificationField<bool>();
 
         [Reactive]
         public List<Vue_Article_List_Light> Articles { get; set; }
