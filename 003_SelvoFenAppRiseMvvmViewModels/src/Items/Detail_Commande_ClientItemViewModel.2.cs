@@ -17,8 +17,6 @@ using DynamicData.Kernel;
 using FluentFTP.Helpers;
 using Telerik.Windows.Controls;
 using System.Windows;
-using Telerik.Windows.Controls.GridView.SearchPanel;
-using Telerik.Windows.Controls.DragDrop;
 
 #endregion Usings declarations
 
@@ -113,11 +111,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         }
 
         /// <summary>
-        /// The copy comes from a clone of this line's entity and is built with ajouter false.
+        /// The copy comes from a clone of this line's entity and is built with _ajoutAuto false.
         /// </summary>
         public async Task<Detail_Commande_ClientItemViewModel> DuplicateAsync()
         {
-            Detail_Commande_ClientItemViewModel newDcc = new Detail_Commande_ClientItemViewModel(this.ToNewEntity().Clone(), ajouter: false);
+            Detail_Commande_ClientItemViewModel newDcc = new Detail_Commande_ClientItemViewModel(this.ToNewEntity().Clone(), _ajoutAuto: false);
             return newDcc;
         }
 

@@ -8,7 +8,6 @@ using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Views;
 using SelvoFen.Extensions;
 using SelvoFen.Strings;
-using Telerik.Windows.Controls.Multitasking;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items;

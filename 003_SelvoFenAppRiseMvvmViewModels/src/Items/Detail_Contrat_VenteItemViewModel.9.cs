@@ -88,9 +88,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 				// Lines are matched by article label, not id, and lines with a null label are
 				// never matched.
 				this.contratAssocie?.Details_Version1?.Value?.Where(
-					x => x.Articles_Selected?.Libelle != null
-					&& this.Articles_Selected?.Libelle != null
-					&& x.Articles_Selected.Libelle == this.Articles_Selected.Libelle)?.ForEachAsync_Securise(async x =>
+					x => x.Articles_Selected?.Libelle_Long != null
+					&& this.Articles_Selected?.Libelle_Long != null
+					&& x.Articles_Selected.Libelle_Long == this.Articles_Selected.Libelle_Long)?.ForEachAsync_Securise(async x =>
 						{
 							await x.Recalcul_AllAsync().ConfigureAwait(true);
 						});

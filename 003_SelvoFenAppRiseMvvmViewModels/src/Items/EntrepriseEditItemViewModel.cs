@@ -5,7 +5,6 @@ using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
 using SelvoFen.Strings;
 using Microsoft.Xaml.Behaviors.Core;
-using Microsoft.Xaml.Behaviors.Layout;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using System;

@@ -1,6 +1,5 @@
 using DynamicData;
 using LiveCharts;
-using LiveCharts.Helpers;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
