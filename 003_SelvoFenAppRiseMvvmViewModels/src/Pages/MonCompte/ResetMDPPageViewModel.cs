@@ -58,12 +58,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.MonCompte
             // Awaits a completed task only to fit the async override; nothing is deferred.
             await Task.Delay(0);
             //#1
-            Password1.ResetVerificationRule(x => AndIsPassword(AndNotEqual(AndMaxSize(String.NotEmptyOrWhitespace(x), x, 255), x, AssociatedItem.Password,true),x));
+            Password1.ResetVerificationRule(x => Verifications.AndIsPassword(Verifications.AndNotEqual(Verifications.AndMaxSize(String.NotEmptyOrWhitespace(x), x, 255), x, AssociatedItem.Password,true),x));
             // Linked so that editing the first field checks the confirmation field again against
             // the new value.
             Password1.AddTestAssocie(Password2);
             //#2
-            Password2.ResetVerificationRule(x => AndEqual(AndMaxSize(String.NotEmptyOrWhitespace(x), x, 255), x, Password1.Value));
+            Password2.ResetVerificationRule(x => Verifications.AndEqual(Verifications.AndMaxSize(String.NotEmptyOrWhitespace(x), x, 255), x, Password1.Value));
         }
         
 
