@@ -688,7 +688,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 			// is null.
 			AddLoadFKTask(async () => Adresse_Entreprise.Value = Item_IsNew || List_Adresse_Entreprise is null? null : (List_Adresse_Entreprise.Where(x => x.Identifiant == (Item_IsNew ? 0 : item.Entreprise))?.FirstOrDefault()));
 		}
-		public override async Task Initialize_2_NNAsync(Contrat_Vente item)
+		// Variant of another version (versions 6 to 10 and the transports, queued): kept beside the
+		// Initialize_2_NNAsync of piece .6, which loads all ten versions and the transports.
+		public async Task Initialize_2_NNAsync_Versions6a10(Contrat_Vente item)
 		{
 			await base.Initialize_2_NNAsync(item);
 			// A new item loads with identifier 0. Each version is a separate query, bound to this

@@ -4,6 +4,7 @@ using SelvoFen.Entities;
 using SelvoFen.Entities.Base;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
+using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using System;
 using System.Linq;
@@ -19,11 +20,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         {
             await base.Initialize_3_WhenAnyAsync(item);
 
-            Has_Contrat_Vente_Contenu_Selectionne = this.WhenAnyValue(x => x.Contrat_Vente_Contenu_Selectionne).Select(x => x != null).ToPropertyEx(this, x => x.Has_Contrat_Vente_Contenu_Selectionne);
+            this.WhenAnyValue(x => x.Contrat_Vente_Contenu_Selectionne).Select(x => x != null).ToPropertyEx(this, x => x.Has_Contrat_Vente_Contenu_Selectionne);
 
             // Lines can be edited only once a depot is chosen and either the contract is global or
             // a client is chosen with a delivery address or a forced client department.
-            DataGridEnabled = Observable.CombineLatest(
+            Observable.CombineLatest(
                 this.WhenAnyValue(x => x.Depot.Value),
                 this.WhenAnyValue(x => x.Client.Value),
                 this.WhenAnyValue(x => x.Adresse_Entreprise.Value),
@@ -34,7 +35,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             // True for eight-character numbers starting with 1 or 2, for example "10000123"; a
             // null number counts as empty.
-            IsImportedFromAlta = this.WhenAnyValue(x => x.Numero.Value).Select(x => (x ?? string.Empty).Length == 8 && ((x ?? string.Empty).StartsWith("1") || (x ?? string.Empty).StartsWith("2"))).ToPropertyEx(this, x => x.IsImportedFromAlta);
+            this.WhenAnyValue(x => x.Numero.Value).Select(x => (x ?? string.Empty).Length == 8 && ((x ?? string.Empty).StartsWith("1") || (x ?? string.Empty).StartsWith("2"))).ToPropertyEx(this, x => x.IsImportedFromAlta);
 
             /* Client */
             this.WhenAnyValue(x => x.Client.Value).Subscribe(x =>
@@ -84,7 +85,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             // Also true for a global contract or a client with tariffs available; the cast assumes
             // TarifAvailable is not null once a client is set.
-            HideTarifGeneratorButton = this.WhenAnyValue(x => x.Depot.Value, x => x.Client.Value, x => x.IsContrat_Global.Value).Select(x => x.Item3 || ((x.Item1 != null && x.Item2 != null) && (bool)x.Item2?.TarifAvailable)).ToPropertyEx(this, x => x.HideTarifGeneratorButton);
+            this.WhenAnyValue(x => x.Depot.Value, x => x.Client.Value, x => x.IsContrat_Global.Value).Select(x => x.Item3 || ((x.Item1 != null && x.Item2 != null) && (bool)x.Item2?.TarifAvailable)).ToPropertyEx(this, x => x.HideTarifGeneratorButton);
             /* On cache completement le client si le contrat est global pour eviter au gecko de cliquer sur le client, ce qui permet de parametrer un contrat fourre tout */
             this.WhenAnyValue(x => x.IsContrat_Global.Value).Skip(1).Subscribe(x =>
             {

@@ -38,9 +38,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public partial class Contrat_VenteEditItemViewModel : BaseContratEditItemViewModel<Contrat_Vente>
     {
-        public override async Task LoadDetailsAsync(Contrat_Vente item)
+        public override async Task Initialize_2_NNAsync(Contrat_Vente item)
         {
-            await base.LoadDetailsAsync(item);
+            await base.Initialize_2_NNAsync(item);
 
             // A null contract is looked up with identifier 0. If the data store returns null, the
             // transport list is null as well, not empty.

@@ -32,7 +32,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 		/// or parent/child handling is disabled. Parent states are recalculated at the end, even
 		/// when no line was selected.
 		/// </summary>
-		protected override async void ValidationEntityAsync()
+		protected async void ValidationEntityAsync()
         {
             await Task.Delay(0);
 
@@ -47,7 +47,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     {
                         if (DisableParentEnfant?.Value != true)
                         {
-                            MessageBoxService.Current.ShowMessageBoxInformation("Impossible de supprimer une ligne parent quand ses enfants sont présents", isSuccess: true);
+                            MessageBoxService.Current.ShowMessageBoxInformation("Impossible de supprimer une ligne parent quand ses enfants sont présents", enterValidate: true);
 
                             return;
                         }
@@ -59,7 +59,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 {
                     // Archiving only flags the line. The removal below still runs whether the user
                     // accepts or declines.
-                    if (MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Impossible de supprimer une ligne de contrat liée à une commande client, souhaitez-vous l'archiver?", isSuccess: true) == true)
+                    if (MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Impossible de supprimer une ligne de contrat liée à une commande client, souhaitez-vous l'archiver?", enterValidate: true) == true)
                     {
                         Contrat_Vente_Contenu_Selectionne.Archive = true;
                     }
@@ -85,7 +85,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// Returns (success, identifier). (false, -99) means the user declined the transport
         /// warning and nothing was stored.
         /// </summary>
-        protected override async Task<Tuple<bool, long>> SaveItemAsync()
+        public override async Task<Tuple<bool, long>> SaveAsync()
         {
             await SaveBaseAsync();
 

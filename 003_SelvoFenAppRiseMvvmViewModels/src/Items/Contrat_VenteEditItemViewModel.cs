@@ -53,11 +53,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// Property initializers run before the base constructor, so IsGeneratedAuto already exists
         /// when it is assigned below.
         /// </summary>
-        public Contrat_VenteEditItemViewModel(Contrat_Vente item, bool _fromTarifGenerator = false, string identifierFromAnotherModule = null) :
+        public Contrat_VenteEditItemViewModel(Contrat_Vente item, bool _fromTarifGenerator = false, string identifierFromAnotherModule = null, bool withoutLoading = false) :
             base(item, ResourceKeys.Contrat_Vente_Text, ResourceKeys.Edition_de_votre_Contrat_de_Vente_Text, identifierFromAnotherModule: identifierFromAnotherModule)
         {
             // Both values are set before EndConstructor, so they are in place when it runs.
             this.fromTarifGenerator = _fromTarifGenerator;
+            this.withoutLoading = withoutLoading;
 
             IsGeneratedAuto.Value = _fromTarifGenerator;
 
@@ -80,19 +81,19 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         public VerificationField<Vue_Adresse_Entreprise_List> Adresse_Entreprise { get; set; } = new VerificationField<Vue_Adresse_Entreprise_List>();
 
         [Reactive]
-        public VerificationField<bool> Forfait_Transport { get; set; } = new VerificationField<bool>(memberName: null);
+        public VerificationField<bool> Forfait_Transport { get; set; } = new VerificationField<bool>();
 
         [Reactive]
-        public VerificationField<bool> IsContrat_Global { get; set; } = new VerificationField<bool>(memberName: null);
+        public VerificationField<bool> IsContrat_Global { get; set; } = new VerificationField<bool>();
 
         [Reactive]
-        public VerificationField<bool> IsGeneratedAuto { get; set; } = new VerificationField<bool>(memberName: null);
+        public VerificationField<bool> IsGeneratedAuto { get; set; } = new VerificationField<bool>();
 
         [Reactive]
-        public VerificationField<bool> IsRHDDirect { get; set; } = new VerificationField<bool>(memberName: null);
+        public VerificationField<bool> IsRHDDirect { get; set; } = new VerificationField<bool>();
 
         [Reactive]
-        public VerificationField<bool> DisableParentEnfant { get; set; } = new VerificationField<bool>(memberName: null);
+        public VerificationField<bool> DisableParentEnfant { get; set; } = new VerificationField<bool>();
 
         [Reactive]
         public List<Vue_Article_List_Light> Articles { get; set; }

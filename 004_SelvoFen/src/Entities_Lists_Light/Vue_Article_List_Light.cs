@@ -34,6 +34,11 @@ namespace SelvoFen.Entities_Lists_Light
         public bool? MappedInformation_Marque_Disponible_Tarif_Global { get; set; }
         public string MappedInformation_Conditionnement { get; set; }
         public long? Article_Referent { get; set; }
+        /// <summary>
+        /// Whether the article is a component of a contract line; null when unknown (the
+        /// contract save recalculates component lines after the others).
+        /// </summary>
+        public bool? Composant_Contrat { get; set; }
 
         public long? Taux_TVA { get; set; }
         public long? Nomenclature_Eco_Emballage { get; set; }
