@@ -198,7 +198,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                                                                     colToUpdateCollection: col.Where(x => x.Identifiant != 0),
                                                                     colToRemoveCollection: Details_Supprimes.Where(x => (x?.Identifiant ?? 0) != 0),
                                                                     dataStore: DataAccessService.Current.Detail_Contrat_VenteDataStore,
-                                                                    beforeValidation: x => x.Identifiant_Contrat_Vente = retour.Item2,
+                                                                    beforeValidation: x => x.Contrat_Vente = retour.Item2,
                                                                     addOrUpdateOverridable: AddOrUpdateDetail_Contrat_VenteAsync,
                                                                     validationRemoveOverridable: RemoveDetail_Contrat_VenteAsync
                                                                     );
@@ -213,7 +213,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                                                                     colToUpdateCollection: Contrat_Vente_Transports.Where(x => x.Identifiant != 0).ToList(),
                                                                     colToRemoveCollection: Contrat_Vente_Transports_Removed,
                                                                     dataStore: DataAccessService.Current.Contrat_Vente_TransportDataStore,
-                                                                    beforeValidation: x => x.Identifiant_Contrat_Vente = retour.Item2);
+                                                                    beforeValidation: x => x.Contrat_Vente = retour.Item2);
                     }
                     return retour;
                 }
