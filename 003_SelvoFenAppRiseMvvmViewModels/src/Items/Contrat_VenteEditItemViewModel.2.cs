@@ -686,7 +686,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 			AddLoadFKTask(async () => Client.Value = Item_IsNew ? null : (await DataAccessService.Current.ClientDataStore.GetLightItemsFromIdentifiantAsync(Item_IsNew ? 0 : item.Client))?.FirstOrDefault());
 			// The address is looked up in List_Adresse_Entreprise and stays null while that list
 			// is null.
-			AddLoadFKTask(async () => Adresse_Entreprise.Value = Item_IsNew || List_Adresse_Entreprise is null? null : (List_Adresse_Entreprise.Where(x => x.Identifiant == (Item_IsNew ? 0 : item.Entreprise))?.FirstOrDefault()));
+			AddLoadFKTask(async () => Adresse_Entreprise.Value = Item_IsNew || List_Adresse_Entreprise is null? null : (List_Adresse_Entreprise.Where(x => x.Identifiant == (Item_IsNew ? 0 : item.Adresse_Entreprise))?.FirstOrDefault()));
 		}
 		// Variant of another version (versions 6 to 10 and the transports, queued): kept beside the
 		// Initialize_2_NNAsync of piece .6, which loads all ten versions and the transports.

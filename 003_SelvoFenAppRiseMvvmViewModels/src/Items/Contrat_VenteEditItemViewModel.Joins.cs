@@ -56,6 +56,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             }
         }
 
+        /// <summary>
+        /// True while the contract is not stored yet (no item, or an item without identifier).
+        /// </summary>
+        public bool Item_IsNew
+        {
+            get
+            {
+                return !IsEditing;
+            }
+        }
+
         #region Chargements FK et NN
         private List<Task> ListTachesLoadFK = new List<Task>();
         private List<Task> ListTachesLoadNN = new List<Task>();

@@ -17,7 +17,7 @@ using System.Windows.Controls;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
-    public class Contrat_Vente_TransportItemViewModel : ObservableItemViewModel<Vue_Contrat_Vente_Transport_List, Contrat_Vente_Transport>
+    public partial class Contrat_Vente_TransportItemViewModel : ObservableItemViewModel<Vue_Contrat_Vente_Transport_List, Contrat_Vente_Transport>
     {
         public Contrat_Vente_TransportItemViewModel()
             : base(null)
