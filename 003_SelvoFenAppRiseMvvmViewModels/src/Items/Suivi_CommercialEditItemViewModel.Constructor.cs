@@ -5,6 +5,13 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     public partial class Suivi_CommercialEditItemViewModel
     {
         /// <summary>
+        /// A new follow-up (the appointments page prefills it after loading).
+        /// </summary>
+        public Suivi_CommercialEditItemViewModel() : this((Suivi_Commercial)null)
+        {
+        }
+
+        /// <summary>
         /// The item and module identifier, the entity's edit titles and every verification field
         /// created; EndConstructor is called by the constructors that chain here.
         /// </summary>
