@@ -45,6 +45,20 @@ namespace SelvoFen.App.Services
             return default;
         }
 
+        /// <summary>
+        /// Without a key: the first registered factory (in registration order) whose result is a
+        /// T, or default(T) when none is.
+        /// </summary>
+        public T Get<T>()
+        {
+            foreach (var Func in Funcs.Values)
+            {
+                if (Func() is T res)
+                    return res;
+            }
+            return default;
+        }
+
         public void Dispose()
         {
 

@@ -86,6 +86,15 @@ namespace SelvoFen.App.Services
         }
 
         /// <summary>
+        /// The same question; the host's message box has one look for every kind, so the kind
+        /// only tells the caller's intent.
+        /// </summary>
+        public bool ShowMessageBoxAndWaitReponse(string content, bool enterValidate, TypeMessageBox type)
+        {
+            return ShowMessageBoxAndWaitReponse(content, enterValidate);
+        }
+
+        /// <summary>
         /// Item1 false with an empty string means cancelled or nothing shown; callers should check
         /// Item1 before using the text.
         /// </summary>

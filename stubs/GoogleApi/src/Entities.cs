@@ -26,7 +26,8 @@ namespace GoogleApi.Entities.Common.Enums
     public enum Language
     {
         English,
-        French
+        French,
+        Spanish
     }
 
     public enum Status

@@ -367,6 +367,28 @@ namespace SelvoFen.App.Rise.Mvvm
             }
 
             /// <summary>
+            /// A field that must be filled while required() is true: null, the type's default
+            /// value (0 for a number) and a blank text count as empty. required is asked at each
+            /// check, so it may follow a setting.
+            /// </summary>
+            public VerificationField(T defaultValue, Func<bool> required, Action setChangesAction = null) : this(defaultValue, setChangesAction)
+            {
+                ResetVerificationRule(x => required() && (EqualityComparer<T>.Default.Equals(x, default(T)) || (x is string text && string.IsNullOrWhiteSpace(text)))
+                    ? Object.NotNull(null)
+                    : new Tuple<bool, string>(OK, string.Empty));
+            }
+
+            /// <summary>
+            /// The synchronous rule, under the name some forms give it: setting it replaces the
+            /// rule as ResetVerificationRule does.
+            /// </summary>
+            public Func<T, Tuple<bool, string>> ValidationFunc
+            {
+                get { return VerificationRule; }
+                set { ResetVerificationRule(value); }
+            }
+
+            /// <summary>
             /// Returns the failure flag, so true means the field is in error. Exactly one of the
             /// two rule kinds can be set at a time; the synchronous rule is preferred if both were
             /// somehow present.
@@ -944,6 +966,15 @@ namespace SelvoFen.App.Rise.Mvvm
         #endregion
 
         #region OBJECT
+        /// <summary>
+        /// Texts of the input masks the form attributes name.
+        /// </summary>
+        public static class GenericText
+        {
+            /// <summary>Digits only.</summary>
+            public const string Numeric = "^[0-9]*$";
+        }
+
         public static class Object
         {
             /// <summary>
