@@ -286,7 +286,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                                 {
 
                                     //Nouvelle ligne pour l'article enfant
-                                    Detail_Commande_ClientItemViewModel detenfnew = await this.Generate_NewLine_FromArticle(item.Article_Associe);
+                                    Detail_Commande_ClientItemViewModel detenfnew = await Generate_NewLine_FromArticle(item.Article_Associe);
 
                                     // The new line must finish loading before its fields are set,
                                     // or its own loading could overwrite them.

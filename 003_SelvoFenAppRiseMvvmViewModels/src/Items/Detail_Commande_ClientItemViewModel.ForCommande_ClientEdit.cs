@@ -1,4 +1,5 @@
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
+using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using ReactiveUI.Fody.Helpers;
@@ -182,6 +183,26 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 await enfant.ExecuteWhenAnyForTva(enfant.Taux_TVA);
                 await enfant.LoadCPVAndPromoAsync(false);
             }
+        }
+
+        /// <summary>
+        /// Display totals of a goods line with independent sub-categories: its totals again.
+        /// </summary>
+        public async Task RecalculateTotalDesLignesAffichable()
+        {
+            await RecalculateTotal();
+        }
+
+        /// <summary>
+        /// Stock of the article at the order's depot on the departure date: available units, less
+        /// those to deliver to clients, plus those to come from suppliers.
+        /// </summary>
+        [Reactive] public double? Cumul_Stock { get; set; }
+
+        public async Task FindCumulStockAsync()
+        {
+            var stock = await DataAccessService.Current.Vue_Stock_Articles_ListDataStore.Get_A_Date_And_Article_And_Depot_Production_ValideAsync(myCommande_Client?.Date_Depart?.Value, Article, myCommande_Client?.Depot?.Value?.Identifiant);
+            Cumul_Stock = stock != null ? (stock.Quantite_Disponible_UVC - (stock.Quantite_UVC_A_Livrer_Client ?? 0)) + (stock.Quantite_UVC_A_Livrer_Fournisseur ?? 0) : null;
         }
     }
 }
