@@ -218,7 +218,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             var block_list = await DataAccessService.Current.Limite_Preparation_CadencierDataStore.GetViewItemsAsync(false);
             // The quota check only applies to depot 1 and only when no limit entry exists for the
             // departure date.
-            if (!block_list.Any(x => x.Date == Date_Depart.Value.Date) && (Depot?.Value?.Identifiant == 1)) // le depot n'a pas de limite
+            if (!block_list.Any(x => x.Date == Date_Depart.Value?.Date) && (Depot?.Value?.Identifiant == 1)) // le depot n'a pas de limite
             {
                 // On an edited order the quota is rechecked only if the departure date moved by at
                 // least a whole day; users holding PeutOutrepasserLesLimites skip it.
@@ -257,7 +257,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
                     foreach (var detailcommandeclient in Detail_Commande_Clients?.Where(x => x.Detail_Contrat_Vente != null))
                     {
-                        if (detailcommandeclient.Contrat_Vente.Date_Fin < Date_Livraison.Value.Date || detailcommandeclient.Contrat_Vente.Date_Debut > Date_Livraison.Value.Date)
+                        if (detailcommandeclient.Contrat_Vente.Date_Fin < Date_Livraison.Value?.Date || detailcommandeclient.Contrat_Vente.Date_Debut > Date_Livraison.Value?.Date)
                         {
                             temp_details.Add(detailcommandeclient);
                         }
@@ -320,10 +320,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                       Detail_Commande_Clients.Where(x => x.Identifiant != 0 && (x.AssociatedItem?.Article ?? x.Article.GetValueOrDefault() ) != 0),
                       Detail_Commande_Clients_Removed.Where(x => x.Identifiant != 0), // On retire les détails qui ont étaient retirés de la liste
                       DataAccessService.Current.Detail_Commande_ClientDataStore,
-                      WhatToDoWithItem: e => e.Commande = retour.Item2,
-                      WhatToDoWithAddedItem: WhatToDoWithAdded_DetailAsync,
-                      WhatToDoWithUpdatedItem: WhatToDoWithUpdated_DetailAsync,
-                      UsedToDoWithRemovedItem: null, true) ;
+                      setForeignKey: e => e.Commande = retour.Item2,
+                      whatToDoWithAddedItem: WhatToDoWithAdded_DetailAsync,
+                      whatToDoWithUpdatedItem: WhatToDoWithUpdated_DetailAsync,
+                      whatToDoWithRemovedItem: null, true) ;
 
                 // The three result lists hold lines whose add, update or delete failed. The order
                 // itself stays saved and true is still returned; failures are only reported by

@@ -18,6 +18,12 @@ namespace SelvoFen.Entities_Lists
         [Title(ResourceKeys.Depot)]
         public string MappedInformation_Depot { get; set; }
 
+        /// <summary>
+        /// First and last day of the inventory period (no order may leave in between).
+        /// </summary>
+        public System.DateTime? Debut { get; set; }
+        public System.DateTime? Fin { get; set; }
+
         public Vue_Inventaire_List() { }
     }
 }

@@ -13,5 +13,10 @@ namespace SelvoFen.Entities_Lists
 		public string MappedInformation_Jour { get; set; }
 		[Title("Client")]
 		public string MappedInformation_Client { get; set; }
+		/// <summary>
+		/// Date of the preparation limit (a depot with a limit that day has its quota checked elsewhere).
+		/// </summary>
+		public System.DateTime? Date { get; set; }
+
 	}
 }
