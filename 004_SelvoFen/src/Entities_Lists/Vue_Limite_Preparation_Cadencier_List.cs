@@ -14,7 +14,7 @@ namespace SelvoFen.Entities_Lists
 		[Title("Client")]
 		public string MappedInformation_Client { get; set; }
 		/// <summary>
-		/// Date of the preparation limit (a depot with a limit that day has its quota checked elsewhere).
+		/// Date the preparation limit applies to.
 		/// </summary>
 		public System.DateTime? Date { get; set; }
 
