@@ -34,5 +34,13 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         public VerificationField<int?> MType_Remise { get; } = new();
         public VerificationField<int?> MType_Pourcent_Remise { get; } = new();
         public VerificationField<string> Number_Certificat_RSPO { get; } = new();
+
+        /// <summary>
+        /// Price-import candidate and the referent article's purchase price and share of Total_I:
+        /// locked until the pricing sector is chosen (piece .4 unlocks them then).
+        /// </summary>
+        public VerificationField<bool?> Candidat_Import_Tarif { get; } = new() { IsLocked = true };
+        public VerificationField<double?> Article_Referent_Prix_Achat { get; } = new() { IsLocked = true };
+        public VerificationField<double?> Article_Referent_Pourcent_Total_I { get; } = new() { IsLocked = true };
     }
 }

@@ -8,7 +8,7 @@ namespace SelvoFen.Constants
     /// </summary>
     public static class FoldersLocations
     {
-        private const string NAS = @"\\nas\SelvoFen";
+        internal const string NAS = @"\\nas\SelvoFen";
 
         /// <summary>
         /// The technical sheets, one folder per article code.

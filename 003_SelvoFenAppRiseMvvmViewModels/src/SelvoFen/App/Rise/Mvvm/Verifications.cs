@@ -14,7 +14,7 @@ using Translation = SelvoFen.Strings.Helpers.Translation;
 
 namespace SelvoFen.App.Rise.Mvvm
 {
-    public static class Verifications
+    public static partial class Verifications
     {
         /// <summary>
         /// A Tuple's Item1 is the failure flag, not a success flag: OK is false and KO is true, so
@@ -317,7 +317,7 @@ namespace SelvoFen.App.Rise.Mvvm
         /// change to Value re-runs the rule and then the associated fields' rules, so IsError and
         /// Error always reflect the latest value.
         /// </summary>
-        public class VerificationField<T>: ReactiveObject, IVerificationField
+        public partial class VerificationField<T>: ReactiveObject, IVerificationField
         {
             [Reactive] public T Value { get; set; }
             [Reactive] public bool IsError { get; set; } = false;
