@@ -13,5 +13,10 @@ namespace SelvoFen.Entities_Lists
 		public string MappedInformation_Jour { get; set; }
 		[Title("Client")]
 		public string MappedInformation_Client { get; set; }
+		/// <summary>
+		/// Date the preparation limit applies to.
+		/// </summary>
+		public System.DateTime? Date { get; set; }
+
 	}
 }
