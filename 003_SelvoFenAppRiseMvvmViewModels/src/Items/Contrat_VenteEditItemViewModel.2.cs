@@ -31,15 +31,15 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 		/// <summary>
 		/// Versions 6 to 10 each have their own list and selection flag.
 		/// </summary>
-		[Reactive] public Verifications.VerificationField<BindingList<Detail_Contrat_VenteItemViewModel>> Details_Version6 { get; set; }
+		[Reactive] public Verifications.VerificationField<BindingList<Detail_Contrat_VenteItemViewModel>> Details_Version6 { get; set; } = new Verifications.VerificationField<BindingList<Detail_Contrat_VenteItemViewModel>>();
 		[Reactive] public bool Details_Version6_Selected { get; set; }
-		[Reactive] public Verifications.VerificationField<BindingList<Detail_Contrat_VenteItemViewModel>> Details_Version7 { get; set; }
+		[Reactive] public Verifications.VerificationField<BindingList<Detail_Contrat_VenteItemViewModel>> Details_Version7 { get; set; } = new Verifications.VerificationField<BindingList<Detail_Contrat_VenteItemViewModel>>();
 		[Reactive] public bool Details_Version7_Selected { get; set; }
-		[Reactive] public Verifications.VerificationField<BindingList<Detail_Contrat_VenteItemViewModel>> Details_Version8 { get; set; }
+		[Reactive] public Verifications.VerificationField<BindingList<Detail_Contrat_VenteItemViewModel>> Details_Version8 { get; set; } = new Verifications.VerificationField<BindingList<Detail_Contrat_VenteItemViewModel>>();
 		[Reactive] public bool Details_Version8_Selected { get; set; }
-		[Reactive] public Verifications.VerificationField<BindingList<Detail_Contrat_VenteItemViewModel>> Details_Version9 { get; set; }
+		[Reactive] public Verifications.VerificationField<BindingList<Detail_Contrat_VenteItemViewModel>> Details_Version9 { get; set; } = new Verifications.VerificationField<BindingList<Detail_Contrat_VenteItemViewModel>>();
 		[Reactive] public bool Details_Version9_Selected { get; set; }
-		[Reactive] public Verifications.VerificationField<BindingList<Detail_Contrat_VenteItemViewModel>> Details_Version10 { get; set; }
+		[Reactive] public Verifications.VerificationField<BindingList<Detail_Contrat_VenteItemViewModel>> Details_Version10 { get; set; } = new Verifications.VerificationField<BindingList<Detail_Contrat_VenteItemViewModel>>();
 		[Reactive] public bool Details_Version10_Selected { get; set; }
 		#endregion
 
