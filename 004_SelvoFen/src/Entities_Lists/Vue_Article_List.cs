@@ -9,7 +9,7 @@ namespace SelvoFen.Entities_Lists
     /// List row for an article. It adds lookup text for packaging, supplier, family, categories,
     /// units, pallet, brand, range, certification and transport, plus hidden values.
     /// </summary>
-    public class Vue_Article_List : Article, IVue_Base_Article_List
+    public partial class Vue_Article_List : Article, IVue_Base_Article_List
     {
         #region MappedInformation_Code_Libelle
 

@@ -10,5 +10,11 @@ namespace SelvoFen.Entities_Lists
     {
         [Title(Strings.Enums.ResourceKeys.Adresse)]
         public string MappedInformation_Full_Adresse { get; set; }
+
+        /// <summary>
+        /// Town of the depot: a global contract's return line is looked up by it
+        /// (Contrat_VenteEditItemViewModel's article addition).
+        /// </summary>
+        public string Ville { get; set; }
     }
 }

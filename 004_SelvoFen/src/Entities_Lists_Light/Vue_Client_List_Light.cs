@@ -24,5 +24,10 @@ namespace SelvoFen.Entities_Lists_Light
         public bool IsRepable { get; set; }
         public bool IsRepableButNotFacturable { get; set; }
         public bool Export { get; set; }
+        /// <summary>
+        /// Country code of the client ("CH" for Switzerland): a Swiss client's contract lines start
+        /// from the CH price per kilo.
+        /// </summary>
+        public string Country { get; set; }
     }
 }
