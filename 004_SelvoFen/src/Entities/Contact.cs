@@ -7,7 +7,7 @@ namespace SelvoFen.Entities
     /// Contact extends Personne. Entreprise is required here, while the reporting manager, function
     /// and service are optional.
     /// </summary>
-    public class Contact : Personne
+    public partial class Contact : Personne
     {
         [Hide(true)]
         [NotToDuplicate(true)] //important , sinon on duplique les contacts

@@ -8,7 +8,7 @@ namespace SelvoFen.Entities
     /// <summary>
     /// Currency record.
     /// </summary>
-    public class Devise : EntityWithCreationInformations
+    public partial class Devise : EntityWithCreationInformations
     {
         #region Propri閠閟
 

@@ -571,7 +571,7 @@ namespace SelvoFen.Entities {
     /// Inside this class, the simple name Entreprise resolves to the property below, not to the
     /// base type. Code here that needs the base type must qualify it.
     /// </summary>
-    public class Client : Entreprise {
+    public partial class Client : Entreprise {
         [Hide]
         public long Entreprise {
             get;

@@ -5,7 +5,7 @@ namespace SelvoFen.Entities
     /// <summary>
     /// Représente des informations bancaires.
     /// </summary>
-    public class Informations_Bancaire
+    public partial class Informations_Bancaire
     {
         /// <summary>
         /// Identifiant.

@@ -6,7 +6,7 @@ namespace SelvoFen.Entities
     /// <summary>
     /// Contract status; each flag stands alone, so a status may be valid and closed at once.
     /// </summary>
-    public class Statut_Contrat : EntityWithCreationInformations
+    public partial class Statut_Contrat : EntityWithCreationInformations
     {
         [SelvoFen.Attributes.Title(ResourceKeys.Statut_Contrat_Libelle)]
         public string Libelle { get; set; }

@@ -8,7 +8,7 @@ namespace SelvoFen.Entities_Lists
     /// <summary>
     /// Address row that fulfils IVue_Adresse_List with mapped labels.
     /// </summary>
-    public class Vue_Adresse_List : Adresse, IVue_Adresse_List
+    public partial class Vue_Adresse_List : Adresse, IVue_Adresse_List
 	{
 		public string MappedInformation_Pays { get; set; }
 		public string MappedInformation_Ville { get; set; }

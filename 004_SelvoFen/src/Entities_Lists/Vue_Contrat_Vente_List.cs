@@ -8,7 +8,7 @@ namespace SelvoFen.Entities_Lists
     /// Grid row for a sales contract. Members shared with IVue_Contrat_List must keep their names
     /// and types.
     /// </summary>
-    public class Vue_Contrat_Vente_List : Contrat_Vente, IVue_Contrat_List
+    public partial class Vue_Contrat_Vente_List : Contrat_Vente, IVue_Contrat_List
     {
         [Title(Strings.Enums.ResourceKeys.Salariedelasaisie)]
         public string MappedInformation_Salarie_Saisie { get; set; }
