@@ -133,7 +133,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             if (testChanges && !await TryCloseAndSaveAsync())
                 return;
 
-            var existReclamation = new Search_EntitiesViewModel<Vue_Reclamation_List>((BaseDataStoreRead<Reclamation, Vue_Reclamation_List>)DataAccessService.Current.ReclamationDataStore, new Tuple<Type, CompareType, object>(typeof(Reclamation),CompareType.Equal, new Tuple<string, LogiqueType, object>(nameof(Reclamation.Identifiant), LogiqueType.None, Identifiant?.Value)));
+            var existReclamation = new Search_EntitiesViewModel<Vue_Reclamation_List>((IDataStoreOnlyRead<Reclamation, Vue_Reclamation_List>)DataAccessService.Current.ReclamationDataStore, new Tuple<Type, CompareType, object>(typeof(Reclamation),CompareType.Equal, new Tuple<string, LogiqueType, object>(nameof(Reclamation.Identifiant), LogiqueType.None, Identifiant?.Value)));
             await existReclamation.InitializeAsync();
 
             // Only go on when exactly one stored complaint matches the identifier. A null
@@ -143,7 +143,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 return;
             }
 
-            Search_EntitiesViewModel<Vue_Reclamation_List> reclamations = new ((BaseDataStoreRead<Reclamation, Vue_Reclamation_List>)DataAccessService.Current.ReclamationDataStore, new Tuple<Type, CompareType, object>(typeof(Reclamation),CompareType.Equal, new Tuple<string, LogiqueType, object>(nameof(Reclamation.Identifiant), LogiqueType.None, Identifiant?.Value)));
+            Search_EntitiesViewModel<Vue_Reclamation_List> reclamations = new ((IDataStoreOnlyRead<Reclamation, Vue_Reclamation_List>)DataAccessService.Current.ReclamationDataStore, new Tuple<Type, CompareType, object>(typeof(Reclamation),CompareType.Equal, new Tuple<string, LogiqueType, object>(nameof(Reclamation.Identifiant), LogiqueType.None, Identifiant?.Value)));
             await reclamations.InitializeAsync();
             if (reclamations.ListCount != 1)
                 return;
@@ -275,7 +275,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             if (testChanges && !await TryCloseAndSaveAsync())
                 return;
 
-            var existReclamation = new Search_EntitiesViewModel<Vue_Reclamation_List>((BaseDataStoreRead<Reclamation, Vue_Reclamation_List>)DataAccessService.Current.ReclamationDataStore, new Tuple<Type, CompareType, object>(typeof(Reclamation), CompareType.Equal, new Tuple<string, LogiqueType, object>(nameof(Reclamation.Identifiant), LogiqueType.None, Identifiant?.Value)));
+            var existReclamation = new Search_EntitiesViewModel<Vue_Reclamation_List>((IDataStoreOnlyRead<Reclamation, Vue_Reclamation_List>)DataAccessService.Current.ReclamationDataStore, new Tuple<Type, CompareType, object>(typeof(Reclamation), CompareType.Equal, new Tuple<string, LogiqueType, object>(nameof(Reclamation.Identifiant), LogiqueType.None, Identifiant?.Value)));
             await existReclamation.InitializeAsync();
 
             if (existReclamation.ListCount != 1)
@@ -283,7 +283,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 return;
             }
 
-            Search_EntitiesViewModel<Vue_Reclamation_List> reclamations = new((BaseDataStoreRead<Reclamation, Vue_Reclamation_List>)DataAccessService.Current.ReclamationDataStore, new Tuple<Type, CompareType, object>(typeof(Reclamation), CompareType.Equal, new Tuple<string, LogiqueType, object>(nameof(Reclamation.Identifiant), LogiqueType.None, Identifiant?.Value)));
+            Search_EntitiesViewModel<Vue_Reclamation_List> reclamations = new((IDataStoreOnlyRead<Reclamation, Vue_Reclamation_List>)DataAccessService.Current.ReclamationDataStore, new Tuple<Type, CompareType, object>(typeof(Reclamation), CompareType.Equal, new Tuple<string, LogiqueType, object>(nameof(Reclamation.Identifiant), LogiqueType.None, Identifiant?.Value)));
             await reclamations.InitializeAsync();
             if (reclamations.ListCount != 1)
                 return;
@@ -402,7 +402,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             if (testChanges && !await TryCloseAndSaveAsync())
                 return;
 
-            var existReclamation = new Search_EntitiesViewModel<Vue_Reclamation_List>((BaseDataStoreRead<Reclamation, Vue_Reclamation_List>)DataAccessService.Current.ReclamationDataStore, new Tuple<Type, CompareType, object>(typeof(Reclamation),CompareType.Equal, new Tuple<string, LogiqueType, object>(nameof(Reclamation.Identifiant), LogiqueType.None, Identifiant?.Value)));
+            var existReclamation = new Search_EntitiesViewModel<Vue_Reclamation_List>((IDataStoreOnlyRead<Reclamation, Vue_Reclamation_List>)DataAccessService.Current.ReclamationDataStore, new Tuple<Type, CompareType, object>(typeof(Reclamation),CompareType.Equal, new Tuple<string, LogiqueType, object>(nameof(Reclamation.Identifiant), LogiqueType.None, Identifiant?.Value)));
             await existReclamation.InitializeAsync();
 
             if (existReclamation.ListCount != 1)
@@ -410,7 +410,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 return;
             }
 
-            Search_EntitiesViewModel<Vue_Reclamation_List> reclamations = new ((BaseDataStoreRead<Reclamation, Vue_Reclamation_List>)DataAccessService.Current.ReclamationDataStore, new Tuple<Type, CompareType, object>(typeof(Reclamation),CompareType.Equal, new Tuple<string, LogiqueType, object>(nameof(Reclamation.Identifiant), LogiqueType.None, Identifiant?.Value)));
+            Search_EntitiesViewModel<Vue_Reclamation_List> reclamations = new ((IDataStoreOnlyRead<Reclamation, Vue_Reclamation_List>)DataAccessService.Current.ReclamationDataStore, new Tuple<Type, CompareType, object>(typeof(Reclamation),CompareType.Equal, new Tuple<string, LogiqueType, object>(nameof(Reclamation.Identifiant), LogiqueType.None, Identifiant?.Value)));
             await reclamations.InitializeAsync();
             if (reclamations.ListCount != 1)
                 return;

@@ -9,7 +9,7 @@ namespace SelvoFen.Entities
     /// <summary>
     /// Shared header for credit notes; the client and supplier credit note types build on it.
     /// </summary>
-    public class Avoir : EntityWithCreationInformations
+    public partial class Avoir : EntityWithCreationInformations
     {
 
         #region Propriétés

@@ -8,7 +8,7 @@ namespace SelvoFen.Entities
     /// <summary>
     /// Element physique, Réclamation des différents pourvoyeurs
     /// </summary>
-    public class Reclamation : EntityWithCreationInformations
+    public partial class Reclamation : EntityWithCreationInformations
     {
         #region Properties
 

@@ -1,0 +1,10 @@
+namespace SelvoFen.Extensions
+{
+    public static class IntExtensions
+    {
+        public static long ToLong(this int value)
+        {
+            return value;
+        }
+    }
+}
