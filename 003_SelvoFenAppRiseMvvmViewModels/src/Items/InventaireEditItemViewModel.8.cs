@@ -48,7 +48,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                         var itemSaved = await SelvoFen.App.Services.DataAccessService.Current.InventaireDataStore.GetViewItemAsync(id, false);
                         if (itemSaved != null)
                         {
-                            return new LazyViewModel<InventaireEditItemViewModel>(() => new InventaireEditItemViewModel(itemSaved, com1: async (edititemvm) => await (edititemvm as InventaireEditItemViewModel).ValiderComparaison_Inventaire_ErrorPalettePlusExistanteCommandAsync(false)));
+                            return new LazyViewModel<InventaireEditItemViewModel>(() => new InventaireEditItemViewModel(itemSaved, terminerInventaireAction: async (edititemvm) => await (edititemvm as InventaireEditItemViewModel).ValiderComparaison_Inventaire_ErrorPalettePlusExistanteCommandAsync(false)));
                         }
                         // No form is rebuilt when the saved item cannot be read back.
                         return null;
@@ -87,7 +87,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     // Reloads the inventory and its comparisons so the applied entries leave the
                     // lists.
                     await Initialize_2_NNAsync(AssociatedItem);
-                    await LoadComparaisonsAsync(AssociatedItem, fromReferentielInventaire: true);
+                    await LoadComparaisonsAsync(AssociatedItem, frombutton: true);
                 }
             }
             catch (Exception ex)
@@ -123,7 +123,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                         var itemSaved = await SelvoFen.App.Services.DataAccessService.Current.InventaireDataStore.GetViewItemAsync(id, false);
                         if (itemSaved != null)
                         {
-                            return new LazyViewModel<InventaireEditItemViewModel>(() => new InventaireEditItemViewModel(itemSaved, com1: async (edititemvm) => await (edititemvm as InventaireEditItemViewModel).ValiderComparaison_Inventaire_ErrorQuantiteCommandAsync(false)));
+                            return new LazyViewModel<InventaireEditItemViewModel>(() => new InventaireEditItemViewModel(itemSaved, terminerInventaireAction: async (edititemvm) => await (edititemvm as InventaireEditItemViewModel).ValiderComparaison_Inventaire_ErrorQuantiteCommandAsync(false)));
                         }
                         return null;
                     };
@@ -155,7 +155,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     LoadingText = "Intégration des mouvements d'inventaire en cours ...";
                     await IntegrerComparaison_Inventaire_ErrorQuantiteAsync();
                     await Initialize_2_NNAsync(AssociatedItem);
-                    await LoadComparaisonsAsync(AssociatedItem, fromReferentielInventaire: true);
+                    await LoadComparaisonsAsync(AssociatedItem, frombutton: true);
                 }
             }
             catch (Exception ex)
