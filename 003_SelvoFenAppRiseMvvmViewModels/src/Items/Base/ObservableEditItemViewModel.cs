@@ -33,7 +33,7 @@ using SelvoFen.Strings.Enums;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
 {
-    public class ObservableEditItemViewModel<T> : ObservableEditItemViewModel where T : class, new()
+    public partial class ObservableEditItemViewModel<T> : ObservableEditItemViewModel where T : class, new()
     {
         #region Properties et privates
 

@@ -1,0 +1,41 @@
+using System.Threading.Tasks;
+
+namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
+{
+    /// <summary>
+    /// Hooks some edit forms override (company, inventory): filling the form from the entity,
+    /// registering the field rules, reading entity values, work after an add, and loading the
+    /// form's extra information (again after a save or a delete). Each form that overrides them
+    /// calls them from this base's own steps (Initialize_*, ActionsToDoAndWaitAfterSaveAsync).
+    /// </summary>
+    public partial class ObservableEditItemViewModel<T>
+    {
+        public virtual async Task UpdateContent(T item)
+        {
+            await Task.CompletedTask;
+        }
+
+        protected virtual void RegisterPropertiesValidation()
+        {
+        }
+
+        protected virtual void PopulateObject()
+        {
+        }
+
+        protected virtual async Task WorkAfterAdd(bool isAfterAdd)
+        {
+            await Task.CompletedTask;
+        }
+
+        public virtual async Task LoadInformations()
+        {
+            await Task.CompletedTask;
+        }
+
+        public virtual async Task LoadInformationsAfterSaveOrDelete()
+        {
+            await Task.CompletedTask;
+        }
+    }
+}
