@@ -18,7 +18,7 @@ namespace SelvoFen.App.DataStores
     /// the request only while connected. The item-based calls also skip the request when their item
     /// is null.
     /// </summary>
-    public class Commande_ClientDataStoreCloud : BaseDataStoreCloud<Commande_Client, Vue_Commande_Client_List, Vue_Commande_Client_List_Light>
+    public partial class Commande_ClientDataStoreCloud : BaseDataStoreCloud<Commande_Client, Vue_Commande_Client_List, Vue_Commande_Client_List_Light>
     {
         #region Constructors
         public Commande_ClientDataStoreCloud()

@@ -13,7 +13,7 @@ namespace SelvoFen.App.DataStores
     /// Data store for supplier orders, routed under the "Commande_Fournisseurs" resource; each
     /// method builds a route below ApiItemName and awaits a base-class helper.
     /// </summary>
-    public class Commande_FournisseurDataStoreCloud : BaseDataStoreCloud<Commande_Fournisseur, Vue_Commande_Fournisseur_List>
+    public partial class Commande_FournisseurDataStoreCloud : BaseDataStoreCloud<Commande_Fournisseur, Vue_Commande_Fournisseur_List>
     {
         public Commande_FournisseurDataStoreCloud()
             : base("Commande_Fournisseurs", itemPrimaryKey: x => x.Identifiant)

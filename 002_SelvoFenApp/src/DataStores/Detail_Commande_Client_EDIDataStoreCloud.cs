@@ -9,7 +9,7 @@ namespace SelvoFen.App.DataStores
 /// <summary>
 /// Order lines use only the inherited base operations, keyed by Identifiant.
 /// </summary>
-public class Detail_Commande_Client_EDIDataStoreCloud : BaseDataStoreCloud<Detail_Commande_Client_EDI, Vue_Detail_Commande_Client_EDI_List>
+public partial class Detail_Commande_Client_EDIDataStoreCloud : BaseDataStoreCloud<Detail_Commande_Client_EDI, Vue_Detail_Commande_Client_EDI_List>
 {
     public Detail_Commande_Client_EDIDataStoreCloud() : base("Detail_Commande_Client_EDIs", p => p.Identifiant)
     {

@@ -12,7 +12,7 @@ using System;
 /// The third type argument is the light list view, which is also used by the "/Light" queries
 /// below.
 /// </summary>
-public class Detail_Contrat_AchatDataStoreCloud : BaseDataStoreCloud<Detail_Contrat_Achat, Vue_Detail_Contrat_Achat_List, Vue_Detail_Contrat_Achat_List_Light>
+public partial class Detail_Contrat_AchatDataStoreCloud : BaseDataStoreCloud<Detail_Contrat_Achat, Vue_Detail_Contrat_Achat_List, Vue_Detail_Contrat_Achat_List_Light>
     {
         public Detail_Contrat_AchatDataStoreCloud() : base("Detail_Contrat_Achats", x => x.Identifiant)
         { }

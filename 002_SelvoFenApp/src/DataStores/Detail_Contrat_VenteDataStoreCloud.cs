@@ -12,7 +12,7 @@ using System;
 /// <summary>
 /// Store for sales contract lines, with both full and light list views.
 /// </summary>
-public class Detail_Contrat_VenteDataStoreCloud : BaseDataStoreCloud<Detail_Contrat_Vente, Vue_Detail_Contrat_Vente_List, Vue_Detail_Contrat_Vente_List_Light>
+public partial class Detail_Contrat_VenteDataStoreCloud : BaseDataStoreCloud<Detail_Contrat_Vente, Vue_Detail_Contrat_Vente_List, Vue_Detail_Contrat_Vente_List_Light>
     {
         public Detail_Contrat_VenteDataStoreCloud() : base("Detail_Contrat_Ventes", x => x.Identifiant)
         { }

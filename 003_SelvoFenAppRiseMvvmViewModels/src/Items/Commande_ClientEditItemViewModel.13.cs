@@ -320,7 +320,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                       Detail_Commande_Clients.Where(x => x.Identifiant != 0 && (x.AssociatedItem?.Article ?? x.Article.GetValueOrDefault() ) != 0),
                       Detail_Commande_Clients_Removed.Where(x => x.Identifiant != 0), // On retire les détails qui ont étaient retirés de la liste
                       DataAccessService.Current.Detail_Commande_ClientDataStore,
-                      setForeignKey: e => e.Commande = retour.Item2,
+                      setForeignKey: e => e.Commande_Client = retour.Item2,
                       whatToDoWithAddedItem: WhatToDoWithAdded_DetailAsync,
                       whatToDoWithUpdatedItem: WhatToDoWithUpdated_DetailAsync,
                       whatToDoWithRemovedItem: null, true) ;

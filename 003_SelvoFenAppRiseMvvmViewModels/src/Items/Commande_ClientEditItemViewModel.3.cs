@@ -65,8 +65,8 @@ public partial class Commande_ClientEditItemViewModel : BaseCommandeEditItemView
             {
                 list_A_Generer.FirstOrDefault(x => x.Key == 0).Value.ForEach(async x =>
                 {
-                    var commandeairemplacer = (await DataAccessService.Current.Commande_FournisseurDataStore.GetViewItemsAsync(
-                        x.Item1.Commande_Fournisseur)).FirstOrDefault();
+                    var commandeairemplacer = (await DataAccessService.Current.Commande_FournisseurDataStore.GetViewItemAsync(
+                        x.Item1.Commande_Fournisseur));
                     var affectlignes_dans_Commande_Fournisseur = (await DataAccessService.Current.Commande_FournisseurDataStore.AffecterLignesDansCommande_FournisseurAsync(
                         commandeairemplacer,
                         new List<Tuple<Vue_Detail_Contrat_Achat_List, Vue_Detail_Commande_Client_List>>([x])
@@ -140,20 +140,20 @@ public partial class Commande_ClientEditItemViewModel : BaseCommandeEditItemView
         var commandeachat = x.Value.FirstOrDefault().Item1.Commande_Fournisseur == null ?
             new Commande_Fournisseur
             {
-                Fournisseur = x.Value.FirstOrDefault().Item1.Fournisseur,
+                Fournisseur = x.Value.FirstOrDefault().Item1.Fournisseur ?? 0,
                 Date_Commande = commandeclient.Date_Commande,
                 Date_Livraison = commandeclient.Date_Livraison,
                 Quantite_Prevue = .0,
                 Quantite_Livree = .0,
-                Origine_Long = commandeclient.Code_Depot,
-                Origine_Lat = commandeclient.Code_Depot,
-                Destination_Long = commandeclient.Nom_Destination,
-                Destination_Lat = commandeclient.Nom_Destination,
+                Origine_Long = commandeclient.MappedInformation_Depot,
+                Origine_Lat = commandeclient.MappedInformation_Depot,
+                Destination_Long = commandeclient.MappedInformation_Adresse_Livraison,
+                Destination_Lat = commandeclient.MappedInformation_Adresse_Livraison,
                 Frais_Port = commandeclient.Prise_En_Charge_Frais_Port,
                 Prix_Port_Base = .0,
-                Prix_HT = .0,
+                Total = .0,
                 Taux_de_TVA = .0,
-                Prix_TTC = .0,
+                Total_TTC = .0,
                 Port_Paye = commandeclient.Port_Paye,
                 DeviseDeBase_Prix_HT = 1.04
             }
@@ -175,7 +175,7 @@ public partial class Commande_ClientEditItemViewModel : BaseCommandeEditItemView
             await DataAccessService.Current.Commande_FournisseurDataStore.AddOrUpdateAsync(commande_Fournisseur);
             await x.Value.ForEachAsync(async y =>
             {
-                var fff = await DataAccessService.Current.Detail_Contrat_AchatDataStore.UpdateQuantitePose_SumOfAsync(y.Item1.Detail_Contrat_Achat);
+                var fff = await DataAccessService.Current.Detail_Contrat_AchatDataStore.UpdateQuantitePose_SumOfAsync(y.Item1.Identifiant);
             });
             var identifiant_cmdf = commande_Fournisseur.Identifiant;
             // The entry is keyed by the supplier order the purchase detail pointed to before
@@ -259,11 +259,11 @@ public partial class Commande_ClientEditItemViewModel : BaseCommandeEditItemView
                     // unit whose name contains "Paquet" is used.
                     if (item.Tiges_Par_Colis > 40)
                     {
-                        item.Unite_Vente = ComboBoxResourcesService.Unites_Ventes.FirstOrDefault(x => x.Nom == "Paquet");
+                        item.Unite_Vente = ComboBoxResourcesService.Unites_Ventes.FirstOrDefault(x => x.Libelle == "Paquet")?.Identifiant;
                     }
                     else
                     {
-                        item.Unite_Vente = ComboBoxResourcesService.Unites_Ventes.FirstOrDefault(x => x.Nom.Contains("Paquet"));
+                        item.Unite_Vente = ComboBoxResourcesService.Unites_Ventes.FirstOrDefault(x => x.Libelle.Contains("Paquet"))?.Identifiant;
                     }
                     // Stems per package are floored to whole stems and billed per package.
                     // Example: 12.7 becomes 12, and with 5 packages the billed quantity is 60.
@@ -287,7 +287,7 @@ public partial class Commande_ClientEditItemViewModel : BaseCommandeEditItemView
             // add 1 and set the fee to 10 + 0.8 × Nb_UT.
             if (Code_Tranche.Value.Code_Tranche != "99000002")
             {
-                var cof = prix_detail.Max(x => x.Quantite_Vendue);
+                var cof = prix_detail.Max(x => x.Qte_Facturee);
                 if (cof >= tranche_UT.Nb_UT)
                 {
                     tranche_UT.Nb_UT += (int)Math.Floor(cof / MaxUts_Per_Tranche);
@@ -316,7 +316,7 @@ public partial class Commande_ClientEditItemViewModel : BaseCommandeEditItemView
             //si % de dommages, on en tiens compte aussi
             ligne_forain_COOP = await Detail_Commande_ClientItemViewModel.Generate_NewLine_FromArticle((await DataAccessService.Current.ArticleDataStore.GetViewItemAsync(Utilisations.Id_COOP_Forain_For_Selvofen))?.Identifiant);
             ligne_forain_COOP.B_F = "F";
-            ligne_forain_COOP.Unite_Vente = Fixed_Resources.Unites_Ventes.FirstOrDefault(x => x.Nom == "Carton");
+            ligne_forain_COOP.Unite_Vente = Fixed_Resources.Unites_Ventes.FirstOrDefault(x => x.Libelle == "Carton")?.Identifiant;
             // The damage figure from the item pass becomes the forain quantity. It is set again
             // from the contract branch below.
             ligne_forain_COOP.Quantite = dommages;
@@ -328,8 +328,8 @@ public partial class Commande_ClientEditItemViewModel : BaseCommandeEditItemView
             ligne_forain_COOP_qte_ud.Quantite = qte_ud;
             // TryToAdd is used here while the line above uses Add.
             SelvoFen.Extensions.ListExtensions.TryToAdd(Detail_Commande_Clients, ligne_forain_COOP_qte_ud);
-            (Commande_EDI_With_Details.Item2.Select(x => x.Item2).FirstOrDefault().Identifiant != 0 ? DataAccessService.Current.Detail_Contrat_VenteDataStore.GetViewItemAsync(Commande_EDI_With_Details.Item2.Select(x => x.Item2).FirstOrDefault().Identifiant) :
-                DataAccessService.Current.ArticleDataStore.GetViewItemAsync(Commande_EDI_With_Details.Item2.Select(x => x.Item1).FirstOrDefault().Article)
+            (Commande_EDI_With_Details.Item2.Select(x => x.Item2).FirstOrDefault().Identifiant != 0 ? DataAccessService.Current.Detail_Contrat_VenteDataStore.GetViewItemAsync(Commande_EDI_With_Details.Item2.Select(x => x.Item2).FirstOrDefault().Identifiant).AsEntityTask() :
+                DataAccessService.Current.ArticleDataStore.GetViewItemAsync(Commande_EDI_With_Details.Item2.Select(x => x.Item1).FirstOrDefault().Article).AsEntityTask()
                 )
                         .ContinueWith(async task =>
                         {
@@ -426,11 +426,11 @@ public partial class Commande_ClientEditItemViewModel : BaseCommandeEditItemView
                                                                     {
                                                                         if (m.Tiges_Par_Colis > UtilisationsStatistique.Nombre_Unite_Par_Colis)
                                                                         {
-                                                                            m.Unite_Vente = ComboBoxResourcesService.Unites_Ventes.FirstOrDefault(x => x.Nom == "Paquet");
+                                                                            m.Unite_Vente = ComboBoxResourcesService.Unites_Ventes.FirstOrDefault(x => x.Libelle == "Paquet")?.Identifiant;
                                                                         }
                                                                         else
                                                                         {
-                                                                            m.Unite_Vente = ComboBoxResourcesService.Unites_Ventes.FirstOrDefault(x => (bool)(x.Nom != "Paquet"));
+                                                                            m.Unite_Vente = ComboBoxResourcesService.Unites_Ventes.FirstOrDefault(x => (bool)(x.Libelle != "Paquet"))?.Identifiant;
                                                                         }
                                                                         m.Nombre_Par_Colis = (int)Math.Floor((double)m.Tiges_Par_Colis);
                                                                         m.Tiges_Par_Colis = m.Nombre_Par_Colis;
@@ -598,7 +598,7 @@ public partial class Commande_ClientEditItemViewModel : BaseCommandeEditItemView
             ligne_forain_COOP_UC.Nombre_Palettes = UC_Tranche_Vue.Nb_UT;
             ligne_forain_COOP_UC.Quantite = 0;
             ligne_forain_COOP_UC.Nombre_UVC_Par_Colis = null;
-            ligne_forain_COOP_UC.Unite_Vente = Fixed_Resources.Unites_Ventes.FirstOrDefault(x => x.Nom == "Carton");
+            ligne_forain_COOP_UC.Unite_Vente = Fixed_Resources.Unites_Ventes.FirstOrDefault(x => x.Libelle == "Carton")?.Identifiant;
             SelvoFen.Extensions.ListExtensions.TryToAdd(Detail_Commande_Clients, ligne_forain_COOP_UC);
             //pour chaque UT
 
@@ -620,7 +620,7 @@ public partial class Commande_ClientEditItemViewModel : BaseCommandeEditItemView
                         // Other structures follow the same packet rule as the UT/PAL pass, with
                         // the threshold taken from Nombre_Unite_Par_Colis instead of 40.
                         default
-                            : item.Unite_Vente = (double)item.Tiges_Par_Colis > (int)UtilisationsStatistique.Nombre_Unite_Par_Colis ? ComboBoxResourcesService.Unites_Ventes.FirstOrDefault(x => x.Nom == "Paquet") : ComboBoxResourcesService.Unites_Ventes.FirstOrDefault(x => x.Nom.Contains("Paquet")); item.Nombre_Par_Colis = (int)Math.Floor((double)item.Tiges_Par_Colis); item.Tiges_Par_Colis = (double)item.Nombre_Par_Colis; item.Quantite_Facturee = item.Nombre_Par_Colis * item.Nombre_COLIS; item.Quantite = item.Quantite_Facturee; break;
+                            : item.Unite_Vente = (double)item.Tiges_Par_Colis > (int)UtilisationsStatistique.Nombre_Unite_Par_Colis ? ComboBoxResourcesService.Unites_Ventes.FirstOrDefault(x => x.Libelle == "Paquet")?.Identifiant : ComboBoxResourcesService.Unites_Ventes.FirstOrDefault(x => x.Libelle.Contains("Paquet"))?.Identifiant; item.Nombre_Par_Colis = (int)Math.Floor((double)item.Tiges_Par_Colis); item.Tiges_Par_Colis = (double)item.Nombre_Par_Colis; item.Quantite_Facturee = item.Nombre_Par_Colis * item.Nombre_COLIS; item.Quantite = item.Quantite_Facturee; break;
                     }
                 }
                 // Damages accumulate over all items here, unlike the UT/PAL branch, which keeps
@@ -634,8 +634,8 @@ public partial class Commande_ClientEditItemViewModel : BaseCommandeEditItemView
                 }
             });
 
-            (Commande_EDI_With_Details.Item2.Select(x => x.Item1).FirstOrDefault().Article != 0 ? DataAccessService.Current.Detail_Contrat_VenteDataStore.GetViewItemAsync(Commande_EDI_With_Details.Item2.Select(x => x.Item2).FirstOrDefault().Identifiant) :
-                DataAccessService.Current.ArticleDataStore.GetViewItemAsync(Commande_EDI_With_Details.Item2.Select(x => x.Item1).FirstOrDefault().Article)
+            (Commande_EDI_With_Details.Item2.Select(x => x.Item1).FirstOrDefault().Article != 0 ? DataAccessService.Current.Detail_Contrat_VenteDataStore.GetViewItemAsync(Commande_EDI_With_Details.Item2.Select(x => x.Item2).FirstOrDefault().Identifiant).AsEntityTask() :
+                DataAccessService.Current.ArticleDataStore.GetViewItemAsync(Commande_EDI_With_Details.Item2.Select(x => x.Item1).FirstOrDefault().Article).AsEntityTask()
                 )
                         .ContinueWith(async task =>
                         {
@@ -978,11 +978,11 @@ public partial class Commande_ClientEditItemViewModel : BaseCommandeEditItemView
             case true:
                 switch (typesave <=1)
                 {
-                    case true: cde.Annulee=true;
+                    case true: cde.Annule=true;
                         await DataAccessService.Current.Commande_ClientDataStore.AddOrUpdateAsync(cde);
                         switch (typesave)
                         {
-                            case 1: await ((await DataAccessService.Current.Contrat_VenteDataStore.GetViewItemAsync((long)Contrat_Vente.Value.Detail_Contrat_Vente.Value))?.OnlyEntity as Detail_Contrat_Vente).DisableAsync();
+                            case 1: await ((await DataAccessService.Current.Detail_Contrat_VenteDataStore.GetViewItemAsync((long)Detail_Contrat_Vente.Value))?.OnlyEntity as Detail_Contrat_Vente).DisableAsync();
                                 break;
                         }
                         break;

@@ -84,5 +84,21 @@ namespace SelvoFen.Entities
         public TimeSpan? Chargement_Fin { get; set; }
         [Hide(true)]
         public bool Maritime { get; set; }
+
+        /// <summary>
+        /// Supplier order made from a direct customer order: planned and delivered quantities,
+        /// where it leaves from and goes to, and its freight terms.
+        /// </summary>
+        public double? Quantite_Prevue { get; set; }
+        public double? Quantite_Livree { get; set; }
+        public string Origine_Long { get; set; }
+        public string Origine_Lat { get; set; }
+        public string Destination_Long { get; set; }
+        public string Destination_Lat { get; set; }
+        public bool? Frais_Port { get; set; }
+        public double? Prix_Port_Base { get; set; }
+        public double? Taux_de_TVA { get; set; }
+        public bool? Port_Paye { get; set; }
+        public double? DeviseDeBase_Prix_HT { get; set; }
     }
 }

@@ -30,5 +30,23 @@ namespace SelvoFen.Entities
         public long Detail_Contrat_Vente { get; set; }
 
         public bool Demi_Palette { get; set; }
+
+        /// <summary>
+        /// The transport bracket the band stands for (EDI orders are priced by bracket): its code,
+        /// names, fixed fee, pallet layout and size; a bracket not in use is not Actif.
+        /// </summary>
+        public string Code_Tranche { get; set; }
+        public string Nom { get; set; }
+        public string Nom_anglais { get; set; }
+        public string Reference_Interne { get; set; }
+        public bool? Actif { get; set; }
+        public string Bonifie_Rose { get; set; }
+        public double? Frais_Fixes { get; set; }
+        public string Longueur_Standard { get; set; }
+        public int? Nb_Chapeaux_Frise { get; set; }
+        public int? Nb_Rangs { get; set; }
+        public bool? Normalise { get; set; }
+        public double? Poids_Net { get; set; }
+        public double? Surface { get; set; }
     }
 }

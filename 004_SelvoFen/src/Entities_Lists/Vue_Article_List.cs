@@ -233,5 +233,12 @@ namespace SelvoFen.Entities_Lists
         public bool Allergene { get; set; }
 
         #endregion
+
+        /// <summary>
+        /// The parent structure of the article (its Nom: SEC, ROS, PAN, GIR...) and the damage rate
+        /// of all types over 30 days.
+        /// </summary>
+        public Structure Structure_Parent { get; set; }
+        public double? AllTypesDamage { get; set; }
     }
 }

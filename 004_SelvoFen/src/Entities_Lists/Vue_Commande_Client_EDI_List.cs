@@ -15,5 +15,10 @@ namespace SelvoFen.Entities_Lists
 
         [Title("Client")]
         public string MappedInformation_Client { get; set; }
+
+        /// <summary>
+        /// Line numbers (DL_N_LIGN) of the EDI order's lines.
+        /// </summary>
+        public string DL_N_LIGN { get; set; }
     }
 }

@@ -145,4 +145,13 @@ public class Vue_Commande_Client_List : Commande_Client, Base.IVue_Commande_List
         get;
         set;
     }
+
+    /// <summary>
+    /// Freight terms of the order (a supplier order made from it takes them), and whether it is an
+    /// internal order (a donation, of the type Commande_Interne_Type).
+    /// </summary>
+    public bool? Prise_En_Charge_Frais_Port { get; set; }
+    public bool? Port_Paye { get; set; }
+    public bool Commande_Interne { get; set; }
+    public int? Commande_Interne_Type { get; set; }
 }

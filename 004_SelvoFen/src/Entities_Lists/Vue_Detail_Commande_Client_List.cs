@@ -77,5 +77,11 @@ namespace SelvoFen.Entities_Lists
         /// </summary>
         [Hide(true)]
         public bool? MappedInformation_Marque_Marque_Sepal { get; set; }
+
+        /// <summary>
+        /// The purchase contract line matching this line (a direct order's supplier order is made
+        /// from it).
+        /// </summary>
+        public long? Detail_Contrat_Achat_Correspondant { get; set; }
     }
 }

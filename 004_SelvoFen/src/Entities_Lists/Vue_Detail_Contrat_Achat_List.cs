@@ -55,5 +55,11 @@ namespace SelvoFen.Entities_Lists
         public string MappedInformation_Article { get; set; }
         [Hide(true)]
         public bool? MappedInformation_Marque_Marque_Sepal { get; set; }
+
+        /// <summary>
+        /// The supplier order this purchase line is ordered in, and the quantity worked out for it.
+        /// </summary>
+        public long? Commande_Fournisseur { get; set; }
+        public double Quantite_Calculee { get; set; }
     }
 }

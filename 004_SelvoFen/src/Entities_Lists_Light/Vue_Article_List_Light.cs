@@ -49,5 +49,10 @@ namespace SelvoFen.Entities_Lists_Light
         public bool IsRep { get; set; }
         public bool IsRepable { get; set; }
         public bool IsRepFacturable { get; set; }
+
+        /// <summary>
+        /// Management attributes of the article (checked when an order of it is saved).
+        /// </summary>
+        public System.Collections.Generic.List<SelvoFen.Entities.Article_Management_Attribute> Article_Management_Attributes { get; set; }
     }
 }
