@@ -282,5 +282,14 @@ namespace SelvoFen.App.DataStores
         {
             return await GetItemOnlyIfConnected<bool>($"{ApiItemName}/InsertBasculeCommercial/{client}/{commercial}/{DateTimeConverter.ConvertForUrlWithoutTime(date_bascule)}", this);
         }
+
+        /// <summary>
+        /// The light rows of the client of this identifier (route ".../Light/Identifiant/{id}");
+        /// null when there is no connection.
+        /// </summary>
+        public async Task<IEnumerable<Vue_Client_List_Light>> GetLightItemsFromIdentifiantAsync(long identifiant)
+        {
+            return await GetListOnlyIfConnected<Vue_Client_List_Light>($"{ApiItemName}/Light/Identifiant/{identifiant}", this);
+        }
     }
 }

@@ -164,6 +164,15 @@ namespace SelvoFen.App.DataStores
             return await GetListOnlyIfConnectedAndItemNotNull<Vue_Cout_Supplementaire_List>($"{ApiItemName}/{item?.Identifiant ?? 0}/Cout_Supplementaires", item, this);
         }
 
+        /// <summary>
+        /// The amount of one extra-cost type for an article, as (amount, total); the route is
+        /// ".../ComputedValue/{article code}/{type id}".
+        /// </summary>
+        public async Task<(decimal, decimal)> GetComputedValueAsync(string codeArticle, long type_cout_supplementaire)
+        {
+            return await GetItemOnlyIfConnected<(decimal, decimal)>($"{ApiItemName}/ComputedValue/{codeArticle ?? "EMPTY"}/{type_cout_supplementaire}", this);
+        }
+
 
 
     }
