@@ -285,11 +285,11 @@ namespace SelvoFen.App.DataStores
 
         /// <summary>
         /// The light rows of the client of this identifier (route ".../Light/Identifiant/{id}");
-        /// null when there is no connection.
+        /// null when there is no connection or no identifier.
         /// </summary>
-        public async Task<IEnumerable<Vue_Client_List_Light>> GetLightItemsFromIdentifiantAsync(long identifiant)
+        public async Task<IEnumerable<Vue_Client_List_Light>> GetLightItemsFromIdentifiantAsync(long? identifiant)
         {
-            return await GetListOnlyIfConnected<Vue_Client_List_Light>($"{ApiItemName}/Light/Identifiant/{identifiant}", this);
+            return await GetListOnlyIfConnectedAndItemNotNull<Vue_Client_List_Light>($"{ApiItemName}/Light/Identifiant/{identifiant.GetValueOrDefault()}", identifiant, this);
         }
     }
 }
