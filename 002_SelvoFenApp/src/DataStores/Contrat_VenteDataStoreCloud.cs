@@ -18,7 +18,7 @@ namespace SelvoFen.App.DataStores
     /// ("Contrats_Vente") and goes through the shared BaseDataStoreCloud helpers, which decide on
     /// connectivity.
     /// </summary>
-    public class Contrat_VenteDataStoreCloud : BaseDataStoreCloud<Contrat_Vente, Vue_Contrat_Vente_List, Vue_Contrat_Vente_List_Light>
+    public partial class Contrat_VenteDataStoreCloud : BaseDataStoreCloud<Contrat_Vente, Vue_Contrat_Vente_List, Vue_Contrat_Vente_List_Light>
     {
         /// <summary>
         /// Format One : If you have same key constructor

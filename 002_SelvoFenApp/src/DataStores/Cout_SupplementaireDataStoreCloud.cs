@@ -8,7 +8,7 @@ namespace SelvoFen.App.DataStores
     /// <summary>
     /// Data store for extra costs; only the base CRUD routes under "Cout_Supplementaires" are used.
     /// </summary>
-    public class Cout_SupplementaireDataStoreCloud : BaseDataStoreCloud<Cout_Supplementaire, Vue_Cout_Supplementaire_List>
+    public partial class Cout_SupplementaireDataStoreCloud : BaseDataStoreCloud<Cout_Supplementaire, Vue_Cout_Supplementaire_List>
     {
         /// <summary>
         /// Format One : If you have same key constructor

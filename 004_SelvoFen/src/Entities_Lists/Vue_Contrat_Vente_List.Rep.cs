@@ -17,8 +17,12 @@ namespace SelvoFen.Entities_Lists
         public Informations_Bancaire Fournisseur { get; set; }
         [Hide(true)]
         public string Client_Transmission { get; set; }
+        /// <summary>
+        /// The status name is the mapped status text of the row.
+        /// </summary>
         [Hide(true)]
-        public string Statut { get; set; }
+        [Newtonsoft.Json.JsonIgnore]
+        public string Statut => MappedInformation_Statut_Contrat;
         [Hide(true)]
         public string Nom_Cv { get; set; }
         [Hide(true)]
