@@ -10,10 +10,8 @@ using SelvoFen.App.Enums;
 
 using ReactiveUI;
 
-using SelvoFen.App.Entities_Lists.Extended;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
-using SelvoFen.App.Rise.Services.HTML;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
@@ -22,7 +20,6 @@ using SelvoFen.Extensions;
 using SelvoFen.Helpers;
 using SelvoFen.Mapping;
 
-using NLog.Fluent;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
 {

@@ -108,7 +108,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
                 }
             }
 
-            var contratViewModel = new Contrat_VenteEditItemViewModel(cv, loadUserControl: true, null);
+            var contratViewModel = new Contrat_VenteEditItemViewModel(cv, _fromTarifGenerator: true, null);
             // Loading must finish before navigating and editing, or Details_Version1 may not be
             // filled yet.
             await contratViewModel.WaitUntilEndOfLoadingAsync();
