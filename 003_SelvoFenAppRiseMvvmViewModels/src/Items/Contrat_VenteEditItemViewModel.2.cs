@@ -77,7 +77,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 				_new.Code.Value = Code.Value;
 				_new.Client.Value = Client.Value;
 				_new.Depot.Value = Depot.Value;
-				_new.ValidateAsync();
+				await _new.ValidateAsync();
 				Code.Value = await TemplateManager.ApplyTemplateAsync(this, 1, false);
 				// Each line is copied with its calculation and client week, then recalculated and
 				// created under the new item before the next one starts, because WaitResult
@@ -86,7 +86,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 				{
 					Detail_Contrat_VenteItemViewModel new_detail = new Detail_Contrat_VenteItemViewModel(null, "Contrat_Vente_Contenu", false);
 					new_detail.CopyCalculFrom(detail);
-					new_detail.Contrat_Vente.Value = _new;
+					new_detail.Contrat_Vente = _new.AssociatedItem?.Identifiant ?? 0;
 					new_detail.ImportClientWeek.Value = detail.ImportClientWeek.Value;
 					// The template import flag follows the line's validation state, and Calculer
 					// runs only after the import.
@@ -207,10 +207,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 					var defaultFAF = await DataAccessService.Current.Vue_FAFDataStore.GetViewItemAsync("FAF");
 					_new = new Detail_Contrat_VenteItemViewModel(AssociatedItem, "Contrat_Vente_Contenu", true);
 					_new.Actif.Value = false;
-					_new.Contrat_Vente.Value = (Contrat_VenteItemViewModel)AssociatedItem;
+					_new.Contrat_Vente = AssociatedItem?.Identifiant ?? 0;
 					if (retour != null)
 						_new.Retour.Value = retour;
-					_new.Article.Value = articleId.Article.Value;
+					_new.Article = articleId.Article.Value.Identifiant;
 					await _new.Prix_Achat_HT_Introuvable_FromNullAsync(_new.Article.Value);
 					// When the article always uses the Rouen recovery and none is stored, an
 					// in-memory entry with Identifiant 0 is built from GetRecup.
@@ -258,13 +258,13 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 					#region PRIX D'ACHAT CALCUL
 							#region BLOC 1
 					_new.IGP_Coef.Value = (await DataAccessService.Current.Contrat_Vente_Contenu_IGPDataStore.GetSpecifiqueAsync(_new.IGP.Value)).Coef;
-					_new.Poids_Colis.Value = _new.Article.Value.Poids_Net_Colis;
+					_new.Poids_Colis.Value = articleId.Article.Value.Poids_Net_Colis;
 					// Swiss clients take the CH price per kilo as the starting manual price.
 					if (Client.Value.Country == "CH")
 						_new.Modification_Manuelle.Value = _new.Prix_Kgs_CH;
 					else
 						_new.Modification_Manuelle.Value = _new.Prix_Kgs;
-					_new.Bio.Value = articleId.Article.Value.IGP_Bio is null?false: true;
+					_new.Bio = articleId.Article.Value.IGP_Bio is null?false: true;
 					_new.Valeur_Forcee.Value = true;
 					_new.Tarif_Ferme_Depuis.Value = articleId.Tarif_Ferme_Depuis.Value;
 					_new.Tarif_Ferme_Jusqua.Value = articleId.Tarif_Ferme_Jusqua.Value;
@@ -286,12 +286,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 					List<(string name, (decimal _, decimal total) Index)> all_cout = new List<(string name, (decimal, decimal) Index)>();
 					foreach (var cout in forChildrenToOptimize_ListType_Cout_Supplementaire)
 					{
-						var val = await DataAccessService.Current.Type_Cout_SupplementaireDataStore.GetComputedValueAsync(_new.Article.Value.Code, cout.Identifiant);
+						var val = await DataAccessService.Current.Type_Cout_SupplementaireDataStore.GetComputedValueAsync(articleId.Article.Value.Code, cout.Identifiant);
 						all_cout.Add((name: cout.Code, Index: val));
 					}
 					_new.Tableau_Cout_Supplementaire.Value = all_cout;
 					#endregion
-					_new.Contrat_Vente.Value = (Contrat_VenteItemViewModel)AssociatedItem;
+					_new.Contrat_Vente = AssociatedItem?.Identifiant ?? 0;
 					
 					// Calculer les valeurs du vologramme
 					_new.BIO_Coef.Value = (await DataAccessService.Current.Contrat_Vente_Contenu_BIODataStore.GetSpecifiqueAsync(_new.Assortiment.Value)).Coef;
@@ -313,7 +313,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 						// The FAF row and the parent's "@" cost rows are appended on every pass of
 						// this loop, so each transport adds its own copy to the line's table.
 						if (Faf.Value is Vue_FAF_List faf)
-							_new.Tableau_Cout_Supplementaire.Value.Add(("FAF ", (faf.Montant ?? 0, faf.Montant ?? 0)));
+							_new.Tableau_Cout_Supplementaire.Value.Add(("FAF ", ((decimal)(faf.Montant ?? 0), (decimal)(faf.Montant ?? 0))));
 						foreach (var (name, Index) in Tableau_Cout_Supplementaire.Value)
 						{
 							_new.Tableau_Cout_Supplementaire.Value.Add(($"@{name} ", Index));

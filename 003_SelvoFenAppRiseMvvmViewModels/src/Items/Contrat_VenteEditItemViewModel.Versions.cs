@@ -92,9 +92,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// <summary>
         /// The recovery amount of an article.
         /// </summary>
-        private async Task<decimal?> GetRecup(Vue_Article_List article)
+        private async Task<decimal?> GetRecup(long article)
         {
-            return await DataAccessService.Current.Contrat_Vente_ContenuDataStore.GetRecuperationAsync(article?.Identifiant ?? 0);
+            return await DataAccessService.Current.Contrat_Vente_ContenuDataStore.GetRecuperationAsync(article);
         }
 
         /// <summary>

@@ -36,14 +36,6 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             EndConstructor();
         }
 
-        /// <summary>
-        /// The contract of a contract line (the line's Contrat_Vente.Value).
-        /// </summary>
-        public static explicit operator Contrat_VenteItemViewModel(Contrat_Vente item)
-        {
-            return item == null ? null : new Contrat_VenteItemViewModel(item, null);
-        }
-
         private static Vue_Contrat_Vente_List ToView(Contrat_Vente item, string collection)
         {
             if (item == null)

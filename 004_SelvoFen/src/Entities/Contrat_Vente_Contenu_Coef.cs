@@ -8,7 +8,7 @@ namespace SelvoFen.Entities
     {
         public long Identifiant { get; set; }
         public string IGP { get; set; }
-        public decimal? Coef { get; set; }
+        public decimal Coef { get; set; }
     }
 
     /// <summary>
@@ -18,6 +18,6 @@ namespace SelvoFen.Entities
     {
         public long Identifiant { get; set; }
         public string Assortiment { get; set; }
-        public decimal? Coef { get; set; }
+        public decimal Coef { get; set; }
     }
 }

@@ -15,9 +15,9 @@ namespace SelvoFen.Entities_Lists
         }
         public string Packing { get; set; }
         public decimal? Grammage { get; set; }
-        public bool? Nettoyage { get; set; }
+        public string Nettoyage { get; set; }
         public string Code_Variete { get; set; }
-        public bool? Espagne { get; set; }
+        public bool Espagne { get; set; }
         public string Origine { get; set; }
         public decimal? Taille_Max { get; set; }
         public decimal? Taille_Min { get; set; }
