@@ -1,4 +1,6 @@
+using System;
 using System.Threading.Tasks;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
 {
@@ -37,5 +39,18 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
         {
             await Task.CompletedTask;
         }
+
+        /// <summary>
+        /// Edit form built from its row with the factories that rebuild it from a stored
+        /// identifier, editable (the form to come back to after a save) and read-only.
+        /// </summary>
+        public ObservableEditItemViewModel(Func<T, long?> getIdentifierOfItem, Func<T, string> funcToGetStringForUpdateInformation, Func<long, Task<ILazyViewModel>> editFactory, Func<long, Task<ILazyViewModel>> viewFactory, T item)
+            : this(item, getIdentifierOfItem, typeof(T).Name, typeof(T).Name, funcToGetStringForUpdateInformation)
+        {
+            GetMyOwnFormToComeBackOnForm = editFactory;
+            GetMyOwnFormReadOnly = viewFactory;
+        }
+
+        public Func<long, Task<ILazyViewModel>> GetMyOwnFormReadOnly { get; protected set; }
     }
 }
