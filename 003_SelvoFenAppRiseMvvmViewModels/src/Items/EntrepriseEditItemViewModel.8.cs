@@ -229,7 +229,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             // Alternatively it may equal this record's own client code, which makes the company
             // its own payer.
             Entreprise_Compte_Payeur.ValidationFunc = x => Verifications.String.NotEmptyOrWhitespace(x).AndContainedIN(x, Client_List_Compte_Payeur).OrEqual(x, Client_Code.Value);
-            Client_Type.ValidationFunc = x => Verifications.Object.NotNull(x);
+            Client_Type_Client.ValidationFunc = x => Verifications.Object.NotNull(x);
             Date_Debut_Validite.ValidationFunc = x => Verifications.DateTimePicker.NotEmpty(x);
             // A supplier code is at most 8 characters and starts with "F". The extra prefixes
             // passed depend on IsTransporteur ("T") and IsLaboratoire ("L"). It must be unique
