@@ -14,7 +14,7 @@ namespace SelvoFen.App.DataStores
     /// Client store for product records; every call builds a route under ApiItemName and passes
     /// itself as the last argument to the shared base helpers.
     /// </summary>
-    public class ArticleDataStoreCloud : BaseDataStoreCloud<Article, Vue_Article_List, Vue_Article_List_Light>
+    public partial class ArticleDataStoreCloud : BaseDataStoreCloud<Article, Vue_Article_List, Vue_Article_List_Light>
     {
         /// <summary>
         /// The selector tells the base class to use Identifiant as the key of an Article.

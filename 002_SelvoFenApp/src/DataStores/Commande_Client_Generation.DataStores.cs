@@ -144,4 +144,23 @@ namespace SelvoFen.App.DataStores
             return await GetListOnlyIfConnectedAndItemNotNull<Vue_Detail_Contrat_Vente_List>($"{ApiItemName}/Commande_Client_EDI_Detail/{detail_Commande_Client_EDI}", detail_Commande_Client_EDI, this).ConfigureAwait(false);
         }
     }
+
+    public partial class ArticleDataStoreCloud
+    {
+        /// <summary>
+        /// The articles of these identifiers (null identifiers and articles not found are left
+        /// out); none for a null list.
+        /// </summary>
+        public async Task<IEnumerable<Vue_Article_List>> GetViewItemsAsync(long?[] identifiants)
+        {
+            var articles = new List<Vue_Article_List>();
+            foreach (var identifiant in (identifiants ?? new long?[0]).Where(x => x != null).Distinct())
+            {
+                var article = await GetViewItemAsync(identifiant).ConfigureAwait(false);
+                if (article != null)
+                    articles.Add(article);
+            }
+            return articles;
+        }
+    }
 }

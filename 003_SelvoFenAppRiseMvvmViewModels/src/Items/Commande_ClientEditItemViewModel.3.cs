@@ -344,8 +344,8 @@ public partial class Commande_ClientEditItemViewModel : BaseCommandeEditItemView
                                     var fg = (await DataAccessService.Current.Detail_Contrat_VenteDataStore.GetViewItemAsync(Commande_EDI_With_Details.Item2.Select(x => x.Item2).FirstOrDefault().Identifiant));
                                     var rr = (await DataAccessService.Current.Contrat_VenteDataStore.GetViewItemAsync(fg.Contrat_Vente));
                                     ligne_forain_COOP.Detail_Parent = fg.Identifiant;
-                                    ligne_forain_COOP.Detail_Parent_Object = fg;
-                                    ligne_forain_COOP.Contrat_Vente = fg.Contrat_Vente;
+                                    ligne_forain_COOP.Detail_Contrat = forChildrenToOptimize_List_Detail_Contrat_Vente.FirstOrDefault(d => d.Identifiant == fg.Identifiant);
+                                    ligne_forain_COOP.Contrat_Vente = forChildrenToOptimize_List_Contrat_Vente.FirstOrDefault(c => c.Identifiant == fg.Contrat_Vente);
                                     ligne_forain_COOP.Contrat_Vente_Object = rr;
                                     ligne_forain_COOP.LCLUM = Generation_LCLUM == true;
                                     ligne_forain_COOP.Quantite = dommages;
@@ -354,7 +354,7 @@ public partial class Commande_ClientEditItemViewModel : BaseCommandeEditItemView
                                     {
                                         var Detail_Parents = await DataAccessService.Current.Detail_Contrat_VenteDataStore.RequestByCommande_Client_EDI_DetailAsync(
                                             DataAccessService.Current.Detail_Commande_Client_EDIDataStore.RequestByArray_DL_N_LignAsync(
-                                            Commande_EDI_With_Details.Item1.DL_N_LIGN).GetAwaiter().GetResult().FirstOrDefault().Identifiant).GetAwaiter().GetResult();
+                                            Commande_EDI_With_Details.Item1.DL_N_LIGN).GetAwaiter().GetResult().FirstOrDefault().Identifiant);
 
                                         var Articles = await DataAccessService.Current.ArticleDataStore.GetViewItemsAsync(
                                             (Detail_Parents == null ? null : Detail_Parents?.Select(x => x.Article).ToArray()));
@@ -649,8 +649,8 @@ public partial class Commande_ClientEditItemViewModel : BaseCommandeEditItemView
                                     var fg = (await DataAccessService.Current.Detail_Contrat_VenteDataStore.GetViewItemAsync(Commande_EDI_With_Details.Item2.Select(x => x.Item2).FirstOrDefault().Identifiant));
                                     var rr = (await DataAccessService.Current.Contrat_VenteDataStore.GetViewItemAsync(fg.Contrat_Vente));
                                     ligne_forain_COOP.Detail_Parent = fg.Identifiant;
-                                    ligne_forain_COOP.Detail_Parent_Object = fg;
-                                    ligne_forain_COOP.Contrat_Vente = fg.Contrat_Vente;
+                                    ligne_forain_COOP.Detail_Contrat = forChildrenToOptimize_List_Detail_Contrat_Vente.FirstOrDefault(d => d.Identifiant == fg.Identifiant);
+                                    ligne_forain_COOP.Contrat_Vente = forChildrenToOptimize_List_Contrat_Vente.FirstOrDefault(c => c.Identifiant == fg.Contrat_Vente);
                                     ligne_forain_COOP.Contrat_Vente_Object = rr;
                                     // If what remains after damages is between 0 and 1, the
                                     // quantity becomes 1. Otherwise damages are subtracted.
@@ -668,7 +668,7 @@ public partial class Commande_ClientEditItemViewModel : BaseCommandeEditItemView
                                     {
                                         var Detail_Parents = await DataAccessService.Current.Detail_Contrat_VenteDataStore.RequestByCommande_Client_EDI_DetailAsync(
                                             DataAccessService.Current.Detail_Commande_Client_EDIDataStore.RequestByArray_DL_N_LignAsync(
-                                            Commande_EDI_With_Details.Item1.DL_N_LIGN).GetAwaiter().GetResult().FirstOrDefault().Identifiant).GetAwaiter().GetResult();
+                                            Commande_EDI_With_Details.Item1.DL_N_LIGN).GetAwaiter().GetResult().FirstOrDefault().Identifiant);
 
                                         var Articles = await DataAccessService.Current.ArticleDataStore.GetViewItemsAsync(
                                             Detail_Parents == null ? null : Detail_Parents?.Select(x => x.Article).ToArray());

@@ -181,6 +181,45 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         [Reactive] public bool IsEnable_Client_TITRE_BL { get; set; } = true;
         #endregion
 
+        #region EDI lines
+        /// <summary>
+        /// Brackets of the head package of a UC order, and the codes of the articles that take
+        /// it (IsAPDF); both empty until set.
+        /// </summary>
+        [Reactive] public List<Vue_Tranche_List> Colis_De_Tete_UC { get; set; } = new List<Vue_Tranche_List>();
+        public List<string> Codes_Articles_APDF { get; set; } = new List<string>();
+
+        public Task<bool> IsAPDF(string code_Article)
+        {
+            return Task.FromResult(code_Article != null && Codes_Articles_APDF.Contains(code_Article));
+        }
+
+        /// <summary>
+        /// The LCLUM line added for a sales contract line marked Traite_LCLUM: a new line on that
+        /// contract line and its article.
+        /// </summary>
+        public Detail_Commande_ClientItemViewModel Generate_New_Detail_Commande_Lclum(Vue_Detail_Contrat_Vente_List detail)
+        {
+            var ligne = new Detail_Commande_ClientItemViewModel(new Vue_Detail_Commande_Client_List
+            {
+                Contrat_Vente = detail.Contrat_Vente,
+                Detail_Contrat_Vente = detail.Identifiant,
+                Article = detail.Article,
+            }, _identifiantOfContratAtStart: detail.Contrat_Vente, _identifiantOfDetail: detail.Identifiant);
+            ligne.LCLUM = true;
+            return ligne;
+        }
+
+        /// <summary>
+        /// Shows the message; the icon name (Exclamation...) is not shown by the message box
+        /// service.
+        /// </summary>
+        public void ShowMessageBoxService(MessageBoxViewService message, string icon)
+        {
+            MessageBoxService.Current.ShowMessageBoxInformation(message?.Content, message?.EnterValidate ?? true);
+        }
+        #endregion
+
         #region Save checks
         /// <summary>
         /// A message to the user about the order (shown in a message box).

@@ -240,5 +240,10 @@ namespace SelvoFen.Entities_Lists
         /// </summary>
         public Structure Structure_Parent { get; set; }
         public double? AllTypesDamage { get; set; }
+
+        /// <summary>
+        /// Whether the article is in use (an EDI order adds lines for active articles only).
+        /// </summary>
+        public bool? Actif { get; set; }
     }
 }

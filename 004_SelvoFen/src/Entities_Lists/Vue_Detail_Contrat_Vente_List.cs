@@ -278,5 +278,11 @@ namespace SelvoFen.Entities_Lists
             get;
             set;
         }
+
+        /// <summary>
+        /// When set, an order made from an EDI order for this contract line gets an extra LCLUM
+        /// line.
+        /// </summary>
+        public bool Traite_LCLUM { get; set; }
     }
 }
