@@ -1,14 +1,13 @@
 namespace SelvoFen.Constants
 {
     /// <summary>
-    /// Fixed values of the company itself.
+    /// Records of the company itself that some rules single out.
     /// </summary>
     public static class SocieteConstants
     {
         /// <summary>
-        /// Identifier of the company's own warehouse depot (the first depot recorded), compared with
-        /// the Depot of customer and supplier orders: a transport order changes the dates of the
-        /// orders that leave from it.
+        /// Identifier of the company's warehouse depot (the first depot of the company): the
+        /// transport quotas apply to the orders shipped from it.
         /// </summary>
         public const long DEPOT_ENTREPOT = 1;
     }
