@@ -50,8 +50,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         [Reactive] public Verifications.VerificationField<string> Code_Variete { get; set; } = new Verifications.VerificationField<string>();
         [Reactive] public Verifications.VerificationField<bool> Espagne { get; set; } = new Verifications.VerificationField<bool>();
         [Reactive] public Verifications.VerificationField<string> Origine { get; set; } = new Verifications.VerificationField<string>();
-        [Reactive] public Verifications.VerificationField<string> Code_DLUO { get; set; } = new Verifications.VerificationField<string>();
-        [Reactive] public Verifications.VerificationField<string> Code_Cat_Var { get; set; } = new Verifications.VerificationField<string>();
+        [Reactive] public Verifications.VerificationField<int?> Code_DLUO { get; set; } = new Verifications.VerificationField<int?>();
+        [Reactive] public Verifications.VerificationField<long?> Code_Cat_Var { get; set; } = new Verifications.VerificationField<long?>();
         [Reactive] public Verifications.VerificationField<decimal?> Taille_Max { get; set; } = new Verifications.VerificationField<decimal?>();
         [Reactive] public Verifications.VerificationField<decimal?> Taille_Min { get; set; } = new Verifications.VerificationField<decimal?>();
         [Reactive] public Verifications.VerificationField<string> Calibre { get; set; } = new Verifications.VerificationField<string>();
