@@ -1,4 +1,5 @@
 using System;
+using Newtonsoft.Json;
 
 namespace SelvoFen.Entities
 {
@@ -24,12 +25,14 @@ namespace SelvoFen.Entities
 
         public Boolean FACTURE_OK { get; set; }
 
+        [JsonIgnore]
         public Int64 ID
         {
             get => Identifiant;
             set => Identifiant = value;
         }
 
+        [JsonIgnore]
         public DateTime? DATE_COMMANDE
         {
             get => Date_Avoir;
