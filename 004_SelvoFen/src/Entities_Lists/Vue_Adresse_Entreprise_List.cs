@@ -22,6 +22,17 @@ namespace SelvoFen.Entities_Lists
         public bool MappedInformation_Default_For_Facture { get; set; }
         public bool MappedInformation_Default_For_Livraison { get; set; }
         public bool MappedInformation_Default_For_OT { get; set; }
+        /// <summary>
+        /// Postcode then town, as an address is picked in a list.
+        /// </summary>
+        [Hide(true)]
+        public String Code_Postal_Ville
+        {
+            get
+            {
+                return Code_Postal + " " + Ville;
+            }
+        }
         #region requis by IVue_Adresse_List
         public String OneWay_CP_Ville_Pays
         {

@@ -30,6 +30,14 @@ namespace SelvoFen.Entities_Lists
         public string MappedInformation_Fullname { get; set; }
         [Hide(true)]
         public string Background_Color { get; set; }
+        /// <summary>
+        /// Name then first name, as a contact is picked in a list.
+        /// </summary>
+        [Hide(true)]
+        public string Nom_Prenom
+        {
+            get { return Nom + " " + Prenom; }
+        }
 
         /// <summary>
         /// This title is a literal string rather than a resource key, so it is not looked up like

@@ -16,5 +16,11 @@ namespace SelvoFen.Entities_Lists
         /// (Contrat_VenteEditItemViewModel's article addition).
         /// </summary>
         public string Ville { get; set; }
+
+        /// <summary>
+        /// Country of the depot's company, as the server nests it in the row.
+        /// </summary>
+        [Hide(true)]
+        public Vue_Pays_List Entreprise_Pays { get; set; }
     }
 }

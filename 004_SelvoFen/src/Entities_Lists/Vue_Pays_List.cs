@@ -13,5 +13,14 @@ namespace SelvoFen.Entities_Lists
     public class Vue_Pays_List : Pays
     {
         public Vue_Pays_List() { }
+
+        /// <summary>
+        /// The two-letter code of the country ("FR"), its ISO 3166 code.
+        /// </summary>
+        [Hide(true)]
+        public string Code_Pays
+        {
+            get { return Code_ISO_3166_2; }
+        }
     }
 }

@@ -29,6 +29,14 @@ namespace SelvoFen.Entities_Lists
         [Title(ResourceKeys.sex)]
         public string MappedInformation_Sex { get; set; }
         /// <summary>
+        /// Whether the employee is a sales representative, or a sales assistant (the company
+        /// forms offer them as representative and assistant).
+        /// </summary>
+        [Hide(true)]
+        public bool Commercial { get; set; }
+        [Hide(true)]
+        public bool Aide_Commercial { get; set; }
+        /// <summary>
         /// Full address and full name are kept for other uses but are not grid columns.
         /// </summary>
         [Hide(true)]

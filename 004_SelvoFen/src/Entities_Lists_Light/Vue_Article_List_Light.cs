@@ -51,6 +51,11 @@ namespace SelvoFen.Entities_Lists_Light
         public bool IsRepFacturable { get; set; }
 
         /// <summary>
+        /// Payment type of the article, the default of its contract lines (1 is the normal one).
+        /// </summary>
+        public int? Reglement { get; set; }
+
+        /// <summary>
         /// Management attributes of the article (checked when an order of it is saved).
         /// </summary>
         public System.Collections.Generic.List<SelvoFen.Entities.Article_Management_Attribute> Article_Management_Attributes { get; set; }

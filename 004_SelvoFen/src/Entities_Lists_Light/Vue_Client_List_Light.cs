@@ -29,5 +29,10 @@ namespace SelvoFen.Entities_Lists_Light
         /// from the CH price per kilo.
         /// </summary>
         public string Country { get; set; }
+
+        /// <summary>
+        /// Country of the client's company, as the server nests it in the row.
+        /// </summary>
+        public SelvoFen.Entities_Lists.Vue_Pays_List Entreprise_Pays { get; set; }
     }
 }
