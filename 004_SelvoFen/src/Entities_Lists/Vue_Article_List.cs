@@ -9,7 +9,7 @@ namespace SelvoFen.Entities_Lists
     /// List row for an article. It adds lookup text for packaging, supplier, family, categories,
     /// units, pallet, brand, range, certification and transport, plus hidden values.
     /// </summary>
-    public class Vue_Article_List : Article, IVue_Base_Article_List
+    public partial class Vue_Article_List : Article, IVue_Base_Article_List
     {
         #region MappedInformation_Code_Libelle
 
@@ -233,5 +233,17 @@ namespace SelvoFen.Entities_Lists
         public bool Allergene { get; set; }
 
         #endregion
+
+        /// <summary>
+        /// The parent structure of the article (its Nom: SEC, ROS, PAN, GIR...) and the damage rate
+        /// of all types over 30 days.
+        /// </summary>
+        public Structure Structure_Parent { get; set; }
+        public double? AllTypesDamage { get; set; }
+
+        /// <summary>
+        /// Whether the article is in use (an EDI order adds lines for active articles only).
+        /// </summary>
+        public bool? Actif { get; set; }
     }
 }
