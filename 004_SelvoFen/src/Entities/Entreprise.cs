@@ -10,7 +10,7 @@ namespace SelvoFen.Entities
     /// Company record with contact, registration, billing, mail routing, electronic exchange and
     /// credit details.
     /// </summary>
-    public class Entreprise : EntityWithCreationInformations
+    public partial class Entreprise : EntityWithCreationInformations
     {
         #region Propri閠閟
 
