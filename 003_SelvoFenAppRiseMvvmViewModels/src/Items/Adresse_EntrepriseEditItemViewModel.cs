@@ -87,7 +87,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
 
         #region Constructors
-        public Adresse_EntrepriseEditItemViewModel(Adresse_Entreprise item, string identifierFromAnotherModule = null)
+        public Adresse_EntrepriseEditItemViewModel(Adresse_Entreprise item = null, string identifierFromAnotherModule = null)
             : base(item, identifierFromAnotherModule)
         {
             Adresse = new VerificationField<long>();

@@ -22,7 +22,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     {
         #region Constructors
 
-        public ContactEditItemViewModel(Contact item, string identifierFromAnotherModule = null) : base(item, SelvoFen.Strings.Enums.ResourceKeys.Contact, SelvoFen.Strings.Enums.ResourceKeys.Contacts, identifierFromAnotherModule)
+        public ContactEditItemViewModel(Contact item = null, string identifierFromAnotherModule = null) : base(item, SelvoFen.Strings.Enums.ResourceKeys.Contact, SelvoFen.Strings.Enums.ResourceKeys.Contacts, identifierFromAnotherModule)
         {
             this.EstDirigePar = new Verifications.VerificationField<Vue_Contact_List>();
             this.Fonction = new Verifications.VerificationField<Vue_Fonction_List>();

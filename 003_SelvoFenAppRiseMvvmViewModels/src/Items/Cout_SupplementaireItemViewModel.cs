@@ -19,7 +19,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// Extra-cost line of a contract detail. Montant comes from Valeur and Type_Valeur, and every
     /// change to it asks the parent detail to recalculate.
     /// </summary>
-    public class Cout_SupplementaireItemViewModel : ObservableItemViewModel<Vue_Cout_Supplementaire_List, Cout_Supplementaire>
+    public partial class Cout_SupplementaireItemViewModel : ObservableItemViewModel<Vue_Cout_Supplementaire_List, Cout_Supplementaire>
     {
         #region Constructor
 

@@ -105,7 +105,7 @@ public partial class Detail_Contrat_VenteItemViewModel : BaseDetailItemViewModel
         }
     }
 
-    private async Task set_Cout_Transport_details()
+    private async Task set_Cout_Transport_details(bool silent = false)
     {
         if (IsArticleEnfant && DetailParentReferent is not null && !fromtarifgenerator)
         {
@@ -120,9 +120,9 @@ public partial class Detail_Contrat_VenteItemViewModel : BaseDetailItemViewModel
                 })!;
             await ListContrat_Vente_Contenu_Tranche?
                 .Where(t => (!silent || t.Is_Modifiable_Silent) &&
-                            (article?.Liberte_De_ReAffectation != true ||
+                            (Articles_Selected?.Liberte_De_ReAffectation != true ||
                              string.IsNullOrEmpty(t.Conditionnement_Reel) ||
-                             t.Conditionnement_Reel == Conditionnement_UVC))
+                             t.Conditionnement_Reel == MappedInformation_Conditionnement))
                 .ForEachAsync_Securise(tr => tr?.parentWrapperForEcheances?.optimize_FillQuantititesToEcheancesAsync())!;
         }
     }

@@ -118,5 +118,15 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         {
             return IsRepAsync();
         }
+
+        /// <summary>
+        /// The line's quantities per tier are filled again: each of its tiers works out its
+        /// amounts for its pallet count (a line of this version keeps no other due-date rows).
+        /// </summary>
+        public async Task optimize_FillQuantititesToEcheancesAsync()
+        {
+            foreach (var tranche in ListContrat_Vente_Contenu_Tranche.ToList())
+                await tranche.RecalculMontants(tranche.Nb_UT);
+        }
     }
 }

@@ -360,7 +360,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     // window is open does not affect which address is edited.
                     var adresse_Entreprise = Adresse_Entreprises_Selected;
                     await new LazyViewModel<Adresse_EntrepriseEditItemViewModel>(() =>
-                         new Adresse_EntrepriseEditItemViewModel(adresse_Entreprise.Identifier)).NavigateInWindowAndWaitAsync();
+                         new Adresse_EntrepriseEditItemViewModel(adresse_Entreprise)).NavigateInWindowAndWaitAsync();
                     var result = await WaitingFormService.Current.WaitForActionEndingAsync(code);
                     // The edited address goes back through TryToAdd, which decides whether it is
                     // added to the list.

@@ -23,7 +23,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// Screen model for one price tier of a sales contract line. It derives the transport cost,
     /// extra costs, adjustment and rounded quoted price for the tier.
     /// </summary>
-    public class TrancheItemViewModel : ObservableItemViewModel<Vue_Tranche_List, Tranche>
+    public partial class TrancheItemViewModel : ObservableItemViewModel<Vue_Tranche_List, Tranche>
     {
         private Detail_Contrat_VenteItemViewModel detailParent;
         private Contrat_VenteEditItemViewModel contratParent;

@@ -3,7 +3,7 @@ namespace SelvoFen.Entities_Lists_Light
     /// <summary>
     /// Light article row with ids and mapped labels only, kept small for pickers and lookups.
     /// </summary>
-    public class Vue_Article_List_Light
+    public partial class Vue_Article_List_Light
     {
         public long Identifiant { get; set; }
         public string Code_Article { get; set; }
