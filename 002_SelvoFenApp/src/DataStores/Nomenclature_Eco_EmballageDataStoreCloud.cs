@@ -8,7 +8,7 @@ namespace SelvoFen.App.DataStores
     /// <summary>
     /// Cette classe permet de manipuler dans le cloud les données de la table Nomenclature_Eco_Emballage
     /// </summary> 
-    public class Nomenclature_Eco_EmballageDataStoreCloud : BaseDataStoreCloud<Nomenclature_Eco_Emballage, Vue_Nomenclature_Eco_Emballage_List>
+    public partial class Nomenclature_Eco_EmballageDataStoreCloud : BaseDataStoreCloud<Nomenclature_Eco_Emballage, Vue_Nomenclature_Eco_Emballage_List>
     {
         /// <summary>
         /// Constructeur de la classe pour l'accès au datastore cloud

@@ -120,6 +120,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         }
 
         /// <summary>
+        /// The line's article bears the eco REP fee / the household one.
+        /// </summary>
+        public bool IsRepFacturable => Articles_Selected?.IsRepFacturable == true;
+        public bool IsRepMenagere => Articles_Selected?.IsRepMenagere == true;
+
+        /// <summary>
         /// The line's quantities per tier are filled again: each of its tiers works out its
         /// amounts for its pallet count (a line of this version keeps no other due-date rows).
         /// </summary>

@@ -7,5 +7,11 @@ namespace SelvoFen.Entities_Lists_Light
         /// such an article refreshes only the tiers of its own packaging.
         /// </summary>
         public bool? Liberte_De_ReAffectation { get; set; }
+
+        /// <summary>
+        /// Whether the article bears the household packaging (REP) fee, as IsRepFacturable tells
+        /// the eco fee.
+        /// </summary>
+        public bool IsRepMenagere { get; set; }
     }
 }
