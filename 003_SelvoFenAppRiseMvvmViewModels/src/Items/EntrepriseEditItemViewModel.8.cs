@@ -254,13 +254,13 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             // These values are loaded from the entity after the base population, so they take the
             // entity's values.
-            Client_Delai_Paiement = item.Delai_Paiement_Accepte;
+            Client_Delai_Paiement.Value = item.Delai_Paiement_Accepte;
             Client_Date_Bascule_Commercial = item.Date_Bascule_Commercial;
-            Client_Salarie_Representant = item.Salarie_Technico_Commercial_Attitre;
+            Client_Salarie_Representant.Value = Client_List_Salarie_Representant?.Find(x => x.Identifiant == item.Salarie_Technico_Commercial_Attitre);
             // This is the credit insurance amount as loaded. WorkAfterAdd compares against it to
             // decide whether linked accounts must be updated, so it has to be captured here before
             // any edit.
-            assurance_credit_client_init = item.Assurance_Credit;
+            assurance_credit_client_init = (item as Client)?.Assurance_Credit;
         }
         #endregion
 
@@ -360,7 +360,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     // window is open does not affect which address is edited.
                     var adresse_Entreprise = Adresse_Entreprises_Selected;
                     await new LazyViewModel<Adresse_EntrepriseEditItemViewModel>(() =>
-                         new Adresse_EntrepriseEditItemViewModel(adresse_Entreprise.Identifier)).NavigateInWindowAndWaitAsync();
+                         new Adresse_EntrepriseEditItemViewModel(adresse_Entreprise)).NavigateInWindowAndWaitAsync();
                     var result = await WaitingFormService.Current.WaitForActionEndingAsync(code);
                     // The edited address goes back through TryToAdd, which decides whether it is
                     // added to the list.
