@@ -1,4 +1,3 @@
-using SelvoFen.App.Rise.Mvvm.Messages;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Rise.Win.Helpers;
 using ReactiveUI;

@@ -1,6 +1,5 @@
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Pages;
-using SelvoFen.NetFramework;
 using ReactiveUI;
 using System.Windows.Controls;
 

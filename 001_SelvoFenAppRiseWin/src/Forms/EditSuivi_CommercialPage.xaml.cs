@@ -1,7 +1,5 @@
-using SelvoFen.App.Rise.Mvvm.Messages;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Rise.Win.Helpers;
-using Masonry;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using System.Reactive;
@@ -44,7 +42,7 @@ public partial class EditSuivi_CommercialPage : UserControl, IViewFor<Suivi_Comm
     /// </summary>
     private void OnAutoGeneratingColumnContacts(object sender, GridViewAutoGeneratingColumnEventArgs e)
     {
-        PropertyDisplayName.InsertColumnNameWithColumnsToShow(e, ["Nom", nameof(Rise.Persistance.Entities.ContactEntity.Prenom), nameof(Rise.Persistance.Entities.ContactEntity.Telephone), nameof(Rise.Persistance.Entities.ContactEntity.Email), nameof(Rise.Persistance.Entities.ContactEntity.Mobile)]);
+        PropertyDisplayName.InsertColumnNameWithColumnsToShow(e, ["Nom", nameof(SelvoFen.Entities.Contact.Prenom), nameof(SelvoFen.Entities.Contact.Telephone), nameof(SelvoFen.Entities.Contact.Email), nameof(SelvoFen.Entities.Contact.Mobile)]);
     }
 
     /// <summary>
@@ -53,7 +51,7 @@ public partial class EditSuivi_CommercialPage : UserControl, IViewFor<Suivi_Comm
     /// </summary>
     private void OnAutoGeneratingColumnSalaries(object sender, GridViewAutoGeneratingColumnEventArgs e)
     {
-        PropertyDisplayName.InsertColumnNameWithColumnsToShow(e, ["Nom", nameof(Rise.Persistance.Entities.SalarieEntity.Prenom)]);
+        PropertyDisplayName.InsertColumnNameWithColumnsToShow(e, ["Nom", nameof(SelvoFen.Entities.Salarie.Prenom)]);
     }
 
     #region fichiers attachées

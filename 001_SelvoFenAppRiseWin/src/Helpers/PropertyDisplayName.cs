@@ -26,17 +26,17 @@ namespace SelvoFen.App.Rise.Win.Helpers
             "isloading", "loadingtext", "loadedcommand", "changing", "changed", "thrownexceptions", "getassociateditem", "Background_Color"
         };
 
-        public static void InsertColumnName(GridViewAutoGeneratingColumnEventArgs e)
+        public static void InsertColumnName(this GridViewAutoGeneratingColumnEventArgs e)
         {
             InsertColumnName(e, null, null);
         }
 
-        public static void InsertColumnNameWithColumnsToHide(GridViewAutoGeneratingColumnEventArgs e, List<string> list)
+        public static void InsertColumnNameWithColumnsToHide(this GridViewAutoGeneratingColumnEventArgs e, List<string> list)
         {
             InsertColumnName(e, null, list);
         }
 
-        public static void InsertColumnNameWithColumnsToShow(GridViewAutoGeneratingColumnEventArgs e, List<string> list)
+        public static void InsertColumnNameWithColumnsToShow(this GridViewAutoGeneratingColumnEventArgs e, List<string> list)
         {
             InsertColumnName(e, list, null);
         }
