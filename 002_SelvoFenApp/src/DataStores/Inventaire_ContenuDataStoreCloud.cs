@@ -12,7 +12,7 @@ namespace SelvoFen.App.DataStores
 /// <summary>
 /// Inventory line store under the "Inventaire_Contenus" route.
 /// </summary>
-public class Inventaire_ContenuDataStoreCloud : BaseDataStoreCloud<Inventaire_Contenu, Vue_Inventaire_Contenu_List>
+public partial class Inventaire_ContenuDataStoreCloud : BaseDataStoreCloud<Inventaire_Contenu, Vue_Inventaire_Contenu_List>
 {
 
 public Inventaire_ContenuDataStoreCloud() : base("Inventaire_Contenus",x => x.Identifiant)

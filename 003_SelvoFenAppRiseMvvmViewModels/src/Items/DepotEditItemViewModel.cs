@@ -10,7 +10,7 @@ using static SelvoFen.App.Rise.Mvvm.Verifications;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
-    public class DepotEditItemViewModel : ObservableEditItemViewModel<Depot>
+    public partial class DepotEditItemViewModel : ObservableEditItemViewModel<Depot>
     {
         public DepotEditItemViewModel(Depot item = null, string identifierFromAnotherModule = null)
             : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Depot_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Depot_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)

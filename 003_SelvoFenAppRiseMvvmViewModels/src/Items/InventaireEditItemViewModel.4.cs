@@ -242,7 +242,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         {
             // The null string is cast so that the overload taking a string first argument is
             // chosen; the contents are filtered by this inventory's Identifiant.
-            this.Inventaire_ContenuListView = await DataAccessService.Current.Vue_Inventaire_ContenuDataStore.GetItemsAsync((string)null, this.Item.Identifiant, false);
+            this.Inventaire_ContenuListView = await DataAccessService.Current.Inventaire_ContenuDataStore.GetItemsAsync((string)null, this.Item.Identifiant, false);
         }
 
         /// <summary>
@@ -294,7 +294,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             // The editor is placed in the details popup of the shared view model, replacing
             // whatever that popup held before.
             this.ViewModelLazy.Value.CurrentPopupDetailsEditViewModel = await
-                DataAccessService.Current.Vue_Inventaire_ContenuDataStore.CreateItemLazyViewModelEditAsync(
+                DataAccessService.Current.Inventaire_ContenuDataStore.CreateItemLazyViewModelEditAsync(
                     ((IToListId)vue).ToListId(),
                     (edititemvm) => (edititemvm as Inventaire_ContenuEditItemViewModel).SaveOrDeleteSuccessAction = (o) => this.SaveOrDeleteInventaire_ContenuSuccess(), null);
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
+using SelvoFen.Entities.Base;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
 {
@@ -28,6 +29,20 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
         protected virtual async Task WorkAfterAdd(bool isAfterAdd)
         {
             await Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// The form of a relation (a row of one of this form's lists), editable or to look at;
+        /// none unless a form overrides it.
+        /// </summary>
+        public virtual Task<ILazyViewModel> CreateEditRelationViewModelIfNotExistsAsync(Entity_List relation)
+        {
+            return Task.FromResult<ILazyViewModel>(null);
+        }
+
+        public virtual Task<ILazyViewModel> CreateViewRelationViewModelIfNotExistsAsync(Entity_List relation)
+        {
+            return Task.FromResult<ILazyViewModel>(null);
         }
 
         public virtual async Task LoadInformations()
