@@ -15,7 +15,7 @@ namespace SelvoFen.App.DataStores
 /// produces an id of 0 in the route string, but the item is also passed to the helper, which gates
 /// the request on it.
 /// </summary>
-public class InventaireDataStoreCloud : BaseDataStoreCloud<Inventaire, Vue_Inventaire_List>
+public partial class InventaireDataStoreCloud : BaseDataStoreCloud<Inventaire, Vue_Inventaire_List>
 {
 
 public InventaireDataStoreCloud() : base("Inventaires",x => x.Identifiant)

@@ -56,14 +56,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             #region Verifie la disponibilité du SSCC, sinon en génere un autre
             if (await DataAccessService.Current.PaletteDataStore.TestSSCCDisponibleAsync(sscc))
             {
-                sscc = await Generation_SSCC();
+                sscc = await WindowControls.TransformationPaletteWindowViewModel.Instanciate().Generation_SSCC();
             }
             #endregion
             #region Sauvegarde le lot si nécessary
             var Lot = await DataAccessService.Current.LotDataStore.GetItemWithNumeroAsync(numeroLot, Article?.Fournisseur ?? 0, Article?.Identifiant ?? 0, dluo);
             if (Lot == null)
             {
-                Lot = new Entities.Lot() { Identifiant = 0 };
+                Lot = new Vue_Lot_List() { Identifiant = 0 };
                 // The stored lot number has its spaces removed, while the supplier number keeps
                 // the text as entered.
                 Lot.Numero = numeroLot?.Replace(" ", string.Empty);
