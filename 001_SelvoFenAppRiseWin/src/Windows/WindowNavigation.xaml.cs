@@ -1,11 +1,5 @@
 using SelvoFen.App.Rise.Mvvm.ViewModels;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Generated;
-using SelvoFen.App.Rise.Win.Resources.Themes.Custom_COSMO_Styles.Sizes;
-using SelvoFen.App.Rise.Win.UserControls.Base;
-using SelvoFen.App.Resources.Strings;
 using SelvoFen.App.Services;
-using SelvoFen.Enums;
-using SelvoFen.Enums.MenuManagers;
 using ReactiveUI;
 using System;
 using System.Linq;
