@@ -73,6 +73,6 @@ namespace SelvoFen.App.Rise.Win.Controls.Base
 
         public static readonly DependencyProperty CanCrudProperty =
             DependencyProperty.Register("CanCrud", typeof(bool), typeof(CrudButtons),
-            new PropertyMetadata(null));
+            new PropertyMetadata(false));
     }
 }
