@@ -25,7 +25,9 @@ using System.Reactive;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
 using System.Windows;
-using Verifications;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
+using Double = System.Double;
+using String = System.String;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
