@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reactive;
 using System.Threading.Tasks;
 using SelvoFen.App.DataStores;
-using SelvoFen.App.Rise.Mvvm.Services;
 using SelvoFen.App.Services;
 using SelvoFen.Constants;
 using SelvoFen.Entities;
@@ -27,7 +26,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// the contract checks, 0 a refusal from them on. On success it returns the data store's
         /// result, whose second item is the order identifier given to each line.
         /// </summary>
-        public override async Task<Tuple<bool, long>> SaveAsync()
+        public async Task<Tuple<bool, long>> SaveCommande_ClientAsync()
         {
             Tuple<bool, long> retour;
 

@@ -17,11 +17,7 @@ using SelvoFen.App.DataStores;
 using SelvoFen.Entities_Lists;
 using static SelvoFen.Extensions.ListExtensions;
 using System.Security.Cryptography.X509Certificates;
-using SelvoFen.App.Rise.Mvvm.Views.Messages.Demendes_Approbation;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
-using SelvoFen.App.Attributes.Annotations;
-using SelvoFen.App.HelpersMergeSollicitations;
-using SelvoFen.App.Rise.Mvvm.Views.Messages.Popups;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
@@ -30,7 +26,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 		/// <summary>
 		/// Blocks the save only when the order lines carry management attributes. The ErrorLocked
 		/// behaviour refuses the save, and any other positive behaviour needs the user's
-		/// confirmation. Every refusal returns (false, 0) and never reaches base.SaveAsync.
+		/// confirmation. Every refusal returns (false, 0) and never reaches SaveCommande_ClientAsync.
 		/// </summary>
 		public override async Task<Tuple<bool, long>> SaveAsync()
 		{
@@ -61,7 +57,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 				}
 			}
 
-			var initState = await base.SaveAsync();
+			var initState = await SaveCommande_ClientAsync();
 			return initState;
 		}
 		/// <summary>

@@ -1,22 +1,16 @@
 using DynamicData;
-using SelvoFen.App.NetFramework;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Services;
-using SelvoFen.App.Strings;
 using SelvoFen.Attributes;
-using SelvoFen.Common;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
-using SelvoFen.Mapping;
-using SelvoFen.Mapping_Lists;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using System;
 using System.Collections.Generic;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
-using S = SelvoFen.App.Strings.Services.String.String;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
@@ -52,9 +46,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// Removed additional costs, price tiers and fees are kept here until the contract is
         /// saved, so their deletion can be persisted.
         /// </summary>
-        public List<Cout_SupplementaireItemViewModel> ListContrat_Vente_Contenu_Cout_Supp_Supprimes { get; set; }
-        public List<TrancheItemViewModel> ListContrat_Vente_Contenu_Tranche_Supprimes { get; set; }
-        public List<FAFItemViewModel> ListContrat_Vente_Contenu_FAF_Supprimes { get; set; }
+        public partial List<Cout_SupplementaireItemViewModel> ListContrat_Vente_Contenu_Cout_Supp_Supprimes { get; set; }
+        public partial List<TrancheItemViewModel> ListContrat_Vente_Contenu_Tranche_Supprimes { get; set; }
+        public partial List<FAFItemViewModel> ListContrat_Vente_Contenu_FAF_Supprimes { get; set; }
 
         /// <summary>
         /// Constructeur Commun
@@ -300,7 +294,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         public bool fromRealignement { get; set; }
 
         [Reactive]
-        public bool istarifrhd { get; set; }
+        public partial bool istarifrhd { get; set; }
 
         #region Articles
 

@@ -1,8 +1,5 @@
-using SelvoFen.Common.Functions;
-using SelvoFen.Common.Vars;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
-using SelvoFen.Framework;
 using SelvoFen.Strings;
 using ReactiveUI.Fody.Helpers;
 using System;
@@ -153,11 +150,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// <summary>
         /// Liste des adresses
         /// </summary>
-        [Reactive] public VerificationField<BindingList<Vue_Adresse_Entreprise_List>> Adresse_Entreprises { get; set; }
+        [Reactive] public partial VerificationField<BindingList<Vue_Adresse_Entreprise_List>> Adresse_Entreprises { get; set => field = value; }
         /// <summary>
         /// L'adresse sélectionnée dans la liste
         /// </summary>
-        [Reactive] public Vue_Adresse_Entreprise_List Adresse_Entreprises_Selected { get; set; }
+        [Reactive] public partial Vue_Adresse_Entreprise_List Adresse_Entreprises_Selected { get; set => field = value; }
         /// <summary>
         /// Adresse supprimées dans la liste
         /// </summary>
