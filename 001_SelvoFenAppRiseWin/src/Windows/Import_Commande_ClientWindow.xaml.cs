@@ -2,6 +2,7 @@ using System.Windows;
 using System.Windows.Input;
 using System.Linq;
 using System;
+using System.ComponentModel;
 using SelvoFen.Entities_Lists;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Windows;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Selectable;
@@ -22,7 +23,18 @@ namespace SelvoFen.App.Rise.Win.Windows
         public Import_Commande_ClientWindow(Object param)
         {
             InitializeComponent();
-            DataContext = new Import_Commande_ClientViewModel(param as Tuple<Vue_Client_List, long?, DateTime?>);
+            var viewModel = new Import_Commande_ClientViewModel(param as Tuple<Vue_Client_List, long?, DateTime?>);
+            DataContext = viewModel;
+            // Ticking a line takes its depot when none is set and then lists only that depot's
+            // lines; unticking every line brings back the depot given by the caller.
+            viewModel.List_All.ListChanged += async (s, e) =>
+            {
+                if (e.ListChangedType == ListChangedType.ItemChanged)
+                {
+                    await viewModel.RefreshFiltersAsync();
+                    viewModel.LoadList();
+                }
+            };
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using SelvoFen.App.Rise.Mvvm.Extensions;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Selectable;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
+using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
 using SelvoFen.Extensions;
 using ReactiveUI.Fody.Helpers;
@@ -24,6 +25,31 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 
         [Reactive] public BindingList<SelectableObject<Vue_Detail_Contrat_Vente_List_Light>> List { get; set; }
         [Reactive] public BindingList<SelectableObject<Vue_Detail_Contrat_Vente_List_Light>> List_All { get; set; }
+
+        /// <summary>
+        /// Lists the lines of the client's sales contracts that run on the order date, are not
+        /// archived and have quantity left (or no quantity limit); with a depot given, only that
+        /// depot's lines are shown.
+        /// </summary>
+        public Import_Commande_ClientViewModel(Tuple<Vue_Client_List, long?, DateTime?> param) : base()
+        {
+            depot_init = param?.Item2;
+            Depot = param?.Item2;
+            Date_Commande = param?.Item3;
+            List_All = new BindingList<SelectableObject<Vue_Detail_Contrat_Vente_List_Light>>();
+            Task.Run(async () =>
+            {
+                var details = await DataAccessService.Current.Detail_Contrat_VenteDataStore.GetItemsOfClientAsync(param?.Item1?.Identifiant ?? 0);
+                // Date_Fin.AddDays(1) makes the end date inclusive for the whole day.
+                List_All = (details ?? new List<Vue_Detail_Contrat_Vente_List_Light>())
+                    .Where(x => !x.Archive && x.MappedInformation_Contrat_Vente_Date_Debut <= Date_Commande && x.MappedInformation_Contrat_Vente_Date_Fin?.AddDays(1) > Date_Commande
+                                && (x.Quantite.GetValueOrDefault() == 0 || x.Qte_Restante > 0))
+                    .Select(x => new SelectableObject<Vue_Detail_Contrat_Vente_List_Light>(x))
+                    .AsBindingList();
+            }).Wait();
+            LoadList();
+            EndConstructor();
+        }
 
         public async Task RefreshFiltersAsync()
         {
