@@ -1,7 +1,4 @@
 using SelvoFen.App.Rise.Mvvm.ViewModels;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Contrats.tabs;
-using SelvoFen.App.Rise.Variables;
-using SelvoFen.App.Rise.Win.Common;
 using SelvoFen.Strings;
 using System.Linq;
 using System.Windows;
@@ -9,12 +6,9 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using ReactiveUI;
 using Telerik.Windows.Data;
-using SelvoFen.Drawing;
 using System.Reactive;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Documents.DocumentHeaders;
 using SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls;
 using System.Windows.Threading;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Articles;
 
 namespace SelvoFen.App.Rise.Win.WindowControls
 {

@@ -1,6 +1,5 @@
 using SelvoFen.App.Rise.Mvvm.ViewModels;
 using SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls;
-using SelvoFen.App.Rise.Win.Common;
 using SelvoFen.Strings;
 using ReactiveUI;
 using System.Reactive.Disposables;

@@ -1,5 +1,4 @@
 using System.Windows;
-using SelvoFen.App.Rise.Mvvm.Enums;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Windows;
 using SelvoFen.Strings.Enums;
 using SelvoFen.Strings.Helpers;

@@ -3,7 +3,6 @@ using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Selectable;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Windows;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
-using Sage.Sentage;
 using Splat;
 using System.Linq;
 using System.Windows;

@@ -1,24 +1,12 @@
 using SelvoFen.App.Rise.Mvvm.ViewModels;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Generated;
-using SelvoFen.App.Rise.Win.Resources.Themes.Custom_COSMO_Styles.Sizes;
-using SelvoFen.App.Rise.Win.UserControls.Base;
 using SelvoFen.Entities_Lists_Light;
-using SelvoFen.Enums;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Windows;
 using System.Windows;
 using System.Windows.Input;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Lists.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using System;
-using SelvoFen.App.Resources.Strings;
 using SelvoFen.App.Services;
-using SelvoFen.Enums.MenuManagers;
-using SelvoFen.App.Services.Factories;
-using SelvoFen.App.Rise.Mvvm.WpfUtilitiesOld;
-using SelvoFen.Mapping.Extensions;
 
-using SelvoFen.Presentation.Reporting_V2_Light.ViewModels.Report;
-using SelvoFen.App.Rise.Win.Cards.Base;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;

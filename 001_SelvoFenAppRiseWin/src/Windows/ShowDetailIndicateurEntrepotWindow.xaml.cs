@@ -3,7 +3,6 @@ using SelvoFen.App.Rise.Win.Helpers;
 using SelvoFen.App.Rise.Mvvm.ViewModels;
 using System;
 using System.Windows;
-using Telerik.Windows.Controls.Grid;
 using Telerik.Windows.Controls.GridView;
 
 namespace SelvoFen.App.Rise.Win.Windows

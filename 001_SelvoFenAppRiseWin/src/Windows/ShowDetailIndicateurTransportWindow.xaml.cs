@@ -2,7 +2,6 @@ using SelvoFen.App.Rise.Mvvm.ViewModels.Windows;
 using SelvoFen.App.Rise.Win.Helpers;
 using System;
 using System.Windows;
-using Telerik.Windows.Controls.Grid;
 using Telerik.Windows.Controls.GridView;
 
 namespace SelvoFen.App.Rise.Win.Windows

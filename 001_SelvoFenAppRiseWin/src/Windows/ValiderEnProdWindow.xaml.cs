@@ -1,14 +1,6 @@
-using SelvoFen.App.Logic;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Cards.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Lists.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Windows;
-using SelvoFen.App.Rise.Mvvm.WpfUtilitiesOld;
-using SelvoFen.App.Rise.Win.Cards.Base;
 using SelvoFen.App.Services;
-using SelvoFen.App.Services.Factories;
-using SelvoFen.Mapping.Extensions;
-using SelvoFen.Presentation.Reporting_V2_Light.ViewModels.Report;
 using System;
 using System.Windows;
 
