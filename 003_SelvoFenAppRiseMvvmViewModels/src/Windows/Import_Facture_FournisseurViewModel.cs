@@ -20,10 +20,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
         [Reactive]
         public BindingList<SelectableObject<Vue_Detail_Commande_Fournisseur_List>> List { get; set; }
 
-        public Import_Facture_FournisseurViewModel(Vue_Fournisseur_List fournisseur)
+        public Import_Facture_FournisseurViewModel(Vue_Fournisseur_List fournisseur) : base()
         {
+            Result = false;
             List = new BindingList<SelectableObject<Vue_Detail_Commande_Fournisseur_List>>();
-            _ = assignList(fournisseur);
+            Task.Run(async () => await assignList(fournisseur)).Wait();
+            EndConstructor();
         }
 
         public override void Dispose()
