@@ -6,38 +6,25 @@ using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using System.Windows.Controls;
 using System.Reactive;
 using System.Windows;
-using SelvoFen.App.Rise.Mvvm.DevTools;
 using ReactiveUI;
 using System.Threading;
 using System.Reactive.Linq;
 using Splat;
 using Microsoft.Win32;
-using SelvoFen.App.Rise.Mvvm.Services;
-using SelvoFen.App.Rise.Mvvm.Views.Parametres;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Pickings;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Dashboards;
-using SelvoFen.App.Rise.Mvvm.Views;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Xtra;
 using SelvoFen.Helpers;
 using SelvoFen.Constants;
-using SelvoFen.App.Models;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Lists;
 using SelvoFen.App.Services;
 using SelvoFen.Strings.Enums;
 using SelvoFen.App;
-using SelvoFen.FrameworkDesktop.Helpers;
 using SelvoFen.Strings;
 using SelvoFen.Entities;
-using SelvoFen.FrameworkDesktop;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
-using SelvoFen.Conversion;
 using Telerik.Windows.Controls;
 using FontAwesome.WPF;
 using SelvoFen.App.DataStores;
 using BaseDataStore = SelvoFen.App.DataStores.BaseDataStoreCloud<SelvoFen.Entities.Adresse_Depot, SelvoFen.Entities_Lists.Vue_Adresse_Depot_List>;
 using ObservableEditItemViewModel = SelvoFen.App.Rise.Mvvm.ViewModels.Items.Adresse_DepotEditItemViewModel;
-using ObservableItemViewModel = SelvoFen.App.Rise.Mvvm.ViewModels.Items.Vue_Adresse_Depot_ListViewModel;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 {

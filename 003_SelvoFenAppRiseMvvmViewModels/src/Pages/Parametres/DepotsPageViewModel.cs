@@ -8,8 +8,6 @@ using System.Windows.Controls;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
-using SelvoFen.App.Rise.Mvvm.Views.Main;
-using SelvoFen.App.Rise.Mvvm.Views.Pages.Parametres;
 using SelvoFen.App.Services;
 using SelvoFen.Constants;
 using SelvoFen.Entities;
@@ -19,6 +17,7 @@ using SelvoFen.Strings.Enums;
 using ReactiveUI;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 {
+    using Helpers = SelvoFen.Helpers;
     /// <summary>
     /// Page model for depots; deletion checks cover many more linked record types than the training
     /// pages.

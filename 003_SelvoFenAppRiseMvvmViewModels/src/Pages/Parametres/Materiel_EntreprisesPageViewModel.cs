@@ -1,7 +1,6 @@
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
-using SelvoFen.App.Rise.Wpf.Dialogs;
 using SelvoFen.App.Services;
 using SelvoFen.Constants;
 using SelvoFen.Entities;
@@ -17,6 +16,7 @@ using System.Windows.Media;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 {
+	using Helpers = SelvoFen.Helpers;
 	/// <summary>
 	/// List page for company equipment. The add, edit and delete actions are each gated by one of
 	/// the security keys returned below.

@@ -7,22 +7,17 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Collections.Generic;
 using System.Linq;
-using SelvoFen.App.Common;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
-using SelvoFen.App.Rise.Mvvm.Views;
 using SelvoFen.App.Services;
-using SelvoFen.Print.Services;
 using Telerik.Windows.Controls;
 using FontAwesome.WPF;
-using SelvoFen.Print.Models;
 using SelvoFen.Strings;
 using SelvoFen.Strings.Enums;
 using SelvoFen.Strings.Helpers;
 using SelvoFen.App.Rise.Mvvm.Helpers;
 using SelvoFen.Helpers;
 using SelvoFen.Entities;
-using static SelvoFen.App.Rise.Mvvm.ViewModels.Pages.SearchWindowViewModel;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Stocks
 {
