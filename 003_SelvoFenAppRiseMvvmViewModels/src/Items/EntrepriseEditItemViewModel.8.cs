@@ -1,6 +1,8 @@
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Services;
+using SelvoFen.CustomAttributes;
+using SelvoFen.Attributes;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Extensions;
@@ -227,7 +229,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             // Alternatively it may equal this record's own client code, which makes the company
             // its own payer.
             Entreprise_Compte_Payeur.ValidationFunc = x => Verifications.String.NotEmptyOrWhitespace(x).AndContainedIN(x, Client_List_Compte_Payeur).OrEqual(x, Client_Code.Value);
-            Client_Type.ValidationFunc = x => Verifications.Object.NotNull(x);
+            Client_Type_Client.ValidationFunc = x => Verifications.Object.NotNull(x);
             Date_Debut_Validite.ValidationFunc = x => Verifications.DateTimePicker.NotEmpty(x);
             // A supplier code is at most 8 characters and starts with "F". The extra prefixes
             // passed depend on IsTransporteur ("T") and IsLaboratoire ("L"). It must be unique
@@ -238,10 +240,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         #endregion
 
         #region Constructors
-        public EntrepriseEditItemViewModel() : base()
+        public EntrepriseEditItemViewModel() : this(null, ComeFromModuleEntreprise.Client)
 		{ }
 
-		public EntrepriseEditItemViewModel(Guid identifier) : base(identifier)
+		public EntrepriseEditItemViewModel(Guid identifier) : this(null, ComeFromModuleEntreprise.Client)
 		{ }
         #endregion
 
@@ -252,13 +254,13 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             // These values are loaded from the entity after the base population, so they take the
             // entity's values.
-            Client_Delai_Paiement = item.Delai_Paiement_Accepte;
+            Client_Delai_Paiement.Value = item.Delai_Paiement_Accepte;
             Client_Date_Bascule_Commercial = item.Date_Bascule_Commercial;
-            Client_Salarie_Representant = item.Salarie_Technico_Commercial_Attitre;
+            Client_Salarie_Representant.Value = Client_List_Salarie_Representant?.Find(x => x.Identifiant == item.Salarie_Technico_Commercial_Attitre);
             // This is the credit insurance amount as loaded. WorkAfterAdd compares against it to
             // decide whether linked accounts must be updated, so it has to be captured here before
             // any edit.
-            assurance_credit_client_init = item.Assurance_Credit;
+            assurance_credit_client_init = (item as Client)?.Assurance_Credit;
         }
         #endregion
 
@@ -358,7 +360,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     // window is open does not affect which address is edited.
                     var adresse_Entreprise = Adresse_Entreprises_Selected;
                     await new LazyViewModel<Adresse_EntrepriseEditItemViewModel>(() =>
-                         new Adresse_EntrepriseEditItemViewModel(adresse_Entreprise.Identifier)).NavigateInWindowAndWaitAsync();
+                         new Adresse_EntrepriseEditItemViewModel(adresse_Entreprise)).NavigateInWindowAndWaitAsync();
                     var result = await WaitingFormService.Current.WaitForActionEndingAsync(code);
                     // The edited address goes back through TryToAdd, which decides whether it is
                     // added to the list.

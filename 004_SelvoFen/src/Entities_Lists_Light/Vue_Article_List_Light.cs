@@ -3,7 +3,7 @@ namespace SelvoFen.Entities_Lists_Light
     /// <summary>
     /// Light article row with ids and mapped labels only, kept small for pickers and lookups.
     /// </summary>
-    public class Vue_Article_List_Light
+    public partial class Vue_Article_List_Light
     {
         public long Identifiant { get; set; }
         public string Code_Article { get; set; }
@@ -34,6 +34,11 @@ namespace SelvoFen.Entities_Lists_Light
         public bool? MappedInformation_Marque_Disponible_Tarif_Global { get; set; }
         public string MappedInformation_Conditionnement { get; set; }
         public long? Article_Referent { get; set; }
+        /// <summary>
+        /// Whether the article is a component of a contract line; null when unknown (the
+        /// contract save recalculates component lines after the others).
+        /// </summary>
+        public bool? Composant_Contrat { get; set; }
 
         public long? Taux_TVA { get; set; }
         public long? Nomenclature_Eco_Emballage { get; set; }
@@ -44,5 +49,15 @@ namespace SelvoFen.Entities_Lists_Light
         public bool IsRep { get; set; }
         public bool IsRepable { get; set; }
         public bool IsRepFacturable { get; set; }
+
+        /// <summary>
+        /// Payment type of the article, the default of its contract lines (1 is the normal one).
+        /// </summary>
+        public int? Reglement { get; set; }
+
+        /// <summary>
+        /// Management attributes of the article (checked when an order of it is saved).
+        /// </summary>
+        public System.Collections.Generic.List<SelvoFen.Entities.Article_Management_Attribute> Article_Management_Attributes { get; set; }
     }
 }

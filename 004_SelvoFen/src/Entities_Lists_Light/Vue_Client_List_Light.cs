@@ -24,5 +24,15 @@ namespace SelvoFen.Entities_Lists_Light
         public bool IsRepable { get; set; }
         public bool IsRepableButNotFacturable { get; set; }
         public bool Export { get; set; }
+        /// <summary>
+        /// Country code of the client ("CH" for Switzerland): a Swiss client's contract lines start
+        /// from the CH price per kilo.
+        /// </summary>
+        public string Country { get; set; }
+
+        /// <summary>
+        /// Country of the client's company, as the server nests it in the row.
+        /// </summary>
+        public SelvoFen.Entities_Lists.Vue_Pays_List Entreprise_Pays { get; set; }
     }
 }

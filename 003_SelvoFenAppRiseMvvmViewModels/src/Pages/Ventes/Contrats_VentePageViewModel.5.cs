@@ -10,10 +10,8 @@ using SelvoFen.App.Enums;
 
 using ReactiveUI;
 
-using SelvoFen.App.Entities_Lists.Extended;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
-using SelvoFen.App.Rise.Services.HTML;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
@@ -22,7 +20,6 @@ using SelvoFen.Extensions;
 using SelvoFen.Helpers;
 using SelvoFen.Mapping;
 
-using NLog.Fluent;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
 {
@@ -435,7 +432,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
                     dico.Add("cv1", identifiant1);
                     dico.Add("cv2", identifiant2);
 
-                    await ReportingService.Current.ShowReportAsync(Enums.Rapports.Comparatif_Contrat_Vente, false, dico : dico);
+                    await ReportingService.Current.ShowReportAsync(Enums.Rapports.Comparatif_Contrat_Vente, false, null, moreParameters: dico);
                 }
                 else
                 {
