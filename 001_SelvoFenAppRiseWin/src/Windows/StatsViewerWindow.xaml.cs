@@ -18,8 +18,6 @@ using System.Windows.Forms;
 using System.Reflection;
 using Newtonsoft.Json.Linq;
 using System.Windows.Controls.Primitives;
-using ContextMenu = Telerik.Windows.Controls.ContextMenu;
-using MenuItem = Telerik.Windows.Controls.MenuItem;
 
 namespace SelvoFen.App.Rise.Win.Windows
 {
