@@ -51,7 +51,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 
 	/// <summary>
 	/// centrale (a bool) chooses whether contracts are generated for the purchasing groups or for
-	/// the other clients.
+	/// the other clients. The clients page passes (centrale, false, its selected clients) instead:
+	/// then only those clients are processed.
 	/// </summary>
 	public GenererContrat_RHDViewModel(object centrale) : base()
 	{
@@ -60,6 +61,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 	    Date_Fin = DateTime.Today;
 	    Tester = false;
 	    Clients = new ObservableCollection<Vue_Client_List>();
+	    if (centrale is Tuple<bool?, bool, ObservableCollection<Vue_Client_List>> selection)
+	    {
+	        Centrale = selection.Item1;
+	        Clients = selection.Item3 ?? Clients;
+	    }
 	    EndConstructor();
 	}
 
