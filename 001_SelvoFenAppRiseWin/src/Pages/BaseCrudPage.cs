@@ -294,5 +294,24 @@ namespace SelvoFen.App.Rise.Win.Pages
                     myLocalGrid?.UpdateUI();
                 }
         #endregion
+
+        #region Appels sans menu radial
+        // Forms used by the pages that have no radial menu (GenericModulePage, PalettesPage, the
+        // Gestion pages): no radial menu, and the defaults of the overloads above.
+        public void Initialize(RadGridView _gridView)
+        {
+            Initialize(_gridView, null);
+        }
+
+        public void InitializeWithColumnsToShow(RadGridView _gridView, List<string> columnsToShow)
+        {
+            InitializeWithColumnsToShow(_gridView, null, columnsToShow);
+        }
+
+        public void InitializeWithVirtual(RadVirtualGrid _gridView)
+        {
+            InitializeWithVirtual(_gridView, null);
+        }
+        #endregion
     }
 }

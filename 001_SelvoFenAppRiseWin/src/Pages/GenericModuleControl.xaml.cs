@@ -1,4 +1,3 @@
-using SelvoFen.App.Rise.Frontend.Extension;
 using SelvoFen.App.Rise.Frontend.Tools;
 using SelvoFen.App.Rise.Mvvm.ViewModels;
 using SelvoFen.App.Rise.Win.Helpers;

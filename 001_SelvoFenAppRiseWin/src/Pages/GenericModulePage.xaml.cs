@@ -1,6 +1,4 @@
 using SelvoFen.App.Rise.Mvvm.ViewModels;
-using SelvoFen.App.Rise.Frontend.Resources;
-using SelvoFen.App.Rise.Frontend.Helpers;
 using ReactiveUI;
 using System;
 using System.Windows;

@@ -13,7 +13,7 @@ public static class GridViewPersistence
 {
 	private const Environment.SpecialFolder WhereToPutPersistenceFiles = Environment.SpecialFolder.ApplicationData;
 
-    public static void Save(RadGridView gridView, String name, Boolean temporary)
+    public static void Save(RadGridView gridView, String name, Boolean temporary = false)
 	{
 		var stream = new PersistenceManager().Save(gridView);
 

@@ -1,5 +1,4 @@
 using SelvoFen.App.Rise.Mvvm.ViewModels;
-using SelvoFen.App.Rise.Win.Views;
 using System.Windows;
 using System.Windows.Controls;
 using Telerik.Windows.Controls;

@@ -4,7 +4,6 @@ using SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls;
 using SelvoFen.App.Rise.Win.Controls;
 using SelvoFen.App.Rise.Win.Helpers;
 using SelvoFen.App.Rise.Win.Properties;
-using SelvoFen.App.Rise.Win.Themes;
 using Microsoft.Win32;
 using ReactiveUI;
 using System.Globalization;
