@@ -2,6 +2,7 @@ using MahApps.Metro.Controls;
 using System;
 using System.Linq;
 using System.Reactive;
+using System.Reactive.Linq;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,5 +1,4 @@
 using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Actions_Specifiques;
-using SelvoFen.Common;
 using SelvoFen.Entities_Views;
 using ReactiveUI;
 using System.Windows;

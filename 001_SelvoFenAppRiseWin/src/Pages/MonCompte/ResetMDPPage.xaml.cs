@@ -1,5 +1,4 @@
 using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.MonCompte;
-using SelvoFen.Common;
 using ReactiveUI;
 using System.Windows;
 using System.Windows.Controls;

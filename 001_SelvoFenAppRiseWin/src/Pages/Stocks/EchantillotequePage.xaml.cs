@@ -23,36 +23,36 @@ namespace SelvoFen.App.Rise.Win.Pages.Stocks
             // and nameof keeps the names in step with the entity properties.
             InitializeWithColumnsToShow(gridViewChildrenDeplacements, null, new List<string>
             {
-                nameof(TYPE_MOUVEMENT_INTERNE_ECHANTILLOTEQUE.MappedInformation_Type_Mouvement_Interne),
-                nameof(Entities.ECHANTILLOTEQUE.MappedInformation_Depot_IN),
-                nameof(Entities.ECHANTILLOTEQUE.MappedInformation_Depot_OUT),
-                nameof(Entities.ECHANTILLOTEQUE.MappedInformation_Adresse_Depot_IN),
-                nameof(Entities.ECHANTILLOTEQUE.MappedInformation_Adresse_Depot_OUT),
-                nameof(Entities.ECHANTILLOTEQUE.Quantite),
-                nameof(Entities.ECHANTILLOTEQUE.Date_Saisie),
-                nameof(Entities.ECHANTILLOTEQUE.MappedInformation_Salarie_Saisie),
+                nameof(Entities_Lists.Vue_Mouvement_Interne_List.MappedInformation_Type_Mouvement_Interne),
+                nameof(Entities_Lists.Vue_Mouvement_Interne_List.MappedInformation_Depot_IN),
+                nameof(Entities_Lists.Vue_Mouvement_Interne_List.MappedInformation_Depot_OUT),
+                nameof(Entities_Lists.Vue_Mouvement_Interne_List.MappedInformation_Adresse_Depot_IN),
+                nameof(Entities_Lists.Vue_Mouvement_Interne_List.MappedInformation_Adresse_Depot_OUT),
+                nameof(Entities_Lists.Vue_Mouvement_Interne_List.Quantite),
+                nameof(Entities_Lists.Vue_Mouvement_Interne_List.Date_Saisie),
+                nameof(Entities_Lists.Vue_Mouvement_Interne_List.MappedInformation_Salarie_Saisie),
             }, true);
             // The entry grid shows only the IN side of each movement: depot, pallet and address.
             InitializeWithColumnsToShow(gridViewChildrenIn, null, new List<string>
             {
-                nameof(TYPE_MOUVEMENT_INTERNE_ECHANTILLOTEQUE.MappedInformation_Type_Mouvement_Interne),
-                nameof(Entities.ECHANTILLOTEQUE.MappedInformation_Depot_IN),
-                nameof(Entities.ECHANTILLOTEQUE.MappedInformation_Palette_IN),
-                nameof(Entities.ECHANTILLOTEQUE.MappedInformation_Adresse_Depot_IN),
-                nameof(Entities.ECHANTILLOTEQUE.Quantite),
-                nameof(Entities.ECHANTILLOTEQUE.Date_Saisie),
-                nameof(Entities.ECHANTILLOTEQUE.MappedInformation_Salarie_Saisie),
+                nameof(Entities_Lists.Vue_Mouvement_Interne_List.MappedInformation_Type_Mouvement_Interne),
+                nameof(Entities_Lists.Vue_Mouvement_Interne_List.MappedInformation_Depot_IN),
+                nameof(Entities_Lists.Vue_Mouvement_Interne_List.MappedInformation_Palette_IN),
+                nameof(Entities_Lists.Vue_Mouvement_Interne_List.MappedInformation_Adresse_Depot_IN),
+                nameof(Entities_Lists.Vue_Mouvement_Interne_List.Quantite),
+                nameof(Entities_Lists.Vue_Mouvement_Interne_List.Date_Saisie),
+                nameof(Entities_Lists.Vue_Mouvement_Interne_List.MappedInformation_Salarie_Saisie),
             }, true);
             // The exit grid mirrors the entry grid with the OUT side fields.
             InitializeWithColumnsToShow(gridViewChildrenOut, null, new List<string>
             {
-                nameof(TYPE_MOUVEMENT_INTERNE_ECHANTILLOTEQUE.MappedInformation_Type_Mouvement_Interne),
-                nameof(Entities.ECHANTILLOTEQUE.MappedInformation_Depot_OUT),
-                nameof(Entities.ECHANTILLOTEQUE.MappedInformation_Palette_OUT),
-                nameof(Entities.ECHANTILLOTEQUE.MappedInformation_Adresse_Depot_OUT),
-                nameof(Entities.ECHANTILLOTEQUE.Quantite),
-                nameof(Entities.ECHANTILLOTEQUE.Date_Saisie),
-                nameof(Entities.ECHANTILLOTEQUE.MappedInformation_Salarie_Saisie),
+                nameof(Entities_Lists.Vue_Mouvement_Interne_List.MappedInformation_Type_Mouvement_Interne),
+                nameof(Entities_Lists.Vue_Mouvement_Interne_List.MappedInformation_Depot_OUT),
+                nameof(Entities_Lists.Vue_Mouvement_Interne_List.MappedInformation_Palette_OUT),
+                nameof(Entities_Lists.Vue_Mouvement_Interne_List.MappedInformation_Adresse_Depot_OUT),
+                nameof(Entities_Lists.Vue_Mouvement_Interne_List.Quantite),
+                nameof(Entities_Lists.Vue_Mouvement_Interne_List.Date_Saisie),
+                nameof(Entities_Lists.Vue_Mouvement_Interne_List.MappedInformation_Salarie_Saisie),
             }, true);
             Initialize(gridViewChildrenPreparations, null, true);
 

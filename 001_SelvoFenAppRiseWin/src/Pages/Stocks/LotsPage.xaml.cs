@@ -21,17 +21,17 @@ namespace SelvoFen.App.Rise.Win.Pages.Stocks
             // against a property name.
             InitializeWithColumnsToShow(gridViewChildren, null, new List<string>
             {
-                nameof(Entities.Palette.MappedInformation_Depot),
+                nameof(Entities_Lists.Vue_Palette_List.MappedInformation_Depot),
                 nameof(Entities.Palette.Numero),
-                nameof(Entities.Palette.Quantite_Restante),
+                nameof(Entities_Lists.Vue_Palette_List.Quantite_Restante),
                 "Quantite_Restante_Colis",
-                nameof(Entities.Palette.MappedInformation_Adresse_Depot),
-                nameof(Entities.Palette.MappedInformation_Lot),
-                nameof(Entities.Palette.MappedInformation_DLUO_Lot),
+                nameof(Entities_Lists.Vue_Palette_List.MappedInformation_Adresse_Depot),
+                nameof(Entities_Lists.Vue_Palette_List.MappedInformation_Lot),
+                nameof(Entities_Lists.Vue_Palette_List.MappedInformation_DLUO_Lot),
                 nameof(Entities.Palette.Bloque),
                 nameof(Entities.Palette.Commentaire_Blocage),
                 nameof(Entities.Palette.Date_Reception),
-                nameof(Entities.Palette.MappedInformation_Commande_Fournisseur),
+                nameof(Entities_Lists.Vue_Palette_List.MappedInformation_Commande_Fournisseur),
                 nameof(Entities.Palette.Prix_Unitaire),
             }, false);
 

@@ -21,11 +21,11 @@ namespace SelvoFen.App.Rise.Win.Pages.Stocks
             // delivery date, quantity and shortfall flag.
             InitializeWithColumnsToShow(gridViewChildren, null, new List<string>
             {
-                nameof(Entities_Views.Vue_Analyse_Detail_Contrat_Vente.MappedInformation_Client),
-                nameof(Entities_Views.Vue_Analyse_Detail_Contrat_Vente.MappedInformation_Commande_Client),
-                nameof(Entities_Views.Vue_Analyse_Detail_Contrat_Vente.MappedInformation_Date_Livraison_Commande_Client),
-                nameof(Entities_Views.Vue_Analyse_Detail_Contrat_Vente.Quantite),
-                nameof(Entities_Views.Vue_Analyse_Detail_Contrat_Vente.Rupture),
+                nameof(Entities_Lists.Vue_Detail_Commande_Client_List.MappedInformation_Client),
+                nameof(Entities_Lists.Vue_Detail_Commande_Client_List.MappedInformation_Commande_Client),
+                nameof(Entities_Lists.Vue_Detail_Commande_Client_List.MappedInformation_Date_Livraison_Commande_Client),
+                nameof(Entities_Lists.Vue_Detail_Commande_Client_List.Quantite),
+                nameof(Entities_Lists.Vue_Detail_Commande_Client_List.Rupture),
             }, true);
 
             // Subscribed after the grids are initialised so DataContextChange finds them ready.
