@@ -98,7 +98,15 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels
             return null;
         }
 
-        public override async Task SearchCommandAsync(bool useWaitingCursor)
+        /// <summary>
+        /// Name under which the documents of a row are filed; null when the page files none.
+        /// </summary>
+        public virtual string FuncForGED_DocumentName(T item)
+        {
+            return null;
+        }
+
+        public override async Task SearchCommandAsync(bool useWaitingCursor = true)
         {
             await base.SearchCommandAsync(useWaitingCursor);
 
@@ -209,6 +217,47 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels
                 catch (Exception)
                 {
                     // on passe
+                }
+            }
+
+            await SearchCommandAsync(true);
+        }
+
+        /// <summary>
+        /// Each row of ids is read again and replaced in place, as for one id; the rows are then
+        /// filtered again once. Without the means to read a row (or when one cannot be found),
+        /// the whole list is read again.
+        /// </summary>
+        public async Task RefreshList_UpdateItem(IEnumerable<long> ids)
+        {
+            var funcToGetId = FuncToGetIdentifier();
+            var storeFuncToGetViewItem = AccesToGetViewItemFuncOfDatastore();
+
+            if (storeFuncToGetViewItem != null && funcToGetId != null && ids != null)
+            {
+                try
+                {
+                    bool allReplaced = true;
+
+                    foreach (long id in ids.ToList())
+                    {
+                        var newItem = await storeFuncToGetViewItem(id) as T;
+                        var tmpItem = AllItems?.FirstOrDefault(x => funcToGetId(x) == id);
+
+                        if (newItem != null && tmpItem != null)
+                            AllItems[AllItems.IndexOf(tmpItem)] = newItem;
+                        else
+                            allReplaced = false;
+                    }
+
+                    if (allReplaced)
+                    {
+                        await SearchCommandAsync(false);
+                        return;
+                    }
+                }
+                catch (Exception)
+                {
                 }
             }
 

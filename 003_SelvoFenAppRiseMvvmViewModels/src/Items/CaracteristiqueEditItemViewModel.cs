@@ -5,7 +5,6 @@ using System.Reactive.Linq;
 using System.Threading.Tasks;
 using SelvoFen.App.Services;
 using Telerik.Windows.Controls.GridView;
-using Telerik.Windows.Controls.ItemsControls;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using ReactiveUI.Fody.Helpers;
 using SelvoFen.Entities;
@@ -14,7 +13,6 @@ using SelvoFen.Attributes;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
 using ReactiveUI;
 using Splat;
-using Telerik.Windows.Controls.FieldList;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
@@ -29,6 +27,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 	public class CaracteristiqueEditItemViewModel
 		: SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base.ObservableEditItemViewModel<SelvoFen.Entities.Caracteristique>
 	{
+		public CaracteristiqueEditItemViewModel(SelvoFen.Entities.Caracteristique item = null, string identifierFromAnotherModule = null)
+			: base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Caracteristique_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Caracteristique_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+		{
+			Identifiant = new();
+			Libelle = new();
+			Libelle_En = new();
+			Unite = new();
+			Categorie_Caracteristique = new();
+			EndConstructor();
+		}
+
 		#region Constructors
 
 		#endregion Constructors

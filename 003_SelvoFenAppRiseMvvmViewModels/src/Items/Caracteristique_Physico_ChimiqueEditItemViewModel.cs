@@ -3,7 +3,6 @@ using System.Reactive.Linq;
 using System.Threading.Tasks;
 using SelvoFen.App.Services;
 using Telerik.Windows.Controls.GridView;
-using Telerik.Windows.Controls.ItemsControls;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using ReactiveUI.Fody.Helpers;
 using SelvoFen.Entities;
@@ -12,7 +11,6 @@ using SelvoFen.Attributes;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
 using ReactiveUI;
 using Splat;
-using Telerik.Windows.Controls.FieldList;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
@@ -27,6 +25,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 	public class Caracteristique_Physico_ChimiqueEditItemViewModel
 		: SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base.ObservableEditItemViewModel<SelvoFen.Entities.Caracteristique_Physico_Chimique>
 	{
+		public Caracteristique_Physico_ChimiqueEditItemViewModel(SelvoFen.Entities.Caracteristique_Physico_Chimique item = null, string identifierFromAnotherModule = null)
+			: base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Caracteristique_Physico_Chimique_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Caracteristique_Physico_Chimique_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+		{
+			Identifiant = new();
+			Libelle = new();
+			Libelle_En = new();
+			Unite = new();
+			Unite_En = new();
+			EndConstructor();
+		}
+
 		#region Constructors
 
 		#endregion Constructors

@@ -32,7 +32,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 		/// or parent/child handling is disabled. Parent states are recalculated at the end, even
 		/// when no line was selected.
 		/// </summary>
-		protected override async void ValidationEntityAsync()
+		protected async void ValidationEntityAsync()
         {
             await Task.Delay(0);
 
@@ -47,7 +47,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     {
                         if (DisableParentEnfant?.Value != true)
                         {
-                            MessageBoxService.Current.ShowMessageBoxInformation("Impossible de supprimer une ligne parent quand ses enfants sont présents", isSuccess: true);
+                            MessageBoxService.Current.ShowMessageBoxInformation("Impossible de supprimer une ligne parent quand ses enfants sont présents", enterValidate: true);
 
                             return;
                         }
@@ -59,7 +59,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 {
                     // Archiving only flags the line. The removal below still runs whether the user
                     // accepts or declines.
-                    if (MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Impossible de supprimer une ligne de contrat liée à une commande client, souhaitez-vous l'archiver?", isSuccess: true) == true)
+                    if (MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Impossible de supprimer une ligne de contrat liée à une commande client, souhaitez-vous l'archiver?", enterValidate: true) == true)
                     {
                         Contrat_Vente_Contenu_Selectionne.Archive = true;
                     }
@@ -85,7 +85,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// Returns (success, identifier). (false, -99) means the user declined the transport
         /// warning and nothing was stored.
         /// </summary>
-        protected override async Task<Tuple<bool, long>> SaveItemAsync()
+        public override async Task<Tuple<bool, long>> SaveAsync()
         {
             await SaveBaseAsync();
 
@@ -198,7 +198,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                                                                     colToUpdateCollection: col.Where(x => x.Identifiant != 0),
                                                                     colToRemoveCollection: Details_Supprimes.Where(x => (x?.Identifiant ?? 0) != 0),
                                                                     dataStore: DataAccessService.Current.Detail_Contrat_VenteDataStore,
-                                                                    beforeValidation: x => x.Identifiant_Contrat_Vente = retour.Item2,
+                                                                    beforeValidation: x => x.Contrat_Vente = retour.Item2,
                                                                     addOrUpdateOverridable: AddOrUpdateDetail_Contrat_VenteAsync,
                                                                     validationRemoveOverridable: RemoveDetail_Contrat_VenteAsync
                                                                     );
@@ -213,7 +213,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                                                                     colToUpdateCollection: Contrat_Vente_Transports.Where(x => x.Identifiant != 0).ToList(),
                                                                     colToRemoveCollection: Contrat_Vente_Transports_Removed,
                                                                     dataStore: DataAccessService.Current.Contrat_Vente_TransportDataStore,
-                                                                    beforeValidation: x => x.Identifiant_Contrat_Vente = retour.Item2);
+                                                                    beforeValidation: x => x.Contrat_Vente = retour.Item2);
                     }
                     return retour;
                 }

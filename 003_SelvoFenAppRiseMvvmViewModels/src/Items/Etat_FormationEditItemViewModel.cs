@@ -9,7 +9,6 @@ using SelvoFen.App.Enums;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.Entities.Base;
-using static SelvoFen.App.ViewModels.Lists.ListViewModel<SelvoFen.App.Enums.Navigation,SelvoFen.Entities.Settings.UserSettings>;
 using ReactiveUI.Fody.Helpers;
 using SelvoFen.Entities_Lists;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
@@ -22,6 +21,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 	/// </summary>
 	public class Etat_FormationEditItemViewModel : ObservableEditItemViewModel<Etat_Formation>
 	{
+		public Etat_FormationEditItemViewModel(Etat_Formation item = null, string identifierFromAnotherModule = null)
+			: base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Etat_Formation_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Etat_Formation_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+		{
+			Identifiant = new();
+			Libelle = new();
+			EndConstructor();
+		}
+
 
 
 		[Reactive()] public VerificationField<System.Int64> Identifiant { get; set; }

@@ -10,7 +10,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
-using static SelvoFen.App.Services.MappingService;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
@@ -19,6 +18,19 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class FAF_ArticleEditItemViewModel : ObservableEditItemViewModel<FAF_Article>
     {
+        public FAF_ArticleEditItemViewModel(FAF_Article item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.FAF_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.FAF_Edit_Title_Update, null, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Valeur = new();
+            Type_Valeur = new();
+            Montant = new();
+            Description = new();
+            Article = new();
+            Type_FAF = new();
+            EndConstructor();
+        }
+
 
         /// <summary>
         /// Méthode de chargement des listes propres à l'élément

@@ -19,6 +19,44 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public class FormationEditItemViewModel : Base.ObservableEditItemViewModel<Formation>
     {
+        public FormationEditItemViewModel(Formation item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Formation_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Formation_Edit_Title_Update, x => x?.Intitule, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Souhait = new();
+            Demande_Emloyeur = new();
+            Intitule = new();
+            Qualification = new();
+            Organisme = new();
+            Lieu = new();
+            Inter_Intra = new();
+            Avis_Organisme = new();
+            Avis_SEPAL = new();
+            Efficatite_Personnel = new();
+            Efficatite_Superviseur = new();
+            Commentaire_Facture_Recue = new();
+            Duree_Heure = new();
+            Cout_Formation = new();
+            Cout_Salaire = new();
+            Cout_Total = new();
+            Montant_Finance = new();
+            Montant_SEPAL = new();
+            Constitution = new();
+            Qualifiante = new();
+            Validation_Direction = new();
+            Type_Financement = new();
+            Attestation_Recue = new();
+            Support_Partage = new();
+            Facture_Recue = new();
+            Obligatoire = new();
+            Date_Souhait = new();
+            Date_Debut = new();
+            Date_Fin = new();
+            Etat_Formation = new();
+            Domaine_Formation = new();
+            EndConstructor();
+        }
+
         [Reactive] public VerificationField<long> Identifiant { get; set; }
         [Reactive] public VerificationField<string> Souhait { get; set; }
         [Reactive] public VerificationField<string> Demande_Emloyeur { get; set; }
@@ -49,6 +87,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         [Reactive] public VerificationField<DateTime?> Date_Souhait { get; set; }
         [Reactive] public VerificationField<DateTime?> Date_Debut { get; set; }
         [Reactive] public VerificationField<DateTime?> Date_Fin { get; set; }
+        /// <summary>
+        /// The request date shown on the training: copied by its requesters' rows from the one that holds a date.
+        /// </summary>
+        [Reactive] public DateTime? Date_Demande { get; set; }
         [Reactive] public VerificationField<Vue_Etat_Formation_List> Etat_Formation { get; set; }
         [Reactive] public VerificationField<Vue_Domaine_Formation_List> Domaine_Formation { get; set; }
 
@@ -201,17 +243,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             if (retour.Item1)
             {
                 await SaveCollectionMappedNNWithIdentifier_ItemViewModel<Formation_ParticipantsItemViewModel, Formation_Participants, Vue_Formation_Participants_List>(
-                    itemsViewModel_toAdd: Formation_Participants.Where(x => x.Identifiant == 0 && x.Salarie != 0).ToList(),
-                    itemsViewModel_toUpdate: Formation_Participants.Where(x => x.Identifiant != 0 && x.Salarie != 0).ToList(),
-                    itemsViewModel_toRemove: Formation_Participants_Supprimes.Where(x => x.Identifiant != 0),
+                    listAdded: Formation_Participants.Where(x => x.Identifiant == 0 && x.Salarie != 0).ToList(),
+                    listUpdated: Formation_Participants.Where(x => x.Identifiant != 0 && x.Salarie != 0).ToList(),
+                    listRemoved: Formation_Participants_Supprimes.Where(x => x.Identifiant != 0),
                     dataStore: Services.DataAccessService.Current.Formation_ParticipantsDataStore,
-                    action_ForIdentifier: (x => x.Formation = retour.Item2));
+                    setForeignKey: (x => x.Formation = retour.Item2));
                 await SaveCollectionMappedNNWithIdentifier_ItemViewModel<Formation_DemandeursItemViewModel, Formation_Demandeurs, Vue_Formation_Demandeurs_List>(
-                    itemsViewModel_toAdd: Formation_Demandeurs.Where(x => x.Identifiant == 0 && x.Salarie != 0),
-                    itemsViewModel_toUpdate: Formation_Demandeurs.Where(x => x.Identifiant != 0 && x.Salarie != 0),
-                    itemsViewModel_toRemove: Formation_Demandeurs_Removed.Where(x => x.Identifiant != 0),
+                    listAdded: Formation_Demandeurs.Where(x => x.Identifiant == 0 && x.Salarie != 0),
+                    listUpdated: Formation_Demandeurs.Where(x => x.Identifiant != 0 && x.Salarie != 0),
+                    listRemoved: Formation_Demandeurs_Removed.Where(x => x.Identifiant != 0),
                     dataStore: Services.DataAccessService.Current.Formation_DemandeursDataStore,
-                    action_ForIdentifier: (x => x.Formation = retour.Item2));
+                    setForeignKey: (x => x.Formation = retour.Item2));
 
             }
 

@@ -10,7 +10,6 @@ using SelvoFen.App.Enums;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.Entities.Base;
-using static SelvoFen.App.ViewModels.Lists.ListViewModel<SelvoFen.App.Enums.Navigation,SelvoFen.Entities.Settings.UserSettings>;
 using ReactiveUI.Fody.Helpers;
 using SelvoFen.Entities_Lists;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
@@ -23,6 +22,16 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 	/// </summary>
 	public class Materiel_EntrepriseEditItemViewModel : ObservableEditItemViewModel<Materiel_Entreprise>
 	{
+		public Materiel_EntrepriseEditItemViewModel(Materiel_Entreprise item = null, string identifierFromAnotherModule = null)
+			: base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Materiel_Entreprise_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Materiel_Entreprise_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+		{
+			Identifiant = new();
+			Libelle = new();
+			Numero_Serie = new();
+			Archive = new();
+			EndConstructor();
+		}
+
 
 		
 		public override async Task<IEnumerable<Vue_FILE_LAPS_List>> GetFile_LapsListAsync(Materiel_Entreprise item)

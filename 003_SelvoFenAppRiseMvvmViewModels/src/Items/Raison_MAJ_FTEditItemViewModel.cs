@@ -1,5 +1,6 @@
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
+    using System;
     using System.Threading.Tasks;
     using SelvoFen.Entities;
     using SelvoFen.Entities.Base;
@@ -15,6 +16,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Raison_MAJ_FTEditItemViewModel : ViewModels.Items.Base.ObservableEditItemViewModel<Raison_MAJ_FT>
     {
+        public Raison_MAJ_FTEditItemViewModel(Raison_MAJ_FT item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Raison_MAJ_FT_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Raison_MAJ_FT_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            EndConstructor();
+        }
+
 
         #region Properties Management
 
@@ -39,7 +48,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
         #region Save Management
 
-        public override async Task<(bool Result, long Identifier)> SaveAsync()
+        public override async Task<Tuple<bool, long>> SaveAsync()
         {
             // Updates when editing an existing record, otherwise inserts, and returns the store's
             // result and identifier as is.

@@ -20,6 +20,20 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     //reservation
     public class Reservation_CampagneEditItemViewModel : Base.ObservableEditItemViewModel<SelvoFen.Entities.Reservation_Campagne>
     {
+        public Reservation_CampagneEditItemViewModel(SelvoFen.Entities.Reservation_Campagne item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Reservation_Campagne_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Reservation_Campagne_Edit_Title_Update, null, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Client = new();
+            Article = new();
+            Date_Debut = new();
+            Date_Fin = new();
+            Quantite = new();
+            Solde = new();
+            Adherent = new();
+            EndConstructor();
+        }
+
         /// <summary>
         /// One grid row per member company, holding last year's and this year's quantities and a
         /// highlight colour name.
@@ -236,20 +250,20 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             // The start date must be set and must not be after Date_Fin. Because the rule reads
             // the other field, the two fields are tied so that both tests stay in step.
             Date_Debut.ResetVerificationRule(x => Verifications.AndInferior(
-                test: Verifications.DateTimePicker.NotEmpty(x),
+                from: Verifications.DateTimePicker.NotEmpty(x),
                 x,
                 Date_Fin.Value));
             Date_Debut.AddTestAssocie(Date_Fin);
 
             Date_Fin.ResetVerificationRule(x => Verifications.AndSuperior(
-                test: Verifications.DateTimePicker.NotEmpty(x),
+                from: Verifications.DateTimePicker.NotEmpty(x),
                 x,
                 Date_Debut.Value));
             Date_Fin.AddTestAssocie(Date_Debut);
 
             // Quantite must be filled and must pass AndPositive.
             Quantite.ResetVerificationRule(x => Verifications.AndPositive(
-                test: Verifications.Double.NotEmpty(x),
+                from: Verifications.Double.NotEmpty(x),
                 x));
 
             Client.ResetVerificationRule(x => Verifications.Object.NotNull(x));

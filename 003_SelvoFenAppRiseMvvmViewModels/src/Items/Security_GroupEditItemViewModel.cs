@@ -19,6 +19,15 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Security_GroupEditItemViewModel : ObservableEditItemViewModel<Security_Group>
     {
+        public Security_GroupEditItemViewModel(Security_Group item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Security_Group_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Security_Group_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Contenu = new();
+            EndConstructor();
+        }
+
         readonly bool isDefaultRights = false;
 
         [ReactiveUI.Fody.Helpers.Reactive]
@@ -98,7 +107,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             // screen carries them too.
             if (FromAnotherModule)
             {
-                await WaitingFormService.Current.EndActionAsync(IdentifierFromAnotherModule, Helpers.Cloner.SetParent(new Vue_Security_Group_List(), toAddOrUpdate));
+                await WaitingFormService.Current.EndActionAsync(IdentifierFromAnotherModule, SelvoFen.Helpers.Cloner.SetParent(new Vue_Security_Group_List(), toAddOrUpdate));
                 return new System.Tuple<bool, long>(true, toAddOrUpdate.Identifiant);
             }
             else if (IsEditing)

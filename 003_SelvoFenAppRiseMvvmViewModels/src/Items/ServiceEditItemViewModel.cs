@@ -21,6 +21,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     public class ServiceEditItemViewModel
         : ObservableEditItemViewModel<Service>
     {
+        public ServiceEditItemViewModel(Service item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Service_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Service_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            EndConstructor();
+        }
+
         #region VariablesLocales
 
 
@@ -51,7 +59,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             // The label must contain non-whitespace text and be at most 255 characters, and both
             // checks must pass.
             Libelle
-                .ResetVerificationRule(x => AndMaxSize(Verifications.String.NotEmptyOrWhitespace(x), x, 255));
+                .ResetVerificationRule(x => Verifications.AndMaxSize(Verifications.String.NotEmptyOrWhitespace(x), x, 255));
         }
 
         #region SaveAsync

@@ -26,6 +26,15 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     public class Sous_CategorieEditItemViewModel
         : ObservableEditItemViewModel<Sous_Categorie>
     {
+        public Sous_CategorieEditItemViewModel(Sous_Categorie item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Sous_Categorie_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Sous_Categorie_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Categorie = new();
+            EndConstructor();
+        }
+
         #region VariablesLocales
 
 
@@ -89,7 +98,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             await Task.Delay(0);
 
             this.Libelle
-                .ResetVerificationRule(x => AndMaxSize(Verifications.String.NotEmptyOrWhitespace(x), x, 255));
+                .ResetVerificationRule(x => Verifications.AndMaxSize(Verifications.String.NotEmptyOrWhitespace(x), x, 255));
             // A parent category must be selected.
             this.Categorie
                 .ResetVerificationRule(x => Verifications.Object.NotNull(x));

@@ -1,5 +1,6 @@
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
+    using System;
     using System.Collections.Generic;
     using System.Linq;
     using System.Threading.Tasks;
@@ -18,6 +19,16 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Sous_Categorie_AvoirEditItemViewModel : ViewModels.Items.Base.ObservableEditItemViewModel<Sous_Categorie_Avoir>
     {
+        public Sous_Categorie_AvoirEditItemViewModel(Sous_Categorie_Avoir item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Sous_Categorie_Avoir_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Sous_Categorie_Avoir_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            Categorie_Avoir = new();
+            Coefficient = new();
+            EndConstructor();
+        }
+
 
         #region Properties Management
 
@@ -80,7 +91,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
         #region Save Management
 
-        public override async Task<(bool Result, long Identifier)> SaveAsync()
+        public override async Task<Tuple<bool, long>> SaveAsync()
         {
             // Only the category's identifier is written to the entity; with no category selected
             // it is stored as 0.

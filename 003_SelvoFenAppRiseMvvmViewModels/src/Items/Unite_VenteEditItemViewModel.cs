@@ -23,6 +23,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public class Unite_VenteEditItemViewModel : ObservableEditItemViewModel<Unite_Vente>
     {
+        public Unite_VenteEditItemViewModel(Unite_Vente item = null, string identifierFromAnotherModule = null)
+            : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Unite_Vente_Edit_Title_Create, SelvoFen.Strings.Enums.ResourceKeys.Unite_Vente_Edit_Title_Update, x => x?.Libelle, identifierFromAnotherModule)
+        {
+            Identifiant = new();
+            Libelle = new();
+            KG_Litre = new();
+            EDI_Code = new();
+            GDSN_EAL01 = new();
+            EndConstructor();
+        }
+
         #region Commun
 
         [Reactive] public VerificationField<long> Identifiant { get; set; }
@@ -52,7 +63,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             await Task.Delay(0);
 
             // Same rule as the discount type screen: not blank, and 255 characters at most.
-            Libelle.ResetVerificationRule(x => AndMaxSize(String.NotEmptyOrWhitespace(x), x, 255));
+            Libelle.ResetVerificationRule(x => Verifications.AndMaxSize(String.NotEmptyOrWhitespace(x), x, 255));
         }
 
         #endregion Initialize ( Reset derived )

@@ -8,8 +8,6 @@ using System.Windows.Controls;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
-using SelvoFen.App.Rise.Mvvm.Views.Main;
-using SelvoFen.App.Rise.Mvvm.Views.Pages.Parametres;
 using SelvoFen.App.Services;
 using SelvoFen.Constants;
 using SelvoFen.Entities;
@@ -32,7 +30,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 
         #region 2. Constructeurs
         public Domaine_FormationsPageViewModel()
-            : base(resourceKeysForTitle: ResourceKeys.Domaine_Formations)
+            : base(resourceKeyTitle: ResourceKeys.Domaine_Formations)
         {
             // Called after the base constructor has received the title key, finishing the setup
             // the base needs.

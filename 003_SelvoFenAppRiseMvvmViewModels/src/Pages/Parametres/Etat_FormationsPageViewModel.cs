@@ -8,8 +8,6 @@ using System.Windows.Controls;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
-using SelvoFen.App.Rise.Mvvm.Views.Main;
-using SelvoFen.App.Rise.Mvvm.Views.Pages.Parametres;
 using SelvoFen.App.Services;
 using SelvoFen.Constants;
 using SelvoFen.Entities;
@@ -32,7 +30,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres
 
         #region 2. Constructeurs
         public Etat_FormationsPageViewModel()
-            : base(resourceKeysForTitle: ResourceKeys.Etat_Formations)
+            : base(resourceKeyTitle: ResourceKeys.Etat_Formations)
         {
             // EndConstructor runs last so the base finishes setup after the title key has been
             // passed in.

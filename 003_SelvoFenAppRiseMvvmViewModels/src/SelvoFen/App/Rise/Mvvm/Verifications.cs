@@ -14,7 +14,7 @@ using Translation = SelvoFen.Strings.Helpers.Translation;
 
 namespace SelvoFen.App.Rise.Mvvm
 {
-    public static class Verifications
+    public static partial class Verifications
     {
         /// <summary>
         /// A Tuple's Item1 is the failure flag, not a success flag: OK is false and KO is true, so
@@ -317,7 +317,7 @@ namespace SelvoFen.App.Rise.Mvvm
         /// change to Value re-runs the rule and then the associated fields' rules, so IsError and
         /// Error always reflect the latest value.
         /// </summary>
-        public class VerificationField<T>: ReactiveObject, IVerificationField
+        public partial class VerificationField<T>: ReactiveObject, IVerificationField
         {
             [Reactive] public T Value { get; set; }
             [Reactive] public bool IsError { get; set; } = false;
@@ -364,6 +364,28 @@ namespace SelvoFen.App.Rise.Mvvm
             public VerificationField(T defaultValue, Func<T, Task<Tuple<bool, string>>> verificationRuleAsync, Action setChangesAction = null) : this(defaultValue, setChangesAction)
             {
                 ResetVerificationRule(verificationRuleAsync);
+            }
+
+            /// <summary>
+            /// A field that must be filled while required() is true: null, the type's default
+            /// value (0 for a number) and a blank text count as empty. required is asked at each
+            /// check, so it may follow a setting.
+            /// </summary>
+            public VerificationField(T defaultValue, Func<bool> required, Action setChangesAction = null) : this(defaultValue, setChangesAction)
+            {
+                ResetVerificationRule(x => required() && (EqualityComparer<T>.Default.Equals(x, default(T)) || (x is string text && string.IsNullOrWhiteSpace(text)))
+                    ? Object.NotNull(null)
+                    : new Tuple<bool, string>(OK, string.Empty));
+            }
+
+            /// <summary>
+            /// The synchronous rule, under the name some forms give it: setting it replaces the
+            /// rule as ResetVerificationRule does.
+            /// </summary>
+            public Func<T, Tuple<bool, string>> ValidationFunc
+            {
+                get { return VerificationRule; }
+                set { ResetVerificationRule(value); }
             }
 
             /// <summary>
@@ -944,6 +966,15 @@ namespace SelvoFen.App.Rise.Mvvm
         #endregion
 
         #region OBJECT
+        /// <summary>
+        /// Texts of the input masks the form attributes name.
+        /// </summary>
+        public static class GenericText
+        {
+            /// <summary>Digits only.</summary>
+            public const string Numeric = "^[0-9]*$";
+        }
+
         public static class Object
         {
             /// <summary>
