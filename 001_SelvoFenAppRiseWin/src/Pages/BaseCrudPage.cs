@@ -13,7 +13,6 @@ using Telerik.Windows.Persistence.Services;
 using Telerik.Windows.Controls.GridView;
 using SelvoFen.App.Rise.Win.Persistence;
 using SelvoFen.App.Rise.Win.Controls;
-using SelvoFen.App.Rise.Mvvm.Controls;
 using SelvoFen.App.Rise.Mvvm.ViewModels;
 using SelvoFen.App.Rise.Win.Helpers;
 
