@@ -1,3 +1,4 @@
+using SelvoFen.Entities;
 using SelvoFen.Strings.Enums;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Preparateur
@@ -11,5 +12,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Preparateur
         {
             EndConstructor();
         }
+
+        /// <summary>
+        /// The customer order being picked (its view blinks the timer while it is an export).
+        /// </summary>
+        public Commande_Client Commande_Client { get; set; }
     }
 }
