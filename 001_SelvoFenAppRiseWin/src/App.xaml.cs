@@ -1596,6 +1596,7 @@ namespace SelvoFen.App.Rise.Win
             AssociateViewAndViewModelWithGenericControl<Fournisseur_EvaluationPageViewModel>(dependencyResolver);
             AssociateViewAndViewModelWithGenericControl<Entreprise_EvaluationPageViewModel>(dependencyResolver);
             AssociateViewAndViewModelWithGenericControl<Contrats_VentePageViewModel>(dependencyResolver);
+            AssociateViewAndViewModel<EditClient_TransmissionPage, Client_TransmissionEditItemViewModel_With_List>(dependencyResolver);
             AssociateViewAndViewModelWithGenericControl<Commandes_ClientPageViewModel>(dependencyResolver);
             AssociateViewAndViewModelWithGenericControl<Commandes_Client_EDIPageViewModel>(dependencyResolver);
             AssociateViewAndViewModel<Vue_Analyse_Detail_Contrat_Vente_ListPage, Vue_Analyse_Detail_Contrat_Vente_ListPageViewModel>(dependencyResolver);
@@ -1631,6 +1632,7 @@ namespace SelvoFen.App.Rise.Win
             AssociateViewAndViewModel<PreparationCommandePage, PreparationCommandePageViewModel>(dependencyResolver);
             AssociateViewAndViewModel<ReceptionPage, ReceptionPageViewModel>(dependencyResolver);
             AssociateViewAndViewModel<RetourClientPage, RetourClientPageViewModel>(dependencyResolver);
+            AssociateViewAndViewModel<UpgradePage, UpgradePageViewModel>(dependencyResolver);
             AssociateViewAndViewModel<MouvementsBetweenDates_OfflinePage, MouvementsBetweenDates_OfflinePageViewModel>(dependencyResolver);
             AssociateViewAndViewModel<Vue_Stock_Palette_A_DatePage, Vue_Stock_Palette_A_DatePageViewModel>(dependencyResolver);
             AssociateViewAndViewModel<Vue_Stock_Direct_A_DatePage, Vue_Stock_Direct_A_DatePageViewModel>(dependencyResolver);
