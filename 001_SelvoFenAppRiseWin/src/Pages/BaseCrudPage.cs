@@ -2,6 +2,7 @@ using MahApps.Metro.Controls;
 using System;
 using System.Linq;
 using System.Reactive;
+using System.Reactive.Linq;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
@@ -12,7 +13,6 @@ using Telerik.Windows.Persistence.Services;
 using Telerik.Windows.Controls.GridView;
 using SelvoFen.App.Rise.Win.Persistence;
 using SelvoFen.App.Rise.Win.Controls;
-using SelvoFen.App.Rise.Mvvm.Controls;
 using SelvoFen.App.Rise.Mvvm.ViewModels;
 using SelvoFen.App.Rise.Win.Helpers;
 
@@ -293,6 +293,25 @@ namespace SelvoFen.App.Rise.Win.Pages
                     // force a UI refresh
                     myLocalGrid?.UpdateUI();
                 }
+        #endregion
+
+        #region Appels sans menu radial
+        // Forms used by the pages that have no radial menu (GenericModulePage, PalettesPage, the
+        // Gestion pages): no radial menu, and the defaults of the overloads above.
+        public void Initialize(RadGridView _gridView)
+        {
+            Initialize(_gridView, null);
+        }
+
+        public void InitializeWithColumnsToShow(RadGridView _gridView, List<string> columnsToShow)
+        {
+            InitializeWithColumnsToShow(_gridView, null, columnsToShow);
+        }
+
+        public void InitializeWithVirtual(RadVirtualGrid _gridView)
+        {
+            InitializeWithVirtual(_gridView, null);
+        }
         #endregion
     }
 }
