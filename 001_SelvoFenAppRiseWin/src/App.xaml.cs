@@ -503,6 +503,7 @@ namespace SelvoFen.App.Rise.Win
             {
                 ApiRest.ChangeAdress(adresse);
                 ApiRest.ChangePort(port);
+                ShellViewModel.Current.keepStartEnvironment = true;
             }
 
             #region // Redéfinition des différentes fenêtres d'import, de suppression ou de modification apparaissant uniquement dans les versions desktop

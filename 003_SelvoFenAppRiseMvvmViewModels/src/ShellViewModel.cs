@@ -44,6 +44,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels
         public long? identifierinsertedorupdated;
         public bool? isInsertionDone;
         public bool skipMood;
+        /// <summary>
+        /// Set by the App when it was started on another server (-u= -p= -adresse= -port=): the
+        /// "Loading environment" step then keeps that address and port.
+        /// </summary>
+        public bool keepStartEnvironment;
 
         #region Steps To Count
 
@@ -664,6 +669,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels
         private async Task LoadBaseEnvironment()
         {
             await Task.Delay(0);
+
+            if (keepStartEnvironment)
+                return;
 
             // Points the API client to the production port and address.
             ApiRest.ChangePort(ApiRest.PORT_PRODUCTION);
