@@ -37,7 +37,7 @@ using SelvoFen.Strings;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels
 {
-    public class ShellViewModel : ShellViewModelBase
+    public partial class ShellViewModel : ShellViewModelBase
     {
         #region Members
 

@@ -9,7 +9,7 @@ namespace SelvoFen
     /// Static front over one shared Serilog logger. Every method forwards to the current instance,
     /// which Reinitialize can swap at runtime.
     /// </summary>
-    public static class Logger
+    public static partial class Logger
     {
         private const string OutputTemplate = "[{Timestamp:yyyy-MM-dd HH:mm:ss.fff zzz} {CorrelationId} {Level:u3}] {Username} {Message:lj}{NewLine}{Exception}";
 

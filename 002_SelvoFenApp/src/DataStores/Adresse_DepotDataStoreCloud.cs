@@ -16,7 +16,7 @@ namespace SelvoFen.App.DataStores
     /// Store for storage locations inside a depot, also driving rack label preparation and
     /// printing.
     /// </summary>
-    public class Adresse_DepotDataStoreCloud : BaseDataStoreCloud<SelvoFen.Entities.Adresse_Depot, Entities_Lists.Vue_Adresse_Depot_List>
+    public partial class Adresse_DepotDataStoreCloud : BaseDataStoreCloud<SelvoFen.Entities.Adresse_Depot, Entities_Lists.Vue_Adresse_Depot_List>
     {
         public Adresse_DepotDataStoreCloud() : base("Adresse_Depots", x => x.Identifiant) { }
 

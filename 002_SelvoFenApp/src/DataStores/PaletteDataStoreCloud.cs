@@ -8,7 +8,7 @@ namespace SelvoFen.App.DataStores
     /// Cloud data store for pallets: every call builds a route under ApiItemName and goes through
     /// the base helpers, which only hit the service when connected.
     /// </summary>
-    public class PaletteDataStoreCloud : BaseDataStoreCloud<Entities.Palette, Entities_Lists.Vue_Palette_List, Entities_Lists_Light.Vue_Palette_List_Light>
+    public partial class PaletteDataStoreCloud : BaseDataStoreCloud<Entities.Palette, Entities_Lists.Vue_Palette_List, Entities_Lists_Light.Vue_Palette_List_Light>
     {
         /// <summary>
         /// "Palettes" is the route root held in ApiItemName, and Identifiant is the key used by the

@@ -10,7 +10,7 @@ namespace SelvoFen.App.DataStores
     /// <summary>
     /// Read-only store for customer order line preparations.
     /// </summary>
-    public class Vue_Preparation_Detail_Commande_Client_ListDataStoreCloud : BaseDataStoreCloudOnlyReadList<Vue_Preparation_Detail_Commande_Client_List>
+    public partial class Vue_Preparation_Detail_Commande_Client_ListDataStoreCloud : BaseDataStoreCloudOnlyReadList<Vue_Preparation_Detail_Commande_Client_List>
     {
         public Vue_Preparation_Detail_Commande_Client_ListDataStoreCloud() : base("Vue_Preparation_Detail_Commande_Client_Lists")
         {

@@ -99,7 +99,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
 			}
 			if (data == "VALIDER")
 			{
-				if (base.DeplacementPalette)
+				if (DeplacementPalette)
 				{
 					await this.DeplacerPaletteAuSolCommand.Execute();
 				}
@@ -115,14 +115,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
 			if (adresseAlta.StartsWith("S") && adresseAlta.Length == 12)
 			{
 				await SoundService.Current.PlayAsync(SoundType.Error);
-				bool deplacementPalette = base.DeplacementPalette;
+				bool deplacementPalette = DeplacementPalette;
 				if (deplacementPalette)
 				{
-					base.Verification_AdresseDeplacement = adresseAlta;
+					Verification_AdresseDeplacement = adresseAlta;
 				}
 				else
 				{
-					base.Verification_Adresse_Depot = adresseAlta;
+					Verification_Adresse_Depot = adresseAlta;
 				}
 			}
 			else

@@ -7,6 +7,7 @@ using SelvoFen.Entities.Base;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
 using SelvoFen.Entities_Views;
+using SelvoFen.Helpers;
 using SelvoFen.Strings;
 using NLog;
 using ReactiveUI;
@@ -263,7 +264,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
                     {
                         // A pick with no lot accepts any lot. Otherwise the lot must equal the lot
                         // of the reservation.
-                        if (Selected_Prise.Lot == null || string.IsNullOrEmpty(Selected_Prise.Lot) || Selected_Prise.Lot == list.ToList()[0].Lot)
+                        if (Selected_Prise.Lot == null || Selected_Prise.Lot == 0 || Selected_Prise.Lot == list.ToList()[0].Lot)
                         {
                             //Palette en prise actuelement
                             ListeResult.Add(new Tuple<Vue_Palette_List_Light, bool>(pal, true));
@@ -354,11 +355,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
             //Contenu de la Préparation
             if (id_Preparation_Entete.HasValue)
             {
-                PreparationEnCours = await DataAccessService.Current.Vue_Preparation_Detail_Commande_ClientDataStore.GetViewListItemsAsync(id_Preparation_Entete, Selected_Commande.Identifiant);
+                PreparationEnCours = await DataAccessService.Current.Vue_Preparation_Detail_Commande_Client_ListDataStore.GetViewListItemsAsync(id_Preparation_Entete, Selected_Commande.Identifiant);
             }
             else
             {
-                PreparationEnCours = new List<Vue_Preparation_Detail_Commande_Client_List>() { _selected as Vue_Preparation_Detail_Commande_Client_List };
+                PreparationEnCours = new List<Vue_Preparation_Detail_Commande_Client_List>() { new Vue_Preparation_Detail_Commande_Client_List().SetProperties(_selected) };
             }
 
             await Task.Factory.StartNew(() => { Thread.Sleep(100); });

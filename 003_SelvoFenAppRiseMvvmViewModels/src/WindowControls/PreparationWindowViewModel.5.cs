@@ -46,12 +46,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
 			{
 				// With a limit, only pallets whose minimum best-before satisfies the date are
 				// fetched; otherwise every pallet of the article ready for preparation is taken.
-				List<Vue_Palette_List_Light> tagPaletteSourceWhered = (await DataAccessService.Current.PaletteDataStore.GetPalettesForPreparationAndDLUOMiniAsync(id_Article, date_Limite.Value, useCache: true))?.ToList();
+				List<Vue_Palette_List_Light> tagPaletteSourceWhered = (await DataAccessService.Current.PaletteDataStore.GetPalettesForPreparationAndDLUOMiniAsync(id_Article, date_Limite.Value))?.ToList();
 				palettes_back_office = tagPaletteSourceWhered?.Where((Vue_Palette_List_Light x) => x.Depot == (ShellViewModel.Current.SelectedDepot?.Identifiant ?? 0)).ToList() ?? new List<Vue_Palette_List_Light>();
 			}
 			else
 			{
-				List<Vue_Palette_List_Light> tagPaletteSourceWhered2 = (await DataAccessService.Current.PaletteDataStore.GetPalettesForPreparationAsync(id_Article, useCache: true))?.ToList();
+				List<Vue_Palette_List_Light> tagPaletteSourceWhered2 = (await DataAccessService.Current.PaletteDataStore.GetPalettesForPreparationAsync(id_Article))?.ToList();
 				List<Vue_Palette_List_Light> obj2 = tagPaletteSourceWhered2?.Where((Vue_Palette_List_Light x) => x.Depot == (ShellViewModel.Current.SelectedDepot?.Identifiant ?? 0)).ToList();
 				palettes_back_office = obj2 ?? new List<Vue_Palette_List_Light>();
 			}
@@ -69,7 +69,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
 				}
 				// An open reservation (no client) or one for this order's client leaves the pallet
 				// as usable as its own flag says.
-				if (reservations_palette.Any((Vue_Palette_Reservation_List_By_Palette x) => !x.Client.HasValue || x.Client == Commande_Client?.Client))
+				if (reservations_palette.Any((Vue_Palette_Reservation_List_By_Palette x) => x.Client == 0 || x.Client == Commande_Client?.Client))
 				{
 					list_.Add(new Tuple<Vue_Palette_List_Light, bool>(item, item.Bloque ?? false));
 					continue;
@@ -118,14 +118,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
 			}
 			if (date_Limite.HasValue)
 			{
-				List<Vue_Palette_List_Light> tagPaletteSourceWhered = (await DataAccessService.Current.PaletteDataStore.GetPalettesForPreparationAndDLUOMiniAsync(id_Article, date_Limite.Value, useCache: true))?.ToList();
+				List<Vue_Palette_List_Light> tagPaletteSourceWhered = (await DataAccessService.Current.PaletteDataStore.GetPalettesForPreparationAndDLUOMiniAsync(id_Article, date_Limite.Value))?.ToList();
 				// The depot comparison is nullable here: with no selected depot nothing matches,
 				// while the method above compares against 0 instead.
 				palettes_back_office = tagPaletteSourceWhered?.Where((Vue_Palette_List_Light x) => x.Depot == ShellViewModel.Current.SelectedDepot?.Identifiant).ToList();
 			}
 			else
 			{
-				List<Vue_Palette_List_Light> tagPaletteSourceWhered2 = (await DataAccessService.Current.PaletteDataStore.GetPalettesForPreparationAsync(id_Article, useCache: true))?.ToList();
+				List<Vue_Palette_List_Light> tagPaletteSourceWhered2 = (await DataAccessService.Current.PaletteDataStore.GetPalettesForPreparationAsync(id_Article))?.ToList();
 				List<Vue_Palette_List_Light> obj2 = tagPaletteSourceWhered2?.Where((Vue_Palette_List_Light x) => x.Depot == ShellViewModel.Current.SelectedDepot?.Identifiant).ToList();
 				palettes_back_office = obj2 ?? new List<Vue_Palette_List_Light>();
 			}
@@ -141,7 +141,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
 				Vue_Groupe_List gI = await DataAccessService.Current.GroupeDataStore.GetGroupeOfEntreprise(Commande_Client?.Client, Commande_Client?.Date_Livraison ?? DateTime.Now);
 				// Removes a reserved pallet when any reservation of the article, not only this
 				// pallet's, is open or for another client, and none matches the customer's group.
-				if (reservations_.Any((Vue_Palette_Reservation_List_By_Palette x) => !x.Client.HasValue || x.Client != Commande_Client?.Client) && !reservations_.Any((Vue_Palette_Reservation_List_By_Palette x) => gI != null && x.Client == gI.Client && x.Groupe == gI.Identifiant))
+				if (reservations_.Any((Vue_Palette_Reservation_List_By_Palette x) => x.Client == 0 || x.Client != Commande_Client?.Client) && !reservations_.Any((Vue_Palette_Reservation_List_By_Palette x) => gI != null && x.Client == gI.Client && x.Groupe == gI.Identifiant))
 				{
 					newList.Add(item);
 				}

@@ -308,6 +308,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
         public enum TestAdresseResult
         {
             BadFormat = 0,
+            AdresseNotFound = BadFormat,
             NotGoodAdress = 1,
             Ok = 2
 
@@ -319,6 +320,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
         public enum TestPaletteResult
         {
             NoPalette = 0,
+            NotFound = NoPalette,
             NotGoodArticle = 1,
             Ok = 2
 

@@ -7,7 +7,7 @@ namespace SelvoFen.Entities
   /// <summary>
   /// Warehouse slot located by room, aisle, rack and level keys, all hidden from grids.
   /// </summary>
-  public class Adresse_Depot : EntityWithCreationInformations
+  public partial class Adresse_Depot : EntityWithCreationInformations
   {
     #region Autoimplemented Properties
     [Hide(true)]

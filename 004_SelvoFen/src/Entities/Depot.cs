@@ -9,7 +9,7 @@ namespace SelvoFen.Entities
     /// Depot with flags for default, breakage, donation, samples and transformation. The class
     /// itself does not enforce a single default depot.
     /// </summary>
-    public class Depot : EntityWithCreationInformations
+    public partial class Depot : EntityWithCreationInformations
     {
         [Title(ResourceKeys.Libelle)]
         public string Libelle { get; set; }

@@ -6,7 +6,7 @@ using System;
 
 namespace SelvoFen.Entities
 {
-    public class Utilisateur : Base.EntityWithCreationInformations
+    public partial class Utilisateur : Base.EntityWithCreationInformations
     {
         [Title(ResourceKeys.Login)]
         public string Login { get; set; }

@@ -10,7 +10,7 @@ namespace SelvoFen.Entities_Lists
     /// Client order line. It implements IVue_Detail_List and IVue_Base_Article_List, so the shared
     /// article members must keep the same names and types as in the other detail rows.
     /// </summary>
-    public class Vue_Detail_Commande_Client_List : Detail_Commande_Client, IVue_Detail_List, IVue_Base_Article_List
+    public partial class Vue_Detail_Commande_Client_List : Detail_Commande_Client, IVue_Detail_List, IVue_Base_Article_List
     {
 
         [Hide(true)]

@@ -6,7 +6,7 @@ namespace SelvoFen.Entities_Lists
     /// <summary>
     /// Group list row with no added fields.
     /// </summary>
-    public class Vue_Groupe_List : SelvoFen.Entities.Groupe
+    public partial class Vue_Groupe_List : SelvoFen.Entities.Groupe
     {
     }
 }

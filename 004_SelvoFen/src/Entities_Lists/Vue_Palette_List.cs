@@ -14,7 +14,7 @@ namespace SelvoFen.Entities_Lists
     /// Pallet row for stock lists; it fulfils the detail and article list interfaces so shared
     /// screens can show it.
     /// </summary>
-    public class Vue_Palette_List : Palette, IVue_Detail_List, IVue_Base_Article_List
+    public partial class Vue_Palette_List : Palette, IVue_Detail_List, IVue_Base_Article_List
     {
         [Hide(true)]
         public string MappedInformation_Code_Libelle { get; set; }

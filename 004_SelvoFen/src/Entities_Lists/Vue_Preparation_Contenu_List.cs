@@ -11,7 +11,7 @@ namespace SelvoFen.Entities_Lists
     /// Preparation line row; the address, pallet and lot are kept hidden while the preparer, client
     /// and order are shown.
     /// </summary>
-    public class Vue_Preparation_Contenu_List : Preparation_Contenu
+    public partial class Vue_Preparation_Contenu_List : Preparation_Contenu
     {
         [Title(ResourceKeys.Preparateur)]
         public string MappedInformation_Preparateur { get; set; }

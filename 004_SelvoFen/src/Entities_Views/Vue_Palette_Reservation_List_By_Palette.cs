@@ -7,7 +7,7 @@ namespace SelvoFen.Entities_Views
     /// Adds customer display text to a pallet reservation; Palette and Client are plain ids and
     /// cannot be null.
     /// </summary>
-    public class Vue_Palette_Reservation_List_By_Palette : Palette_Reservation
+    public partial class Vue_Palette_Reservation_List_By_Palette : Palette_Reservation
     {
         [Title("Clients")]
         public string MappedInformation_Client { get; set; }
