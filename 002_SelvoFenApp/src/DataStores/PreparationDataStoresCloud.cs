@@ -16,14 +16,14 @@ namespace SelvoFen.App.DataStores
         public Vue_Palette_Reservation_List_By_PaletteDataStoreCloud() : base("Vue_Palette_Reservation_List_By_Palette") { }
 
         /// <summary>The reservations of the articles for the client; with a pallet, only that pallet's.</summary>
-        public async Task<IEnumerable<Vue_Palette_Reservation_List_By_Palette>> GetPalettesFromArticlesFromClientAsync(List<long> articles, long client, long? palette = null)
+        public async Task<IEnumerable<Vue_Palette_Reservation_List_By_Palette>> GetPalettesFromArticlesFromClientAsync(List<long> articles, long? client, long? palette = null)
         {
-            return await GetListOnlyIfConnected<Vue_Palette_Reservation_List_By_Palette>($"{ApiItemName}/FromArticlesFromClient/{client}/{string.Join(",", articles)}/{palette ?? 0}", this);
+            return await GetListOnlyIfConnected<Vue_Palette_Reservation_List_By_Palette>($"{ApiItemName}/FromArticlesFromClient/{client ?? 0}/{string.Join(",", articles)}/{palette ?? 0}", this);
         }
 
-        public async Task<int> CountPalettesFromArticlesFromClientAsync(List<long> articles, long client, long palette)
+        public async Task<int> CountPalettesFromArticlesFromClientAsync(List<long> articles, long? client, long palette)
         {
-            return await GetItemOnlyIfConnected<int>($"{ApiItemName}/CountFromArticlesFromClient/{client}/{string.Join(",", articles)}/{palette}", this);
+            return await GetItemOnlyIfConnected<int>($"{ApiItemName}/CountFromArticlesFromClient/{client ?? 0}/{string.Join(",", articles)}/{palette}", this);
         }
     }
 
@@ -63,9 +63,9 @@ namespace SelvoFen.App.DataStores
             return await GetListOnlyIfConnected<Vue_Palette_List_Light>($"{ApiItemName}/GetFirstsWithAdresse_Depot", this);
         }
 
-        public async Task<IEnumerable<Vue_Palette_List_Light>> GetPalettesFromArticlesAsync(List<long> articles, long client)
+        public async Task<IEnumerable<Vue_Palette_List_Light>> GetPalettesFromArticlesAsync(List<long> articles, long? client)
         {
-            return await GetListOnlyIfConnected<Vue_Palette_List_Light>($"{ApiItemName}/FromArticles/{client}/{string.Join(",", articles)}", this);
+            return await GetListOnlyIfConnected<Vue_Palette_List_Light>($"{ApiItemName}/FromArticles/{client ?? 0}/{string.Join(",", articles)}", this);
         }
     }
 
@@ -75,6 +75,12 @@ namespace SelvoFen.App.DataStores
         public async Task<IEnumerable<Vue_Adresse_Depot_List>> GetDisponibleDepotFromDepotFirstSort(List<long?> depots, uint type)
         {
             return await GetListOnlyIfConnected<Vue_Adresse_Depot_List>($"{ApiItemName}/DisponibleDepotFromDepotFirstSort/{type}/{string.Join(",", depots)}", this);
+        }
+
+        /// <summary>The address of a depot given by its rangée, colonne and niveau codes.</summary>
+        public async Task<Vue_Adresse_Depot_List> GetViewItemAsync(Entities.Adresse_Depot adresse)
+        {
+            return await GetItemOnlyIfConnected<Vue_Adresse_Depot_List>($"{ApiItemName}/ByCode/{adresse.Depot}/{adresse.Code_Rangée}/{adresse.Code_Colonne}/{adresse.Code_Niveau}", this);
         }
     }
 

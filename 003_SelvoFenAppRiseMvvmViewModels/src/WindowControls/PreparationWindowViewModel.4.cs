@@ -293,7 +293,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
             // The main depot comes first, followed by its secondary depots. This is the scope
             // searched for free docks.
             _Identifiant_List.Add(SelectedDepot.Identifiant);
-            _Identifiant_List.AddRange(SelectedDepot.DepotSecondaireList.Select(ds => ds.Identifiant));
+            _Identifiant_List.AddRange(SelectedDepot.DepotSecondaireList.Select(ds => (long?)ds.Identifiant));
 
             //Get Adresse
             IEnumerable<Vue_Adresse_Depot_List> DispoQuai = await DataAccessService.Current.Adresse_DepotDataStore.GetDisponibleDepotFromDepotFirstSort(_Identifiant_List, (uint)EnumTypeAdresseDepot.Quai);

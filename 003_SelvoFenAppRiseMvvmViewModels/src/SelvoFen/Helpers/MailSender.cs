@@ -108,7 +108,7 @@ namespace SelvoFen.Helpers
         /// <summary>
         /// Queues the mail, dated now, neither sent nor cancelled. True when the back end took it.
         /// </summary>
-        public static async Task<bool> SendMessageAsync(MailToSend mail)
+        public static async Task<bool> SendMessageAsync(this MailToSend mail)
         {
             mail.Date_Envoi = DateTime.Now;
             mail.Envoye = false;
