@@ -20,7 +20,6 @@ namespace SelvoFen.App.Services
         Choix_Details_Tarif,
         Choix_Entreprise,
         Export_Data_In_Excel_Sheet,
-        Home_For_MainTileMenu_Shell,
         Import_Achat_Echantillon,
         Import_Adresse,
         Import_Avoir,
@@ -74,6 +73,8 @@ namespace SelvoFen.App.Services
         ExportViewModel_Key = Export_Data_In_Excel_Sheet,
         Factures_Relance = Relance_facture,
         GenererTarif_RHD = Import_Contrat_Vente,
+        // The shell's statistics command (GoStatistiquesMenu): the statistics viewer.
+        Home_For_MainTileMenu_Shell = Afficher_StatViewer,
         Import_CaracteristiquePCViewModel = Import_Caracteristiques_PhysicoChimiques,
         Import_CaracteristiqueViewModel = Import_Caracteristiques,
         Import_Commande_ClientViewModel = Import_Commande_Client,
