@@ -1689,6 +1689,7 @@ namespace SelvoFen.App.Rise.Win
             AssociateViewAndViewModel<EditSallePage, SalleEditItemViewModel>(dependencyResolver);
             AssociateViewAndViewModel<EditType_Mouvement_InternePage, Type_Mouvement_InterneEditItemViewModel>(dependencyResolver);
             AssociateViewAndViewModel<EditEntreprisePage, EntrepriseEditItemViewModel>(dependencyResolver);
+            AssociateViewAndViewModel<EditMessagerie_EntreprisePage, Messagerie_EntrepriseEditItemViewModel>(dependencyResolver);
             AssociateViewAndViewModel<EditAlleePage, AlleeEditItemViewModel>(dependencyResolver);
             AssociateViewAndViewModel<EditHauteurPage, HauteurEditItemViewModel>(dependencyResolver);
             AssociateViewAndViewModel<EditRayonPage, RayonEditItemViewModel>(dependencyResolver);
@@ -1733,6 +1734,7 @@ namespace SelvoFen.App.Rise.Win
             AssociateViewAndViewModel<EditParticularite_ConditionnementPage, Particularite_ConditionnementEditItemViewModel>(dependencyResolver);
             AssociateViewAndViewModel<EditFacture_Fournisseur_TransportPage, Facture_Fournisseur_TransportEditItemViewModel>(dependencyResolver);
             AssociateViewAndViewModel<EditInventairePage, InventaireEditItemViewModel>(dependencyResolver);
+            AssociateViewAndViewModel<EditInventaire_ContenuPage, Inventaire_ContenuEditItemViewModel>(dependencyResolver);
             AssociateViewAndViewModel<EditPoint_Proprete_EntrepotPage, Point_Proprete_EntrepotEditItemViewModel>(dependencyResolver);
             AssociateViewAndViewModel<EditRFAPage, RFAEditItemViewModel>(dependencyResolver);
             AssociateViewAndViewModel<EditPolComPage, PolComEditItemViewModel>(dependencyResolver);
