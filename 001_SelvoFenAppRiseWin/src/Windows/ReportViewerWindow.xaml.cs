@@ -1,20 +1,20 @@
-using System.Collections.Generic;
-using System.Windows;
 using SelvoFen.App.Constants;
 using SelvoFen.App.Enums;
+using System.Collections.Generic;
 using Telerik.Reporting;
 using Telerik.ReportViewer.Common;
 
 namespace SelvoFen.App.Rise.Win.Windows
 {
     /// <summary>
-    /// Logique d'interaction pour ReportViewerWindow.xaml
+    /// Shows one report of the report server (App.ShowReportAsync, for ReportingService), on the
+    /// server and account the statistics viewer uses.
     /// </summary>
-    public partial class ReportViewerWindow : Window
+    public partial class ReportViewerWindow : System.Windows.Window
     {
         /// <summary>
         /// Any address other than ADDRESS_PRODUCTION resolves to ADDRESS_PRODUCTION_DISTANCE, as in
-        /// the statistics viewer: reports live on the production report server.
+        /// StatsViewerWindow.
         /// </summary>
         private static string Adress
         {
@@ -27,7 +27,7 @@ namespace SelvoFen.App.Rise.Win.Windows
             }
         }
 
-        private ReportViewerWindow()
+        public ReportViewerWindow()
         {
             InitializeComponent();
 
@@ -35,31 +35,28 @@ namespace SelvoFen.App.Rise.Win.Windows
         }
 
         /// <summary>
-        /// The constructor is private, so windows are only built through this factory, which shows
-        /// the report "Folder/Name" with its parameters: the identifier (when the report takes one)
-        /// as "Identifiant", then each of moreParameters by its name.
+        /// The window of the report "Folder/Name" of rapport; identifiant, when given, goes as the
+        /// report's Identifiant parameter, then each entry of moreParameters under its own name.
         /// </summary>
         public static ReportViewerWindow Initialize(Rapport rapport, long? identifiant, Dictionary<string, object> moreParameters)
         {
-            ReportViewerWindow window = new ReportViewerWindow();
-            window.Title = rapport.Name;
+            ReportViewerWindow win = new ReportViewerWindow();
+            win.Title = rapport.Name;
 
             var source = new UriReportSource()
             {
                 Uri = rapport.Folder + "/" + rapport.Name
             };
-
-            if (rapport.WithIdentifier)
-                source.Parameters.Add(new Parameter() { Name = "Identifiant", Value = identifiant });
-
+            if (identifiant.HasValue)
+                source.Parameters.Add(new Parameter() { Name = "Identifiant", Value = identifiant.Value });
             if (moreParameters != null)
             {
                 foreach (var parameter in moreParameters)
                     source.Parameters.Add(new Parameter() { Name = parameter.Key, Value = parameter.Value });
             }
+            win.ReportViewer.ReportSource = source;
 
-            window.ReportViewer.ReportSource = source;
-            return window;
+            return win;
         }
     }
 }
