@@ -4,9 +4,7 @@ using System.Windows;
 using Telerik.ReportViewer.Common;
 using SelvoFen.App.DataStores;
 using SelvoFen.App.Enums;
-using SelvoFen.App.Helper;
 using SelvoFen.App.Rise.Mvvm.ViewModels;
-using SelvoFen.App.Rise.Win.Pdf;
 using SelvoFen.App.Services;
 using SelvoFen.Constants;
 using SelvoFen.Entities;
@@ -14,16 +12,12 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using Telerik.Reporting;
-using Sage.Sentage;
 using Splat;
 using System.Windows.Controls;
 using System.Windows.Forms;
 using System.Reflection;
 using Newtonsoft.Json.Linq;
-using SelvoFen.Common.Extensions;
 using System.Windows.Controls.Primitives;
-using ContextMenu = Telerik.Windows.Controls.ContextMenu;
-using MenuItem = Telerik.Windows.Controls.MenuItem;
 
 namespace SelvoFen.App.Rise.Win.Windows
 {
