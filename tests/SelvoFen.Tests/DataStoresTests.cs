@@ -74,6 +74,23 @@ namespace SelvoFen.Tests
         }
 
         [Fact]
+        public async Task AJoinStoreFindsUpdatesAndDeletesARecordByItsPairOfIds()
+        {
+            var store = Data.Article_ClientDataStore;
+            var article = DateTime.Now.Ticks;
+            Assert.True((await store.AddItemAsync(new Article_Client { Article = article, Client = 7 })).Item1);
+            Assert.True((await store.AddItemAsync(new Article_Client { Article = article, Client = 8 })).Item1);
+
+            Assert.Equal(8, (await store.GetItemAsync(article, 8)).Client);
+            Assert.Equal(new long[] { 7, 8 }, (await store.GetItemsLeftAsync(article)).Select(x => x.Client).OrderBy(x => x));
+            Assert.True((await store.UpdateItemAsync(new Article_Client { Article = article, Client = 7 })).Item1);
+
+            Assert.True(await store.DeleteItemAsync(article, 7));
+            Assert.Null(await store.GetItemAsync(article, 7));
+            Assert.Single(await store.GetItemsLeftAsync(article));
+        }
+
+        [Fact]
         public async Task BulkListIsAddedAndUpdated()
         {
             var items = new List<Sex> { new Sex { Libelle = "A" }, new Sex { Libelle = "B" } };

@@ -1,0 +1,34 @@
+using SelvoFen.App.Rise.Mvvm.Module;
+using SelvoFen.App.Services;
+using SelvoFen.Constants;
+using SelvoFen.Entities;
+using SelvoFen.InternalEntities;
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using Xunit;
+
+namespace SelvoFen.Mvvm.Tests
+{
+    public class ModulesTests
+    {
+        [Fact]
+        public async Task EveryModuleOfTheCatalogue_OpensAPage_ShownOnlyWithItsRight()
+        {
+            await Modules.InitializeModulesDisponiblesAsync(true);
+            Assert.Contains(Modules.ModulesDisponibles, x => x.SecuriteKey != null);
+
+            foreach (var module in Modules.ModulesDisponibles)
+            {
+                var name = module.Title?.ToString() ?? module.TitleContent;
+                Assert.True(module.GoTo != null, name);
+                var key = module.SecuriteKey;
+                Assert.True(key == null || Enum.IsDefined(key.Value), name);
+                SecurityService.Current.Initialize(new GlobalSecurity(null, new Security { Contenu = "{}" }, null));
+                Assert.True(SecurityService.Current.GetSecurity(key) == (key == null), name);
+                SecurityService.Current.Initialize(new GlobalSecurity(null, new Security { Contenu = "{\"" + key + "\":true}" }, null));
+                Assert.True(SecurityService.Current.GetSecurity(key), name);
+            }
+        }
+    }
+}
