@@ -33,7 +33,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             }
             else
             {
-                return new Tuple<bool, long>(true, detailContratVente[0].identifiant);
+                return new Tuple<bool, long>(true, detailContratVente[0].Identifiant);
             }
         }
     }

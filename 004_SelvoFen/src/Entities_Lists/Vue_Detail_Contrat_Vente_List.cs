@@ -10,7 +10,7 @@ namespace SelvoFen.Entities_Lists
     /// screens shared by all detail lists can handle it. The article fields below have the same
     /// names and types in the other detail lists.
     /// </summary>
-    public class Vue_Detail_Contrat_Vente_List : SelvoFen.Entities.Detail_Contrat_Vente, IVue_Detail_List, IVue_Base_Article_List
+    public partial class Vue_Detail_Contrat_Vente_List : SelvoFen.Entities.Detail_Contrat_Vente, IVue_Detail_List, IVue_Base_Article_List
     {
         /// <summary>
         /// Hidden from the list columns but kept on the row. A property with this name is declared
