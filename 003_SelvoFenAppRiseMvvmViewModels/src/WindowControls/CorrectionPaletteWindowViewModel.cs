@@ -23,27 +23,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
     /// is recorded as an internal movement of the first type flagged IsCorrection: out of the
     /// pallet when the quantity goes down, into it when it goes up.
     /// </summary>
-    public class CorrectionPaletteWindowViewModel : ObservableWindowViewModel
+    public class CorrectionPaletteWindowViewModel : PaletteScanWindowViewModel
     {
         #region Properties
-
-        [Reactive]
-        public List<Vue_Type_Mouvement_Interne_List> List_Type_Mouvement_Interne { get; set; }
-
-        [Reactive]
-        public bool CanSelectPaletteManuellement { get; set; }
-
-        [Reactive]
-        public bool ComeFromPaletteDirect { get; set; }
-
-        [Reactive]
-        public string SCAN { get; set; }
-
-        [Reactive]
-        public Vue_Palette_List_Light_Stock PaletteHacked { get; set; }
-
-        [Reactive]
-        public Vue_Palette_List PaletteToMove { get; set; }
 
         [Reactive]
         public double Qte_Adresse_UVC { get; set; }
@@ -65,13 +47,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
         /// <summary>
         /// With a pallet, the window loads it at once, even when it is already used up.
         /// </summary>
-        public CorrectionPaletteWindowViewModel(Vue_Palette_List_Light_Stock palette) : base("Correction de palette")
+        public CorrectionPaletteWindowViewModel(Vue_Palette_List_Light_Stock palette) : base("Correction de palette", palette)
         {
-            PaletteHacked = palette;
-            ComeFromPaletteDirect = palette != null;
             SCAN = string.Empty;
             Raison = "Correction";
-            List_Type_Mouvement_Interne = new List<Vue_Type_Mouvement_Interne_List>();
 
             EndConstructor();
         }
@@ -79,28 +58,6 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
         #endregion Constructors
 
         #region Commands
-
-        public ReactiveCommand<object, Unit> SearchCommand { get; private set; }
-        private async void SearchAsync(object sender)
-        {
-            await SearchPaletteScannedAsync();
-        }
-        private void InitializeSearchCommand()
-        {
-            SearchCommand = Command.Create(SearchAsync, this);
-        }
-
-        public ReactiveCommand<object, Unit> ChoixPaletteCommand { get; private set; }
-        private async void ChoixPaletteAsync(object sender)
-        {
-            var returOfSelection = Window_Displayer_Service.Current.Get<Selection_Mouvement_PaletteViewModel>(Window_Displayer_Service_Keys.Selection_Mouvement_PaletteWindow);
-            var paletteSelected = await DataAccessService.Current.PaletteDataStore.GetViewItemAsync(returOfSelection?.List_Selected?.Identifiant);
-            PaletteToMove = (returOfSelection?.Result ?? false) ? paletteSelected : PaletteToMove;
-        }
-        private void InitializeChoixPaletteCommand()
-        {
-            ChoixPaletteCommand = Command.Create(ChoixPaletteAsync, this);
-        }
 
         public ReactiveCommand<object, Unit> CorrigerCommand { get; private set; }
         private async void CorrigerCommandAsync(object sender)
@@ -117,45 +74,15 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
             CorrigerCommand = Command.Create(CorrigerCommandAsync, this);
         }
 
-        public ReactiveCommand<object, Unit> CleanCommand { get; private set; }
-        private async void CleanCommandAsync(object sender)
-        {
-            PaletteToMove = null;
-            SCAN = string.Empty;
-        }
-        private void InitializeCleanCommand()
-        {
-            CleanCommand = Command.Create(CleanCommandAsync, this);
-        }
-
         protected override void InitializeMoreCommands()
         {
-            InitializeSearchCommand();
-            InitializeChoixPaletteCommand();
-            InitializeCleanCommand();
+            base.InitializeMoreCommands();
             InitializeCorrigerCommand();
         }
 
         #endregion Commands
 
         #region Override Methods
-
-        public override async Task<bool> ValidateAsync()
-        {
-            return await base.ValidateAsync();
-        }
-
-        public override async Task<bool> CancelAsync()
-        {
-            return await base.CancelAsync();
-        }
-
-        public override async Task Initialize_0_LoadListsAsync()
-        {
-            await base.Initialize_0_LoadListsAsync();
-
-            AddLoadListTask(async () => List_Type_Mouvement_Interne = (await DataAccessService.Current.Type_Mouvement_InterneDataStore.GetViewItemsAsync())?.ToList() ?? new List<Vue_Type_Mouvement_Interne_List>());
-        }
 
         public override async Task Initialize_3_WhenAnyAsync()
         {
@@ -177,28 +104,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
             }
         }
 
-        public override async Task WhatToDoWhenClosedAsync()
-        {
-            await base.WhatToDoWhenClosedAsync();
-
-            ByPassScanService.Current.RemoveAbonnement();
-        }
-
-        public override async Task WhatToDoWhenWindowIsActivatedAsync()
-        {
-            await base.WhatToDoWhenWindowIsActivatedAsync();
-
-            ByPassScanService.Current.Initialize(async (data) =>
-            {
-                await DataScanned(data);
-            });
-        }
-
         #endregion Override Methods
 
         #region Other Methods
 
-        private async Task DataScanned(string data)
+        protected override async Task DataScanned(string data)
         {
             if (data == "CLEAN")
             {
@@ -230,24 +140,6 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
             {
                 await SoundService.Current.PlayAsync(SoundType.Error);
             }
-        }
-
-        private async Task SearchPaletteScannedAsync()
-        {
-            IsLoading = true;
-            var palettes = (await DataAccessService.Current.PaletteDataStore.GetPalettesForMouvementAsync(SCAN))?.ToList();
-
-            if (palettes != null && palettes.Count == 1)
-            {
-                PaletteToMove = await DataAccessService.Current.PaletteDataStore.GetViewItemAsync(palettes.First().Identifiant);
-                SCAN = string.Empty;
-            }
-            else
-            {
-                MessageBoxService.Current.ShowMessageBoxAndWaitReponse(palettes?.Count > 1 ? "Plusieurs palettes trouvées avec l'information fournie" : "Aucune palette avec les informations fournies trouvée", true);
-                PaletteToMove = null;
-            }
-            IsLoading = false;
         }
 
         private async Task CorrigerAsync()

@@ -23,27 +23,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
     /// scanned free address. The movement is recorded with the first movement type flagged
     /// IsDeplacement, then the pallet takes its new address and depot.
     /// </summary>
-    public class MouvementPaletteWindowViewModel : ObservableWindowViewModel
+    public class MouvementPaletteWindowViewModel : PaletteScanWindowViewModel
     {
         #region Properties
-
-        [Reactive]
-        public List<Vue_Type_Mouvement_Interne_List> List_Type_Mouvement_Interne { get; set; }
-
-        [Reactive]
-        public bool CanSelectPaletteManuellement { get; set; }
-
-        [Reactive]
-        public bool ComeFromPaletteDirect { get; set; }
-
-        [Reactive]
-        public string SCAN { get; set; }
-
-        [Reactive]
-        public Vue_Palette_List_Light_Stock PaletteHacked { get; set; }
-
-        [Reactive]
-        public Vue_Palette_List PaletteToMove { get; set; }
 
         /// <summary>
         /// Scanned full address of the destination.
@@ -65,14 +47,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
         /// <summary>
         /// With a pallet, the window searches it at once from its number.
         /// </summary>
-        public MouvementPaletteWindowViewModel(Vue_Palette_List_Light_Stock palette) : base("Mouvement interne de palette")
+        public MouvementPaletteWindowViewModel(Vue_Palette_List_Light_Stock palette) : base("Mouvement interne de palette", palette)
         {
-            PaletteHacked = palette;
-            ComeFromPaletteDirect = palette != null;
             SCAN = palette?.Numero ?? string.Empty;
             Verification_AdresseDeplacement = string.Empty;
             Commentaire = "Mouvement interne";
-            List_Type_Mouvement_Interne = new List<Vue_Type_Mouvement_Interne_List>();
 
             EndConstructor();
         }
@@ -80,29 +59,6 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
         #endregion Constructors
 
         #region Commands
-
-        public ReactiveCommand<object, Unit> SearchCommand { get; private set; }
-        private async void SearchAsync(object sender)
-        {
-            await SearchPaletteScannedAsync();
-        }
-        private void InitializeSearchCommand()
-        {
-            SearchCommand = Command.Create(SearchAsync, this);
-        }
-
-        public ReactiveCommand<object, Unit> ChoixPaletteCommand { get; private set; }
-        private async void ChoixPaletteAsync(object sender)
-        {
-            var returOfSelection = Window_Displayer_Service.Current.Get<Selection_Mouvement_PaletteViewModel>(Window_Displayer_Service_Keys.Selection_Mouvement_PaletteWindow);
-            var paletteSelected = await DataAccessService.Current.PaletteDataStore.GetViewItemAsync(returOfSelection?.List_Selected?.Identifiant);
-            // The chosen pallet replaces the current one only when the selection is confirmed.
-            PaletteToMove = (returOfSelection?.Result ?? false) ? paletteSelected : PaletteToMove;
-        }
-        private void InitializeChoixPaletteCommand()
-        {
-            ChoixPaletteCommand = Command.Create(ChoixPaletteAsync, this);
-        }
 
         public ReactiveCommand<object, Unit> DeplacerCommand { get; private set; }
         private async void DeplacerCommandAsync(object sender)
@@ -120,46 +76,21 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
             DeplacerCommand = Command.Create(DeplacerCommandAsync, this);
         }
 
-        public ReactiveCommand<object, Unit> CleanCommand { get; private set; }
-        private async void CleanCommandAsync(object sender)
+        protected override void Clean()
         {
-            PaletteToMove = null;
-            SCAN = string.Empty;
+            base.Clean();
             Verification_AdresseDeplacement = string.Empty;
-        }
-        private void InitializeCleanCommand()
-        {
-            CleanCommand = Command.Create(CleanCommandAsync, this);
         }
 
         protected override void InitializeMoreCommands()
         {
-            InitializeSearchCommand();
-            InitializeChoixPaletteCommand();
-            InitializeCleanCommand();
+            base.InitializeMoreCommands();
             InitializeDeplacerCommand();
         }
 
         #endregion Commands
 
         #region Override Methods
-
-        public override async Task<bool> ValidateAsync()
-        {
-            return await base.ValidateAsync();
-        }
-
-        public override async Task<bool> CancelAsync()
-        {
-            return await base.CancelAsync();
-        }
-
-        public override async Task Initialize_0_LoadListsAsync()
-        {
-            await base.Initialize_0_LoadListsAsync();
-
-            AddLoadListTask(async () => List_Type_Mouvement_Interne = (await DataAccessService.Current.Type_Mouvement_InterneDataStore.GetViewItemsAsync())?.ToList() ?? new List<Vue_Type_Mouvement_Interne_List>());
-        }
 
         public override async Task Initialize_3_WhenAnyAsync()
         {
@@ -174,23 +105,6 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
             }
         }
 
-        public override async Task WhatToDoWhenClosedAsync()
-        {
-            await base.WhatToDoWhenClosedAsync();
-
-            ByPassScanService.Current.RemoveAbonnement();
-        }
-
-        public override async Task WhatToDoWhenWindowIsActivatedAsync()
-        {
-            await base.WhatToDoWhenWindowIsActivatedAsync();
-
-            ByPassScanService.Current.Initialize(async (data) =>
-            {
-                await DataScanned(data);
-            });
-        }
-
         #endregion Override Methods
 
         #region Other Methods
@@ -199,7 +113,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
         /// "CLEAN" and "VALIDER" run the matching command; a storage address fills the
         /// destination; any other GS1 code is searched for an SSCC.
         /// </summary>
-        private async Task DataScanned(string data)
+        protected override async Task DataScanned(string data)
         {
             if (data == "CLEAN")
             {
@@ -231,24 +145,6 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
             {
                 await SoundService.Current.PlayAsync(SoundType.Error);
             }
-        }
-
-        private async Task SearchPaletteScannedAsync()
-        {
-            IsLoading = true;
-            var palettes = (await DataAccessService.Current.PaletteDataStore.GetPalettesForMouvementAsync(SCAN))?.ToList();
-
-            if (palettes != null && palettes.Count == 1)
-            {
-                PaletteToMove = await DataAccessService.Current.PaletteDataStore.GetViewItemAsync(palettes.First().Identifiant);
-                SCAN = string.Empty;
-            }
-            else
-            {
-                MessageBoxService.Current.ShowMessageBoxAndWaitReponse(palettes?.Count > 1 ? "Plusieurs palettes trouvées avec l'information fournie" : "Aucune palette avec les informations fournies trouvée", true);
-                PaletteToMove = null;
-            }
-            IsLoading = false;
         }
 
         private async Task DeplacerAsync()
