@@ -17,19 +17,5 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
         }
 
         #endregion Constructors
-
-        #region Override Methods
-
-        public override async Task<bool> ValidateAsync()
-        {
-            return await base.ValidateAsync();
-        }
-
-        public override async Task<bool> CancelAsync()
-        {
-            return await base.CancelAsync();
-        }
-
-        #endregion Override Methods
     }
 }

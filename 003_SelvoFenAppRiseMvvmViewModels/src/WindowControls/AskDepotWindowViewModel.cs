@@ -43,16 +43,6 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
 
         #region Override Methods
 
-        public override async Task<bool> ValidateAsync()
-        {
-            return await base.ValidateAsync();
-        }
-
-        public override async Task<bool> CancelAsync()
-        {
-            return await base.CancelAsync();
-        }
-
         public override async Task Initialize_0_LoadListsAsync()
         {
             await base.Initialize_0_LoadListsAsync();

@@ -68,11 +68,6 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
             return true;
         }
 
-        public override async Task<bool> CancelAsync()
-        {
-            return await base.CancelAsync();
-        }
-
         #endregion Override Methods
     }
 }

@@ -48,16 +48,6 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
 
         #region Override Methods
 
-        public override async Task<bool> ValidateAsync()
-        {
-            return await base.ValidateAsync();
-        }
-
-        public override async Task<bool> CancelAsync()
-        {
-            return await base.CancelAsync();
-        }
-
         public override async Task WhatToDoWhenClosedAsync()
         {
             await base.WhatToDoWhenClosedAsync();

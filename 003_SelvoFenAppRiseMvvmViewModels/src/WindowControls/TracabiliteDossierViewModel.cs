@@ -57,20 +57,6 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
 
         #endregion Commands
 
-        #region Override Methods
-
-        public override async Task<bool> ValidateAsync()
-        {
-            return await base.ValidateAsync();
-        }
-
-        public override async Task<bool> CancelAsync()
-        {
-            return await base.CancelAsync();
-        }
-
-        #endregion Override Methods
-
         #region Other Methods
 
         public async Task SearchAsync()
