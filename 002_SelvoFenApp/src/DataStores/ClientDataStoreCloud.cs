@@ -12,7 +12,7 @@ namespace SelvoFen.App.DataStores
     /// Cloud data store for clients, keyed by Identifiant, with extra per-client queries built as
     /// routes under ApiItemName.
     /// </summary>
-    public class ClientDataStoreCloud : BaseDataStoreCloud<Client, Vue_Client_List, Vue_Client_List_Light>
+    public partial class ClientDataStoreCloud : BaseDataStoreCloud<Client, Vue_Client_List, Vue_Client_List_Light>
     {
         public ClientDataStoreCloud() : base("Clients", (x) => { return x.Identifiant; })
         {

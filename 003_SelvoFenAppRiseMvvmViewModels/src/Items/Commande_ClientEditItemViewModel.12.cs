@@ -51,7 +51,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                         // no time sort as today. TriggerListChange stays off during the import,
                         // and DisableCalculTotal stays on, so totals are recalculated once
                         // afterwards rather than after each line.
-                        await returnOfSelectTarif.List.Where(d => d.Selected).OrderBy(d => d.dateTimeSelection ?? DateTime.Today).ForEachAsync(Importation);
+                        await returnOfSelectTarif.List.Where(d => d.Selected).OrderBy(d => d.dateTimeSelection ?? DateTime.Today).ForEachAsync(AddDetailFromContratVenteAsync);
                         DisableCalculTotal = false;
                         TriggerListChange = true;
                         await RecalculateTotal();
@@ -76,7 +76,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
                 if (importGratuite?.Result == true)
                 {
-                    await importGratuite.List.Where(d => d.Selected).OrderBy(d => d.dateTimeSelection ?? DateTime.Today).ForEachAsync(ImportationArticle);
+                    await importGratuite.List.Where(d => d.Selected).OrderBy(d => d.dateTimeSelection ?? DateTime.Today).ForEachAsync(AddDetailFromArticleAsync);
                     DisableCalculTotal = false;
                     TriggerListChange = true;
                 }
@@ -125,13 +125,13 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                                 alerte += "\r\n";
                             }
 
-                            alerte += $"Calcul différent de la commande. Commande n°{Code_Commande?.Value}";
+                            alerte += $"Calcul différent de la commande. Commande n°{Numero?.Value}";
                         }
 
                         if (!x.Is_Gratuite)
                             x.PA = 0;
 
-                        x.UpdateTotal();
+                        x.CalculTotal();
                     });
 
                     if (alerte != string.Empty && !reloadtransport)

@@ -3,6 +3,7 @@ using SelvoFen.App.Extensions;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
+using SelvoFen.Helpers;
 using ReactiveUI;
 using System;
 using System.Collections.Generic;
@@ -12,7 +13,7 @@ using System.Reactive.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using static SelvoFen.App.Rise.Library.Static_Non_Static;
-using static SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base.BaseEditItemViewModel<SelvoFen.Entities.Client_Adresse>;
+using static SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base.ObservableEditItemViewModel<SelvoFen.Entities.Client_Adresse>;
 using Ex = SelvoFen.App.Extensions;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
@@ -34,7 +35,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     if (client is not null)
                     {
                         var res=
-                        await Vue_Facture_Client_ListDataStoreCloud.GetItemsAsync(filter: filter_Client => filter_Client.Code_Client==client.Code_Client);
+                        await Services.DataAccessService.Current.ClientDataStore.GetFacture_ClientsAsync(client);
                         if (res.Any())
                             factures=res.ToList();
                     }
@@ -50,7 +51,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
                         // Get result from web service
                         var res=
-                        await Vue_Salarie_ListDataStoreCloud.GetItemsAsync();
+                        await Services.DataAccessService.Current.SalarieDataStore.GetViewItemsAsync();
                         // First at all take the list of Cache Salaries
                         if (res.Any())
                             salaries=res.ToList();
@@ -61,14 +62,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                         // three defaults get 0, 1 and 2.
                         foreach (Entities_Lists.Vue_Salarie_List _salarie in defaut_Salaries.Clone())
                         {
-                            _salarie.Id = id++;
+                            _salarie.Identifiant = id++;
                             if (salaries is not null)
                                 if (salaries.All(_i => _i.Email.ToLower() != _salarie.Email.ToLower()))
                                 {
                                     salaries.Add(_salarie);
                                     // The cache gets its own clone rather than the instance added
                                     // to salaries.
-                                    CacheData_Salaries.Add(_salarie.TEntity_Clone<Entities_Lists.Vue_Salarie_List>());
+                                    CacheData_Salaries.Add(_salarie.Clone<Entities_Lists.Vue_Salarie_List>());
                                 }
                         }
                     }
@@ -83,9 +84,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
                            // Address, code and name are copied before the lists below are
                            // replaced, so the order fields match the new client.
-                           IncomingItem.Adresse_Entreprise = adresseEntreprise.Adresse_Entreprise;
-                           IncomingItem.Code_Client = client.Code_Client;
-                           IncomingItem.Raison_Sociale = client.Nom_Interlocuteur;
+                           IncomingItem.Adresse_Entreprise = adresseEntreprise.Identifiant;
+                           IncomingItem.Code_Client = client.Identifiant;
+                           IncomingItem.Raison_Sociale = client.Raison_Sociale;
 
                            Factures = factures;
                            // Resets the invoice code so a previous client's invoice is not kept
@@ -99,7 +100,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                             // Tabs are disabled after a client change; DatesUsingItem is re-raised
                             // so the dates bound to the view refresh.
                             AreTabsEnabled(false, false, false);
-                            OnPropertyChanged(nameof(DatesUsingItem));
+                            this.RaisePropertyChanged(nameof(DatesUsingItem));
                         }
                    }
                  }
@@ -130,16 +131,16 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             // The client is fetched again only when its code or company address differs from
             // IncomingItem.
-            if (Client.Code_Client != IncomingItem.Code_Client
-             || Client.Adresse_Entreprise != IncomingItem.Adresse_Entreprise)
+            if (Client_Actuel.Code_Client != IncomingItem.Code_Client
+             || Client_Actuel.Adresse_Entreprise != IncomingItem.Adresse_Entreprise)
             {
-                Client=(await cs_client.GetItemAsync(IncomingItem.Code_Client
+                Client_Actuel=(await cs_client.GetItemAsync(IncomingItem.Code_Client
                        ,IncomingItem.Adresse_Entreprise))
                                         .Clone();
             }
 
             #region Client
-            if (Client is not null)
+            if (Client_Actuel is not null)
             {
                 var clients = 
                 (await cs_client.GetItemsAsync(IncomingItem.Code_Client
@@ -151,17 +152,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 {
                    // Same key comparison as above, so the first item of the list is taken only
                    // when Client still does not match.
-                   if (Client.Code_Client != IncomingItem.Code_Client
-                    || Client.Adresse_Entreprise != IncomingItem.Adresse_Entreprise)
-                       Client=clients.FirstOrDefault();
+                   if (Client_Actuel.Code_Client != IncomingItem.Code_Client
+                    || Client_Actuel.Adresse_Entreprise != IncomingItem.Adresse_Entreprise)
+                       Client_Actuel=clients.FirstOrDefault();
 
                    var data = Clients.ToList()
-                     .FirstOrDefault(x => x.Code_Client == Client.Code_Client
-                                       && x.Adresse_Entreprise == Client.Adresse_Entreprise);
+                     .FirstOrDefault(x => x.Code_Client == Client_Actuel.Code_Client
+                                       && x.Adresse_Entreprise == Client_Actuel.Adresse_Entreprise);
 
                    // Clients gets no second entry with the same code and company address.
                    if (data is null)
-                        Clients.Add(Client);
+                        Clients.Add(Client_Actuel);
                  }
            }
             #endregion Client
@@ -171,10 +172,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             {
                 // A wished client replaces IncomingItem after the lookup, and the detail grid gets
                 // a new context.
-                IncomingItem=client_Wish.Clone().TEntity_Clone<Entities.Client_Adresse>();
+                IncomingItem=client_Wish.Clone().Clone<Entities.Client_Adresse>();
                 DetailGridContext=new BaseGridControlViewModel<interface_Class, Entities.Client_Adresse>();
-                OnPropertyChanged(nameof(IncomingItem));
-                OnPropertyChanged(nameof(DetailGridContext));
+                this.RaisePropertyChanged(nameof(IncomingItem));
+                this.RaisePropertyChanged(nameof(DetailGridContext));
                 // Returning here skips DevicesInitialization for a wished client.
                 return;
             }

@@ -4,7 +4,7 @@ namespace SelvoFen.Entities_Lists_Light
 /// <summary>
 /// Sales contract line flattened with article, contract, depot and brand labels for lists.
 /// </summary>
-public class Vue_Detail_Contrat_Vente_List_Light
+public partial class Vue_Detail_Contrat_Vente_List_Light
 {
 	public long Identifiant { get; set; }
 	public long? Article { get; set; }

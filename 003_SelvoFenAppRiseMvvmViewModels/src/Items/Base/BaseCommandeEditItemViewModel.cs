@@ -308,6 +308,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
         public async Task AfterSaveItemAsync(long id)
         {
         }
+
+        /// <summary>
+        /// Works the order's prices out again for the given date (the lines' prices, then their
+        /// totals); reloadtransport true when the transport line is reloaded afterwards, so it is
+        /// not asked about. Nothing to do unless an order form overrides it; the customer order
+        /// form calls it when its order date or floor pallet count changes.
+        /// </summary>
+        public virtual async Task RecalculateTotal(DateTime? date = null, bool reloadtransport = false)
+        {
+            await Task.CompletedTask;
+        }
         #endregion
     }
 }
