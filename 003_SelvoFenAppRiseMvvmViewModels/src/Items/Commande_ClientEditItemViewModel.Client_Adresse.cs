@@ -121,13 +121,24 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         #endregion
 
         #region When any
+        /// <summary>
+        /// The order screen in use is the one its lines (myCommande_Client) and
+        /// Static_Non_Static.Application.DataContext read.
+        /// </summary>
+        public override void SetByPassService()
+        {
+            base.SetByPassService();
+            ByPassService_WithReturn.Current.Initialize(ByPassService_WithReturn_Keys.CurrentCommandSelectedi, () => this);
+        }
+
         public override async Task Initialize_3_WhenAnyAsync(Commande_Client item)
         {
             await base.Initialize_3_WhenAnyAsync(item);
 
             // A client picked in the client combo box goes to the combo box hook, with the list it
-            // was picked from.
+            // was picked from (not while the order is loading).
             this.WhenAnyValue(x => x.Client.Value).Skip(1)
+                .Where(_ => !IsLoading)
                 .Subscribe(x => OnComboBoxItemSelectingAsync(new ComboBoxItemEventArgs(x, List_Client?.Items?.ToList())));
 
             // A new order date or floor pallet count changes the lines' prices (by date, by
