@@ -5,6 +5,7 @@ using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
+using SelvoFen.Extensions;
 using SelvoFen.Helpers;
 using SelvoFen.Interfaces;
 using System;
@@ -142,10 +143,15 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 .Subscribe(x => OnComboBoxItemSelectingAsync(new ComboBoxItemEventArgs(x, List_Client?.Items?.ToList())));
 
             // A new order date or floor pallet count changes the lines' prices (by date, by
-            // pallet bracket); not while the order is loading.
+            // pallet bracket, so the brackets of their contract lines are read first); not while
+            // the order is loading.
             this.WhenAnyValue(x => x.Date_Commande.Value, x => x.Nombre_Palette_Sol.Value).Skip(1)
                 .Where(_ => !IsLoading)
-                .Subscribe(async x => await RecalculateTotal(x.Item1));
+                .Subscribe(async x =>
+                {
+                    await Detail_Commande_Clients.Where(y => y.Detail_Contrat != null).ForEachAsync(y => y.LoadTranches_Detail_ContratAsync());
+                    await RecalculateTotal(x.Item1);
+                });
         }
         #endregion
     }

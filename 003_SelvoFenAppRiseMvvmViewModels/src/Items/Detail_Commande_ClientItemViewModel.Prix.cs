@@ -1,7 +1,10 @@
 using ReactiveUI.Fody.Helpers;
 using SelvoFen.App.Services;
+using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
@@ -51,9 +54,27 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         }
 
         /// <summary>
-        /// Price of the line for the given contract line: the base price the line took from it
-        /// (and from the pallet bracket) when it was filled; empty for another contract line or a
-        /// contract that does not run on the given date.
+        /// Brackets (tranches) of the line's contract line as last read, and the contract line
+        /// they belong to; none until LoadTranches_Detail_ContratAsync has run.
+        /// </summary>
+        private List<Vue_Tranche_List> tranches_Detail_Contrat;
+        private long? tranches_Detail_Contrat_Identifiant;
+
+        /// <summary>
+        /// Reads the brackets of the line's contract line, for Get_Prix.
+        /// </summary>
+        public async Task LoadTranches_Detail_ContratAsync()
+        {
+            tranches_Detail_Contrat = Detail_Contrat == null ? null
+                : (await DataAccessService.Current.Detail_Contrat_VenteDataStore.GetTranchesAsync(Detail_Contrat.Identifiant))?.ToList();
+            tranches_Detail_Contrat_Identifiant = Detail_Contrat?.Identifiant;
+        }
+
+        /// <summary>
+        /// Price of the line for the given contract line and floor pallet count: the quote price of
+        /// the largest bracket not above the count (brackets of 0 units left out once a count is
+        /// given), as PrixBaseComputeAsync picks it; else the base price the line holds. Empty for
+        /// another contract line or a contract that does not run on the given date.
         /// </summary>
         public string Get_Prix(Vue_Detail_Contrat_Vente_List_Light detail, int nombre_Palette_Sol, DateTime? date)
         {
@@ -61,7 +82,13 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 return string.Empty;
             if (date != null && !(detail.MappedInformation_Contrat_Vente_Date_Debut <= date && detail.MappedInformation_Contrat_Vente_Date_Fin?.AddDays(1) > date))
                 return string.Empty;
-            return Prix_Base?.ToString() ?? string.Empty;
+            var tranche = tranches_Detail_Contrat_Identifiant == detail.Identifiant
+                ? tranches_Detail_Contrat?
+                    .Where(x => nombre_Palette_Sol == 0 || x.Nb_UT != 0)
+                    .OrderByDescending(t => t.Nb_UT)
+                    .FirstOrDefault(t => t.Nb_UT <= nombre_Palette_Sol)
+                : null;
+            return (tranche?.Prix_Devis ?? Prix_Base)?.ToString() ?? string.Empty;
         }
     }
 }
