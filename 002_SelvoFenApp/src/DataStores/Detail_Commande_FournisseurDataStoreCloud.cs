@@ -12,7 +12,7 @@ using System;
 /// Store for supplier order lines. It adds lookups for containers, pallets and invoices, plus
 /// server-side label printing and a freight surcharge check.
 /// </summary>
-public class Detail_Commande_FournisseurDataStoreCloud : BaseDataStoreCloud<Detail_Commande_Fournisseur, Vue_Detail_Commande_Fournisseur_List>
+public partial class Detail_Commande_FournisseurDataStoreCloud : BaseDataStoreCloud<Detail_Commande_Fournisseur, Vue_Detail_Commande_Fournisseur_List>
     {
         public Detail_Commande_FournisseurDataStoreCloud() : base("Detail_Commande_Fournisseurs", x => x.Identifiant)
         { }

@@ -235,7 +235,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                         // This is a new random code on every reload. Reloading the customer
                         // therefore invalidates any code accounting already sent.
                         string ValidationCode = String_Manipulation.GenerateRandomString(8);
-                        Vue_Salarie_List? I_Salarie = await DataAccessService.Current.SalarieDataStore.GetViewItemAsync(SelvoFen.App.ShellViewModel.Current!.ConnectedUser!.Salarie);
+                        Vue_Salarie_List? I_Salarie = await DataAccessService.Current.SalarieDataStore.GetViewItemAsync(ShellViewModel.Current!.ConnectedUser!.Salarie);
 
                         string MailContent = "Bonjour, <br /><br />" +
                             (I_Salarie?.Prenom ?? string.Empty) + " " +
@@ -299,9 +299,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                         if (MessageBoxService.Current.ShowMessageBoxAndWaitForEntry_Text("Ce client possède " + nbFactureLock
                             + " facture" + (nbFactureLock > 1 ? "s" : string.Empty) + " échue" + (nbFactureLock > 1 ?
                             "s" : string.Empty) + " depuis plus de 20 jours, il ne peut donc pas passer commande, sauf autorisation de la comptabilité," +
-                            " si c'est le cas merci d'entrer le code qu'elle vous a fourni :", true).Reponse.Replace(" ", string.Empty).Replace("\n", string.Empty).Replace("\r", string.Empty) != ValidationCode)
+                            " si c'est le cas merci d'entrer le code qu'elle vous a fourni :", true).Item2.Replace(" ", string.Empty).Replace("\n", string.Empty).Replace("\r", string.Empty) != ValidationCode)
                         {
-                            if (MessageBoxService.Current.ShowMessageBoxAndWaitForEntry_Text("Raté! il vous reste une chance de saisir le bon code!", true).Reponse.Replace(" ", string.Empty).Replace("\n", string.Empty).Replace("\r", string.Empty) != ValidationCode)
+                            if (MessageBoxService.Current.ShowMessageBoxAndWaitForEntry_Text("Raté! il vous reste une chance de saisir le bon code!", true).Item2.Replace(" ", string.Empty).Replace("\n", string.Empty).Replace("\r", string.Empty) != ValidationCode)
                             {
                                 Client.Value = null;
                             }

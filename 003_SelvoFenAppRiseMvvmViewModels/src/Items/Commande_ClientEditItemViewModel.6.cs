@@ -67,26 +67,26 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         }
         public bool Get_Exist_Any_Detail_With_Article()
         {
-            return this.Element_Available_Details.Any(dc => dc.Article_Selected != null);
+            return this.Detail_Commande_Clients.Any(dc => dc.Article_Selected != null);
         }
         public bool Get_NotExist_Any_Detail_Invalid()
         {
             // This iterates a copy of the details, not the live collection.
-            System.Collections.Generic.List<SelvoFen.App.Rise.Mvvm.ViewModels.Items.Detail_Commande_ClientItemViewModel> currentList = new System.Collections.Generic.List<SelvoFen.App.Rise.Mvvm.ViewModels.Items.Detail_Commande_ClientItemViewModel>(this.Element_Available_Details);
+            System.Collections.Generic.List<SelvoFen.App.Rise.Mvvm.ViewModels.Items.Detail_Commande_ClientItemViewModel> currentList = new System.Collections.Generic.List<SelvoFen.App.Rise.Mvvm.ViewModels.Items.Detail_Commande_ClientItemViewModel>(this.Detail_Commande_Clients);
             // A detail with no validity result is not counted as invalid.
             return currentList.Any(x => x.IsValidDetail != null && x.IsValidDetail?.Item1 == false);
         }
         public bool Get_Exist_Any_Detail_With_Quantity_Equal_0()
         {
-            return this.Element_Available_Details.Any(x => x.Prix_Unitaire.GetValueOrDefault() == 0);
+            return this.Detail_Commande_Clients.Any(x => x.Prix_Unitaire.GetValueOrDefault() == 0);
         }
         public bool Get_Exist_Any_Detail_With_Quantity_Invalid()
         {
-            return this.Element_Available_Details.Any(x => x.Prix_Unitaire < 0);
+            return this.Detail_Commande_Clients.Any(x => x.Prix_Unitaire < 0);
         }
         public bool Get_Exist_Any_Detail_With_Prix_Equal_0()
         {
-            return this.Element_Available_Details.Any(x => x.Quantite.GetValueOrDefault() == 0);
+            return this.Detail_Commande_Clients.Any(x => x.Quantite.GetValueOrDefault() == 0);
         }
         public bool Get_Exist_Any_Detail_With_Depot_Preparation(System.Collections.Generic.List<SelvoFen.App.Rise.Mvvm.ViewModels.Items.Detail_Commande_ClientItemViewModel> localList)
         {
@@ -96,27 +96,27 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         }
         public bool Get_Exist_Detail_With_Contrat_Vente()
         {
-            return this.Element_Available_Details.Any(x => x.Detail_Contrat_Vente != null);
+            return this.Detail_Commande_Clients.Any(x => x.Detail_Contrat_Vente != null);
         }
         public bool Get_NotExist_Any_Detail_No_Updated(bool IsSendFromOutlook)
         {
             // Only unsaved lines (Identifiant 0) that carry an article match.
-            return this.Element_Available_Details.Any(x => x.Identifiant == 0 && x.Article.GetValueOrDefault() != 0);
+            return this.Detail_Commande_Clients.Any(x => x.Identifiant == 0 && x.Article.GetValueOrDefault() != 0);
         }
         public bool Get_NotExist_Any_Detail_No_Updated(System.Collections.Generic.List<SelvoFen.Entities_Lists.Vue_Detail_Commande_Client_List> _elementAvailable, bool IsSendFromOutlook)
         {
             // The article comes from the associated item when there is one, then from the line
             // itself; a missing article counts as zero.
-            return this.Element_Available_Details.Any(x => x.Identifiant != 0 && (x.AssociatedItem?.Article ?? x.Article ?? 0) != 0);
+            return this.Detail_Commande_Clients.Any(x => x.Identifiant != 0 && (x.AssociatedItem?.Article ?? x.Article ?? 0) != 0);
         }
         public bool Get_Exist_Any_Detail_Need_ArticleFDP()
         {
-            return this.Element_Available_Details.Any(x => x.Identifiant != 0);
+            return this.Detail_Commande_Clients.Any(x => x.Identifiant != 0);
         }
         public bool Get_Exist_Any_Detail_With_ArticleFDP()
         {
             // A line with no selected article is not counted as transport.
-            return this.Element_Available_Details.Any(x => x.Article_Selected?.Is_Transport ?? false);
+            return this.Detail_Commande_Clients.Any(x => x.Article_Selected?.Is_Transport ?? false);
         }
         private int Calcule_Nb_UniteTransport(double? valeur, System.Collections.Generic.List<SelvoFen.Entities_Lists.Vue_Tranche_List> _elementAvailable, SelvoFen.App.Services.Objects.Choix_Unite_Transport uniteToUse)
         {
@@ -167,11 +167,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         }
         private bool Is_Existing_Detail_Need_DetailTransport()
         {
-            return this.Element_Available_Details.Any(d => d.Code_Article == "990000");
+            return this.Detail_Commande_Clients.Any(d => d.Code_Article == "990000");
         }
         private bool Is_Existing_Detail_With_DetailTransport()
         {
-            return this.Element_Available_Details.Any(d => d.Code_Article != "990000");
+            return this.Detail_Commande_Clients.Any(d => d.Code_Article != "990000");
         }
     }
 }

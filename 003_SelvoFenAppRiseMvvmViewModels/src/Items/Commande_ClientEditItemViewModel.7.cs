@@ -12,10 +12,10 @@ using System.Reactive.Linq;
 using System.Threading.Tasks;
 using Telerik.Windows.Controls;
 using ReactiveUI;
-using Smtp2Go.Api;
 using System.Collections.Concurrent;
 using NLog;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
+using SelvoFen.Extensions;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
@@ -99,7 +99,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             // on verifie que le contrat de base soit en phase avec la date d'enlevement (Date_Livraison)
             // sinon on le signal;
-            foreach (var ligne in Items)
+            foreach (var ligne in Detail_Commande_Clients)
             {
                 // Each check below raises its own flag and adds a line to the message. A line can
                 // collect several warnings, since the sale contract end date is checked apart from
@@ -214,12 +214,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             {
                 Dictionary<long, List<System.Tuple<Vue_Detail_Contrat_Achat_List, Vue_Detail_Commande_Client_List>>> list_A_Generer = new Dictionary<long, List<System.Tuple<Vue_Detail_Contrat_Achat_List, Vue_Detail_Commande_Client_List>>>();
 
-                Vue_Commande_Client_List commandeclient = (Vue_Commande_Client_List)await DataAccessService.Current.Commande_ClientDataStore.GetViewItemAsync(this.Identifiant);
+                Vue_Commande_Client_List commandeclient = (Vue_Commande_Client_List)await DataAccessService.Current.Commande_ClientDataStore.GetViewItemAsync(this.Identifiant.Value);
                 // Cree une demande de prix pour chaque article (par defaut le fournisseur est le fournisseur principal)
                 if (commandeclient != null)
                 {
                     //On groupe par fournisseur et on parcours chaque tete de lot puisque lorsqu'on genère la commande fournisseur on prend en compte ce statut.
-                    List<Vue_Detail_Commande_Client_List> listdci = ((IEnumerable<Vue_Detail_Commande_Client_List>)(await DataAccessService.Current.Detail_Commande_ClientDataStore.GetItemsFromMasterAsync(Identifiant, true)))
+                    List<Vue_Detail_Commande_Client_List> listdci = ((IEnumerable<Vue_Detail_Commande_Client_List>)(await DataAccessService.Current.Detail_Commande_ClientDataStore.GetItemsFromMasterAsync(Identifiant.Value, true)))
                         .Where(x => (x.Is_Tete_de_Lot || x.Is_pas_Lot) && (x.Creer_Commande_Entreprise.HasValueAndEqualTo((byte)StatutCommandeEntreprise.EnAttente))).ToList();
                     if (listdci != null)
                     {
@@ -230,7 +230,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                             // The saved list of articles to buy is used first. The contract line's
                             // own items are loaded only when that list is empty.
                             if(listdca.Count==0)
-                            { listdca = ((IEnumerable<Vue_Detail_Contrat_Achat_List>)(await DataAccessService.Current.Detail_Contrat_AchatDataStore.GetItemsFromMasterAsync(dci.Detail_Contrat_Achat, true))).ToList(); }
+                            { listdca = ((IEnumerable<Vue_Detail_Contrat_Achat_List>)(await DataAccessService.Current.Detail_Contrat_AchatDataStore.GetItemsFromMasterAsync(dci.Detail_Contrat_Achat_Correspondant, true))).ToList(); }
                             
                             // Adding a null entry keeps a line with no purchase contract in the
                             // loop below, so it still reaches the supplier-less group.
@@ -251,7 +251,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                                 }
                                 else if (dca.MappedInformation_Fournisseur != null)
                                 {
-                                    listtemp = listdci.Where(x => x.MappedInformation_Vue_Detail_Contrat_Achat_List.Count>0 && x.MappedInformation_Vue_Detail_Contrat_Achat_List[0]?.MappedInformation_Fournisseur?.Numero == dca?.MappedInformation_Fournisseur?.Numero).ToList();
+                                    listtemp = listdci.Where(x => x.MappedInformation_Vue_Detail_Contrat_Achat_List.Count>0 && x.MappedInformation_Vue_Detail_Contrat_Achat_List[0]?.MappedInformation_Fournisseur == dca?.MappedInformation_Fournisseur).ToList();
                                 }
                                 else
                                 {
@@ -267,14 +267,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                                     // Groups are keyed by the purchase contract line of the first
                                     // matching line, with -1 when it has none. Within a group an
                                     // article code is kept only once.
-                                    if (!list_A_Generer.ContainsKey(first_fournisseur.Detail_Contrat_Achat?.Value ?? -1))
+                                    if (!list_A_Generer.ContainsKey(first_fournisseur.Detail_Contrat_Achat_Correspondant ?? -1))
                                     {
-                                        list_A_Generer.Add(first_fournisseur.Detail_Contrat_Achat?.Value ?? - 1, new List<System.Tuple<Vue_Detail_Contrat_Achat_List, Vue_Detail_Commande_Client_List>>());
+                                        list_A_Generer.Add(first_fournisseur.Detail_Contrat_Achat_Correspondant ?? - 1, new List<System.Tuple<Vue_Detail_Contrat_Achat_List, Vue_Detail_Commande_Client_List>>());
                                     }
-                                    if (!list_A_Generer[first_fournisseur.Detail_Contrat_Achat?.Value ?? -1].Select(x => x.Item2.Code_Article).Contains(dci.Code_Article))
+                                    if (!list_A_Generer[first_fournisseur.Detail_Contrat_Achat_Correspondant ?? -1].Select(x => x.Item2.Code_Article).Contains(dci.Code_Article))
                                     {
                                         System.Tuple<Vue_Detail_Contrat_Achat_List, Vue_Detail_Commande_Client_List> nouveauTuple =new System.Tuple<Vue_Detail_Contrat_Achat_List, Vue_Detail_Commande_Client_List>(dci?.MappedInformation_Vue_Detail_Contrat_Achat_List.Count>0 ? dci?.MappedInformation_Vue_Detail_Contrat_Achat_List[0] : null, dci);
-                                        list_A_Generer[first_fournisseur.Detail_Contrat_Achat?.Value ?? -1].Add(nouveauTuple);
+                                        list_A_Generer[first_fournisseur.Detail_Contrat_Achat_Correspondant ?? -1].Add(nouveauTuple);
                                     }
                                 }
                             }
@@ -289,12 +289,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     {
 
                         //lorsqu'il y a PML on genere une commande fournisseur que pour la ligne ou il y a tous les articles du lot
-                        if (list_A_Generer[iddca].Any(x => x.Item2.Code_PML.HasValueAndEqualTo(d=>d.Code_Produit.IsNotEmpty())))
+                        if (list_A_Generer[iddca].Any(x => x.Item2.MappedInformation_Information_sur_PML.HasValueAndEqualTo(d=>d.Code_Produit.IsNotEmpty())))
                         {
                             // Only contract lines that are not archived and whose contract ends on
                             // or after the delivery date are candidates. Distinct removes the same
                             // contract line shared by several order lines.
-                            List<Vue_Detail_Contrat_Achat_List> lcacs = list_A_Generer[iddca].Select(x => x.Item1).Distinct().Where(l=>l.Archive==false && ((Detail_Contrat_Achat)l)?.Contrat?.Date_Fin>=Date_Livraison).ToList();
+                            List<Vue_Detail_Contrat_Achat_List> lcacs = list_A_Generer[iddca].Select(x => x.Item1).Distinct().Where(l=>l.Archive==false && l?.MappedInformation_Contrat_Achat_Date_Fin>=Date_Livraison.Value).ToList();
 
                             if(lcacs.Count>0)
                             {
@@ -309,7 +309,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                                     foreach (Vue_Detail_Contrat_Achat_List l in lcacs)
                                     {
                                         Detail_Code_Produit detail_code_produit = (Detail_Code_Produit)(await DataAccessService.Current.Detail_Code_ProduitDataStore.GetCacheItemAsync(list_A_Generer[iddca].Find(x => x.Item1 == l).Item2.Code_PML.Value));
-                                        if(cac==null || ((Detail_Contrat_Achat)l).Qte_Restante >= list_A_Generer[iddca].Find(x => x.Item1 == l).Item2.Quantite_UL*detail_code_produit.Colis_par_lot)
+                                        if(cac==null || ((Vue_Detail_Contrat_Achat_List)l).Qte_Restante >= list_A_Generer[iddca].Find(x => x.Item1 == l).Item2.Quantite_UL*detail_code_produit.Colis_par_lot)
                                         {
                                             cac = l;
                                         }
@@ -342,7 +342,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                                             // must also be marked against this customer order
                                             // here, because the bulk creation path does not reach
                                             // lines added one at a time.
-                                            await DataAccessService.Current.Detail_Commande_ClientDataStore.Update_Commande_Entreprise(item.Item2.Identifiant, Identifiant); //Essentiel car l'update qui est en dessous ne prend pas en compte les lignes.
+                                            await DataAccessService.Current.Detail_Commande_ClientDataStore.Update_Commande_Entreprise(item.Item2.Identifiant, Identifiant.Value); //Essentiel car l'update qui est en dessous ne prend pas en compte les lignes.
                                         }
                                     }
                                     else
@@ -351,7 +351,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                                         if(lignetouseforCF.Count>0)
                                         {
                                             // Cela signifie que l'on ajoute 
-                                            long identifiant_new_commande_f = await DataAccessService.Current.CommandeFournisseurDataStore.AddCommandeFromDemande_Or_Devis_Or_From_Contrat_AchatAsync(cac, lignetouseforCF);
+                                            long identifiant_new_commande_f = await DataAccessService.Current.Commande_FournisseurDataStore.AddCommandeFromDemande_Or_Devis_Or_From_Contrat_AchatAsync(cac, lignetouseforCF);
                                             Commandes_Ajoutees.Add(cac.Identifiant, identifiant_new_commande_f);
 
                                             DataAccessService.Current.Detail_Commande_ClientDataStore.ResetCacheNextTime();
@@ -399,8 +399,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                                 // must cover Quantite_UL times Colis_par_lot, or times 1 when
                                 // there is no product code.
                                 if ((contrat_achat == null || contrat_achat.Archive == false &&
-                                    ((Contrat)contrat_achat)?.Date_Fin >= Date_Livraison &&
-                                    (((Detail_Contrat_Achat)contrat_achat)?.Qte_Restante >= (ligne.Item2.Quantite_UL * (detail_code_produit?.Colis_par_lot ?? 1)))))
+                                    contrat_achat?.MappedInformation_Contrat_Achat_Date_Fin >= Date_Livraison.Value &&
+                                    (((Vue_Detail_Contrat_Achat_List)contrat_achat)?.Qte_Restante >= (ligne.Item2.Quantite_UL * (detail_code_produit?.Colis_par_lot ?? 1)))))
                                 {
 
 
@@ -413,7 +413,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                                         {
                                             // Cela signifie que l'on a des articles a ajouter a une commande à "En attente"
                                             long id = await DataAccessService.Current.Detail_Commande_FournisseurDataStore.AddSingleDetailCommandeFromDevisAsync(Commandes_Ajoutees[contrat_achat?.Identifiant], ligne.Item2.Identifiant);
-                                            await DataAccessService.Current.Detail_Commande_ClientDataStore.Update_Commande_Entreprise(ligne.Item2.Identifiant, Identifiant);
+                                            await DataAccessService.Current.Detail_Commande_ClientDataStore.Update_Commande_Entreprise(ligne.Item2.Identifiant, Identifiant.Value);
                                         }
                                         else
                                         {
@@ -426,7 +426,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                                             if (lignetouseforCF.Count > 0)
                                             {
                                                 // Cela signifie que l'on ajoute 
-                                                long identifiant_new_commande_f = await DataAccessService.Current.CommandeFournisseurDataStore.AddCommandeFromDemande_Or_Devis_Or_From_Contrat_AchatAsync((Vue_Detail_Contrat_Achat_List)contrat_achat, lignetouseforCF);
+                                                long identifiant_new_commande_f = await DataAccessService.Current.Commande_FournisseurDataStore.AddCommandeFromDemande_Or_Devis_Or_From_Contrat_AchatAsync((Vue_Detail_Contrat_Achat_List)contrat_achat, lignetouseforCF);
                                                 Commandes_Ajoutees.Add(contrat_achat?.Identifiant, identifiant_new_commande_f);
 
                                                 DataAccessService.Current.Detail_Commande_ClientDataStore.ResetCacheNextTime();
@@ -462,8 +462,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                             // so the report names the article instead of a contract.
                             if (key != null)
                             {
-                                Detail_Contrat_Achat purchaseContract = (Detail_Contrat_Achat)(await DataAccessService.Current.Detail_Contrat_AchatDataStore.GetCacheItemAsync((long)key));
-                                msg += "Une commande fournisseur n'a pas pu etre generer pour le contrat d'achat n°" + purchaseContract?.Contrat?.Numero + " relié à la commande n°" + commandeclient?.Numero + ". Merci de verifier que le contrat fournisseur est toujours valide et que le fournisseur soit en accord avec ces informations ( " + String.Join(",", Commandes_Ratees[key].Select(x => x.Item2.MappedInformation_Information_sur_PML.Numero)) + ")" + Environment.NewLine;
+                                Detail_Contrat_Achat purchaseContract = (Detail_Contrat_Achat)(await DataAccessService.Current.Detail_Contrat_AchatDataStore.GetViewItemAsync((long)key));
+                                msg += "Une commande fournisseur n'a pas pu etre generer pour le contrat d'achat n°" + (purchaseContract as Vue_Detail_Contrat_Achat_List)?.MappedInformation_Contrat_Achat + " relié à la commande n°" + commandeclient?.Numero + ". Merci de verifier que le contrat fournisseur est toujours valide et que le fournisseur soit en accord avec ces informations ( " + String.Join(",", Commandes_Ratees[key].Select(x => x.Item2.MappedInformation_Information_sur_PML.Numero)) + ")" + Environment.NewLine;
                             }
                             else
                             {

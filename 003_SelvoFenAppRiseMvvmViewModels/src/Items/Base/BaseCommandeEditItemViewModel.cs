@@ -242,6 +242,18 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
             // fresh address view model.
             Adresse_Livraison.Value = new AdresseEditItemViewModel(await DataAccessService.Current.AdresseDataStore.GetViewItemAsync(((Commande)(object)item)?.Adresse_Livraison ?? 0, false), null);
             Adresse_Facturation.Value = new AdresseEditItemViewModel(await DataAccessService.Current.AdresseDataStore.GetViewItemAsync(((Commande)(object)item)?.Adresse_Facturation ?? 0, false), null);
+
+            await ConvertModelToItemViewModel(item);
+        }
+
+        /// <summary>
+        /// Runs once the order's own values are in the fields (end of
+        /// Initialize_4_FromEntitySpecifics_AfterInitiateWhenAny), for an order screen to finish
+        /// turning the entity into its view model.
+        /// </summary>
+        public virtual async Task ConvertModelToItemViewModel(T item)
+        {
+            await Task.Delay(0);
         }
 
         public override async Task Initialize_5_VerificationRules(T item)
