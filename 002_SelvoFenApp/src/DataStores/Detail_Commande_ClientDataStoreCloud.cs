@@ -9,7 +9,7 @@ namespace SelvoFen.App.DataStores
 /// Store for customer order lines; the resource name "Detail_Commande_Clients" is the first segment
 /// of every path built here.
 /// </summary>
-public class Detail_Commande_ClientDataStoreCloud : BaseDataStoreCloud<Detail_Commande_Client, Vue_Detail_Commande_Client_List>
+public partial class Detail_Commande_ClientDataStoreCloud : BaseDataStoreCloud<Detail_Commande_Client, Vue_Detail_Commande_Client_List>
     {
         /// <summary>
         /// Items are keyed by Identifiant, so two lines with the same Identifiant count as the same

@@ -27,8 +27,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             if (Depot?.Value?.IsEchantillons == true)
             {
                 string message_email = string.Empty;
-                var salarie = await DataAccessService.Current.SalarieDataStore.GetViewItemAsync(cache: false,
-                    identifiant: ShellViewModel.Current.ConnectedUser.Salarie ?? 0);
+                var salarie = await DataAccessService.Current.SalarieDataStore.GetViewItemAsync(force: true,
+                    id: ShellViewModel.Current.ConnectedUser.Salarie ?? 0);
                 // Non-merchandise articles carry no stock and are skipped.
                 foreach (var art in Detail_Commande_Clients?.Where(art =>
                              art.MappedInformation_Article_IsNotMarchandise == false))
@@ -163,8 +163,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             // The depot is taken from the first line's contract, so every line is assumed to share
             // that depot.
-            var entrepot = await DataAccessService.Current.Contrat_VenteDataStore.GetViewItemAsync(cache: false,
-                identifiant: EDIDetail?.FirstOrDefault()?.Item2?.Contrat_Vente);
+            var entrepot = await DataAccessService.Current.Contrat_VenteDataStore.GetViewItemAsync(force: true,
+                id: EDIDetail?.FirstOrDefault()?.Item2?.Contrat_Vente);
             this.Depot.Value = List_Depot.GetMySelectedItem(entrepot?.Depot);
 
             var clients = await DataAccessService.Current.ClientDataStore.GetWithGLN(EDI?.GLN);
@@ -201,12 +201,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             {
                 var detail = await Detail_Commande_ClientItemViewModel
                     .Generate_NewLine_FromDetailContratVente(
-                        contratvente: line.Item2?.Contrat_Vente,
-                        previsionnalcontratvente: line.Item2
+                        contrat_venteId: line.Item2?.Contrat_Vente,
+                        detail_contrat_venteId: line.Item2
                             ?.Identifiant,
                         article: line.Item2?.Article,
                         client: this.Client?.Value,
-                        from_EDI: true);
+                        isEdi: true);
                 detail.Quantite = line.Item1?.Quantite;
                 detail.Detail_Commande_Client_EDI = line.Item1?.Identifiant;
                 // Item1 is read without a null check here, so each line must carry its EDI detail.

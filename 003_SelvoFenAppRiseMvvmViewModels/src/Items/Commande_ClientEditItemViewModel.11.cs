@@ -8,6 +8,7 @@ using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Lists_Light;
+using SelvoFen.Extensions;
 using SelvoFen.Strings;
 using Splat;
 using System;
@@ -40,7 +41,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             var revendeurs = (await DataAccessService.Current.FournisseurDataStore.GetRevendeursetFournisseursAsync(ca.Fournisseur ?? 0)).Select(f => f.Identifiant).ToList();
 
             var details = (await DataAccessService.Current.Detail_Commande_FournisseurDataStore.GetViewItemsAsync()).Where(dc => x.Value?.Select(c => c.Item2?.Identifiant).Contains(dc.Detail_Commande_Client ?? 0) == true &&
-                                revendeurs.Contains(dc.Detail_Commande_Fournisseur?.Fournisseur_Detail ?? 0));
+                                revendeurs.Contains(dc.Fournisseur ?? 0));
 
             Commande_FournisseurEditItemViewModel cmdeToAddOrUpdate = null;
 
@@ -91,7 +92,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 cmdeToAddOrUpdate.Adresse_Livraison.Value.Ville.Value = Adresse_Livraison.Value.Ville.Value;
                 // The country is matched by name against the target's own country list, so a name
                 // missing from that list leaves the country null.
-                cmdeToAddOrUpdate.Adresse_Livraison.Value.Pays.Value = cmdeToAddOrUpdate.Adresse_Livraison.Value.List_Pays?.FirstOrDefault(p => p.Nom == Adresse_Livraison.Value.Pays.Value?.Nom);
+                cmdeToAddOrUpdate.Adresse_Livraison.Value.Pays.Value = cmdeToAddOrUpdate.Adresse_Livraison.Value.List_Pays?.FirstOrDefault(p => p.Libelle == Adresse_Livraison.Value.Pays.Value?.Libelle);
 
                 cmdeToAddOrUpdate.Date_Livraison.Value = commandeclient.Date_Livraison;
                 cmdeToAddOrUpdate.Date_Depart.Value = commandeclient.Date_Depart;
@@ -104,7 +105,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 bool forfait_transport = false;
                 await cmdeToAddOrUpdate.Detail_Commande_Fournisseurs.ForEachAsync(async dcf =>
                 {
-                    if (dcf.Article_Exploitation.Value?.Forfait_Transport == true)
+                    if (dcf.Contrat_Achat?.Forfait_Transport == true)
                     {
                         forfait_transport = true;
                     }

@@ -149,7 +149,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 // later selections.
                 if (!forfait_transport)
                 {
-                    forfait_transport = x?.Contrat_Achat?.Forfait_Transport ?? false;
+                    forfait_transport = x?.Contrat_Vente?.Forfait_Transport ?? false;
                 }
 
                 x.CalculTotal();

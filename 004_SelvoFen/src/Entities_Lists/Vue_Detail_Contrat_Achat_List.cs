@@ -10,7 +10,7 @@ namespace SelvoFen.Entities_Lists
     /// Purchase contract line with the shared article members, plus the contract's labels, client
     /// and nullable start and end dates.
     /// </summary>
-    public class Vue_Detail_Contrat_Achat_List : Detail_Contrat_Achat, IVue_Detail_List, IVue_Base_Article_List
+    public partial class Vue_Detail_Contrat_Achat_List : Detail_Contrat_Achat, IVue_Detail_List, IVue_Base_Article_List
     {
 
         [Hide(true)]

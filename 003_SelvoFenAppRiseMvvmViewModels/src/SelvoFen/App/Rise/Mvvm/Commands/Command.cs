@@ -37,6 +37,15 @@ namespace SelvoFen.App.Rise.Mvvm.Commands
             return command;
         }
 
+        public static ReactiveCommand<T, Unit> CreateFromTask<T>(Func<T, Task> execute, object owner = null, IObservable<bool> canExecute = null, IScheduler outputScheduler = null)
+        {
+            var command = ReactiveCommand.CreateFromTask(execute, canExecute, outputScheduler);
+
+            WatchExceptions(command, owner);
+
+            return command;
+        }
+
         /// <summary>
         /// Same handling as the view models' LoadedCommand: a failure is written to the console
         /// instead of going to ReactiveUI's default handler, which would end the program.
