@@ -14,7 +14,7 @@ namespace SelvoFen.App.DataStores
 /// <summary>
 /// Lot store under the "Lots" route, keyed by Identifiant.
 /// </summary>
-public class LotDataStoreCloud : BaseDataStoreCloud<Lot, Vue_Lot_List>
+public partial class LotDataStoreCloud : BaseDataStoreCloud<Lot, Vue_Lot_List>
 {
     public LotDataStoreCloud() : base("Lots", x => x.Identifiant)
     {

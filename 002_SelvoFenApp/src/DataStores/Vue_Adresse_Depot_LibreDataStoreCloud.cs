@@ -14,7 +14,7 @@ namespace SelvoFen.App.DataStores
 	/// <summary>
 	/// Read-only store for free depot addresses.
 	/// </summary>
-	public class Vue_Adresse_Depot_LibreDataStoreCloud : BaseDataStoreCloudOnlyReadList<Vue_Adresse_Depot_Libre>
+	public partial class Vue_Adresse_Depot_LibreDataStoreCloud : BaseDataStoreCloudOnlyReadList<Vue_Adresse_Depot_Libre>
 	{
         public Vue_Adresse_Depot_LibreDataStoreCloud():base("Vue_Adresse_Depot_Libre") { }
 

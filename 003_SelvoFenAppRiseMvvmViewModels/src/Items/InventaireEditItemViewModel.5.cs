@@ -3,6 +3,7 @@ using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists;
 using SelvoFen.Entities_Views;
+using SelvoFen.Strings.Helpers;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
@@ -145,45 +146,45 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             {
                 // The SSCC must not already belong to another pallet. The same value is used for
                 // all three SSCC fields.
-                if (await DataAccessService.Current.PaletteDataStore.GetByNumeroSSCCAsync(sscc) == null)
+                if (await DataAccessService.Current.PaletteDataStore.GetPaletteWithNumero(sscc) == null)
                 {
                     var handlingUnits = await DataAccessService.Current.Unite_De_ManutentionDataStore.GetItemsByCustomerAsync(myArticle.Client);
                     // The article's unit must be one of the customer's handling units. Otherwise
                     // the pallet is refused with a message.
-                    if (handlingUnits.Any(x => x.Uniteid == myArticle.Uniteid))
+                    if (handlingUnits.Any(x => x.Uniteid == myArticle.Unite_Vente))
                     {
                         Palette myPalette = new Palette();
-                        myPalette.Date = DateTime.Now;
+                        myPalette.Date_Reception = DateTime.Now;
                         myPalette.Depot = myAddress.Depot;
-                        myPalette.Statut = Application.Properties.Settings.Default.InventoryPalletCreated_StatutId;
+                        myPalette.Statut = Properties.Settings.Default.InventoryPalletCreated_StatutId;
                         myPalette.Client = myArticle.Client;
                         myPalette.Canal = myArticle.Canal;
                         myPalette.Adresse_Depot = idAdresse;
-                        myPalette.SSCC = sscc;
+                        myPalette.Numero = sscc;
                         myPalette.SSCC_Constructeur = sscc;
                         myPalette.SSCC_Origine = sscc;
-                        myPalette.Uniteid = myArticle.Uniteid;
-                        myPalette.Quantite_Initiale = quantiteUvc;
+                        myPalette.Unite_Vente = myArticle.Unite_Vente;
+                        myPalette.Quantite = quantiteUvc;
                         myPalette.Quantite_Restante = quantiteUvc;
                         // Weight is scaled from the article weight per coefficient. For example,
                         // weight 12, coefficient 6 and 30 units give 60.
-                        myPalette.Poids = myArticle.Poids * quantiteUvc / myArticle.Coefficient;
+                        myPalette.Poid_Net_Reception = myArticle.Poid_Net_Colis * quantiteUvc / myArticle.PCB_Colis ?? 0;
                         myPalette.Type_Activite = "E";
-                        myPalette.PaletteCompletlyConsumed = false;
+                        myPalette.Solde = false;
                         myPalette.Date_Saisie = DateTime.Now;
-                        myPalette.Salarie_Saisie = ShellViewModel.Current.ConnectedUser?.Identifiant;
-                        myPalette.Controle_Qualite = false;
+                        myPalette.Utilisateur_Reception = ShellViewModel.Current.ConnectedUser?.Identifiant;
+                        myPalette.Bloque_Qualite = false;
                         myPalette.Palette_Regroupee = false;
                         myPalette.Palette_Scindee_Restante = false;
                         myPalette.Palette_Scindee_Prelevee = false;
                         
                         // An unblocked lot of the customer matching the free address's lot is
                         // reused. Otherwise a new lot is created from the given number and DLUO.
-                        var newLot = (await DataAccessService.Current.LotDataStore.GetItemsByClientIdAsync(myArticle.Client)).FirstOrDefault(x => x.Blocage == false && x.Lot == myAddressFree.Lot);
+                        var newLot = (await DataAccessService.Current.LotDataStore.GetItemsByClientIdAsync(myArticle.Client)).FirstOrDefault(x => x.Blocage == false && x.Numero == myAddressFree.Lot);
 
                         if (newLot == null)
                         {
-                            var ret = await DataAccessService.Current.LotDataStore.AddItemAsync(new Lot() { Client = myArticle.Client, Lot = numeroLot, DLUO = dluo });
+                            var ret = await DataAccessService.Current.LotDataStore.AddEntityAsync(new Lot() { Client = myArticle.Client, Numero = numeroLot, Date_DLUO = dluo });
                             if (ret.Item1)
                                 myPalette.Lot = ret.Item2;
                             else
@@ -225,10 +226,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                         }
                     }
                     else
-                        MessageBoxService.Current.ShowMessageBoxAndWaitReponse(StringsLocalization.Translate("PaletteWithThisBarcodeCannotBeAddedSinceThisArticleMustHaveAnotherHandlingUnit"), true);
+                        MessageBoxService.Current.ShowMessageBoxAndWaitReponse(Translation.GetTranslationByText("PaletteWithThisBarcodeCannotBeAddedSinceThisArticleMustHaveAnotherHandlingUnit"), true);
                 }
                 else
-                    MessageBoxService.Current.ShowMessageBoxAndWaitReponse(StringsLocalization.Translate("PaletteWithThisBarcodeCannotBeAddedSinceThisBarcodeCorrespondsToAnotherPallet"), true);
+                    MessageBoxService.Current.ShowMessageBoxAndWaitReponse(Translation.GetTranslationByText("PaletteWithThisBarcodeCannotBeAddedSinceThisBarcodeCorrespondsToAnotherPallet"), true);
             }
 
             return 0;

@@ -7,7 +7,7 @@ namespace SelvoFen.Entities
     /// <summary>
     /// Représente un lot.
     /// </summary>
-    public class Lot : EntityWithCreationInformations
+    public partial class Lot : EntityWithCreationInformations
     {
         /// <summary>
         /// Numéro du lot.

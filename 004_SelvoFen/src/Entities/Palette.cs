@@ -8,7 +8,7 @@ namespace SelvoFen.Entities
     /// <summary>
     /// Element physique, une palette de marchandises
     /// </summary>
-    public class Palette : Detail
+    public partial class Palette : Detail
     {
         #region Properties
 

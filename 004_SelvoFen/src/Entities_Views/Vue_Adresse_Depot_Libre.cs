@@ -6,7 +6,7 @@ namespace SelvoFen.Entities_Views
     /// <summary>
     /// Free storage location with display text for each address level, built on Adresse_Depot.
     /// </summary>
-    public class Vue_Adresse_Depot_Libre : Adresse_Depot
+    public partial class Vue_Adresse_Depot_Libre : Adresse_Depot
     {
         public string MappedInformation_Salle { get; set; }
         public string MappedInformation_Rayon { get; set; }
