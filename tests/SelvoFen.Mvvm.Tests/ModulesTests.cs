@@ -16,16 +16,15 @@ namespace SelvoFen.Mvvm.Tests
         public async Task EveryModuleOfTheCatalogue_OpensAPage_ShownOnlyWithItsRight()
         {
             await Modules.InitializeModulesDisponiblesAsync(true);
-            Assert.Contains(Modules.ModulesDisponibles, x => x.SecuriteKey != null);
 
             foreach (var module in Modules.ModulesDisponibles)
             {
                 var name = module.Title?.ToString() ?? module.TitleContent;
                 Assert.True(module.GoTo != null, name);
                 var key = module.SecuriteKey;
-                Assert.True(key == null || Enum.IsDefined(key.Value), name);
+                Assert.True(key != null && Enum.IsDefined(key.Value), name);
                 SecurityService.Current.Initialize(new GlobalSecurity(null, new Security { Contenu = "{}" }, null));
-                Assert.True(SecurityService.Current.GetSecurity(key) == (key == null), name);
+                Assert.False(SecurityService.Current.GetSecurity(key), name);
                 SecurityService.Current.Initialize(new GlobalSecurity(null, new Security { Contenu = "{\"" + key + "\":true}" }, null));
                 Assert.True(SecurityService.Current.GetSecurity(key), name);
             }

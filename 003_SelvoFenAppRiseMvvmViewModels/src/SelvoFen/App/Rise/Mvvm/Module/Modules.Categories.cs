@@ -88,6 +88,16 @@ namespace SelvoFen.App.Rise.Mvvm.Module
 			{ ResourceKeys.Repertoire_Prestataires_Groupe, 46 },
 			{ ResourceKeys.Tableaux_de_bord, 47 },
 			{ ResourceKeys.Indicateurs_de_pilotage, 48 },
+			{ ResourceKeys.Suivi, 49 },
+			{ ResourceKeys.Rdv, 50 },
+			{ ResourceKeys.Fournisseurs, 51 },
+			{ ResourceKeys.Stat, 52 },
+			{ ResourceKeys.Operateur, 53 },
+			{ ResourceKeys.Outils, 54 },
+			{ ResourceKeys.Poule, 55 },
+			{ ResourceKeys.Formation, 56 },
+			{ ResourceKeys.Transporteur, 57 },
+			{ ResourceKeys.Param, 58 },
 		};
 
 		#endregion
@@ -131,8 +141,8 @@ namespace SelvoFen.App.Rise.Mvvm.Module
 		}
 
 		/// <summary>
-		/// The connected user's own pages. They carry no security key: every user reaches his
-		/// leaves, appointments, alerts, requests and his password.
+		/// The connected user's own pages (his leaves, appointments, alerts, requests and his
+		/// password), each under its own right.
 		/// </summary>
 		private static IEnumerable<Module> InitializeModulesDisponibles_MonCompte()
 		{
@@ -142,6 +152,7 @@ namespace SelvoFen.App.Rise.Mvvm.Module
 				Title = ResourceKeys.Mes_Conges_Module_Title,
 				Groupement = ResourceKeys.Page_Mon_Compte_Categorie_Mon_Compte,
 				Order = 1,
+				SecuriteKey = SecurityKeys.MesConges,
 				LogoFontAwesomeSharp = IconChar.CalendarDays,
 				GoTo = async module => await new LazyViewModel<MesCongesPageViewModel>(() => WeakBufferMemory.Current.GetOrCreate(() => new MesCongesPageViewModel())).AutoNavigateAsync(module),
 			};
@@ -151,6 +162,7 @@ namespace SelvoFen.App.Rise.Mvvm.Module
 				Title = ResourceKeys.Mes_RDV_Co_Module_Title,
 				Groupement = ResourceKeys.Page_Mon_Compte_Categorie_Mon_Compte,
 				Order = 2,
+				SecuriteKey = SecurityKeys.MesRDVCo,
 				LogoFontAwesomeSharp = IconChar.HandshakeSimple,
 				GoTo = async module => await new LazyViewModel<MesRDVCoPageViewModel>(() => WeakBufferMemory.Current.GetOrCreate(() => new MesRDVCoPageViewModel())).AutoNavigateAsync(module),
 			};
@@ -160,6 +172,7 @@ namespace SelvoFen.App.Rise.Mvvm.Module
 				Title = ResourceKeys.Mes_Alertes_Module_Title,
 				Groupement = ResourceKeys.Page_Mon_Compte_Categorie_Mon_Compte,
 				Order = 3,
+				SecuriteKey = SecurityKeys.MesAlertes,
 				LogoFontAwesomeSharp = IconChar.ExclamationTriangle,
 				GoTo = async module => await new LazyViewModel<MesAlertesPageViewModel>(() => WeakBufferMemory.Current.GetOrCreate(() => new MesAlertesPageViewModel())).AutoNavigateAsync(module),
 			};
@@ -171,6 +184,7 @@ namespace SelvoFen.App.Rise.Mvvm.Module
 				Title = ResourceKeys.Reinitialiser_MDP_Module_Title,
 				Groupement = ResourceKeys.Page_Mon_Compte_Categorie_Mon_Compte,
 				Order = 4,
+				SecuriteKey = SecurityKeys.ReinitialiserMDP,
 				LogoFontAwesomeSharp = IconChar.Lock,
 				GoTo = async module => await new LazyViewModel<ResetMDPPageViewModel>(() => new ResetMDPPageViewModel(ShellViewModel.Current.ConnectedUser)).AutoNavigateAsync(module),
 			};
@@ -180,6 +194,7 @@ namespace SelvoFen.App.Rise.Mvvm.Module
 				Title = ResourceKeys.Mes_Tickets_Module_Title,
 				Groupement = ResourceKeys.Page_Mon_Compte_Categorie_Gestionnaire_Demandes,
 				Order = 1,
+				SecuriteKey = SecurityKeys.MesTickets,
 				LogoFontAwesomeSharp = IconChar.Ticket,
 				GoTo = async module => await new LazyViewModel<MesTicketsPageViewModel>(() => WeakBufferMemory.Current.GetOrCreate(() => new MesTicketsPageViewModel())).AutoNavigateAsync(module),
 			};

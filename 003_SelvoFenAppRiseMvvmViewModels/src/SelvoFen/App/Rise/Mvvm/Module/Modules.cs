@@ -106,6 +106,7 @@ namespace SelvoFen.App.Rise.Mvvm.Module
 				.And(InitializeModulesDisponibles_Gestion())
 				.And(InitializeModulesDisponibles_Repertoire())
 				.And(InitializeModulesDisponibles_Dashboards())
+				.And(GetModules())
 				;
 
 			

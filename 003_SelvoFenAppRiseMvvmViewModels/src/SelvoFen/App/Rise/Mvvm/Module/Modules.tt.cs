@@ -89,7 +89,7 @@ namespace SelvoFen.App.Rise.Mvvm.Module
                 Order = 1,
                 SecuriteKey = SecurityKeys.LancementRoutine,
                 LogoFontAwesomeSharp = IconChar.FileInvoice,
-                GoTo = c => c.GoToClasse<VueRoutineRiseMvvm, VueRoutineViewModel>()
+                GoTo = c => c.GoToClasse<VueRoutineRiseMvvm, ViewModels.WindowControls.LaunchRoutineWindowViewModel>()
             };
             yield return new()
             {
@@ -276,7 +276,7 @@ namespace SelvoFen.App.Rise.Mvvm.Module
                 Groupement = ResourceKeys.Param,
                 SecuriteKey = SecurityKeys.ParamUser,
                 LogoFontAwesomeSharp = IconChar.UserShield,
-                GoTo = c => c.GoToClasse<VueUtilisateurRiseMvvm, VueUtilisateurViewModel>()
+                GoTo = c => c.GoToClasse<VueUtilisateurRiseMvvm, ViewModels.Pages.Parametres.UtilisateursPageViewModel>()
             };
             // Here the first type argument is named like a view model, while elsewhere that slot
             // holds the view; GoToClasse receives them in this order.
