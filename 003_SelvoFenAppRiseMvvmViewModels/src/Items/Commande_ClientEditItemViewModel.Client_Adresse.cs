@@ -142,6 +142,16 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 .Where(_ => !IsLoading)
                 .Subscribe(x => OnComboBoxItemSelectingAsync(new ComboBoxItemEventArgs(x, List_Client?.Items?.ToList())));
 
+            // The client picked also reloads what depends on it (delivery delay, addresses,
+            // warnings: ReloadData), and a new order reference of the client is checked against
+            // the client's other orders (CheckAlerteRefClient); not while the order is loading.
+            this.WhenAnyValue(x => x.Client.Value).Skip(1)
+                .Where(_ => !IsLoading)
+                .Subscribe(async x => await ReloadData(x));
+            this.WhenAnyValue(x => x.Numero_Client.Value).Skip(1)
+                .Where(_ => !IsLoading)
+                .Subscribe(CheckAlerteRefClient);
+
             // A new order date or floor pallet count changes the lines' prices (by date, by
             // pallet bracket, so the brackets of their contract lines are read first); not while
             // the order is loading.
