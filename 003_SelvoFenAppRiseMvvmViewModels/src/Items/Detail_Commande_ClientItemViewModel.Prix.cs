@@ -37,6 +37,19 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         public bool Is_Gratuite => myCommande_Client?.Client?.Value?.Gratuite == true || myCommande_Client?.Depot?.Value?.IsEchantillons == true;
 
         /// <summary>
+        /// True when the contract of the contract line runs on the date: from its start date to its
+        /// end date included, as for the contract lines offered for import (a date or a bound not
+        /// known does not exclude it).
+        /// </summary>
+        private static bool Runs_On(Vue_Detail_Contrat_Vente_List_Light detail, DateTime? date)
+        {
+            if (date == null)
+                return true;
+            return (detail.MappedInformation_Contrat_Vente_Date_Debut == null || detail.MappedInformation_Contrat_Vente_Date_Debut <= date)
+                && (detail.MappedInformation_Contrat_Vente_Date_Fin == null || detail.MappedInformation_Contrat_Vente_Date_Fin.Value.AddDays(1) > date);
+        }
+
+        /// <summary>
         /// Unit price of the line's contract line (its base price, else its unit price), read
         /// from the store; empty when the line has no contract line, or when the contract does not
         /// run on the given date.
@@ -45,9 +58,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         {
             if (Detail_Contrat == null)
                 return string.Empty;
-            // Same window as the contract lines offered for import: from the start date to the end
-            // date included.
-            if (date != null && !(Detail_Contrat.MappedInformation_Contrat_Vente_Date_Debut <= date && Detail_Contrat.MappedInformation_Contrat_Vente_Date_Fin?.AddDays(1) > date))
+            if (!Runs_On(Detail_Contrat, date))
                 return string.Empty;
             var detail_contrat = await DataAccessService.Current.Detail_Contrat_VenteDataStore.GetViewItemAsync(Detail_Contrat.Identifiant);
             return (detail_contrat?.Prix_Base ?? detail_contrat?.Prix_Unitaire)?.ToString() ?? string.Empty;
@@ -80,7 +91,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         {
             if (detail == null || detail.Identifiant != Detail_Contrat?.Identifiant)
                 return string.Empty;
-            if (date != null && !(detail.MappedInformation_Contrat_Vente_Date_Debut <= date && detail.MappedInformation_Contrat_Vente_Date_Fin?.AddDays(1) > date))
+            if (!Runs_On(detail, date))
                 return string.Empty;
             var tranche = tranches_Detail_Contrat_Identifiant == detail.Identifiant
                 ? tranches_Detail_Contrat?
