@@ -7,35 +7,15 @@ using SelvoFen.Entities_Views;
 namespace SelvoFen.App.DataStores
 {
     /// <summary>
-    /// Integration of an inventory's discrepancies into the stock, one kind at a time: the
-    /// server applies the movements of the discrepancies posted to "Inventaires/{id}/Integrer...";
-    /// true when it did.
+    /// Integration of an inventory's lot discrepancies into the stock: the server applies the
+    /// discrepancies posted to "Inventaires/{id}/IntegrerComparaison_Inventaire_ErrorLot"; true
+    /// when it did. The other kinds are integrated by the inventory form's own movements.
     /// </summary>
     public partial class InventaireDataStoreCloud
     {
-        public async Task<bool> IntegrerComparaison_Inventaire_ErrorAdresseAsync(Inventaire item, IEnumerable<Comparaison_Inventaire_ErrorAdresse> erreurs)
-        {
-            return await PostAsync<bool, List<Comparaison_Inventaire_ErrorAdresse>>(ApiItemName + "/" + (item?.Identifiant ?? 0) + "/IntegrerComparaison_Inventaire_ErrorAdresse", erreurs?.ToList(), this);
-        }
-
         public async Task<bool> IntegrerComparaison_Inventaire_ErrorLotAsync(Inventaire item, IEnumerable<Comparaison_Inventaire_ErrorLot> erreurs)
         {
             return await PostAsync<bool, List<Comparaison_Inventaire_ErrorLot>>(ApiItemName + "/" + (item?.Identifiant ?? 0) + "/IntegrerComparaison_Inventaire_ErrorLot", erreurs?.ToList(), this);
-        }
-
-        public async Task<bool> IntegrerComparaison_Inventaire_ErrorQuantiteAsync(Inventaire item, IEnumerable<Comparaison_Inventaire_ErrorQuantite> erreurs)
-        {
-            return await PostAsync<bool, List<Comparaison_Inventaire_ErrorQuantite>>(ApiItemName + "/" + (item?.Identifiant ?? 0) + "/IntegrerComparaison_Inventaire_ErrorQuantite", erreurs?.ToList(), this);
-        }
-
-        public async Task<bool> IntegrerComparaison_Inventaire_ErrorPalettePlusExistanteAsync(Inventaire item, IEnumerable<Comparaison_Inventaire_ErrorPalettePlusExistante> erreurs)
-        {
-            return await PostAsync<bool, List<Comparaison_Inventaire_ErrorPalettePlusExistante>>(ApiItemName + "/" + (item?.Identifiant ?? 0) + "/IntegrerComparaison_Inventaire_ErrorPalettePlusExistante", erreurs?.ToList(), this);
-        }
-
-        public async Task<bool> IntegrerComparaison_Inventaire_ErrorNouvellePaletteAsync(Inventaire item, IEnumerable<Comparaison_Inventaire_ErrorNouvellePalette> erreurs)
-        {
-            return await PostAsync<bool, List<Comparaison_Inventaire_ErrorNouvellePalette>>(ApiItemName + "/" + (item?.Identifiant ?? 0) + "/IntegrerComparaison_Inventaire_ErrorNouvellePalette", erreurs?.ToList(), this);
         }
     }
 }
