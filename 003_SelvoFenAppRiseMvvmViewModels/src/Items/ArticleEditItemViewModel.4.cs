@@ -139,6 +139,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             this.WhenAnyValue(x => x.Controle_Etiquette.Value).Skip(1).Subscribe((m) =>
             {
                 Date_Controle_Etiquette.Value = m == true ? DateTime.Now : null;
+                // The label check flag (the consumer unit's label) stamps the last label check.
+                UVC_OnRaisePropertyChanged(Controle_Etiquette, new System.ComponentModel.PropertyChangedEventArgs(nameof(Controle_Etiquette.Value)));
             });
 
             this.WhenAnyValue(x => x.Date_Prix_Achat.Value).Subscribe((m) =>
@@ -189,6 +191,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             this.WhenAnyValue(x => x.Valide.Value).Skip(1).Subscribe((m) =>
             {
                 Date_Validation.Value = m == true ? DateTime.Now : null;
+                Validite_OnRaisePropertyChanged(Valide, new System.ComponentModel.PropertyChangedEventArgs(nameof(Valide.Value)));
             });
             this.WhenAnyValue(x => x.Article_Referent.Value).Skip(1).Subscribe((m) =>
             {
@@ -196,6 +199,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 // cleared along with it.
                 if (m == null)
                     Article_Principal_Facturable.Value = null;
+                Article_Referent_OnRaisePropertyChanged(Article_Referent, new System.ComponentModel.PropertyChangedEventArgs(nameof(Article_Referent.Value)));
             });
 			this.WhenAnyValue(x => x.Secteur_Tarif.Value).Skip(1).Subscribe((m) =>
             {
@@ -212,7 +216,27 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     MType_Remise.Value = 0;
                     MType_Pourcent_Remise.Value = 1;
                 }
+                IsRepFacturable_OnRaisePropertyChanged(IsRepFacturable, new System.ComponentModel.PropertyChangedEventArgs(nameof(IsRepFacturable.Value)));
             });
+            this.WhenAnyValue(x => x.Is_Not_Facturable.Value).Skip(1).Subscribe((m) =>
+            {
+                IsNotFacturable_OnRaisePropertyChanged(Is_Not_Facturable, new System.ComponentModel.PropertyChangedEventArgs(nameof(Is_Not_Facturable.Value)));
+            });
+            this.WhenAnyValue(x => x.Actif.Value).Skip(1).Subscribe((m) =>
+            {
+                Actif_OnRaisePropertyChanged(Actif, new System.ComponentModel.PropertyChangedEventArgs(nameof(Actif.Value)));
+            });
+            // A change of the purchase price rows (a row added or removed, or its amount or dates
+            // edited) sets the purchase price from them and recalculates the FAF; the rows of the
+            // list shown at the time are watched.
+            this.WhenAnyValue(x => x.ListPrix_Achat_Article)
+                .Select(l => l == null
+                    ? Observable.Empty<System.Reactive.EventPattern<System.ComponentModel.ListChangedEventArgs>>()
+                    : Observable.FromEventPattern<System.ComponentModel.ListChangedEventHandler, System.ComponentModel.ListChangedEventArgs>(h => l.ListChanged += h, h => l.ListChanged -= h))
+                .Switch()
+                .Where(ev => ev.EventArgs.ListChangedType != System.ComponentModel.ListChangedType.ItemChanged
+                    || new[] { nameof(Prix_Achat_ArticleItemViewModel.Montant), nameof(Prix_Achat_ArticleItemViewModel.Date_Debut), nameof(Prix_Achat_ArticleItemViewModel.Date_Fin) }.Contains(ev.EventArgs.PropertyDescriptor?.Name))
+                .Subscribe(ev => OnChange_Prix_Achat(ev.Sender, new ViewModels.Base.ControlValueChangedEventArgs()));
             // This has no Skip(1), so it also runs once on subscribe. The employee loaded above is
             // kept only when the flag is set and the stored record already had an employee.
             this.WhenAnyValue(x => x.ContreValidation_FT.Value).Subscribe((m) =>

@@ -112,13 +112,15 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             }
 
 
+            // The update and the insert both go through UpdateArticle (piece .7), which stores the
+            // article (UpdateEntityAsync or AddEntityAsync) and keeps the store's answer on it.
             if (IsEditing)
             {
-                retour = await DataAccessService.Current.ArticleDataStore.UpdateEntityAsync(toAddOrUpdate);
+                retour = await EnregistrerArticleAsync(toAddOrUpdate);
             }
             else
             {
-                retour = await DataAccessService.Current.ArticleDataStore.AddEntityAsync(toAddOrUpdate);
+                retour = await EnregistrerArticleAsync(toAddOrUpdate);
             }
 
             // Linked collections are saved only after the article itself has saved successfully,

@@ -39,19 +39,22 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             if (article == null)
             {
                 // Update Article
-                if (Statusbar.Current.CurrentApplicationModel.DataAccessMode == DataAccessModes.Insert_Data)
+                if (!IsEditing)
                 {
                     article = (Entities.Article)itemUI;
                     // The identifier is cleared so the inserted article does not reuse one taken
                     // from the screen item.
-                    article.Identifiant = null;
+                    article.Identifiant = 0;
 
-                    await DataAccessService.Current.ArticleDataStore.Create_With_ImagesAsync(article);
+                    // The article goes with its photo, stored by SaveAsync just before; the new
+                    // identifier (0 on failure) is kept on the article.
+                    article.Identifiant = (await DataAccessService.Current.ArticleDataStore.AddEntityAsync(article)).Item2;
                 }
                 else
                 {
-                    // In edit mode the item is updated in place and the method returns null.
-                    await DataAccessService.Current.ArticleDataStore.UpdateAsync(itemUI);
+                    // In edit mode the item is updated in place and the method returns null. The
+                    // store's answer (the identifier, 0 on failure) is kept on the item.
+                    itemUI.Identifiant = (await DataAccessService.Current.ArticleDataStore.UpdateEntityAsync(itemUI)).Item2;
                 }
             }
 
@@ -114,7 +117,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             Vue_Article_List_Light article_Changed = this.Article_Referent.Value as Vue_Article_List_Light;
             if (article_Changed != null)
             {
-                int article_chage_identifiant = article_Changed.Identifiant;
+                long article_chage_identifiant = article_Changed.Identifiant;
                 Vue_Article_List article_selectionne = await ((BaseDataStoreCloudOnlyRead<Entities.Article, Vue_Article_List>)DataAccessService.Current.ArticleDataStore).GetViewItemAsync(article_chage_identifiant);
 
                 // If the chosen parent already has a parent of its own, that higher parent
@@ -136,7 +139,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             // Setting an article inactive also marks it as archived.
             if ((bool)this.Actif.Value == false)
             {
-                this.IsArchive = true;
+                this.isArchive = true;
             }
         }
 
@@ -158,7 +161,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         {
             // A sales unit that is not by weight or volume resets the unit weights and dimensions
             // to 1.
-            if (this.UVC_Type.Value is Vue_Unite_Vente_List uvc && uvc.KG_Litre == false)
+            if (this.Unite_Vente.Value is Vue_Unite_Vente_List uvc && uvc.KG_Litre == false)
             {
                 this.Poid_Net_UVC.Value = 1;
                 this.Hauteur_UVC.Value = 1;
@@ -194,7 +197,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             IEnumerable<Article_FT_Version> versions = await DataAccessService.Current.ArticleDataStore.GetVersions_FTAsync(this.Identifiant.Value);
             // Counter-validation needs three things: the article must already exist, the user must
             // hold the archive right, and the article must have at least one FT version.
-            this.ContreValidation_Possible = this.DataAccessMode != DataAccessModes.Insert_Data && SecurityService.Current.GetSecurity(SecurityKeys.ChangeArchive) && versions?.Any() == true;
+            this.ContreValidation_Possible = this.IsEditing && SecurityService.Current.GetSecurity(SecurityKeys.ChangeArchive) && versions?.Any() == true;
         }
 
         protected override async Task CommonChangesOnControlValueChangedEventHandler(ControlValueChangedEventArgs e)
@@ -266,8 +269,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
         protected override async void UVC_OnRaisePropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            // The label check date is stamped only when Ref_Article is neither null nor empty.
-            if (this.Ref_Article.Value != "" && this.Ref_Article.Value != null)
+            // The label check date is stamped only when Reference_Fournisseur is neither null nor empty.
+            if (this.Reference_Fournisseur.Value != "" && this.Reference_Fournisseur.Value != null)
             {
                 this.Date_Dernier_Controle_Etiquette.Value = DateTime.Now;
             }

@@ -162,7 +162,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// <summary>
         /// Sets IsArticleParent to true on each line whose Article is some line's
         /// Articles_Selected.Article_Referent, and to false on the rest. Only lines whose flag must
-        /// change are touched, so a repeated call leaves the flags as they are.
+        /// change are touched, so a repeated call leaves the flags as they are. RecalculAsync then
+        /// sets the flag of the lines whose article row says whether the article is a parent.
         /// </summary>
         public async Task CalculEtatLignesParentReferent()
         {
@@ -186,6 +187,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                                 x.IsArticleParent)?
                     .Select(async x => { x.IsArticleParent = false; }));
             }
+
+            // Then the flag the article rows give (RecalculAsync, piece .5); a row that does not say
+            // leaves the flag set above.
+            await RecalculAsync();
         }
         #endregion
     }

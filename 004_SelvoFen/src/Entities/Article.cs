@@ -5,7 +5,7 @@ using System;
 
 namespace SelvoFen.Entities
 {
-	public class Article : Base_Article
+	public partial class Article : Base_Article
 	{
 		#region Properties
 		/// <summary>

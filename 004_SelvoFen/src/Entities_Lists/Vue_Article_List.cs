@@ -240,10 +240,5 @@ namespace SelvoFen.Entities_Lists
         /// </summary>
         public Structure Structure_Parent { get; set; }
         public double? AllTypesDamage { get; set; }
-
-        /// <summary>
-        /// Whether the article is in use (an EDI order adds lines for active articles only).
-        /// </summary>
-        public bool? Actif { get; set; }
     }
 }

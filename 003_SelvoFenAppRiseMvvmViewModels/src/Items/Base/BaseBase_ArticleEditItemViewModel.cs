@@ -26,7 +26,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
     /// foreign keys onto combo selections, and keeps derived weights, pallet counts and barcode
     /// check digits in sync. It also saves the many-to-many links as diffs against what was loaded.
     /// </summary>
-    public class BaseBase_ArticleEditItemViewModel<T> : ObservableEditItemViewModel<T> where T : Base_Article, new()
+    public partial class BaseBase_ArticleEditItemViewModel<T> : ObservableEditItemViewModel<T> where T : Base_Article, new()
     {
         protected bool isNotMarchandise;
 
@@ -615,6 +615,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
             this.WhenAnyValue(x => x.Code_EAN13.Value).Subscribe(x => { Code_EAN13_Key = (x?.Length == 12 ? _checksum_ean13(x).ToString() : string.Empty); });
             this.WhenAnyValue(x => x.Code_EAN14_Colis.Value).Subscribe(x => { Code_EAN14_Colis_Key = (x?.Length == 13 ? _checksum_ean14(x).ToString() : string.Empty); });
             this.WhenAnyValue(x => x.Code_EAN14_Palette.Value).Subscribe(x => { Code_EAN14_Palette_Key = (x?.Length == 13 ? _checksum_ean14(x).ToString() : string.Empty); });
+
+            // The supplier and sales unit hooks run on the user's changes only: Skip(1) drops the
+            // value loaded from the entity.
+            this.WhenAnyValue(x => x.Fournisseur.Value).Skip(1).Subscribe(x => { FournisseurOnRaisePropertyChanged(Fournisseur, new PropertyChangedEventArgs(nameof(Fournisseur.Value))); });
+            this.WhenAnyValue(x => x.Unite_Vente.Value).Skip(1).Subscribe(x => { UVC_Type_OnRaisePropertyChanged(Unite_Vente, new PropertyChangedEventArgs(nameof(Unite_Vente.Value))); });
+
+            // The entity's values are in the fields now.
+            await LoadFieldValuesAndInitialiseFieldsValues();
         }
 
         /// <summary>

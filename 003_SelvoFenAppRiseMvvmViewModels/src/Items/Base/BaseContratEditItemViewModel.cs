@@ -16,7 +16,7 @@ using Object = System.Object;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
 {
-    public class BaseContratEditItemViewModel<T> : ObservableEditItemViewModel<T> where T : Contrat, new()
+    public partial class BaseContratEditItemViewModel<T> : ObservableEditItemViewModel<T> where T : Contrat, new()
     {
         #region Peuplement des listes différées
         public List<Vue_Pays_List> forChildrenToOptimize_ListPays;

@@ -191,7 +191,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
 
             // The HasChanges action is attached only after loading and the opening callback.
             // Values written up to here run before it is in place.
-            Initialize_7_SetChangesActionInVerificationFields(this);
+            Initialize_7_SetChangesActionInVerificationFields(SelfToCheckModify());
         }
 
         /// <summary>
@@ -951,7 +951,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
 
         #region Set ChangesAction
         /// <summary>
-        /// Every public VerificationField property gets the same action, which sets HasChanges.
+        /// Every public VerificationField property gets the same action, which sets HasChanges and
+        /// starts the form's work common to every control value change.
         /// </summary>
         private void Initialize_7_SetChangesActionInVerificationFields(ObservableEditItemViewModel<T> observableEditItemVM)
         {
@@ -961,7 +962,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
             observableEditItemVM.GetType().GetProperties().ToList().ForEach(x =>
             {
                 if (x.GetValue(observableEditItemVM) is IVerificationField verificationField)
-                    verificationField.ResetChangesAction(() => { this.HasChanges = true; });
+                    verificationField.ResetChangesAction(() => { this.HasChanges = true; _ = CommonChangesOnControlValueChangedEventHandler(new ControlValueChangedEventArgs()); });
             });
         }
         #endregion
