@@ -17,8 +17,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         public VerificationField<bool?> Actif { get; } = new(true);
 
         /// <summary>
-        /// The article is not billable (Article.Is_Not_Facturable); it and IsRepFacturable are kept
-        /// apart by IsRepFacturable_OnRaisePropertyChanged and IsNotFacturable_OnRaisePropertyChanged.
+        /// The article is not billable (Article.Is_Not_Facturable). Ticking it sets IsRepFacturable
+        /// (IsNotFacturable_OnRaisePropertyChanged), which clears it again
+        /// (IsRepFacturable_OnRaisePropertyChanged).
         /// </summary>
         public VerificationField<bool> Is_Not_Facturable { get; } = new(false);
 

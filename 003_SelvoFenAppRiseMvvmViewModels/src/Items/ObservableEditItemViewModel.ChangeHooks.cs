@@ -19,6 +19,29 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
             return this;
         }
 
+        private bool commonChangesEnCours;
+
+        /// <summary>
+        /// Runs the common change work for one control value change. A change made while it runs
+        /// (its own writes to the fields included) starts no second run, so the work does not
+        /// restart itself.
+        /// </summary>
+        private async Task OnControlValueChangedAsync()
+        {
+            if (commonChangesEnCours)
+                return;
+
+            commonChangesEnCours = true;
+            try
+            {
+                await CommonChangesOnControlValueChangedEventHandler(new ControlValueChangedEventArgs());
+            }
+            finally
+            {
+                commonChangesEnCours = false;
+            }
+        }
+
         /// <summary>
         /// Work every form does when one of its controls changes its value; nothing here.
         /// </summary>

@@ -962,7 +962,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
             observableEditItemVM.GetType().GetProperties().ToList().ForEach(x =>
             {
                 if (x.GetValue(observableEditItemVM) is IVerificationField verificationField)
-                    verificationField.ResetChangesAction(() => { this.HasChanges = true; _ = CommonChangesOnControlValueChangedEventHandler(new ControlValueChangedEventArgs()); });
+                    verificationField.ResetChangesAction(() => { this.HasChanges = true; _ = OnControlValueChangedAsync(); });
             });
         }
         #endregion
