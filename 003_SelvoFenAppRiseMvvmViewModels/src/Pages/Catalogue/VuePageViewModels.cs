@@ -139,9 +139,4 @@ namespace SelvoFen.App.Rise.Mvvm.Module
     {
         public VueEntrepriseViewModel() : base(ResourceKeys.Entreprise) { }
     }
-
-    public class VueMaintenanceViewModel : VuePageViewModel
-    {
-        public VueMaintenanceViewModel() : base(ResourceKeys.Maintenance) { }
-    }
 }

@@ -34,5 +34,4 @@ namespace SelvoFen.App.Rise.Mvvm.Module
     public class VueIndexRiseMvvm : VueRiseMvvm<VueIndexViewModel> { }
     public class VueTableRiseMvvm : VueRiseMvvm<VueTableViewModel> { }
     public class VueEntrepriseRiseMvvm : VueRiseMvvm<VueEntrepriseViewModel> { }
-    public class VueMaintenanceRiseMvvm : VueRiseMvvm<VueMaintenanceViewModel> { }
 }
