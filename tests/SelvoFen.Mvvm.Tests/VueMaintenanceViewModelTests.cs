@@ -1,10 +1,13 @@
 using SelvoFen.App.Rise.Mvvm.Module;
 using SelvoFen.App.Rise.Mvvm.ViewModels;
 using SelvoFen.Entities;
+using SelvoFen.Tests;
 using Xunit;
 
 namespace SelvoFen.Mvvm.Tests
 {
+    // In the back end's collection only to run apart from the other tests that set the connected user.
+    [Collection(BackendFixture.Collection)]
     public class VueMaintenanceViewModelTests
     {
         [Fact]
