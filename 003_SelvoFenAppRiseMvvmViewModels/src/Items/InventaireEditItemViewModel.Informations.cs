@@ -15,10 +15,18 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         public Inventaire Item => AssociatedItem;
 
         /// <summary>
-        /// Runs once the form's actions are set; the form's loading starts with the base.
+        /// Runs once the form's actions are set: creates the verification fields, then
+        /// EndConstructor sets the commands (LoadedCommand) like every edit view model's constructor.
         /// </summary>
         protected void OnEditViewModelCreated(Inventaire item)
         {
+            Identifiant = new();
+            Libelle = new();
+            Date_Inventaire = new();
+            Etat = new();
+            IsLight = new();
+            Depot = new();
+            EndConstructor();
         }
 
         public async Task RefreshCurrentInventaire()

@@ -265,6 +265,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
 
             MappedInformation_Sous_Categorie_Dynamique = new Verifications.VerificationField<string?>();
             MappedInformation_Origine_Dynamique = new Verifications.VerificationField<string?>();
+            MappedInformation_Origine_MP_Dynamique = new Verifications.VerificationField<string?>();
             Article_Sous_Categorie_Independantes = new Verifications.VerificationField<BindingList<Vue_Sous_Categorie_Independante_List>?>();
             Article_Sous_Categorie_Independantes_Base = new List<Vue_Sous_Categorie_Independante_List>();
             Article_Pays = new Verifications.VerificationField<BindingList<Vue_Pays_List>?>();

@@ -170,6 +170,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
             Total_Poid_Brut = new VerificationField<Double?>();
             Total_Poid_Net = new VerificationField<Double?>();
             Total_Poid_Net_Egoutte = new VerificationField<Double?>();
+            Retard_Transporteur_Quai = new VerificationField<Boolean>();
             Commentaire = new VerificationField<String>();
             Commentaire_Important = new VerificationField<String>();
             Date_Dernier_Envoi = new VerificationField<DateTime?>();
