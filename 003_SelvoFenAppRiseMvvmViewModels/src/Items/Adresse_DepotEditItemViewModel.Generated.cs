@@ -43,6 +43,18 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             Conditionnement = new();
             Article = new();
             Type_Palette = new();
+            List_Depot = new(DataAccessService.Current.DepotDataStore);
+            List_Salle = new(DataAccessService.Current.SalleDataStore);
+            List_Allee = new(DataAccessService.Current.AlleeDataStore);
+            List_Rayon = new(DataAccessService.Current.RayonDataStore);
+            List_Hauteur = new(DataAccessService.Current.HauteurDataStore);
+            List_Famille = new(DataAccessService.Current.FamilleDataStore);
+            List_Categorie = new(DataAccessService.Current.CategorieDataStore);
+            List_Sous_Categorie = new(DataAccessService.Current.Sous_CategorieDataStore);
+            List_Type_Conditionnement = new(DataAccessService.Current.Type_ConditionnementDataStore);
+            List_Conditionnement = new(DataAccessService.Current.ConditionnementDataStore);
+            List_Article = new(DataAccessService.Current.ArticleDataStore);
+            List_Type_Palette = new(DataAccessService.Current.Type_PaletteDataStore);
             EndConstructor();
         }
 

@@ -175,6 +175,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
             Commentaire_Important = new VerificationField<String>();
             Date_Dernier_Envoi = new VerificationField<DateTime?>();
             List_Devise = new ComboBoxCollection<Devise, Vue_Devise_List>(DataAccessService.Current.DeviseDataStore, null, null, true);
+            List_Depot = new ComboBoxCollection<Depot, Vue_Depot_List>(DataAccessService.Current.DepotDataStore, null, null, true);
         }
 
         protected override void InitializeMoreCommands()
