@@ -170,10 +170,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
             Total_Poid_Brut = new VerificationField<Double?>();
             Total_Poid_Net = new VerificationField<Double?>();
             Total_Poid_Net_Egoutte = new VerificationField<Double?>();
+            Retard_Transporteur_Quai = new VerificationField<Boolean>();
             Commentaire = new VerificationField<String>();
             Commentaire_Important = new VerificationField<String>();
             Date_Dernier_Envoi = new VerificationField<DateTime?>();
             List_Devise = new ComboBoxCollection<Devise, Vue_Devise_List>(DataAccessService.Current.DeviseDataStore, null, null, true);
+            List_Depot = new ComboBoxCollection<Depot, Vue_Depot_List>(DataAccessService.Current.DepotDataStore, null, null, true);
         }
 
         protected override void InitializeMoreCommands()
