@@ -137,6 +137,12 @@ namespace Backend
                 return Results.Json(true);
             });
 
+            // Records of a parent (the stores' GetItemsOf{Parent}Async): {res}/{parent}/{id} lists
+            // the records whose property named parent holds that id, e.g.
+            // Contact_Prospects/Suivi_Commercial/5. The literal and two-id routes above come first.
+            api.MapGet("/{res}/{parent}/{id:long}", (string res, string parent, long id) =>
+                JsonText(new JsonArray(stores.Get(res).Where(r => Store.LongOf(r, parent) == id).ToArray<JsonNode>())));
+
             // Anything else: a plain 404 whose text the client keeps (ByPassErrorSaveService).
             app.MapFallback("{*path}", (HttpRequest request) =>
                 Error(StatusCodes.Status404NotFound, "Route inconnue : " + request.Method + " " + request.Path));

@@ -62,6 +62,15 @@ namespace Backend
             return record[IdName] is JsonValue value && value.TryGetValue(out long id) ? id : 0;
         }
 
+        /// <summary>
+        /// The integer held by a record's property (name matched case-insensitively), else null.
+        /// </summary>
+        public static long? LongOf(JsonObject record, string name)
+        {
+            var node = record.FirstOrDefault(p => string.Equals(p.Key, name, StringComparison.OrdinalIgnoreCase)).Value;
+            return node is JsonValue value && value.TryGetValue(out long id) ? id : null;
+        }
+
         public JsonArray All()
         {
             lock (records)

@@ -91,6 +91,16 @@ namespace SelvoFen.Tests
         }
 
         [Fact]
+        public async Task TheRecordsOfAParentAreListedByItsId()
+        {
+            var suivi = DateTime.Now.Ticks;
+            await Data.Contact_ProspectDataStore.AddEntityAsync(new Contact_Prospect { Suivi_Commercial = suivi, Nom = "Martin" });
+            await Data.Contact_ProspectDataStore.AddEntityAsync(new Contact_Prospect { Suivi_Commercial = suivi + 1, Nom = "Durand" });
+
+            Assert.Equal("Martin", Assert.Single(await Data.Contact_ProspectDataStore.GetItemsOfSuivi_CommercialAsync(suivi)).Nom);
+        }
+
+        [Fact]
         public async Task BulkListIsAddedAndUpdated()
         {
             var items = new List<Sex> { new Sex { Libelle = "A" }, new Sex { Libelle = "B" } };

@@ -317,7 +317,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 			});
 			AddLoadListTask(async () =>
 			{
-				List_Calendars = (await DataAccessService.Current.UtilisateurDataStore.GetCalendars()).ToList();
+				List_Calendars = (await DataAccessService.Current.UtilisateurDataStore.GetCalendars())?.ToList() ?? new();
 			});
 			AddLoadListTask(async () =>
 			{

@@ -33,6 +33,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             PreparationPalettePrinterName = new();
             PreparationBonLivraisonPrinterName = new();
             Type_Tickets = new();
+            Type_Tickets_Base = new List<Vue_Type_Ticket_List>();
             EndConstructor();
         }
 
