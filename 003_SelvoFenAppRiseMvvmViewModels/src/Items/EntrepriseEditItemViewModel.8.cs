@@ -254,9 +254,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             // These values are loaded from the entity after the base population, so they take the
             // entity's values.
-            Client_Delai_Paiement.Value = item.Delai_Paiement_Accepte;
-            Client_Date_Bascule_Commercial = item.Date_Bascule_Commercial;
-            Client_Salarie_Representant.Value = Client_List_Salarie_Representant?.Find(x => x.Identifiant == item.Salarie_Technico_Commercial_Attitre);
+            Client_Delai_Paiement.Value = item?.Delai_Paiement_Accepte;
+            Client_Date_Bascule_Commercial = item?.Date_Bascule_Commercial;
+            Client_Salarie_Representant.Value = Client_List_Salarie_Representant?.Find(x => x.Identifiant == item?.Salarie_Technico_Commercial_Attitre);
             // This is the credit insurance amount as loaded. WorkAfterAdd compares against it to
             // decide whether linked accounts must be updated, so it has to be captured here before
             // any edit.

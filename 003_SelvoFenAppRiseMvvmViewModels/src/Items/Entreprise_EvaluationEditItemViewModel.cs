@@ -39,6 +39,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 			Objet = new();
 			Action_Commentaire = new();
 			Envoye = new();
+			// The marks of the three ratings: the first entry (null) leaves a rating empty; the
+			// verdicts on their average run up to "Très Fiable" above 4, so the marks go from 1 to 5.
+			List_Notes = new List<Tuple<int?, string>>() { new Tuple<int?, string>(null, string.Empty) };
+			for (int note = 1; note <= 5; note++)
+				List_Notes.Add(new Tuple<int?, string>(note, note.ToString()));
 			EndConstructor();
 		}
 

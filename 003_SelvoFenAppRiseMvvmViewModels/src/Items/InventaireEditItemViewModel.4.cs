@@ -198,7 +198,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             this.Type_Mouvement_InterneListView = (await DataAccessService.Current.Type_Mouvement_InterneDataStore.GetItemsAsync(false, false));
             // The view item is fetched again with the second argument set to true, whereas the
             // factories in the constructor pass false.
-            this.CurrentInventaire = (await DataAccessService.Current.InventaireDataStore.GetViewItemAsync(this.Item.ToListId(), true));
+            this.CurrentInventaire = (await DataAccessService.Current.InventaireDataStore.GetViewItemAsync(this.Item?.ToListId() ?? 0, true));
 
             // Each discrepancy row is wrapped in a SelectableObject, and the result is
             // materialised with ToList so that the Selected flags persist across enumerations of
@@ -242,7 +242,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         {
             // The null string is cast so that the overload taking a string first argument is
             // chosen; the contents are filtered by this inventory's Identifiant.
-            this.Inventaire_ContenuListView = await DataAccessService.Current.Inventaire_ContenuDataStore.GetItemsAsync((string)null, this.Item.Identifiant, false);
+            this.Inventaire_ContenuListView = await DataAccessService.Current.Inventaire_ContenuDataStore.GetItemsAsync((string)null, this.Item?.Identifiant ?? 0, false);
         }
 
         /// <summary>

@@ -29,6 +29,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             Jour = new();
             Poids = new();
             Nb_Palette = new();
+            // The days 1 to 7 that Jour's rule accepts, in the week's order (Lundi first).
+            List_Jours = new List<Tuple<int?, string>>
+            {
+                new Tuple<int?, string>(1, "Lundi"),
+                new Tuple<int?, string>(2, "Mardi"),
+                new Tuple<int?, string>(3, "Mercredi"),
+                new Tuple<int?, string>(4, "Jeudi"),
+                new Tuple<int?, string>(5, "Vendredi"),
+                new Tuple<int?, string>(6, "Samedi"),
+                new Tuple<int?, string>(7, "Dimanche"),
+            };
             EndConstructor();
         }
 
