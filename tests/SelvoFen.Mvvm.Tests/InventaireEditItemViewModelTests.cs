@@ -20,6 +20,15 @@ namespace SelvoFen.Mvvm.Tests
         public InventaireEditItemViewModelTests(BackendFixture b) { ApiRest.ChangeAdress(b.Address); ApiRest.ChangePort(b.Port); }
 
         [Fact]
+        public async Task ANewInventoryForm_Loads()
+        {
+            var form = new InventaireEditItemViewModel();
+            await form.LoadedCommand.Execute();
+            Assert.False(form.IsLoading);
+            Assert.Empty(form.Comparaison_Inventaire_ErrorLotListViewFilterSelected);
+        }
+
+        [Fact]
         public async Task IntegratingAQuantityDiscrepancy_StoresACorrectionMovementOfTheDifference()
         {
             var data = DataAccessService.Current;
