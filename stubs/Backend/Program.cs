@@ -117,6 +117,13 @@ namespace Backend
             api.MapGet("/{res}/List/Left/{id:long}", (string res, long id) => Pairs(stores, res, id, null));
             api.MapGet("/{res}/List/Right/{id:long}", (string res, long id) => Pairs(stores, res, null, id));
 
+            // Lines of a master record (the stores' Get{Details}Async, e.g.
+            // Commande_Clients/5/Detail_Commande_Client): the records of the child's store (named
+            // child, else child with a final s) whose property named after the master (res, or res
+            // without its final s) holds that id.
+            api.MapGet("/{res}/{id:long}/{child}", (string res, long id, string child) =>
+                JsonText(new JsonArray(OfMaster(stores, res, id, child).ToArray<JsonNode>())));
+
             // PUT {res}/{idLeft}/{idRight} replaces the record of that pair (it keeps its
             // Identifiant) and answers that Identifiant.
             api.MapPut("/{res}/{left:long}/{right:long}", async (string res, long left, long right, HttpRequest request) =>
@@ -159,6 +166,14 @@ namespace Backend
         private static IResult Pairs(Stores stores, string res, long? left, long? right)
         {
             return JsonText(new JsonArray(stores.Get(res).Pairs(res, left, right).ToArray<JsonNode>()));
+        }
+
+        private static IEnumerable<JsonObject> OfMaster(Stores stores, string res, long id, string child)
+        {
+            var store = stores.Get(child).All().Count > 0 ? stores.Get(child) : stores.Get(child + "s");
+            var master = res.EndsWith("s") ? res.Substring(0, res.Length - 1) : res;
+            return store.Where(r => r.Any(p => (string.Equals(p.Key, res, System.StringComparison.OrdinalIgnoreCase) || string.Equals(p.Key, master, System.StringComparison.OrdinalIgnoreCase))
+                && p.Value is JsonValue value && value.TryGetValue(out long key) && key == id));
         }
 
         private static async Task<JsonNode> ReadBody(HttpRequest request)

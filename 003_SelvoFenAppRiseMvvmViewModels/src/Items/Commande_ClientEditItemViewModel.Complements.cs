@@ -1,3 +1,4 @@
+using SelvoFen.App.Rise.Mvvm.Extensions;
 using SelvoFen.App.Rise.Mvvm.Helpers;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Services;
@@ -9,6 +10,8 @@ using ReactiveUI.Fody.Helpers;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
+using System.Threading.Tasks;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
@@ -102,6 +105,19 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         [Reactive] public BindingList<Detail_Commande_ClientItemViewModel> Detail_Commande_Clients { get; set; } = new BindingList<Detail_Commande_ClientItemViewModel>();
         [Reactive] public Detail_Commande_ClientItemViewModel Detail_Commande_Clients_Selected { get; set; }
         [Reactive] public List<Detail_Commande_ClientItemViewModel> Detail_Commande_Clients_Removed { get; set; } = new List<Detail_Commande_ClientItemViewModel>();
+
+        /// <summary>
+        /// The order's stored lines, read at the step the other master/detail forms read theirs:
+        /// after the lists the lines share are loaded, before the freight-tier check and the
+        /// totals (ConvertModelToItemViewModel) go over them. A new order has none.
+        /// </summary>
+        public override async Task Initialize_2_NNAsync(Commande_Client item)
+        {
+            await base.Initialize_2_NNAsync(item);
+
+            Detail_Commande_Clients = ((await DataAccessService.Current.Commande_ClientDataStore.GetDetails_Commande_ClientAsync(item)) ?? new List<Vue_Detail_Commande_Client_List>())
+                .Select(x => new Detail_Commande_ClientItemViewModel(x)).AsBindingList();
+        }
 
         /// <summary>
         /// Set while lines are added or changed in a batch, so the totals are added up once at the
