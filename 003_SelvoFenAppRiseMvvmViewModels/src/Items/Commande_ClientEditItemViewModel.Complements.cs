@@ -150,6 +150,27 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         public Tuple<Vue_Commande_Client_EDI_List, List<Tuple<Vue_Detail_Commande_Client_EDI_List, Vue_Detail_Contrat_Vente_List_Light>>> Commande_EDI_With_Details { get; set; }
 
         public bool IsEDIGeneration { get; set; }
+
+        /// <summary>
+        /// An order made from an EDI order is filled from it (InitWithEDI: reference, client,
+        /// depot, dates, comment, lines) once the form has loaded (lists, fields, reactions,
+        /// change tracking), before the loading ends. The reactions to a new client skip changes
+        /// made while loading, so what follows the client (ReloadData: delays, the EDI delivery
+        /// and billing addresses, warnings) is run here for the EDI client, once.
+        /// </summary>
+        public override async Task SomeStuffToDoBeforeEndLoaded()
+        {
+            await base.SomeStuffToDoBeforeEndLoaded();
+
+            if (IsEDIGeneration)
+            {
+                // InitWithEDI picks the client in the client list: it is read first.
+                await List_Client.LoadItemsAsync();
+                await List_Client.WaitForLoaded();
+                await InitWithEDI();
+                await ReloadData(Client.Value);
+            }
+        }
         #endregion
 
         #region Running totals and checks
