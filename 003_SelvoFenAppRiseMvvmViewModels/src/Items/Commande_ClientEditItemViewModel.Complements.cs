@@ -40,7 +40,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             IsEDIGeneration = commande_EDI_With_Details != null;
 
             Client = new();
-            List_Client = new ComboBoxCollection<Client, Vue_Client_List>(DataAccessService.Current.ClientDataStore);
+            List_Client = new ComboBoxCollection<Client, Vue_Client_List>(DataAccessService.Current.ClientDataStore, List_Client_predicate);
             Commande_Client_EDI = new();
             Numero_Client = new();
             Declare_Douane = new();
@@ -105,6 +105,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         [Reactive] public BindingList<Detail_Commande_ClientItemViewModel> Detail_Commande_Clients { get; set; } = new BindingList<Detail_Commande_ClientItemViewModel>();
         [Reactive] public Detail_Commande_ClientItemViewModel Detail_Commande_Clients_Selected { get; set; }
         [Reactive] public List<Detail_Commande_ClientItemViewModel> Detail_Commande_Clients_Removed { get; set; } = new List<Detail_Commande_ClientItemViewModel>();
+
+        /// <summary>
+        /// An opened order's client, from the client list (its entity holds only the client's
+        /// identifier).
+        /// </summary>
+        public override async Task Initialize_1_FKAsync(Commande_Client item)
+        {
+            await base.Initialize_1_FKAsync(item);
+
+            Client.Value = List_Client.GetMySelectedItem(item?.Client);
+        }
 
         /// <summary>
         /// The order's stored lines, read at the step the other master/detail forms read theirs:

@@ -147,6 +147,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         {
             await base.Initialize_0_LoadListsAsync();
 
+            // The clients to pick from; an opened order's own client first, so Initialize_1_FKAsync
+            // finds it.
+            AddLoadListTask(async () =>
+            {
+                await List_Client.FirstloadItems(IsEditing, AssociatedItem?.Client);
+            });
             AddLoadListTask(async () =>
             {
                 forChildrenToOptimize_List_Detail_Contrat_Vente = (await DataAccessService.Current.Detail_Contrat_VenteDataStore.GetLightItemsAsync())?.ToList() ?? new List<Vue_Detail_Contrat_Vente_List_Light>();

@@ -1074,9 +1074,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
                         // long or long? key. The object's Identifiant is written instead. For
                         // example, a Salarie_Saisie field holding a Vue_Utilisateur_List gives the
                         // entity that user's Identifiant. It relies on the wording of the
-                        // conversion error text, so other wordings skip the fallback and leave the
-                        // property unset.
-                        if(ex.Message.Contains("en type 'System.Int64'") || ex.Message.Contains("en type 'System.Nullable`1[System.Int64]"))
+                        // conversion error text (French or English runtime), so other wordings
+                        // skip the fallback and leave the property unset.
+                        if(ex.Message.Contains("en type 'System.Int64'") || ex.Message.Contains("en type 'System.Nullable`1[System.Int64]") || ex.Message.Contains("to type 'System.Int64'") || ex.Message.Contains("to type 'System.Nullable`1[System.Int64]"))
                         {
                             try
                             {
