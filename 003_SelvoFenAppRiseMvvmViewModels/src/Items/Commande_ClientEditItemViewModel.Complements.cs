@@ -99,6 +99,19 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// </summary>
         public DateTime? Date_Livraison_Init { get; set; }
         public DateTime? Date_Depart_Init { get; set; }
+
+        /// <summary>
+        /// The order's client, from its stored client id, as the order forms load their foreign
+        /// keys: the client list is read (an opened order's client first, so it can be picked at
+        /// once) and the order's client picked in it, before the lines, which read it, are built.
+        /// </summary>
+        public override async Task Initialize_1_FKAsync(Commande_Client item)
+        {
+            await base.Initialize_1_FKAsync(item);
+
+            await List_Client.FirstloadItems(IsEditing, item?.Client);
+            Client.Value = List_Client.GetMySelectedItem(item?.Client);
+        }
         #endregion
 
         #region Lines
@@ -164,8 +177,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             if (IsEDIGeneration)
             {
-                // InitWithEDI picks the client in the client list: it is read first.
-                await List_Client.LoadItemsAsync();
+                // InitWithEDI picks the client in the client list: its read (started in
+                // Initialize_1_FKAsync) is awaited first.
                 await List_Client.WaitForLoaded();
                 await InitWithEDI();
                 await ReloadData(Client.Value);

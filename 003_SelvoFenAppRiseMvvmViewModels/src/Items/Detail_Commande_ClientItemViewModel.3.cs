@@ -218,6 +218,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
         public async Task LoadArticlesAsync()
         {
+            // The line's article list (Load_Article, piece .6): the contract line's article, or
+            // the articles a line without contract line may take.
+            await Load_Article();
         }
         private async Task<Vue_Client_List> GetInitialClient(Vue_Detail_Commande_Client_List entity)
         {
