@@ -99,23 +99,28 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// </summary>
         public DateTime? Date_Livraison_Init { get; set; }
         public DateTime? Date_Depart_Init { get; set; }
+
+        /// <summary>
+        /// The order's client, from its stored client id, as the order forms load their foreign
+        /// keys: the client list is read (an opened order's client first, so it can be picked at
+        /// once) and the order's client picked in it, before the lines, which read it, are built.
+        /// </summary>
+        public override async Task Initialize_1_FKAsync(Commande_Client item)
+        {
+            await base.Initialize_1_FKAsync(item);
+
+            await List_Client.FirstloadItems(IsEditing, item?.Client);
+            Client.Value = List_Client.GetMySelectedItem(item?.Client);
+            // The depot too (set again, the same, with the currency afterwards): the lines built
+            // next offer their articles by the order's depot (a sample depot takes any article).
+            Depot.Value = List_Depot.GetMySelectedItem(item?.Depot);
+        }
         #endregion
 
         #region Lines
         [Reactive] public BindingList<Detail_Commande_ClientItemViewModel> Detail_Commande_Clients { get; set; } = new BindingList<Detail_Commande_ClientItemViewModel>();
         [Reactive] public Detail_Commande_ClientItemViewModel Detail_Commande_Clients_Selected { get; set; }
         [Reactive] public List<Detail_Commande_ClientItemViewModel> Detail_Commande_Clients_Removed { get; set; } = new List<Detail_Commande_ClientItemViewModel>();
-
-        /// <summary>
-        /// An opened order's client, from the client list (its entity holds only the client's
-        /// identifier).
-        /// </summary>
-        public override async Task Initialize_1_FKAsync(Commande_Client item)
-        {
-            await base.Initialize_1_FKAsync(item);
-
-            Client.Value = List_Client.GetMySelectedItem(item?.Client);
-        }
 
         /// <summary>
         /// The order's stored lines, read at the step the other master/detail forms read theirs:
@@ -175,8 +180,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             if (IsEDIGeneration)
             {
-                // InitWithEDI picks the client in the client list: it is read first.
-                await List_Client.LoadItemsAsync();
+                // InitWithEDI picks the client in the client list: its read (started in
+                // Initialize_1_FKAsync) is awaited first.
                 await List_Client.WaitForLoaded();
                 await InitWithEDI();
                 await ReloadData(Client.Value);
