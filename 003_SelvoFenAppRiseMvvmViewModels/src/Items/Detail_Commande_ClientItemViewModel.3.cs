@@ -218,8 +218,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
         public async Task LoadArticlesAsync()
         {
-            // The line's article list (Load_Article, piece .6): the contract line's article, or
-            // the articles a line without contract line may take.
+            // The articles the line may take (piece .6's Load_Article): the contract line's article,
+            // else all articles for a free client or a sample depot, else the non-merchandise ones.
             await Load_Article();
         }
         private async Task<Vue_Client_List> GetInitialClient(Vue_Detail_Commande_Client_List entity)
