@@ -120,7 +120,7 @@ namespace Backend
             // Lines of a master record (the stores' Get{Details}Async, e.g.
             // Commande_Clients/5/Detail_Commande_Client): the records of the child's store (named
             // child, else child with a final s) whose property named after the master (res, or res
-            // without its final s) holds that id.
+            // without the plural s of one of its words) holds that id.
             api.MapGet("/{res}/{id:long}/{child}", (string res, long id, string child) =>
                 JsonText(new JsonArray(OfMaster(stores, res, id, child).ToArray<JsonNode>())));
 
@@ -150,6 +150,19 @@ namespace Backend
             api.MapGet("/{res}/{parent}/{id:long}", (string res, string parent, long id) =>
                 JsonText(new JsonArray(stores.Get(res).Where(r => Store.LongOf(r, parent) == id).ToArray<JsonNode>())));
 
+            // Records whose properties hold the values the route names (text of the value,
+            // case-insensitive): {res}/Light/{property}/{value}, e.g. Clients/Light/Identifiant/5,
+            // and {res}/{p1}/{v1}/{p2}/{v2}, e.g. Contrat_Vente_Contenus/Contrat_Vente/5/Version/2.
+            api.MapGet("/{res}/Light/{property}/{value}", (string res, string property, string value) =>
+                JsonText(new JsonArray(stores.Get(res).Where(r => Holds(r, property, value)).ToArray<JsonNode>())));
+            api.MapGet("/{res}/{p1}/{v1}/{p2}/{v2}", (string res, string p1, string v1, string p2, string v2) =>
+                JsonText(new JsonArray(stores.Get(res).Where(r => Holds(r, p1, v1) && Holds(r, p2, v2)).ToArray<JsonNode>())));
+
+            // ArticleDataStoreCloud.GetArticlesNonMarchandiseAsync: the articles whose
+            // IsNotMarchandise (Article) is true.
+            api.MapGet("/Articles/GetArticlesNonMarchandiseLight", () =>
+                JsonText(new JsonArray(stores.Get("Articles").Where(r => Holds(r, "IsNotMarchandise", "true")).ToArray<JsonNode>())));
+
             // Anything else: a plain 404 whose text the client keeps (ByPassErrorSaveService).
             app.MapFallback("{*path}", (HttpRequest request) =>
                 Error(StatusCodes.Status404NotFound, "Route inconnue : " + request.Method + " " + request.Path));
@@ -177,9 +190,20 @@ namespace Backend
         private static IEnumerable<JsonObject> OfMaster(Stores stores, string res, long id, string child)
         {
             var store = stores.Get(child).All().Count > 0 ? stores.Get(child) : stores.Get(child + "s");
-            var master = res.EndsWith("s") ? res.Substring(0, res.Length - 1) : res;
-            return store.Where(r => r.Any(p => (string.Equals(p.Key, res, System.StringComparison.OrdinalIgnoreCase) || string.Equals(p.Key, master, System.StringComparison.OrdinalIgnoreCase))
+            // The master's name: res, or res without the plural s that ends one of its words
+            // (Commande_Clients, Contrats_Vente -> Commande_Client, Contrat_Vente).
+            var words = res.Split('_');
+            var masters = Enumerable.Range(0, words.Length).Where(i => words[i].EndsWith("s"))
+                .Select(i => string.Join("_", words.Select((w, j) => j == i ? w.Substring(0, w.Length - 1) : w)))
+                .Append(res).ToList();
+            return store.Where(r => r.Any(p => masters.Any(m => string.Equals(p.Key, m, System.StringComparison.OrdinalIgnoreCase))
                 && p.Value is JsonValue value && value.TryGetValue(out long key) && key == id));
+        }
+
+        private static bool Holds(JsonObject record, string property, string value)
+        {
+            var node = record.FirstOrDefault(p => string.Equals(p.Key, property, System.StringComparison.OrdinalIgnoreCase)).Value;
+            return node is JsonValue && string.Equals(node.ToString(), value, System.StringComparison.OrdinalIgnoreCase);
         }
 
         private static async Task<JsonNode> ReadBody(HttpRequest request)

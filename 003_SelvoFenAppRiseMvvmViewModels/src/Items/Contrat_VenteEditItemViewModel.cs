@@ -47,6 +47,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             // Registers a lambda that returns this instance, so callers of the key get the live
             // view model.
             ByPassService_WithReturn.Current.Initialize(ByPassService_WithReturn_Keys.Contrat_VenteEditItemViewModel, () => this);
+            // The contract in front (built, or its window activated) is the one its lines built
+            // without a contract (Detail_Contrat_VenteItemViewModel.FonctionConstructeurCommun) use.
+            ByPassService_WithReturn.Current.Initialize(ByPassService_WithReturn_Keys.Contrat_Vente_Front, () => this);
         }
 
         /// <summary>
