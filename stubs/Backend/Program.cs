@@ -147,8 +147,15 @@ namespace Backend
             // Records of a parent (the stores' GetItemsOf{Parent}Async): {res}/{parent}/{id} lists
             // the records whose property named parent holds that id, e.g.
             // Contact_Prospects/Suivi_Commercial/5. The literal and two-id routes above come first.
-            api.MapGet("/{res}/{parent}/{id:long}", (string res, string parent, long id) =>
-                JsonText(new JsonArray(stores.Get(res).Where(r => Store.LongOf(r, parent) == id).ToArray<JsonNode>())));
+            // A name that the stored records do not hold as a property is no parent but a query of
+            // its own (e.g. Articles/GetFamillesofFournisseur/3, read as a text): unknown, as before.
+            api.MapGet("/{res}/{parent}/{id:long}", (string res, string parent, long id, HttpRequest request) =>
+            {
+                var records = stores.Get(res).Where(r => true).ToList();
+                if (records.Count > 0 && !records.Any(r => r.Any(p => string.Equals(p.Key, parent, System.StringComparison.OrdinalIgnoreCase))))
+                    return Error(StatusCodes.Status404NotFound, "Route inconnue : " + request.Method + " " + request.Path);
+                return JsonText(new JsonArray(records.Where(r => Store.LongOf(r, parent) == id).ToArray<JsonNode>()));
+            });
 
             // Records whose properties hold the values the route names (text of the value,
             // case-insensitive): {res}/Light/{property}/{value}, e.g. Clients/Light/Identifiant/5,
