@@ -37,6 +37,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             MappedInformation_Salaries_Dynamique = new();
             Salaries = new();
             ComAchat_Contenus = new();
+            ComAchat_Contenus_Removed = new();
             EndConstructor();
         }
 

@@ -39,6 +39,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             Code = new();
             Famille = new();
             Materiaux = new();
+            ListPrix_Euro_Kilo_Emballage_Materiaux_Supprimes = new();
             EndConstructor();
         }
 

@@ -69,8 +69,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             creditsafe_provider_description = new();
             creditsafe_safenumber = new();
             Contacts = new();
+            Contacts_Removed = new();
+            Contacts_Updated = new();
             Adresse_Entreprises = new();
+            Adresse_Entreprises_Removed = new();
+            Adresse_Entreprises_Updated = new();
             Informations_Bancaires = new();
+            Informations_Bancaires_Removed = new();
+            Informations_Bancaires_Updated = new();
             Client_Livraison_72H = new();
             Client_Prospect = new();
             Client_Code = new();

@@ -24,6 +24,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             : base(item, x => x?.Identifiant, SelvoFen.Strings.Enums.ResourceKeys.Page_Actions_Specifiques_Categorie_Routines, SelvoFen.Strings.Enums.ResourceKeys.Page_Actions_Specifiques_Categorie_Routines, null, identifierFromAnotherModule)
         {
             Identifiant = new();
+            Routines_ProgrammeList = new BindingList<Routines_ProgrammeEditItemViewModelSelectable>();
+            ResetRoutines_Programme();
             EndConstructor();
         }
 

@@ -26,6 +26,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             Etat = new();
             IsLight = new();
             Depot = new();
+            Inventaire_Contenus_Removed = new();
             EndConstructor();
         }
 

@@ -72,6 +72,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             Montant_Deduction_Client = new();
             Montant_Remboursement_Client = new();
             Depot = new();
+            Reclamation_Contenus_Removed = new();
             EndConstructor();
         }
 

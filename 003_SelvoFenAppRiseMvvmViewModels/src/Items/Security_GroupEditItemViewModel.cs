@@ -25,6 +25,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             Identifiant = new();
             Libelle = new();
             Contenu = new();
+            ContenuList = new BindingList<SecurityKeyEditItemViewModel>();
+            ResetSecurity_Group();
             EndConstructor();
         }
 

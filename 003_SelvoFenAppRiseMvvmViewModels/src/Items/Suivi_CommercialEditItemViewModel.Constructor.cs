@@ -43,6 +43,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             Adresse_Prospect = new();
             Salaries = new();
             Contacts = new();
+            ListContact_Prospect_Supprimes = new();
         }
     }
 }

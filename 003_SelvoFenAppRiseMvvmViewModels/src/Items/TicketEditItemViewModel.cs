@@ -56,6 +56,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             Famille = new();
             Statut_Ticket = new();
             Ticket_Demandeurs = new();
+            ListArticle_Reservation_Ticket_Supprimes = new();
             // Opened from the page of my own tickets.
             FromMyAccount = fromMyAccount;
             EndConstructor();

@@ -32,6 +32,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             Motif = new();
             Commentaire = new();
             Veille_Reglementaire_Familles = new();
+            ListVeille_Reglementaire_Fournisseur_Supprimes = new();
             EndConstructor();
         }
 

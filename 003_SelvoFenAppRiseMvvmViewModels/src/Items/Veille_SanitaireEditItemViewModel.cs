@@ -39,6 +39,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             Famille = new();
             Origine = new();
             Veille_Sanitaire_Articles = new();
+            ListVeille_Sanitaire_Fournisseur_Supprimes = new();
             EndConstructor();
         }
 
