@@ -77,6 +77,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             Informations_Bancaires = new();
             Informations_Bancaires_Removed = new();
             Informations_Bancaires_Updated = new();
+            ListArticle_Supprimes = new();
+            ListArticle_Exclu_Supprimes = new();
+            ListGroupes_Supprimes = new();
             Client_Livraison_72H = new();
             Client_Prospect = new();
             Client_Code = new();

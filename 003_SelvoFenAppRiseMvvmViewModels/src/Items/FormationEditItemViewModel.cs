@@ -54,6 +54,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             Date_Fin = new();
             Etat_Formation = new();
             Domaine_Formation = new();
+            Formation_Demandeurs_Removed = new();
             Formation_Participants_Supprimes = new();
             EndConstructor();
         }

@@ -62,6 +62,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             Sous_Traitant = new();
             Date_Sous_Traitant = new();
             Ordre_Transport_Contenus = new();
+            Ordre_Transport_Contenus_Removed = new();
             ListOrdre_Transport_Type_Palette_Supprimes = new();
             EndConstructor();
         }
