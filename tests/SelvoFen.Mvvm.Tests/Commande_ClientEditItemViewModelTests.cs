@@ -1,8 +1,10 @@
 using SelvoFen.App.Constants;
+using SelvoFen.App.Rise.Mvvm.ViewModels;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Tests;
+using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Xunit;
@@ -34,6 +36,39 @@ namespace SelvoFen.Mvvm.Tests
             Assert.Equal(client, form.Client.Value?.Identifiant);
             Assert.Equal(article, form.Detail_Commande_Clients[0].Article);
             Assert.Equal(3, form.Detail_Commande_Clients[0].Quantite);
+        }
+
+        [Fact]
+        public async Task SavingANewOrderWithALine_StoresTheOrderWithItsClient_AndTheLineUnderIt()
+        {
+            var data = DataAccessService.Current;
+            ShellViewModel.Current.ConnectedUser ??= new Utilisateur { Matricule = "U042" };
+            await data.DeviseDataStore.AddEntityAsync(new Devise { IsDefault = true });
+            var client = (await data.ClientDataStore.AddEntityAsync(new Client())).Item2;
+            var depot = (await data.DepotDataStore.AddEntityAsync(new Depot { IsEchantillons = true })).Item2;
+            var article = (await data.ArticleDataStore.AddEntityAsync(new Article { Libelle_Long = "Pommes", IsRep = false })).Item2;
+
+            // The page's Add path, then what the user fills before the lines grid opens.
+            var form = new Commande_ClientEditItemViewModel();
+            await form.WaitUntilEndOfLoadingAsync(false);
+            form.Client.Value = await data.ClientDataStore.GetViewItemAsync(client);
+            form.Depot.Value = await data.DepotDataStore.GetViewItemAsync(depot);
+            form.Date_Depart.Value = new DateTime(2026, 12, 14);
+            form.Date_Livraison.Value = new DateTime(2026, 12, 15);
+            form.Nombre_Palette_Sol.Value = 1;
+            // A new row of the lines grid; the article picked from its list.
+            var ligne = form.Detail_Commande_Clients.AddNew();
+            ligne.Article_Selected = ligne.List_Article.Single(x => x.Identifiant == article);
+            ligne.Quantite = 3;
+            ligne.Prix_Unitaire = 2;
+
+            await form.GetEntityToSaveAsync();
+            var saved = await form.SaveAsync();
+
+            Assert.True(saved.Item1);
+            Assert.Equal(client, (await data.Commande_ClientDataStore.GetItemAsync(saved.Item2)).Client);
+            var stored = (await data.Detail_Commande_ClientDataStore.GetItemsAsync()).Single(x => x.Article == article);
+            Assert.Equal((saved.Item2, 3d), (stored.Commande_Client, stored.Quantite.Value));
         }
     }
 }

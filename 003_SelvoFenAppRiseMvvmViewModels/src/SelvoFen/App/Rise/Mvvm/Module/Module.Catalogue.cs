@@ -15,15 +15,10 @@ namespace SelvoFen.App.Rise.Mvvm.Module
 
   /// <summary>
   /// The constructors the maintenance catalogue (Modules.List) builds its tiles with. The tile
-  /// image, logo size and colours it gives have no counterpart in Module and are not kept.
+  /// image, logo size, colours and group it gives have no counterpart in Module and are not kept.
   /// </summary>
   public partial class Module
   {
-    /// <summary>
-    /// Group of the maintenance catalogue the module belongs to.
-    /// </summary>
-    public ModuleGroup_Enum? Groupe;
-
     /// <summary>
     /// Tells whether the module is offered to the connected user; null means always.
     /// </summary>
@@ -47,7 +42,6 @@ namespace SelvoFen.App.Rise.Mvvm.Module
       TitleContent = titleContent;
       LogoFontAwesomeWpf = logo;
       GoTo = functionToRunWhenClick;
-      Groupe = groupe;
       IsVisible = isVisible;
     }
   }
