@@ -1,6 +1,6 @@
 // Stand-in for Telerik UI for WPF: the DataProvider of a RadVirtualGrid. It wraps the source in
 // a QueryableCollectionView, gives one column per public property of the items, and answers
-// cell and header values through its overridable hooks.
+// the grid's cell and header values through its overridable hooks.
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -39,6 +39,22 @@ namespace Telerik.Windows.Controls.VirtualGrid
                 }
                 return itemProperties;
             }
+        }
+
+        /// <summary>The value the grid shows in a cell, as OnCellValueNeeded gives it.</summary>
+        internal object GetCellValue(int rowIndex, int columnIndex)
+        {
+            var e = new CellValueEventArgs(rowIndex, columnIndex);
+            OnCellValueNeeded(e);
+            return e.Value;
+        }
+
+        /// <summary>The header the grid shows above a column, as OnHeaderValueNeeded gives it.</summary>
+        internal object GetColumnHeaderValue(int columnIndex)
+        {
+            var e = new HeaderValueEventArgs(columnIndex, VirtualGridOrientation.Horizontal);
+            OnHeaderValueNeeded(e);
+            return e.Value;
         }
 
         /// <summary>Sets e.Value to the value of the cell's property on the row item.</summary>
