@@ -37,7 +37,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 // editor from the row selected now, not from whatever is selected when the lazy
                 // view model is created.
                 SelvoFen.Entities_Lists.Vue_Adresse_Entreprise_List Adresse_Entreprise = Adresse_Entreprises_Selected;
-                await new LazyViewModel<Adresse_EntrepriseEditItemViewModel>(() => new Adresse_EntrepriseEditItemViewModel(Adresse_Entreprise)).NavigateInWindowAndWaitAsync();
+                await new LazyViewModel<Adresse_EntrepriseEditItemViewModel>(() => new Adresse_EntrepriseEditItemViewModel(Adresse_Entreprise, code)).NavigateInWindowAndWaitAsync();
 
                 // Runs only after the editor window closes; the code from InitializeAction keys
                 // the result, and a result that is not a Vue_Adresse_Entreprise_List becomes null
@@ -55,7 +55,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             if (Contacts_Selected != null)
             {
                 string code = WaitingFormService.Current.InitializeAction("Entreprise");
-                await new LazyViewModel<ContactEditItemViewModel>(() => new ContactEditItemViewModel(Contacts_Selected)).NavigateInWindowAndWaitAsync();
+                await new LazyViewModel<ContactEditItemViewModel>(() => new ContactEditItemViewModel(Contacts_Selected, code)).NavigateInWindowAndWaitAsync();
 
                 object _Modified = await WaitingFormService.Current.WaitForActionEndingAsync(code);
 
@@ -81,7 +81,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 // Captured before the await for the same reason as the address editor: the factory
                 // must see the row selected at click time.
                 SelvoFen.Entities_Lists.Vue_Informations_Bancaire_Entreprise_List infobancaires = Informations_Bancaires_Selected;
-                await new LazyViewModel<Informations_Bancaire_EntrepriseEditItemViewModel>(() => new Informations_Bancaire_EntrepriseEditItemViewModel(infobancaires)).NavigateInWindowAndWaitAsync();
+                await new LazyViewModel<Informations_Bancaire_EntrepriseEditItemViewModel>(() => new Informations_Bancaire_EntrepriseEditItemViewModel(infobancaires, code)).NavigateInWindowAndWaitAsync();
 
                 object _Modified = await WaitingFormService.Current.WaitForActionEndingAsync(code);
 

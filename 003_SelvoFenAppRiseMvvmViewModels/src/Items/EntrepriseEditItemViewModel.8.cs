@@ -281,7 +281,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     // Any result returned by the carrier window is awaited but not added to this
                     // record.
                     await new LazyViewModel<Messagerie_EntrepriseEditItemViewModel>(() =>
-                         new Messagerie_EntrepriseEditItemViewModel()).NavigateInWindowAndWaitAsync();
+                         new Messagerie_EntrepriseEditItemViewModel(null, code)).NavigateInWindowAndWaitAsync();
                     await WaitingFormService.Current.WaitForActionEndingAsync(code);
                 }));
             }
@@ -297,7 +297,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     string parameterName = "Entreprise";
                     string code = WaitingFormService.Current.InitializeAction(parameterName);
                     await new LazyViewModel<Informations_Bancaire_EntrepriseEditItemViewModel>(() =>
-                         new Informations_Bancaire_EntrepriseEditItemViewModel()).NavigateInWindowAndWaitAsync();
+                         new Informations_Bancaire_EntrepriseEditItemViewModel(null, code)).NavigateInWindowAndWaitAsync();
                     var result = await WaitingFormService.Current.WaitForActionEndingAsync(code);
                     // The result is added only when it is bank details. Any other type becomes
                     // null through the "as" cast, as does a cancelled window.
@@ -316,7 +316,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     string parameterName = "Entreprise";
                     string code = WaitingFormService.Current.InitializeAction(parameterName);
                     await new LazyViewModel<Adresse_EntrepriseEditItemViewModel>(() =>
-                         new Adresse_EntrepriseEditItemViewModel()).NavigateInWindowAndWaitAsync();
+                         new Adresse_EntrepriseEditItemViewModel(null, code)).NavigateInWindowAndWaitAsync();
                     var result = await WaitingFormService.Current.WaitForActionEndingAsync(code);
                     // New addresses go into the bound list, so the grid shows them before the
                     // company itself is saved.
@@ -335,7 +335,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     string parameterName = "Entreprise";
                     string code = WaitingFormService.Current.InitializeAction(parameterName);
                     await new LazyViewModel<ContactEditItemViewModel>(() =>
-                         new ContactEditItemViewModel()).NavigateInWindowAndWaitAsync();
+                         new ContactEditItemViewModel(null, code)).NavigateInWindowAndWaitAsync();
                     var result = await WaitingFormService.Current.WaitForActionEndingAsync(code);
                     // New contacts are added only when the window returns a contact entry.
                     Contacts?.Value?.TryToAdd(result as Vue_Contact_List);
@@ -360,7 +360,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     // window is open does not affect which address is edited.
                     var adresse_Entreprise = Adresse_Entreprises_Selected;
                     await new LazyViewModel<Adresse_EntrepriseEditItemViewModel>(() =>
-                         new Adresse_EntrepriseEditItemViewModel(adresse_Entreprise)).NavigateInWindowAndWaitAsync();
+                         new Adresse_EntrepriseEditItemViewModel(adresse_Entreprise, code)).NavigateInWindowAndWaitAsync();
                     var result = await WaitingFormService.Current.WaitForActionEndingAsync(code);
                     // The edited address goes back through TryToAdd, which decides whether it is
                     // added to the list.

@@ -36,7 +36,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 // The action code is taken before the window opens so that the result the editor
                 // returns can be matched to this request.
                 var code = WaitingFormService.Current.InitializeAction("Entreprise");
-                await AppViewModel.Instance.Contact.Edition.NavigateInWindowAndWaitAsync();
+                await AppViewModel.Instance.Contact.Edition(code).NavigateInWindowAndWaitAsync();
             
                 // Waits on the same code that was initialized above to collect the record the
                 // window returned.
@@ -55,7 +55,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             {
                 var code = WaitingFormService.Current.InitializeAction("Entreprise");
                 var param = new NavigationParam(){Object = Informations_Bancaires_Selected};
-                await AppViewModel.Instance.Informations_Bancaire_Entreprise.Edition.NavigateInWindowAndWaitAsync();
+                await AppViewModel.Instance.Informations_Bancaire_Entreprise.Edition(code).NavigateInWindowAndWaitAsync();
             
                 var res = await WaitingFormService.Current.WaitForActionEndingAsync(code);
 

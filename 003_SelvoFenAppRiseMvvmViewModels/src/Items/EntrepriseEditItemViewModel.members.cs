@@ -291,10 +291,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// Opens the child edit form in a window and adds what it returns to the list, as the
         /// update handlers of the address, contact and bank rows do.
         /// </summary>
-        private async Task AddFromWindowAsync<TEditViewModel, TRow>(Func<TEditViewModel> create, BindingList<TRow> list) where TEditViewModel : ObservableEditItemViewModel where TRow : class
+        private async Task AddFromWindowAsync<TEditViewModel, TRow>(Func<string, TEditViewModel> create, BindingList<TRow> list) where TEditViewModel : ObservableEditItemViewModel where TRow : class
         {
             string code = WaitingFormService.Current.InitializeAction("Entreprise");
-            await new LazyViewModel<TEditViewModel>(create).NavigateInWindowAndWaitAsync();
+            await new LazyViewModel<TEditViewModel>(() => create(code)).NavigateInWindowAndWaitAsync();
             object _Added = await WaitingFormService.Current.WaitForActionEndingAsync(code);
             list?.TryToAdd(_Added as TRow);
         }
@@ -311,17 +311,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             list.TryToAdd(copy);
         }
 
-        private void InitializeAddContactCommand() => AddContactCommand = Command.Create(async x => await AddFromWindowAsync(() => new ContactEditItemViewModel(null, "Entreprise"), Contacts?.Value), this);
+        private void InitializeAddContactCommand() => AddContactCommand = Command.Create(async x => await AddFromWindowAsync(code => new ContactEditItemViewModel(null, code), Contacts?.Value), this);
         private void InitializeDuplicateContactCommand() => DuplicateContactCommand = Command.Create(x => DuplicateRow(Contacts_Selected, Contacts?.Value), this);
         private void InitializeRemoveContactCommand() => RemoveContactCommand = Command.Create(x => Supprimer_4(), this);
         private void InitializeUpdateContactCommand() => UpdateContactCommand = Command.Create(x => PerformManageCtcsAsync(), this);
 
-        private void InitializeAddAdresse_EntrepriseCommand() => AddAdresse_EntrepriseCommand = Command.Create(async x => await AddFromWindowAsync(() => new Adresse_EntrepriseEditItemViewModel(null, "Entreprise"), Adresse_Entreprises?.Value), this);
+        private void InitializeAddAdresse_EntrepriseCommand() => AddAdresse_EntrepriseCommand = Command.Create(async x => await AddFromWindowAsync(code => new Adresse_EntrepriseEditItemViewModel(null, code), Adresse_Entreprises?.Value), this);
         private void InitializeDuplicateAdresse_EntrepriseCommand() => DuplicateAdresse_EntrepriseCommand = Command.Create(x => DuplicateRow(Adresse_Entreprises_Selected, Adresse_Entreprises?.Value), this);
         private void InitializeRemoveAdresse_EntrepriseCommand() => RemoveAdresse_EntrepriseCommand = Command.Create(x => Supprimer(), this);
         private void InitializeUpdateAdresse_EntrepriseCommand() => UpdateAdresse_EntrepriseCommand = Command.Create(x => PerformManageAdres_EntsAsync(), this);
 
-        private void InitializeAddInformations_BancaireCommand() => AddInformations_BancaireCommand = Command.Create(async x => await AddFromWindowAsync(() => new Informations_Bancaire_EntrepriseEditItemViewModel(null, "Entreprise"), Informations_Bancaires?.Value), this);
+        private void InitializeAddInformations_BancaireCommand() => AddInformations_BancaireCommand = Command.Create(async x => await AddFromWindowAsync(code => new Informations_Bancaire_EntrepriseEditItemViewModel(null, code), Informations_Bancaires?.Value), this);
         private void InitializeDuplicateInformations_BancaireCommand() => DuplicateInformations_BancaireCommand = Command.Create(x => DuplicateRow(Informations_Bancaires_Selected, Informations_Bancaires?.Value), this);
         private void InitializeRemoveInformations_BancaireCommand() => RemoveInformations_BancaireCommand = Command.Create(x => Supprimer_5(), this);
         private void InitializeUpdateInformations_BancaireCommand() => UpdateInformations_BancaireCommand = Command.Create(x => PerformManageInfos_BancsAsync(), this);

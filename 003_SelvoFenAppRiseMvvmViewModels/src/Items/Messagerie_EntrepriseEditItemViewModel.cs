@@ -1,4 +1,7 @@
 using ReactiveUI.Fody.Helpers;
+using System;
+using System.Threading.Tasks;
+using SelvoFen.App.Services;
 using SelvoFen.Entities_Lists;
 using static SelvoFen.App.Rise.Mvvm.Verifications;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
@@ -24,5 +27,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         public VerificationField<string> Code_Messagerie { set; get; }
 
         #endregion
+
+        public override async Task<Tuple<bool, long>> SaveAsync()
+        {
+            // Opened from the company form: the carrier is handed back to its waiting action, as
+            // the address and bank details forms do.
+            if (FromAnotherModule)
+            {
+                await WaitingFormService.Current.EndActionAsync(IdentifierFromAnotherModule, toAddOrUpdate);
+                return new Tuple<bool, long>(true, 0);
+            }
+            return await base.SaveAsync();
+        }
     }
 }
