@@ -1,3 +1,4 @@
+using ReactiveUI;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items.Selectable;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Windows;
@@ -12,12 +13,19 @@ using static SelvoFen.Logic.Enums;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reactive;
 using System.Threading.Tasks;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public partial class Commande_ClientEditItemViewModel : BaseCommandeEditItemViewModel<Commande_Client>
     {
+        /// <summary>
+        /// Adds lines to the order from the client's contract lines (or free articles) picked in
+        /// the import window.
+        /// </summary>
+        public ReactiveCommand<Object, Unit> Import_ContenuCommand { get; private set; }
+
         private async void Import_ContenuCommandAsync()
         {
             // The import window is filtered by delivery date, so it needs a date before it opens.
