@@ -13,6 +13,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         {
             await base.Initialize_4_FromEntitySpecifics_AfterInitiateWhenAny(item);
             await LoadInformations();
+            // The discrepancy lists the grids show and the Valider commands read, as the reload
+            // button loads them.
+            await LoadComparaisonsAsync(item, frombutton: true);
         }
 
         public override async Task ActionsToDoAndWaitAfterSaveAsync(long identifier, bool isAfterAdd)
