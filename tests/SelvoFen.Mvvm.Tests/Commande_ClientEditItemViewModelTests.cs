@@ -1,11 +1,14 @@
 using SelvoFen.App.Constants;
 using SelvoFen.App.Rise.Mvvm.ViewModels;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Windows;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
+using SelvoFen.Entities_Lists;
 using SelvoFen.Tests;
 using System;
 using System.Linq;
+using System.Reactive.Linq;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -69,6 +72,38 @@ namespace SelvoFen.Mvvm.Tests
             Assert.Equal(client, (await data.Commande_ClientDataStore.GetItemAsync(saved.Item2)).Client);
             var stored = (await data.Detail_Commande_ClientDataStore.GetItemsAsync()).Single(x => x.Article == article);
             Assert.Equal((saved.Item2, 3d), (stored.Commande_Client, stored.Quantite.Value));
+        }
+
+        [Fact]
+        public async Task TheImportCommand_AddsTheLinePickedAmongTheClientsContractLines()
+        {
+            var data = DataAccessService.Current;
+            var client = (await data.ClientDataStore.AddEntityAsync(new Client())).Item2;
+            var depot = (await data.DepotDataStore.AddEntityAsync(new Depot())).Item2;
+            var article = (await data.ArticleDataStore.AddEntityAsync(new Article { IsRep = false })).Item2;
+            var contrat = (await data.Contrat_VenteDataStore.AddEntityAsync(new Contrat_Vente { Client = client, Depot = depot, Date_Debut = new DateTime(2026, 12, 1), Date_Fin = new DateTime(2026, 12, 31) })).Item2;
+            var ligne = (await data.Detail_Contrat_VenteDataStore.AddEntityAsync(new Detail_Contrat_Vente { Contrat_Vente = contrat, Article = article })).Item2;
+            // The import window as the user answers it: the client's contract lines it lists, one
+            // ticked, then OK.
+            Window_Displayer_Service.Current.Initialize(Window_Displayer_Service_Keys.Import_Commande_ClientViewModel, param =>
+            {
+                var window = new Import_Commande_ClientViewModel(param as Tuple<Vue_Client_List, long?, DateTime?>);
+                window.List.Single(x => x.Item.Identifiant == ligne).Selected = true;
+                window.Result = true;
+                return window;
+            });
+
+            var form = new Commande_ClientEditItemViewModel();
+            await form.WaitUntilEndOfLoadingAsync(false);
+            form.Client.Value = await data.ClientDataStore.GetViewItemAsync(client);
+            form.Depot.Value = await data.DepotDataStore.GetViewItemAsync(depot);
+            form.Date_Livraison.Value = new DateTime(2026, 12, 15);
+            await form.Import_ContenuCommand.Execute();
+            for (var i = 0; i < 100 && form.Detail_Commande_Clients.Count == 0; i++)
+                await Task.Delay(50);
+            Window_Displayer_Service.Current.Initialize(Window_Displayer_Service_Keys.Import_Commande_ClientViewModel, null);
+
+            Assert.Equal((article, ligne), (form.Detail_Commande_Clients.Single().Article, form.Detail_Commande_Clients.Single().Detail_Contrat_Vente));
         }
     }
 }

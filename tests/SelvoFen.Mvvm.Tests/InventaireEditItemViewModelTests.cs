@@ -8,7 +8,9 @@ using SelvoFen.Tests;
 using System;
 using System.ComponentModel;
 using System.Linq;
+using System.Net.Http;
 using System.Reactive.Linq;
+using System.Text;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -17,7 +19,9 @@ namespace SelvoFen.Mvvm.Tests
     [Collection(BackendFixture.Collection)]
     public class InventaireEditItemViewModelTests
     {
-        public InventaireEditItemViewModelTests(BackendFixture b) { ApiRest.ChangeAdress(b.Address); ApiRest.ChangePort(b.Port); }
+        private readonly BackendFixture backend;
+
+        public InventaireEditItemViewModelTests(BackendFixture b) { backend = b; ApiRest.ChangeAdress(b.Address); ApiRest.ChangePort(b.Port); }
 
         [Fact]
         public async Task ANewInventoryForm_Loads()
@@ -26,6 +30,22 @@ namespace SelvoFen.Mvvm.Tests
             await form.LoadedCommand.Execute();
             Assert.False(form.IsLoading);
             Assert.Empty(form.Comparaison_Inventaire_ErrorLotListViewFilterSelected);
+        }
+
+        [Fact]
+        public async Task OpeningAnInventory_LoadsItsDiscrepanciesIntoTheListsValiderReads()
+        {
+            // The stand-in answers an inventory's quantity discrepancies from the records of their
+            // store that name the inventory.
+            using var http = new HttpClient();
+            foreach (var (inventaire, palette) in new[] { (41, 7), (42, 8) })
+                await http.PostAsync(backend.Url + "/Comparaison_Inventaire_ErrorQuantite", new StringContent($"{{\"Inventaire\":{inventaire},\"PaletteId\":{palette},\"DifferenceQuantite\":-2}}", Encoding.UTF8, "application/json"));
+
+            var form = new InventaireEditItemViewModel(new Inventaire { Identifiant = 41, Libelle = "Inv", IsLight = false });
+            await form.LoadedCommand.Execute();
+
+            Assert.Equal(7, form.Comparaison_Inventaire_ErrorQuantite.Single().Item.PaletteId);
+            Assert.All(new object[] { form.Comparaison_Inventaire_ErrorLot, form.Comparaison_Inventaire_ErrorAdresse, form.Comparaison_Inventaire_ErrorNouvellePalette }, Assert.NotNull);
         }
 
         [Fact]
