@@ -1617,7 +1617,6 @@ namespace SelvoFen.App.Rise.Win
             AssociateViewAndViewModel<PreparationCommandePage, PreparationCommandePageViewModel>(dependencyResolver);
             AssociateViewAndViewModel<ReceptionPage, ReceptionPageViewModel>(dependencyResolver);
             AssociateViewAndViewModel<RetourClientPage, RetourClientPageViewModel>(dependencyResolver);
-            AssociateViewAndViewModel<UpgradePage, UpgradePageViewModel>(dependencyResolver);
             AssociateViewAndViewModel<MouvementsBetweenDates_OfflinePage, MouvementsBetweenDates_OfflinePageViewModel>(dependencyResolver);
             AssociateViewAndViewModel<Vue_Stock_Palette_A_DatePage, Vue_Stock_Palette_A_DatePageViewModel>(dependencyResolver);
             AssociateViewAndViewModel<Vue_Stock_Direct_A_DatePage, Vue_Stock_Direct_A_DatePageViewModel>(dependencyResolver);

@@ -6,7 +6,6 @@ using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Actions_Specifiques;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Gestion;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.MonCompte;
-using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Preparateur;
 using SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls;
 using SelvoFen.Constants;
 using SelvoFen.Strings.Enums;
@@ -88,16 +87,6 @@ namespace SelvoFen.App.Rise.Mvvm.Module
 			{ ResourceKeys.Repertoire_Prestataires_Groupe, 46 },
 			{ ResourceKeys.Tableaux_de_bord, 47 },
 			{ ResourceKeys.Indicateurs_de_pilotage, 48 },
-			{ ResourceKeys.Suivi, 49 },
-			{ ResourceKeys.Rdv, 50 },
-			{ ResourceKeys.Fournisseurs, 51 },
-			{ ResourceKeys.Stat, 52 },
-			{ ResourceKeys.Operateur, 53 },
-			{ ResourceKeys.Outils, 54 },
-			{ ResourceKeys.Poule, 55 },
-			{ ResourceKeys.Formation, 56 },
-			{ ResourceKeys.Transporteur, 57 },
-			{ ResourceKeys.Param, 58 },
 		};
 
 		#endregion
@@ -141,8 +130,8 @@ namespace SelvoFen.App.Rise.Mvvm.Module
 		}
 
 		/// <summary>
-		/// The connected user's own pages (his leaves, appointments, alerts, requests and his
-		/// password), each under its own right.
+		/// The connected user's own pages. They carry no security key: every user reaches his
+		/// leaves, appointments, alerts, requests and his password.
 		/// </summary>
 		private static IEnumerable<Module> InitializeModulesDisponibles_MonCompte()
 		{
@@ -152,7 +141,6 @@ namespace SelvoFen.App.Rise.Mvvm.Module
 				Title = ResourceKeys.Mes_Conges_Module_Title,
 				Groupement = ResourceKeys.Page_Mon_Compte_Categorie_Mon_Compte,
 				Order = 1,
-				SecuriteKey = SecurityKeys.MesConges,
 				LogoFontAwesomeSharp = IconChar.CalendarDays,
 				GoTo = async module => await new LazyViewModel<MesCongesPageViewModel>(() => WeakBufferMemory.Current.GetOrCreate(() => new MesCongesPageViewModel())).AutoNavigateAsync(module),
 			};
@@ -162,7 +150,6 @@ namespace SelvoFen.App.Rise.Mvvm.Module
 				Title = ResourceKeys.Mes_RDV_Co_Module_Title,
 				Groupement = ResourceKeys.Page_Mon_Compte_Categorie_Mon_Compte,
 				Order = 2,
-				SecuriteKey = SecurityKeys.MesRDVCo,
 				LogoFontAwesomeSharp = IconChar.HandshakeSimple,
 				GoTo = async module => await new LazyViewModel<MesRDVCoPageViewModel>(() => WeakBufferMemory.Current.GetOrCreate(() => new MesRDVCoPageViewModel())).AutoNavigateAsync(module),
 			};
@@ -172,7 +159,6 @@ namespace SelvoFen.App.Rise.Mvvm.Module
 				Title = ResourceKeys.Mes_Alertes_Module_Title,
 				Groupement = ResourceKeys.Page_Mon_Compte_Categorie_Mon_Compte,
 				Order = 3,
-				SecuriteKey = SecurityKeys.MesAlertes,
 				LogoFontAwesomeSharp = IconChar.ExclamationTriangle,
 				GoTo = async module => await new LazyViewModel<MesAlertesPageViewModel>(() => WeakBufferMemory.Current.GetOrCreate(() => new MesAlertesPageViewModel())).AutoNavigateAsync(module),
 			};
@@ -184,7 +170,6 @@ namespace SelvoFen.App.Rise.Mvvm.Module
 				Title = ResourceKeys.Reinitialiser_MDP_Module_Title,
 				Groupement = ResourceKeys.Page_Mon_Compte_Categorie_Mon_Compte,
 				Order = 4,
-				SecuriteKey = SecurityKeys.ReinitialiserMDP,
 				LogoFontAwesomeSharp = IconChar.Lock,
 				GoTo = async module => await new LazyViewModel<ResetMDPPageViewModel>(() => new ResetMDPPageViewModel(ShellViewModel.Current.ConnectedUser)).AutoNavigateAsync(module),
 			};
@@ -194,14 +179,13 @@ namespace SelvoFen.App.Rise.Mvvm.Module
 				Title = ResourceKeys.Mes_Tickets_Module_Title,
 				Groupement = ResourceKeys.Page_Mon_Compte_Categorie_Gestionnaire_Demandes,
 				Order = 1,
-				SecuriteKey = SecurityKeys.MesTickets,
 				LogoFontAwesomeSharp = IconChar.Ticket,
 				GoTo = async module => await new LazyViewModel<MesTicketsPageViewModel>(() => WeakBufferMemory.Current.GetOrCreate(() => new MesTicketsPageViewModel())).AutoNavigateAsync(module),
 			};
 		}
 
 		/// <summary>
-		/// The warehouse picker's functions. The pallet correction is a window, built anew on each
+		/// The warehouse picker's functions: the pallet correction, a window built anew on each
 		/// opening without a pallet chosen.
 		/// </summary>
 		private static IEnumerable<Module> InitializeModulesDisponibles_Preparateur()
@@ -215,36 +199,6 @@ namespace SelvoFen.App.Rise.Mvvm.Module
 				SecuriteKey = SecurityKeys.Pool_ListStock_Page_Action_Correction_Palette_Menu,
 				LogoFontAwesomeSharp = IconChar.Pallet,
 				GoTo = async module => await new LazyViewModel<CorrectionPaletteWindowViewModel>(() => new CorrectionPaletteWindowViewModel(), false).AutoNavigateAsync(module),
-			};
-			yield return new Module
-			{
-				MainMenu = MainMenus.Preparateur,
-				Title = ResourceKeys.Retour_Client_Module_Title,
-				Groupement = ResourceKeys.Page_Preparateur_Categorie_Fonctionnalites_Preparateur,
-				Order = 3,
-				SecuriteKey = SecurityKeys.Preparateur_RetourClient,
-				LogoFontAwesomeSharp = IconChar.Reply,
-				GoTo = async module => await new LazyViewModel<RetourClientPageViewModel>(() => WeakBufferMemory.Current.GetOrCreate(() => new RetourClientPageViewModel())).AutoNavigateAsync(module),
-			};
-			yield return new Module
-			{
-				MainMenu = MainMenus.Preparateur,
-				Title = ResourceKeys.Reception_Module_Title,
-				Groupement = ResourceKeys.Page_Preparateur_Categorie_Fonctionnalites_Preparateur,
-				Order = 1,
-				SecuriteKey = SecurityKeys.Preparateur_Reception,
-				LogoFontAwesomeSharp = IconChar.TruckRampBox,
-				GoTo = async module => await new LazyViewModel<ReceptionPageViewModel>(() => WeakBufferMemory.Current.GetOrCreate(() => new ReceptionPageViewModel())).AutoNavigateAsync(module),
-			};
-			yield return new Module
-			{
-				MainMenu = MainMenus.Preparateur,
-				Title = ResourceKeys.Preparation_Commande_Module_Title,
-				Groupement = ResourceKeys.Page_Preparateur_Categorie_Fonctionnalites_Preparateur,
-				Order = 2,
-				SecuriteKey = SecurityKeys.Preparateur_PreparationCommande,
-				LogoFontAwesomeSharp = IconChar.BoxesPacking,
-				GoTo = async module => await new LazyViewModel<PreparationCommandePageViewModel>(() => WeakBufferMemory.Current.GetOrCreate(() => new PreparationCommandePageViewModel())).AutoNavigateAsync(module),
 			};
 		}
 

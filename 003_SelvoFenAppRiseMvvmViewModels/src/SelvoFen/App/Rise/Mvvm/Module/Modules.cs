@@ -106,7 +106,6 @@ namespace SelvoFen.App.Rise.Mvvm.Module
 				.And(InitializeModulesDisponibles_Gestion())
 				.And(InitializeModulesDisponibles_Repertoire())
 				.And(InitializeModulesDisponibles_Dashboards())
-				.And(GetModules())
 				;
 
 			

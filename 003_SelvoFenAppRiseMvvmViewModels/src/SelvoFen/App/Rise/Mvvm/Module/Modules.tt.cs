@@ -12,7 +12,7 @@ namespace SelvoFen.App.Rise.Mvvm.Module
     /// Static catalogue of the menu entries; each entry pairs a menu, a title, a group, the
     /// permission key that guards it, an icon and the navigation to its screen.
     /// </summary>
-    public static partial class Modules
+    public static class Modules
     {
         /// <summary>
         /// An iterator, so each call builds fresh Module instances and nothing is cached; callers
@@ -89,7 +89,7 @@ namespace SelvoFen.App.Rise.Mvvm.Module
                 Order = 1,
                 SecuriteKey = SecurityKeys.LancementRoutine,
                 LogoFontAwesomeSharp = IconChar.FileInvoice,
-                GoTo = c => c.GoToClasse<VueRoutineRiseMvvm, ViewModels.WindowControls.LaunchRoutineWindowViewModel>()
+                GoTo = c => c.GoToClasse<VueRoutineRiseMvvm, VueRoutineViewModel>()
             };
             yield return new()
             {
@@ -276,7 +276,7 @@ namespace SelvoFen.App.Rise.Mvvm.Module
                 Groupement = ResourceKeys.Param,
                 SecuriteKey = SecurityKeys.ParamUser,
                 LogoFontAwesomeSharp = IconChar.UserShield,
-                GoTo = c => c.GoToClasse<VueUtilisateurRiseMvvm, ViewModels.Pages.Parametres.UtilisateursPageViewModel>()
+                GoTo = c => c.GoToClasse<VueUtilisateurRiseMvvm, VueUtilisateurViewModel>()
             };
             // Here the first type argument is named like a view model, while elsewhere that slot
             // holds the view; GoToClasse receives them in this order.
