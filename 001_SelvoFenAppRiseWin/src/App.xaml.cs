@@ -503,7 +503,7 @@ namespace SelvoFen.App.Rise.Win
             {
                 ApiRest.ChangeAdress(adresse);
                 ApiRest.ChangePort(port);
-                ShellViewModel.Current.keepStartEnvironment = true;
+                ShellViewModel.Current.keepStartEnvironment = adresse != String.Empty;
             }
 
             #region // Redéfinition des différentes fenêtres d'import, de suppression ou de modification apparaissant uniquement dans les versions desktop
