@@ -17,6 +17,13 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Controls.Home
 	/// </summary>
 	public class HomeCitationViewModel : ObservableViewModel
 	{
+		public HomeCitationViewModel()
+			: base(null)
+		{
+			ListToShow = new List<Citation_contenu>();
+			EndConstructor();
+		}
+
 		public class Citation_contenu
 		{
 			[Reactive] public string Titre { get; set; }
