@@ -171,6 +171,7 @@ namespace Backend
                 JsonText(new JsonArray(stores.Get("Articles").Where(r => Holds(r, "IsNotMarchandise", "true")).ToArray<JsonNode>())));
 
             MapFormRoutes(api, stores);
+            MapStartRoutes(api, stores);
 
             // Anything else: a plain 404 whose text the client keeps (ByPassErrorSaveService).
             app.MapFallback("{*path}", (HttpRequest request) =>
