@@ -1,5 +1,6 @@
 // Stand-in for Telerik UI for WPF: RadRadialMenu, a menu shown in a popup over the element it is
-// the RadialContextMenu of (opened by a right click, closed by RadialMenuCommands.Hide).
+// the RadialContextMenu of (opened by a right click, closed by RadialMenuCommands.Hide), bound to
+// that element's DataContext.
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
@@ -46,6 +47,7 @@ namespace Telerik.Windows.Controls
                 return;
             menu.popup.PlacementTarget = target;
             menu.popup.Child = menu;
+            menu.SetBinding(DataContextProperty, new System.Windows.Data.Binding(nameof(FrameworkElement.DataContext)) { Source = target });
             target.MouseRightButtonUp += (s, args) => menu.IsOpen = true;
             target.CommandBindings.Add(new CommandBinding(RadialMenuCommands.Hide, (s, args) => menu.IsOpen = false));
         }
