@@ -297,15 +297,16 @@ namespace SelvoFen.App.Rise.Win.Pages
 
         #region Appels sans menu radial
         // Forms used by the pages that have no radial menu (GenericModulePage, PalettesPage, the
-        // Gestion pages): no radial menu, and the defaults of the overloads above.
+        // Gestion pages). The RadGridView forms serve PalettesPage's child grids: they are
+        // initialised as children, so the page's grid (export, saved layout) stays its own.
         public void Initialize(RadGridView _gridView)
         {
-            Initialize(_gridView, null);
+            Initialize(_gridView, null, true);
         }
 
         public void InitializeWithColumnsToShow(RadGridView _gridView, List<string> columnsToShow)
         {
-            InitializeWithColumnsToShow(_gridView, null, columnsToShow);
+            InitializeWithColumnsToShow(_gridView, null, columnsToShow, true);
         }
 
         public void InitializeWithVirtual(RadVirtualGrid _gridView)

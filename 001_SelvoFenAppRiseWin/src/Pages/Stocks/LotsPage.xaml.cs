@@ -33,7 +33,7 @@ namespace SelvoFen.App.Rise.Win.Pages.Stocks
                 nameof(Entities.Palette.Date_Reception),
                 nameof(Entities_Lists.Vue_Palette_List.MappedInformation_Commande_Fournisseur),
                 nameof(Entities.Palette.Prix_Unitaire),
-            }, false);
+            }, true);
 
             // Fires with the current ViewModel and on every reassignment.
             this.WhenAnyValue(x => x.ViewModel)
