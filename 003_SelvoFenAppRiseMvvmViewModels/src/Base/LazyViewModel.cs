@@ -22,6 +22,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Base
 
     public LazyViewModel(Func<T> valueFactory, bool fromWeakBuffer = false)
     {
+      // A list page without a constructor of its own is ended (commands made, list loaded) once
+      // built; one that ended itself already has its LoadedCommand and is not ended again.
+      var create = valueFactory;
+      valueFactory = () => { var value = create(); if (value is CrudPageViewModel page && page.LoadedCommand == null) page.EndConstructor(); return value; };
       lazyValue = fromWeakBuffer ? new Lazy<T>(WeakBufferMemory.Current.GetOrCreate(typeof(T),
                                                                                         ()=>valueFactory)) :
                                    new Lazy<T>(valueFactory);
