@@ -475,10 +475,22 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels
                 MenuItems.Add(new SelvoFenRadialMenuItem(item: GetTranslation(ResourceKeys.VisualiserRapport), icon: FontAwesomeIcon.Print, execute: x => RapportCommand.Execute().Subscribe(), canExecute: true));
 
             MenuItems.Add(new SelvoFenRadialMenuItem(item: GetTranslation(ResourceKeys.Plus), icon: FontAwesomeIcon.Times, execute: null, canExecute: true) { ItemsSource = InitializeMoreRadialMenu() });
+
+            // Column layout: load, save or reset the saved grid column settings.
+            MenuItems.Add(new SelvoFenRadialMenuItem(item: "Colonnes", icon: FontAwesomeIcon.Columns, execute: null, canExecute: true)
+            {
+                ItemsSource = new ObservableCollection<SelvoFenRadialMenuItem>
+                {
+                    new SelvoFenRadialMenuItem(item: "Charger", icon: FontAwesomeIcon.ArrowDown, execute: x => LoadPersistenceCommand.Execute().Subscribe(), canExecute: true),
+                    new SelvoFenRadialMenuItem(item: "Sauvegarder", icon: FontAwesomeIcon.Magic, execute: x => SavePersistenceCommand.Execute().Subscribe(), canExecute: true),
+                    new SelvoFenRadialMenuItem(item: "Réinitialiser", icon: FontAwesomeIcon.Times, execute: x => ResetPersistenceCommand.Execute().Subscribe(), canExecute: true)
+                }
+            });
         }
 
         /// <summary>
-        /// The right-click menu holds the same actions, then the page's own ones.
+        /// The right-click menu holds the same actions, then the page's own ones and the column
+        /// layout.
         /// </summary>
         protected override void InitializeContextMenu()
         {
@@ -501,6 +513,15 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels
                 menuItem.IsEnabled = action.Item4 ?? true;
                 ContextMenuItems.Add(menuItem);
             }
+
+            var menuColumns = NewMenuItem("Colonnes", FontAwesomeIcon.Columns, null);
+            menuColumns.ItemsSource = new List<MenuItem>
+            {
+                NewMenuItem("Charger", FontAwesomeIcon.ArrowDown, LoadPersistenceCommand),
+                NewMenuItem("Sauvegarder", FontAwesomeIcon.Magic, SavePersistenceCommand),
+                NewMenuItem("Réinitialiser", FontAwesomeIcon.Times, ResetPersistenceCommand)
+            };
+            ContextMenuItems.Add(menuColumns);
         }
 
         private static MenuItem NewMenuItem(string header, FontAwesomeIcon icon, System.Windows.Input.ICommand command)
