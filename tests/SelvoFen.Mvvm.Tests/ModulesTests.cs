@@ -10,6 +10,8 @@ using Xunit;
 
 namespace SelvoFen.Mvvm.Tests
 {
+    // In the back end's collection only to run apart from the other tests that set the user's rights.
+    [Collection(SelvoFen.Tests.BackendFixture.Collection)]
     public class ModulesTests
     {
         [Fact]
