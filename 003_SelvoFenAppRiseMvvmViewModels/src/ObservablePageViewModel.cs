@@ -58,7 +58,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels
         {
             // Every field built here sets HasChanges to true through this callback; nothing in
             // this class sets it back to false.
-            return new VerificationField<TValue>(defaultValue, () => HasChanges = true);
+            return new VerificationField<TValue>(defaultValue, setChangesAction: () => HasChanges = true);
         }
 
         public VerificationField<TValue> InitializeVerificationField<TValue>(TValue defaultValue, Func<TValue, Task<Tuple<bool, string>>> verificationRuleAsync = null)
