@@ -17,7 +17,7 @@ using Microsoft.Extensions.Configuration;
 
 namespace Backend
 {
-    public static class Program
+    public static partial class Program
     {
         public const string DefaultPort = "37337";
 
@@ -169,6 +169,9 @@ namespace Backend
             // IsNotMarchandise (Article) is true.
             api.MapGet("/Articles/GetArticlesNonMarchandiseLight", () =>
                 JsonText(new JsonArray(stores.Get("Articles").Where(r => Holds(r, "IsNotMarchandise", "true")).ToArray<JsonNode>())));
+
+            MapDashboardRoutes(api, stores);
+            MapWarehouseRoutes(api, stores);
 
             // Anything else: a plain 404 whose text the client keeps (ByPassErrorSaveService).
             app.MapFallback("{*path}", (HttpRequest request) =>
