@@ -1,6 +1,10 @@
+using SelvoFen.App.Services;
+using SelvoFen.Entities_Views;
 using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using System;
+using System.Reactive.Linq;
+using System.Threading.Tasks;
 using System.Windows.Media;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
@@ -68,5 +72,53 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
         [Reactive] public double CA_SEPTEMBRE { get; set; }
         [Reactive] public double CA_OCTOBRE { get; set; }
         [Reactive] public double CA_NOVEMBRE { get; set; }
+
+        #region Constructors
+
+        /// <summary>
+        /// Analyses today, and again each day DateAnalyse is set to.
+        /// </summary>
+        public DirectionDashboardPageViewModel() : base("TDB Direction")
+        {
+            DateAnalyse = DateTime.Today;
+            this.WhenAnyValue(x => x.DateAnalyse).Skip(1).Subscribe(async x => await GenerateDatas());
+
+            EndConstructor();
+        }
+
+        #endregion
+
+        #region Methods
+
+        protected override async Task Initialize()
+        {
+            await base.Initialize();
+            await GenerateDatas();
+        }
+
+        /// <summary>
+        /// Copies the figures of the day analysed (TDB_Direction) onto the properties of the same
+        /// names; a day without figures shows 0.
+        /// </summary>
+        async Task GenerateDatas()
+        {
+            var tdb = await DataAccessService.Current.TDB_DirectionDataStore.GetItemWithDate(DateAnalyse) ?? new TDB_Direction();
+
+            VALO_TOTAL_STOCK = tdb.VALO_TOTAL_STOCK;
+            NB_PALETTES = tdb.NB_PALETTES;
+            POIDS_STOCK = tdb.POIDS_STOCK;
+            SOLDE_DOLLAR = tdb.SOLDE_DOLLAR;
+            TX_MOYEN_DOLLAR = tdb.TX_MOYEN_DOLLAR;
+            STOCK_LAVAL_COUVERTURE = tdb.STOCK_LAVAL_COUVERTURE;
+            STOCK_LAVAL_COUVERTURE_SOL = tdb.STOCK_LAVAL_COUVERTURE_SOL;
+            CA_N = tdb.CA_N;
+            CA_N_1 = tdb.CA_N_1;
+            POIDS_N = tdb.POIDS_N;
+            POIDS_N_1 = tdb.POIDS_N_1;
+            MARGE_N = tdb.MARGE_N;
+            MARGE_N_1 = tdb.MARGE_N_1;
+        }
+
+        #endregion
     }
 }

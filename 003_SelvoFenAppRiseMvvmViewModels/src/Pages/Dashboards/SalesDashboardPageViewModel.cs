@@ -179,7 +179,25 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 
         #region Constructors
 
+        /// <summary>
+        /// Analyses the current year, and again each date DateAnalyse is set to.
+        /// </summary>
+        public SalesDashboardPageViewModel() : base("TDB Ventes")
+        {
+            DateAnalyse = DateTime.Today;
+            SelectedArticles = new ObservableCollection<SelvoFen.Entities_Lists.Vue_Article_List>();
+            this.WhenAnyValue(x => x.DateAnalyse).Skip(1).Subscribe(async x => await GenerateDatas());
+
+            EndConstructor();
+        }
+
         #endregion
+
+        protected override async System.Threading.Tasks.Task Initialize()
+        {
+            await base.Initialize();
+            await GenerateDatas();
+        }
 
 
     }

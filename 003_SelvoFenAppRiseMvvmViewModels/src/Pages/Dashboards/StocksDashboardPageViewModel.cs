@@ -1,9 +1,11 @@
 using SelvoFen.App.Services;
 using SelvoFen.Entities_Views;
+using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reactive.Linq;
 using System.Threading.Tasks;
 
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
@@ -44,6 +46,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 
         public StocksDashboardPageViewModel() : base("TDB Stocks")
         {
+            this.WhenAnyValue(x => x.DateAnalyse).Skip(1).Subscribe(async x => await GenerateDatas());
+
             EndConstructor();
         }
 
