@@ -1,0 +1,73 @@
+using SelvoFen.App.Constants;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards;
+using SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls;
+using SelvoFen.App.Services;
+using SelvoFen.Entities;
+using SelvoFen.Entities_Lists_Light;
+using SelvoFen.Tests;
+using System;
+using System.Linq;
+using System.Net.Http;
+using System.Reactive.Linq;
+using System.Text;
+using System.Threading.Tasks;
+using Xunit;
+
+namespace SelvoFen.Mvvm.Tests
+{
+    [Collection(BackendFixture.Collection)]
+    public class DashboardAndWarehouseTests
+    {
+        private readonly BackendFixture backend;
+
+        public DashboardAndWarehouseTests(BackendFixture backend)
+        {
+            this.backend = backend;
+            ApiRest.ChangeAdress(backend.Address);
+            ApiRest.ChangePort(backend.Port);
+        }
+
+        [Fact]
+        public async Task TheDirectionDashboard_LoadsTheFiguresOfItsDay()
+        {
+            using (var http = new HttpClient())
+                await http.PostAsync(backend.Url + "/TDB_Directions", new StringContent("{\"Date\":\"2026-03-14T00:00:00\",\"CA_N\":1250.5,\"NB_PALETTES\":42}", Encoding.UTF8, "application/json"));
+
+            var dashboard = new DirectionDashboardPageViewModel { DateAnalyse = new DateTime(2026, 3, 14) };
+            await dashboard.LoadedCommand.Execute();
+
+            Assert.Equal(1250.5, dashboard.CA_N);
+            Assert.Equal(42, dashboard.NB_PALETTES);
+        }
+
+        [Fact]
+        public async Task TheMovementWindow_FindsAPalletByItsSscc_AndMovesItToAFreeAddress()
+        {
+            var data = DataAccessService.Current;
+            await data.Type_Mouvement_InterneDataStore.AddEntityAsync(new Type_Mouvement_Interne { Libelle = "Déplacement", IsDeplacement = true });
+            var salle = (await data.SalleDataStore.AddEntityAsync(new Salle { Numero = "S4" })).Item2;
+            var allee = (await data.AlleeDataStore.AddEntityAsync(new Allee { Numero = "A07" })).Item2;
+            var rayon = (await data.RayonDataStore.AddEntityAsync(new Rayon { Numero = "R01" })).Item2;
+            var bas = (await data.HauteurDataStore.AddEntityAsync(new Hauteur { Numero = "H1" })).Item2;
+            var haut = (await data.HauteurDataStore.AddEntityAsync(new Hauteur { Numero = "H2" })).Item2;
+            var depart = (await data.Adresse_DepotDataStore.AddEntityAsync(new Adresse_Depot { Depot = 41, Salle = salle, Allee = allee, Rayon = rayon, Hauteur = bas })).Item2;
+            var arrivee = (await data.Adresse_DepotDataStore.AddEntityAsync(new Adresse_Depot { Depot = 41, Salle = salle, Allee = allee, Rayon = rayon, Hauteur = haut })).Item2;
+            var palette = (await data.PaletteDataStore.AddEntityAsync(new Palette { Numero = "003761234500000417", Article = 5, Depot = 41, Adresse_Depot = depart, Quantite_Restante = 12 })).Item2;
+
+            // The window opened on the pallet's number finds it, then moves it to the free address
+            // scanned by its full text.
+            var window = new MouvementPaletteWindowViewModel(new Vue_Palette_List_Light_Stock { Numero = "003761234500000417" });
+            await window.LoadedCommand.Execute();
+            Assert.Equal(palette, window.PaletteToMove?.Identifiant);
+            window.Verification_AdresseDeplacement = "S4A07R01H2";
+            await window.DeplacerCommand.Execute();
+            for (int i = 0; i < 100 && (await data.PaletteDataStore.GetItemAsync(palette, true)).Adresse_Depot != arrivee; i++)
+                await Task.Delay(50);
+
+            Assert.Equal(arrivee, (await data.PaletteDataStore.GetItemAsync(palette, true)).Adresse_Depot);
+            Assert.Single((await data.Mouvement_InterneDataStore.GetItemsAsync()).Where(x => x.Palette_IN == palette && x.Adresse_Depot_IN == arrivee && x.Adresse_Depot_OUT == depart));
+            Assert.True(await data.Adresse_DepotDataStore.IsLibreAsync(depart));
+            Assert.False(await data.Adresse_DepotDataStore.IsLibreAsync(arrivee));
+        }
+    }
+}
