@@ -1,4 +1,5 @@
 using SelvoFen.App.Constants;
+using SelvoFen.App.Rise.Mvvm.Helpers;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards;
 using SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls;
 using SelvoFen.App.Services;
@@ -46,10 +47,10 @@ namespace SelvoFen.Mvvm.Tests
             var data = DataAccessService.Current;
             await data.Type_Mouvement_InterneDataStore.AddEntityAsync(new Type_Mouvement_Interne { Libelle = "Déplacement", IsDeplacement = true });
             var salle = (await data.SalleDataStore.AddEntityAsync(new Salle { Numero = "S4" })).Item2;
-            var allee = (await data.AlleeDataStore.AddEntityAsync(new Allee { Numero = "A07" })).Item2;
-            var rayon = (await data.RayonDataStore.AddEntityAsync(new Rayon { Numero = "R01" })).Item2;
-            var bas = (await data.HauteurDataStore.AddEntityAsync(new Hauteur { Numero = "H1" })).Item2;
-            var haut = (await data.HauteurDataStore.AddEntityAsync(new Hauteur { Numero = "H2" })).Item2;
+            var allee = await Adresse_DepotGenerator.GetOrCreateAllee(1);
+            var rayon = await Adresse_DepotGenerator.GetOrCreateRayon(9);
+            var bas = await Adresse_DepotGenerator.GetOrCreateHauteur(1);
+            var haut = await Adresse_DepotGenerator.GetOrCreateHauteur(2);
             var depart = (await data.Adresse_DepotDataStore.AddEntityAsync(new Adresse_Depot { Depot = 41, Salle = salle, Allee = allee, Rayon = rayon, Hauteur = bas })).Item2;
             var arrivee = (await data.Adresse_DepotDataStore.AddEntityAsync(new Adresse_Depot { Depot = 41, Salle = salle, Allee = allee, Rayon = rayon, Hauteur = haut })).Item2;
             var palette = (await data.PaletteDataStore.AddEntityAsync(new Palette { Numero = "003761234500000417", Article = 5, Depot = 41, Adresse_Depot = depart, Quantite_Restante = 12 })).Item2;
@@ -59,7 +60,7 @@ namespace SelvoFen.Mvvm.Tests
             var window = new MouvementPaletteWindowViewModel(new Vue_Palette_List_Light_Stock { Numero = "003761234500000417" });
             await window.LoadedCommand.Execute();
             Assert.Equal(palette, window.PaletteToMove?.Identifiant);
-            window.Verification_AdresseDeplacement = "S4A07R01H2";
+            window.Verification_AdresseDeplacement = "S4010902";
             await window.DeplacerCommand.Execute();
             for (int i = 0; i < 100 && (await data.PaletteDataStore.GetItemAsync(palette, true)).Adresse_Depot != arrivee; i++)
                 await Task.Delay(50);
