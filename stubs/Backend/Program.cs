@@ -172,6 +172,8 @@ namespace Backend
 
             MapFormRoutes(api, stores);
             MapStartRoutes(api, stores);
+            MapDashboardRoutes(api, stores);
+            MapWarehouseRoutes(api, stores);
 
             // Anything else: a plain 404 whose text the client keeps (ByPassErrorSaveService).
             app.MapFallback("{*path}", (HttpRequest request) =>
