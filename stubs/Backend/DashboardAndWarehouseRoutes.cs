@@ -198,11 +198,5 @@ namespace Backend
         {
             return DateTime.Parse(date, CultureInfo.InvariantCulture).Date;
         }
-
-        private static DateTime? DateOf(JsonObject record, string property)
-        {
-            var text = Text(record.FirstOrDefault(p => string.Equals(p.Key, property, StringComparison.OrdinalIgnoreCase)).Value);
-            return DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out var date) ? date : null;
-        }
     }
 }
