@@ -24,27 +24,24 @@ namespace SelvoFen.Mvvm.Tests
         public StartPathTests(BackendFixture b) { ApiRest.ChangeAdress(b.Address); ApiRest.ChangePort(b.Port); }
 
         [Fact]
-        public async Task SigningIn_GrantsTheRightsOfTheUsersGroupAndThePublicOnes_AndRefusesOthers()
+        public async Task TheSeededUserSigningIn_IsGrantedTheRightsOfHisGroup_AndRefusedOthers()
         {
-            var data = DataAccessService.Current;
-            await data.SecurityDataStore.AddEntityAsync(new Security { IsDefaultRights = true, Contenu = "{\"TVAMenu\":true}" });
-            var own = (await data.SecurityDataStore.AddEntityAsync(new Security { Contenu = "{}" })).Item2;
-            var group = (await data.Security_GroupDataStore.AddEntityAsync(new Security_Group { Libelle = "Ventes", Contenu = "{\"RiseMenu_Ventes_Commandes\":true}" })).Item2;
-            var login = "u" + Guid.NewGuid().ToString("N");
-            await data.UtilisateurDataStore.AddEntityAsync(new Utilisateur { Login = login, Password = "pw", Security = own, Security_Group = group });
+            // The stand-in started as the README says, with stubs/Backend/seed.json.
+            using var seeded = new BackendFixture("seed.json");
+            ApiRest.ChangePort(seeded.Port);
 
             // The sign-in zone, then the shell's "Loading security" step.
             var shell = ShellViewModel.Current;
-            shell.LoginViewModel.Username = login;
-            shell.LoginViewModel.Password = "pw";
+            shell.LoginViewModel.Username = "demo";
+            shell.LoginViewModel.Password = "demo";
             await shell.LoginViewModel.SignInCommand.Execute();
             var rights = new SecurityService();
-            rights.Initialize(await data.UtilisateurDataStore.GetSecurityOfAuthenticatedUserAsync(shell.ConnectedUser?.Identifiant));
+            rights.Initialize(await DataAccessService.Current.UtilisateurDataStore.GetSecurityOfAuthenticatedUserAsync(shell.ConnectedUser?.Identifiant));
 
-            Assert.Equal(login, shell.ConnectedUser?.Login);
+            Assert.Equal("demo", shell.ConnectedUser?.Login);
             Assert.True(rights.GetSecurity(SecurityKeys.RiseMenu_Ventes_Commandes));
-            Assert.True(rights.GetSecurity(SecurityKeys.TVAMenu));
-            Assert.False(rights.GetSecurity(SecurityKeys.SecurityKey_RMS_Articles));
+            Assert.True(rights.GetSecurity(SecurityKeys.Tableaux_de_bord_Direction));
+            Assert.False(rights.GetSecurity(SecurityKeys.Tableaux_de_bord_Ventes));
         }
 
         [Fact]

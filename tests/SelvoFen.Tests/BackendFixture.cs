@@ -23,12 +23,21 @@ namespace SelvoFen.Tests
 
         private readonly Process process;
 
-        public BackendFixture()
+        public BackendFixture() : this(null)
+        {
+        }
+
+        /// <summary>
+        /// With seed set, the stand-in starts with that file of stubs/Backend (e.g. "seed.json").
+        /// </summary>
+        internal BackendFixture(string seed)
         {
             Port = FreePort();
             var info = new ProcessStartInfo(DotnetHost()) { UseShellExecute = false, WorkingDirectory = Path.GetDirectoryName(BackendDll()) };
             foreach (var arg in new[] { BackendDll(), "--port", Port.ToString(), "--Logging:LogLevel:Default=Warning" })
                 info.ArgumentList.Add(arg);
+            if (seed != null)
+                info.ArgumentList.Add("--seed=" + Path.Combine(Path.GetDirectoryName(BackendDll()), "..", "..", "..", seed));
             process = Process.Start(info);
 
             var until = DateTime.Now.AddSeconds(60);
