@@ -36,5 +36,15 @@ namespace SelvoFen.App.Rise.Win.Windows
             await MyDataContextConverted.Valider();
             Close();
         }
+
+        /// <summary>
+        /// A list box's selected items cannot be bound, so the reasons ticked are copied into
+        /// Raison_MAJ_FT_Selected, the collection Valider reads.
+        /// </summary>
+        private void Raisons_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            foreach (SelvoFen.Entities_Lists.Vue_Raison_MAJ_FT_List item in e.RemovedItems) MyDataContextConverted.Raison_MAJ_FT_Selected.Remove(item);
+            foreach (SelvoFen.Entities_Lists.Vue_Raison_MAJ_FT_List item in e.AddedItems) MyDataContextConverted.Raison_MAJ_FT_Selected.Add(item);
+        }
     }
 }
