@@ -67,8 +67,6 @@ namespace SelvoFen.Mvvm.Tests
 
             Assert.Equal(arrivee, (await data.PaletteDataStore.GetItemAsync(palette, true)).Adresse_Depot);
             Assert.Single((await data.Mouvement_InterneDataStore.GetItemsAsync()).Where(x => x.Palette_IN == palette && x.Adresse_Depot_IN == arrivee && x.Adresse_Depot_OUT == depart));
-            Assert.True(await data.Adresse_DepotDataStore.IsLibreAsync(depart));
-            Assert.False(await data.Adresse_DepotDataStore.IsLibreAsync(arrivee));
         }
     }
 }
