@@ -34,7 +34,11 @@ namespace SelvoFen.Mvvm.Tests
             using (var http = new HttpClient())
                 await http.PostAsync(backend.Url + "/TDB_Directions", new StringContent("{\"Date\":\"2026-03-14T00:00:00\",\"CA_N\":1250.5,\"NB_PALETTES\":42}", Encoding.UTF8, "application/json"));
 
-            var dashboard = new DirectionDashboardPageViewModel { DateAnalyse = new DateTime(2026, 3, 14) };
+            // Built as the tile builds it (today's figures loaded), then the date picked.
+            var dashboard = new DirectionDashboardPageViewModel();
+            for (var i = 0; i < 500 && dashboard.IsLoading; i++)
+                await Task.Delay(20);
+            dashboard.DateAnalyse = new DateTime(2026, 3, 14);
             await dashboard.LoadedCommand.Execute();
 
             Assert.Equal(1250.5, dashboard.CA_N);
