@@ -1,0 +1,328 @@
+// Stand-in for the product's REST server (not in the first commit): the special routes of the
+// purchasing and finance jobs (supplier orders and their reception planning, purchase contract
+// lines, purchase and packaging prices by date, supplier invoices, dollar envelopes and their
+// reservations), each computed from the stores.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.Json.Nodes;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Routing;
+
+namespace Backend
+{
+    public static partial class Program
+    {
+        private static void MapPurchasingRoutes(RouteGroupBuilder api, Stores stores)
+        {
+            // Commande_FournisseurDataStore.GetCalendrierAsync (the reception calendar): the orders
+            // of the depot (0: any) not cancelled that have a delivery date, as Calendrier_Reception
+            // rows (supplier, direct client, depot and carrier by name).
+            api.MapGet("/Commande_Fournisseurs/Calendrier/{depot:long}", (long depot) =>
+                JsonText(new JsonArray(stores.Get("Commande_Fournisseurs")
+                    .Where(c => !Holds(c, "Annule", "true") && Of(c, "Depot", depot) && DateOf(c, "Date_Livraison") != null)
+                    .Select(c => CommandeFournisseurView(stores, c))
+                    .Select(c => new JsonObject
+                    {
+                        ["idCommande"] = Store.IdOf(c),
+                        ["Numero"] = c["Numero"]?.DeepClone(),
+                        ["Date_Livraison"] = c["Date_Livraison"]?.DeepClone(),
+                        ["Fournisseur"] = c["MappedInformation_Fournisseur"]?.DeepClone(),
+                        ["ClientDirect"] = c["MappedInformation_Client_Direct"]?.DeepClone(),
+                        ["MappedInformation_Depot"] = c["MappedInformation_Depot"]?.DeepClone(),
+                        ["Transporteur"] = c["MappedInformation_Transporteur"]?.DeepClone(),
+                    }).ToArray<JsonNode>())));
+
+            // Commande_FournisseurDataStore.Get_Commande_A_ReceptionnerAsync: the orders not cancelled
+            // delivered that day, or before it with a quantity left to receive.
+            api.MapGet("/Commande_Fournisseurs/Get_Commande_A_Receptionner/{date}", (string date) =>
+                CommandesFournisseur(stores, c => DateOf(c, "Date_Livraison")?.Date is DateTime livraison
+                    && (livraison == Day(date) || (livraison < Day(date) && Number(c["Reste_A_Receptionner"]) > 0))));
+
+            // GetOrganisationPlanningAsync / GetOrganisationNotPlannedAsync (the reception planning
+            // window): the orders of the depot (0: any) whose appointment (Heure_RDV_Conteneur) falls
+            // in the week from that Monday; those with no appointment and a quantity left to receive.
+            api.MapGet("/Commande_Fournisseurs/GetOrganisationPlanning/{date}/{depot:long}", (string date, long depot) =>
+                CommandesFournisseur(stores, c => Of(c, "Depot", depot)
+                    && DateOf(c, "Heure_RDV_Conteneur") is DateTime rdv && rdv >= Day(date) && rdv < Day(date).AddDays(7)));
+            api.MapGet("/Commande_Fournisseurs/GetOrganisationNotPlanned/{depot:long}", (long depot) =>
+                CommandesFournisseur(stores, c => Of(c, "Depot", depot)
+                    && DateOf(c, "Heure_RDV_Conteneur") == null && Number(c["Reste_A_Receptionner"]) > 0));
+
+            // GetCommandeDollarSansFactureNiReservationAsync (a dollar reservation's orders): the
+            // orders in a currency other than the default one (the client's own test for a dollar
+            // price) that no supplier invoice line and no dollar reservation names.
+            api.MapGet("/Commande_Fournisseurs/GetCommandeDollarSansFactureNiReservation", () =>
+            {
+                var dollars = stores.Get("Devises").Where(d => !Holds(d, "IsDefault", "true")).Select(Store.IdOf).ToHashSet();
+                var factures = stores.Get("Detail_Facture_Fournisseurs").Where(d => true).Select(d => Store.LongOf(d, "Commande_Fournisseur")).ToHashSet();
+                var reservations = stores.Get("Reservation_Dollars").Where(r => true).Select(r => Store.LongOf(r, "Commande_Fournisseur")).ToHashSet();
+                return CommandesFournisseur(stores, c => Store.LongOf(c, "Devise") is long devise && dollars.Contains(devise)
+                    && !factures.Contains(Store.IdOf(c)) && !reservations.Contains(Store.IdOf(c)));
+            });
+
+            // SendCommandeAsync: the order is sent to its supplier (recorded in Impressions with the
+            // supplier's Email_Commande_Achat) and marked sent (Envoye, Date_Dernier_Envoi), as the
+            // page's own mail path marks it; an unknown order: 404 (the client reads false).
+            api.MapGet("/Commande_Fournisseurs/SendCommande/{id:long}", (long id) =>
+            {
+                var commande = stores.Get("Commande_Fournisseurs").Find(id);
+                if (commande == null)
+                    return NotFound("Commande_Fournisseurs", id);
+                var fournisseur = stores.Get("Fournisseurs").Find(Store.LongOf(commande, "Fournisseur") ?? 0);
+                stores.Get("Impressions").Add(new JsonObject { ["Envoi"] = "Commande_Fournisseur", ["Commande_Fournisseur"] = id, ["Email"] = fournisseur?["Email_Commande_Achat"]?.DeepClone(), ["Date"] = DateTime.Now });
+                commande["Envoye"] = true;
+                commande["Date_Dernier_Envoi"] = DateTime.Now;
+                stores.Get("Commande_Fournisseurs").Put(id, commande);
+                return Results.Json(true);
+            });
+
+            // WarningFournisseurDeleteAsync: the supplier is told of the deletion with the reason
+            // given (recorded in Impressions).
+            api.MapGet("/Commande_Fournisseurs/WarningFournisseurDelete/{id:long}/{*raison}", (long id, string raison) =>
+            {
+                var commande = stores.Get("Commande_Fournisseurs").Find(id);
+                if (commande == null)
+                    return NotFound("Commande_Fournisseurs", id);
+                var fournisseur = stores.Get("Fournisseurs").Find(Store.LongOf(commande, "Fournisseur") ?? 0);
+                stores.Get("Impressions").Add(new JsonObject { ["Envoi"] = "Suppression_Commande_Fournisseur", ["Commande_Fournisseur"] = id, ["Raison"] = raison, ["Email"] = fournisseur?["Email_Commande_Achat"]?.DeepClone(), ["Date"] = DateTime.Now });
+                return Results.Json(true);
+            });
+
+            // TestNumeroDispoAsync (renaming an order): free when no stored order has that number.
+            api.MapGet("/Commande_Fournisseurs/TestNumeroDispo/{numero}", (string numero) =>
+                Results.Json(!stores.Get("Commande_Fournisseurs").Where(c => Holds(c, "Numero", numero)).Any()));
+
+            // GetFactureAValiderFromCommandeFournisseurAsync: the supplier invoices not validated in
+            // accounting (Valide_Compta) having a line of that order.
+            api.MapGet("/Commande_Fournisseurs/GetFactureAValiderFromCommandeFournisseur/{id:long}", (long id) =>
+            {
+                var lignes = stores.Get("Detail_Commande_Fournisseurs").Where(d => Store.LongOf(d, "Commande_Fournisseur") == id).Select(Store.IdOf).ToHashSet();
+                var factures = stores.Get("Detail_Facture_Fournisseurs")
+                    .Where(d => Store.LongOf(d, "Commande_Fournisseur") == id || (Store.LongOf(d, "Detail_Commande_Fournisseur") is long l && lignes.Contains(l)))
+                    .Select(d => Store.LongOf(d, "Facture_Fournisseur")).ToHashSet();
+                return JsonText(new JsonArray(stores.Get("Facture_Fournisseurs")
+                    .Where(f => factures.Contains(Store.IdOf(f)) && !Holds(f, "Valide_Compta", "true")).ToArray<JsonNode>()));
+            });
+
+            // IsMyCommande_Fournisseur_FermeAsync (a transport order's loading): the order's
+            // supplier is closed that day at the order's loading address.
+            api.MapGet("/Commande_Fournisseurs/IsMyCommande_Fournisseur_Ferme/{date}/{id:long}", (string date, long id) =>
+                Results.Json(stores.Get("Commande_Fournisseurs").Find(id) is JsonObject c
+                    && FermetureFournisseur(stores, Store.LongOf(c, "Fournisseur") ?? 0, Day(date), Store.LongOf(c, "Adresse_Chargement")) != null));
+
+            // WillBeMyCommande_Fournisseur_FermeAsync (a direct customer order's save) posts a
+            // PostData_Fermeture_Fournisseur: the day the supplier's closure holding Date_Depart
+            // ends, null when it is open that day.
+            api.MapPost("/Commande_Fournisseurs/WillBeMyCommande_Fournisseur_Ferme", async (HttpRequest request) =>
+            {
+                if (await ReadBody(request) is not JsonObject datas || DateOf(datas, "Date_Depart") is not DateTime depart)
+                    return Error(StatusCodes.Status400BadRequest, "Un objet PostData_Fermeture_Fournisseur est attendu");
+                var fin = FermetureFournisseur(stores, Store.LongOf(datas, "idFournisseur") ?? 0, depart.Date, null);
+                return fin == null ? Results.Text("null", "application/json") : Results.Json(fin.Value);
+            });
+
+            // Detail_Commande_FournisseurDataStore.GetItemWithArticleDepotDateAsync (a customer order
+            // line short of stock): the article's line of the next order not cancelled to the depot
+            // (0: any) delivered on or after that day; none: null.
+            api.MapGet("/Detail_Commande_Fournisseurs/Article/{article:long}/Depot/{depot:long}/date/{date}", (long article, long depot, string date) =>
+            {
+                var commandes = stores.Get("Commande_Fournisseurs")
+                    .Where(c => !Holds(c, "Annule", "true") && Of(c, "Depot", depot) && DateOf(c, "Date_Livraison")?.Date >= Day(date))
+                    .ToDictionary(Store.IdOf);
+                var ligne = stores.Get("Detail_Commande_Fournisseurs")
+                    .Where(d => Store.LongOf(d, "Article") == article && Store.LongOf(d, "Commande_Fournisseur") is long c && commandes.ContainsKey(c))
+                    .OrderBy(d => DateOf(commandes[Store.LongOf(d, "Commande_Fournisseur").Value], "Date_Livraison")).FirstOrDefault();
+                if (ligne != null)
+                {
+                    var commande = commandes[Store.LongOf(ligne, "Commande_Fournisseur").Value];
+                    ligne["MappedInformation_Commande_Fournisseur"] = commande["Numero"]?.DeepClone();
+                    ligne["MappedInformation_Date_Livraison_Commande_Fournisseur"] = commande["Date_Livraison"]?.DeepClone();
+                }
+                return AchatOrNull(ligne);
+            });
+
+            // Detail_Contrat_AchatDataStore: the purchase contract lines of the article (the sales
+            // contract's purchase history), of the article for the client (the line's Client, else
+            // its contract's), and those as light rows, each with its contract's number, labels,
+            // client and dates.
+            api.MapGet("/Detail_Contrat_Achats/Article/{article:long}", (long article) => LignesContratAchat(stores, article, null));
+            api.MapGet("/Detail_Contrat_Achats/Article/{article:long}/{client:long}", (long article, long client) => LignesContratAchat(stores, article, client));
+            api.MapGet("/Detail_Contrat_Achats/Article/{article:long}/Light/{client:long}", (long article, long client) => LignesContratAchat(stores, article, client));
+
+            // Detail_Facture_FournisseurDataStore.GetItemWithDetailCommandeFournisseurAsync (a claim's
+            // supplier price): the last supplier invoice line of that order line; none: null.
+            api.MapGet("/Detail_Facture_Fournisseurs/Detail_Commande_Fournisseur/{id:long}", (long id) =>
+                AchatOrNull(stores.Get("Detail_Facture_Fournisseurs").Where(d => Store.LongOf(d, "Detail_Commande_Fournisseur") == id).LastOrDefault()));
+
+            // Enveloppe_DollarDataStore: the envelope's reservations; the supplier invoices paid from
+            // it (Enveloppe_Dollar_Facture_Fournisseurs); the envelopes whose dates hold the day (an
+            // empty bound: open) and not used up, with MappedInformation_Solde, the amount left once
+            // its reservations are taken (the balance the reservation form caps an amount to).
+            api.MapGet("/Enveloppe_Dollars/GetReservation_Dollars/{id:long}", (long id) => ReservationsDollar(stores, "Enveloppe_Dollar", id));
+            api.MapGet("/Enveloppe_Dollars/GetFacture_Fournisseurs/{id:long}", (long id) =>
+            {
+                var factures = stores.Get("Enveloppe_Dollar_Facture_Fournisseurs").Where(e => Store.LongOf(e, "Enveloppe_Dollar") == id)
+                    .Select(e => Store.LongOf(e, "Facture_Fournisseur")).ToHashSet();
+                return JsonText(new JsonArray(stores.Get("Facture_Fournisseurs").Where(f => factures.Contains(Store.IdOf(f))).ToArray<JsonNode>()));
+            });
+            api.MapGet("/Enveloppe_Dollars/GetNonSoldeAndDateValideItems/{date}", (string date) =>
+            {
+                var enveloppes = stores.Get("Enveloppe_Dollars").Where(e => ValideLe(e, Day(date))).ToList();
+                foreach (var enveloppe in enveloppes)
+                    enveloppe["MappedInformation_Solde"] = Number(enveloppe["Montant"])
+                        - stores.Get("Reservation_Dollars").Where(r => Store.LongOf(r, "Enveloppe_Dollar") == Store.IdOf(enveloppe)).Sum(r => Number(r["Montant"]));
+                return JsonText(new JsonArray(enveloppes.Where(e => Number(e["MappedInformation_Solde"]) > 0).ToArray<JsonNode>()));
+            });
+
+            // Enveloppe_Dollar_Facture_FournisseurDataStore.GetItemsOfEnveloppeAsync: the envelope's
+            // invoice links, with the invoice's internal number and the envelope's number.
+            api.MapGet("/Enveloppe_Dollar_Facture_Fournisseurs/Enveloppe/{id:long}", (long id) =>
+            {
+                var lignes = stores.Get("Enveloppe_Dollar_Facture_Fournisseurs").Where(e => Store.LongOf(e, "Enveloppe_Dollar") == id).ToList();
+                foreach (var ligne in lignes)
+                {
+                    ligne["MappedInformation_Facture_Fournisseur"] = stores.Get("Facture_Fournisseurs").Find(Store.LongOf(ligne, "Facture_Fournisseur") ?? 0)?["Numero_Interne"]?.DeepClone();
+                    ligne["MappedInformation_Enveloppe_Dollar"] = stores.Get("Enveloppe_Dollars").Find(id)?["Numero"]?.DeepClone();
+                }
+                return JsonText(new JsonArray(lignes.ToArray<JsonNode>()));
+            });
+
+            // Facture_FournisseurDataStore (the number checks of the invoice form): the invoice of
+            // that internal number; the supplier's invoice of that supplier number (the last one).
+            api.MapGet("/Facture_Fournisseurs/GetWithNumero_Interne/{numero}", (string numero) =>
+                AchatOrNull(stores.Get("Facture_Fournisseurs").Where(f => Holds(f, "Numero_Interne", numero)).LastOrDefault()));
+            api.MapGet("/Facture_Fournisseurs/GetWithNumero_Fournisseur/{numero}/{fournisseur:long}", (string numero, long fournisseur) =>
+                AchatOrNull(stores.Get("Facture_Fournisseurs").Where(f => Holds(f, "Numero_Fournisseur", numero) && Store.LongOf(f, "Fournisseur") == fournisseur).LastOrDefault()));
+
+            // FournisseurDataStore.GetWithCode (the supplier code check): the supplier of that Code.
+            api.MapGet("/Fournisseurs/Code_Fournisseur/{code}", (string code) =>
+                AchatOrNull(stores.Get("Fournisseurs").Where(f => Holds(f, "Code", code)).FirstOrDefault()));
+
+            // Point_De_TermeDataStore.GetItemsOfOptionAsync: the term points of the dollar option.
+            api.MapGet("/Point_De_Termes/Option/{id:long}", (long id) =>
+                JsonText(new JsonArray(stores.Get("Point_De_Termes").Where(p => Store.LongOf(p, "Option_Dollar") == id).ToArray<JsonNode>())));
+
+            // Prix_Achat_ArticleDataStore: the article's last purchase price (latest Date_Debut) and
+            // its price in force that day (Date_Debut..Date_Fin, an empty end: open); none: null.
+            api.MapGet("/Prix_Achat_Articles/Article/{id:long}/Last", (long id) =>
+                AchatOrNull(stores.Get("Prix_Achat_Articles").Where(p => Store.LongOf(p, "Article") == id)
+                    .OrderBy(p => DateOf(p, "Date_Debut")).ThenBy(Store.IdOf).LastOrDefault()));
+            api.MapGet("/Prix_Achat_Articles/Article/{id:long}/Date/{date}", (long id, string date) =>
+                AchatOrNull(PrixEnVigueur(stores.Get("Prix_Achat_Articles").Where(p => Store.LongOf(p, "Article") == id), Day(date))));
+
+            // Prix_Euro_Kilo_Emballage_MateriauxDataStore.GetItemOfEmballage_MateriauxWithDateAsync:
+            // the material's price per kilo in force that day, of the PRO kind asked.
+            api.MapGet("/Prix_Euro_Kilo_Emballage_Materiauxs/Emballage_Materiaux/{id:long}/Date/{date}/PRO/{pro}", (long id, string date, string pro) =>
+                AchatOrNull(PrixEnVigueur(stores.Get("Prix_Euro_Kilo_Emballage_Materiauxs")
+                    .Where(p => Store.LongOf(p, "Emballage_Materiaux") == id && Holds(p, "PRO", pro)), Day(date))));
+
+            // Reservation_DollarDataStore: the reservations of a release; of an envelope.
+            api.MapGet("/Reservation_Dollars/GetItemsOfDeblocage/{id:long}", (long id) => ReservationsDollar(stores, "Deblocage_Financier_Enveloppe", id));
+            api.MapGet("/Reservation_Dollars/GetItemsOfEnveloppe/{id:long}", (long id) => ReservationsDollar(stores, "Enveloppe_Dollar", id));
+        }
+
+        /// <summary>
+        /// The record, or null (the client reads no record) when there is none.
+        /// </summary>
+        private static IResult AchatOrNull(JsonObject record)
+        {
+            return record == null ? Results.Text("null", "application/json") : JsonText(record);
+        }
+
+        /// <summary>
+        /// The supplier orders not cancelled that the predicate keeps (it sees the view's fields), as
+        /// Vue_Commande_Fournisseur_List rows.
+        /// </summary>
+        private static IResult CommandesFournisseur(Stores stores, Func<JsonObject, bool> predicate)
+        {
+            return JsonText(new JsonArray(stores.Get("Commande_Fournisseurs").Where(c => !Holds(c, "Annule", "true"))
+                .Select(c => CommandeFournisseurView(stores, c)).Where(predicate).ToArray<JsonNode>()));
+        }
+
+        /// <summary>
+        /// A supplier order as Vue_Commande_Fournisseur_List: the stored record with its supplier,
+        /// direct client and depot by name, the carrier of the transport order carrying it, and
+        /// Reste_A_Receptionner (its lines' quantity less that of the pallets received on it).
+        /// </summary>
+        private static JsonObject CommandeFournisseurView(Stores stores, JsonObject commande)
+        {
+            var id = Store.IdOf(commande);
+            commande["MappedInformation_Fournisseur"] = stores.Get("Fournisseurs").Find(Store.LongOf(commande, "Fournisseur") ?? 0)?["Raison_Sociale"]?.DeepClone();
+            commande["MappedInformation_Client_Direct"] = stores.Get("Clients").Find(Store.LongOf(commande, "Client_Direct") ?? 0)?["Raison_Sociale"]?.DeepClone();
+            commande["MappedInformation_Depot"] = stores.Get("Depots").Find(Store.LongOf(commande, "Depot") ?? 0)?["Libelle"]?.DeepClone();
+            var transport = stores.Get("Ordre_Transport_Contenus").Where(o => Store.LongOf(o, "Commande_Fournisseur") == id)
+                .Select(o => stores.Get("Ordre_Transports").Find(Store.LongOf(o, "Ordre_Transport") ?? 0)).LastOrDefault(o => o != null);
+            commande["MappedInformation_Transporteur"] = transport == null ? null
+                : stores.Get("Transporteurs").Find(Store.LongOf(transport, "Transporteur") ?? 0)?["Raison_Sociale"]?.DeepClone();
+            commande["Reste_A_Receptionner"] = stores.Get("Detail_Commande_Fournisseurs").Where(d => Store.LongOf(d, "Commande_Fournisseur") == id).Sum(d => Number(d["Quantite"]))
+                - stores.Get("Palettes").Where(p => Store.LongOf(p, "Commande_Fournisseur") == id).Sum(p => Number(p["Quantite"]));
+            return commande;
+        }
+
+        /// <summary>
+        /// The last day of the supplier's closure holding that day, null when it is open: its
+        /// Fournisseur_Fermetures (one naming loading addresses holds only at those, when the
+        /// address is known) and its own Date_Debut_Fermeture..Date_Fin_Fermeture.
+        /// </summary>
+        private static DateTime? FermetureFournisseur(Stores stores, long fournisseur, DateTime day, long? adresse)
+        {
+            Func<JsonObject, bool> atAdresse = f => adresse == null
+                || stores.Get("Fournisseur_Fermeture_Adresses").Where(a => Store.LongOf(a, "Fournisseur_Fermeture") == Store.IdOf(f)).ToList() is var adresses
+                    && (adresses.Count == 0 || adresses.Any(a => Store.LongOf(a, "Adresse") == adresse));
+            var fins = stores.Get("Fournisseur_Fermetures").Where(f => Store.LongOf(f, "Fournisseur") == fournisseur && Covers(f, day) && atAdresse(f))
+                .Select(f => DateOf(f, "Date_Fin")).ToList();
+            var supplier = stores.Get("Fournisseurs").Find(fournisseur);
+            if (supplier != null && DateOf(supplier, "Date_Debut_Fermeture")?.Date <= day && day <= DateOf(supplier, "Date_Fin_Fermeture")?.Date)
+                fins.Add(DateOf(supplier, "Date_Fin_Fermeture"));
+            return fins.Max()?.Date;
+        }
+
+        /// <summary>
+        /// The purchase contract lines of the article (of the client when one is given: the line's
+        /// Client, else its contract's) with their contract's number, labels, client name and dates.
+        /// </summary>
+        private static IResult LignesContratAchat(Stores stores, long article, long? client)
+        {
+            var lignes = new List<JsonObject>();
+            foreach (var ligne in stores.Get("Detail_Contrat_Achats").Where(d => Store.LongOf(d, "Article") == article))
+            {
+                var contrat = stores.Get("Contrats_Achat").Find(Store.LongOf(ligne, "Contrat_Achat") ?? 0);
+                var clientLigne = Store.LongOf(ligne, "Client") ?? (contrat == null ? null : Store.LongOf(contrat, "Client"));
+                if (client != null && clientLigne != client)
+                    continue;
+                ligne["MappedInformation_Contrat_Achat"] = contrat?["Numero"]?.DeepClone();
+                ligne["MappedInformation_Contrat_Achat_Libelle"] = contrat?["Libelle"]?.DeepClone();
+                ligne["MappedInformation_Contrat_Achat_Libelle_Fournisseur"] = contrat?["Libelle_Fournisseur"]?.DeepClone();
+                ligne["MappedInformation_Contrat_Achat_Date_Debut"] = contrat?["Date_Debut"]?.DeepClone();
+                ligne["MappedInformation_Contrat_Achat_Date_Fin"] = contrat?["Date_Fin"]?.DeepClone();
+                ligne["MappedInformation_Contrat_Achat_Client"] = stores.Get("Clients").Find(clientLigne ?? 0)?["Raison_Sociale"]?.DeepClone();
+                lignes.Add(ligne);
+            }
+            return JsonText(new JsonArray(lignes.ToArray<JsonNode>()));
+        }
+
+        private static IResult ReservationsDollar(Stores stores, string property, long id)
+        {
+            return JsonText(new JsonArray(stores.Get("Reservation_Dollars").Where(r => Store.LongOf(r, property) == id).ToArray<JsonNode>()));
+        }
+
+        /// <summary>
+        /// The price in force that day among those given (Date_Debut..Date_Fin, an empty bound:
+        /// open), the latest started when several are; null when none is.
+        /// </summary>
+        private static JsonObject PrixEnVigueur(IEnumerable<JsonObject> prix, DateTime day)
+        {
+            return prix.Where(p => ValideLe(p, day)).OrderBy(p => DateOf(p, "Date_Debut")).ThenBy(Store.IdOf).LastOrDefault();
+        }
+
+        /// <summary>
+        /// True when the record's Date_Debut..Date_Fin holds that day, an empty bound being open.
+        /// </summary>
+        private static bool ValideLe(JsonObject record, DateTime day)
+        {
+            return !(DateOf(record, "Date_Debut")?.Date > day) && !(DateOf(record, "Date_Fin")?.Date < day);
+        }
+    }
+}
