@@ -1,0 +1,81 @@
+using SelvoFen.App.Constants;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Qualite;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Windows;
+using SelvoFen.App.Services;
+using SelvoFen.Entities;
+using SelvoFen.Entities_Lists;
+using SelvoFen.Tests;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using Xunit;
+
+namespace SelvoFen.Mvvm.Tests
+{
+    // The complaints page as the shell builds it, but for its right-click menu and legend (WPF
+    // types); its list is read as the page asks for it.
+    public class Reclamations : ReclamationPageViewModel
+    {
+        protected override void InitializeContextMenu() { }
+        public override void SetLegende() { }
+        public Task<IEnumerable<Vue_Reclamation_List>> ListAsync() => GetAllItemsAsync(CancellationToken.None);
+    }
+
+    [Collection(BackendFixture.Collection)]
+    public class QualityAndStaffRoutesTests
+    {
+        public QualityAndStaffRoutesTests(BackendFixture b) { ApiRest.ChangeAdress(b.Address); ApiRest.ChangePort(b.Port); }
+
+        [Fact]
+        public async Task TheComplaintsPage_ListsAnArchivedComplaint_AndNotAnOpenOne()
+        {
+            var data = DataAccessService.Current;
+            var archived = (await data.ReclamationDataStore.AddEntityAsync(new Reclamation { Numero = "R25-A", Date_Reclamation = new DateTime(2026, 2, 3), Clos = true })).Item2;
+            var open = (await data.ReclamationDataStore.AddEntityAsync(new Reclamation { Numero = "R25-O", Date_Reclamation = new DateTime(2026, 2, 3) })).Item2;
+
+            var list = await new LazyViewModel<Reclamations>(() => new Reclamations()).Value.ListAsync();
+
+            Assert.Contains(list, r => r.Identifiant == archived);
+            Assert.DoesNotContain(list, r => r.Identifiant == open);
+        }
+
+        [Fact]
+        public async Task AMessageAddedToATicketsChat_IsReadBackThroughTheTicketsChat_WithItsWriter()
+        {
+            var data = DataAccessService.Current;
+            var salarie = (await data.SalarieDataStore.AddEntityAsync(new Salarie { Prenom = "Léa", Nom = "Marchal" })).Item2;
+            var user = (await data.UtilisateurDataStore.AddEntityAsync(new Utilisateur { Login = "lmarchal25", Salarie = salarie })).Item2;
+            var ticket = (await data.TicketDataStore.AddEntityAsync(new Ticket { Sujet = "Fiche technique" })).Item2;
+            // As a form saves its chat: the message keyed to its record's property (here the
+            // ticket's); one of an order of the same id is no message of the ticket.
+            await data.CHATDataStore.AddEntityAsync(new CHAT { Ticket = ticket, Message = "Demande faite au fournisseur", Salarie_Saisie = user, Date_Saisie = DateTime.Now });
+            await data.CHATDataStore.AddEntityAsync(new CHAT { Commande = ticket, Message = "Commande envoyée", Salarie_Saisie = user, Date_Saisie = DateTime.Now });
+
+            var chat = Assert.Single(await data.CHATDataStore.GetChatsOfTicketAsync(ticket));
+
+            Assert.Equal(("Demande faite au fournisseur", "Léa Marchal"), (chat.Message, chat.MappedInformation_Salarie_Saisie));
+        }
+
+        [Fact]
+        public async Task TheAdvRhdIndicatorWindow_ListsTheComplaintsChargedToSalesAdministrationOfRhdClients_FromItsDate()
+        {
+            var data = DataAccessService.Current;
+            var day = new DateTime(2031, 5, 12);
+            var rhd = (await data.SecteurDataStore.AddEntityAsync(new Secteur { Libelle = "RHD 25", IsRHD = true })).Item2;
+            var industrie = (await data.SecteurDataStore.AddEntityAsync(new Secteur { Libelle = "Industrie 25", IsIndustrie = true })).Item2;
+            var restaurant = (await data.ClientDataStore.AddEntityAsync(new Client { Raison_Sociale = "Restaurant 25", Secteur = rhd })).Item2;
+            var usine = (await data.ClientDataStore.AddEntityAsync(new Client { Raison_Sociale = "Usine 25", Secteur = industrie })).Item2;
+            Reclamation Adv(string numero, long client, DateTime date) => new Reclamation { Numero = numero, Client = client, Date_Reclamation = date, Origine = true, Imputation_SELLEVIO_ADV = true };
+            await data.ReclamationDataStore.AddEntityAsync(Adv("R25-RHD", restaurant, day));
+            await data.ReclamationDataStore.AddEntityAsync(Adv("R25-INDUS", usine, day));
+            await data.ReclamationDataStore.AddEntityAsync(Adv("R25-AVANT", restaurant, day.AddDays(-1)));
+
+            var window = new ShowDetailIndicateurADVViewModel(new Tuple<DateTime, int>(day, 0));
+
+            Assert.Equal(new[] { ("R25-RHD", "Restaurant 25") }, window.List.Where(r => r.Numero.StartsWith("R25-")).Select(r => (r.Numero, r.MappedInformation_Client)));
+        }
+    }
+}
