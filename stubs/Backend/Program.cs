@@ -175,6 +175,7 @@ namespace Backend
             MapDashboardRoutes(api, stores);
             MapWarehouseRoutes(api, stores);
             MapPurchasingRoutes(api, stores);
+            MapQualityAndStaffRoutes(api, stores);
 
             // Anything else: a plain 404 whose text the client keeps (ByPassErrorSaveService).
             app.MapFallback("{*path}", (HttpRequest request) =>
