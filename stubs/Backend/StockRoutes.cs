@@ -1,0 +1,644 @@
+// Stand-in for the product's REST server (not in the first commit): the special routes of the
+// stock and warehouse pages, forms and windows (pallets, lots, free addresses, stock at a date,
+// traceability, inventories, label validation), each computed from the stores.
+// A pallet holds its Quantite from its Date_Reception on (the entry the Palettes page shows),
+// plus the Mouvement_Internes that bring quantity into it (Palette_IN), less those that take
+// quantity out of it (Palette_OUT) and the Preparation_Contenus picked from it; a movement whose
+// two pallets are the same one (a move of the pallet) changes no quantity.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text.Json.Nodes;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Routing;
+
+namespace Backend
+{
+    public static partial class Program
+    {
+        /// <summary>
+        /// An event of a pallet: its entry, an internal movement or a preparation picked from it;
+        /// Quantite is negative when it leaves the pallet.
+        /// </summary>
+        private sealed record StockEvent(string Evenement, DateTime? Date, double Quantite, long? DepotIn, long? DepotOut, JsonObject Preparation, string Commentaire);
+
+        private static void MapStockRoutes(RouteGroupBuilder api, Stores stores)
+        {
+            MapStockPaletteRoutes(api, stores);
+            MapStockLotRoutes(api, stores);
+            MapStockADateRoutes(api, stores);
+
+            // Palette_ItemsDataStoreCloud.GetItemsOfPaletteAsync: the items of the pallet, with its
+            // number and their lot's.
+            api.MapGet("/Palette_Itemss/ByIdPalette/{id:long}", (long id) =>
+                JsonText(new JsonArray(stores.Get("Palette_Itemss").Where(r => Store.LongOf(r, "Palette") == id).Select(r =>
+                {
+                    r["MappedInformation_Palette"] = StockRef(stores, "Palettes", id, "Numero");
+                    r["MappedInformation_Lot"] = StockRef(stores, "Lots", Store.LongOf(r, "Lot"), "Numero");
+                    return r;
+                }).ToArray<JsonNode>())));
+
+            // Inventaire_Historique_Ecart_DLUO/LotDataStoreCloud.GetItemsOfInventaireAsync: the
+            // discrepancies recorded for that inventory.
+            api.MapGet("/Inventaire_Historique_Ecart_DLUOs/OfInventaire/{id:long}", (long id) =>
+                JsonText(new JsonArray(stores.Get("Inventaire_Historique_Ecart_DLUOs").Where(r => Store.LongOf(r, "Inventaire") == id).ToArray<JsonNode>())));
+            api.MapGet("/Inventaire_Historique_Ecart_Lots/OfInventaire/{id:long}", (long id) =>
+                JsonText(new JsonArray(stores.Get("Inventaire_Historique_Ecart_Lots").Where(r => Store.LongOf(r, "Inventaire") == id).ToArray<JsonNode>())));
+
+            // Validation_Etiquette_Controle_DetailDataStoreCloud.GetItemsOfValidation_EtiquetteAsync:
+            // the control lines of the label validation for its first or second check (process 1
+            // or 2: Validation_Etiquette1 or Validation_Etiquette2).
+            api.MapGet("/Validation_Etiquette_Controle_Details/GetItemsOfValidation_Etiquette/{id:long}/{process:int}", (long id, int process) =>
+                JsonText(new JsonArray(stores.Get("Validation_Etiquette_Controle_Details")
+                    .Where(r => Store.LongOf(r, "Validation_Etiquette" + process) == id).ToArray<JsonNode>())));
+
+            // Vue_Adresse_Depot_LibreDataStoreCloud: the free addresses (no pallet not used up on
+            // them, as Adresse_Depots/IsLibre): all (GetItemsAsync), one by its id
+            // (GetViewItemByIdentifiantAsync) or its full text (GetAtAdressAsync; none: 404, read as
+            // null), those of a depot (GetAdressesWithDepotAsync).
+            api.MapGet("/Vue_Adresse_Depot_Libre", () => JsonText(new JsonArray(StockAdressesLibres(stores, 0).ToArray<JsonNode>())));
+            api.MapGet("/Vue_Adresse_Depot_Libre/{id:long}", (long id) =>
+                StockAdressesLibres(stores, 0).FirstOrDefault(r => Store.IdOf(r) == id) is JsonObject found ? JsonText(found) : NotFound("Vue_Adresse_Depot_Libre", id));
+            api.MapGet("/Vue_Adresse_Depot_Libre/GetAtAdress/{adresse}", (string adresse) =>
+            {
+                var found = StockAdressesLibres(stores, 0).FirstOrDefault(r => string.Equals(Text(r["MappedInformation_FullAdresse"]), adresse, StringComparison.OrdinalIgnoreCase));
+                return found == null ? Error(StatusCodes.Status404NotFound, "Aucune adresse libre " + adresse) : JsonText(found);
+            });
+            api.MapGet("/Vue_Adresse_Depot_Libre/Depot/{depot:long}", (long depot) =>
+                JsonText(new JsonArray(StockAdressesLibres(stores, depot).ToArray<JsonNode>())));
+        }
+
+        /// <summary>
+        /// The routes of PaletteDataStoreCloud that find pallets or list them.
+        /// </summary>
+        private static void MapStockPaletteRoutes(RouteGroupBuilder api, Stores stores)
+        {
+            // GetViewLightStockItemsOfDepotAndSoldeOrNotAsync (the Palettes and sample library
+            // pages): the pallets of the depot (0: any). Both pages send "solde" for their default
+            // list, the pallets in stock (their box of used-up pallets unticked), and "nonsolde" for
+            // the used-up ones; momOnly keeps the pallets whose record says MOM product.
+            api.MapGet("/Palettes/GetViewLightStockItemsOfDepotAndSoldeOrNot/{depot:long}/{solde}/{mom}", (long depot, string solde, string mom) =>
+                JsonText(new JsonArray(stores.Get("Palettes").Where(r => Of(r, "Depot", depot)
+                        && Holds(r, "Solde", "true") == (solde == "nonsolde")
+                        && (mom != "momOnly" || Holds(r, "MappedInformation_Produit_MOM", "true")))
+                    .Select(r => StockPaletteView(stores, r)).ToArray<JsonNode>())));
+
+            // GetList_Light_Stock_Item (a row of those pages read again after an action): the route
+            // carries an empty segment before the id ("GetList_Light_Stock_Item//5").
+            api.MapGet("/Palettes/GetList_Light_Stock_Item/{*id}", (string id) =>
+                StockPaletteOne(stores, long.TryParse(id?.Trim('/'), out var value) ? r => Store.IdOf(r) == value : r => false, id));
+
+            // TestSSCCDisponibleAsync: the SSCC is free when no pallet holds it as its number (a
+            // blank one, sent as "empty", is not).
+            api.MapGet("/Palettes/TestSSCCDisponible/{sscc}", (string sscc) =>
+                Results.Json(sscc != "empty" && !stores.Get("Palettes").Where(r => Text(r["Numero"]) == sscc).Any()));
+
+            // GetPaletteWithNumero: the pallet of that number; GetPaletteFullWithSSCC: the pallet of
+            // that number in that depot, with the fields of its article it does not hold itself
+            // (Vue_Palette_List is a Palette, so a Base_Article); none: 404, read as null.
+            api.MapGet("/Palettes/GetWithNumero/{numero}", (string numero) =>
+                StockPaletteOne(stores, r => Text(r["Numero"]) == numero, numero));
+            api.MapGet("/Palettes/GetFullWithSSCC/{numero}/{depot:long}", (string numero, long depot) =>
+            {
+                var palette = stores.Get("Palettes").Where(r => Text(r["Numero"]) == numero && Store.LongOf(r, "Depot") == depot).FirstOrDefault();
+                if (palette == null)
+                    return Error(StatusCodes.Status404NotFound, "Aucune palette " + numero + " dans le dépôt " + depot);
+                foreach (var field in stores.Get("Articles").Find(Store.LongOf(palette, "Article") ?? 0) ?? new JsonObject())
+                    if (field.Key != Store.IdName && field.Value != null && palette[field.Key] == null)
+                        palette[field.Key] = field.Value.DeepClone();
+                return JsonText(StockPaletteView(stores, palette));
+            });
+
+            // GetFirstPaletteWithAdresse_DepotAsync: the first pallet not used up on that address.
+            api.MapGet("/Palettes/GetFirstWithAdresse_Depot/{adresse:long}", (long adresse) =>
+                StockPaletteOne(stores, r => !Holds(r, "Solde", "true") && Store.LongOf(r, "Adresse_Depot") == adresse, adresse.ToString()));
+
+            // GetFirstPaletteEchangeableAsync (the preparation's pallet choice, a pallet reserved for
+            // another client): the first pallet that can take its place in the reservation, of the
+            // same article and depot, not used up nor blocked, reserved for nobody and holding no
+            // less (the window's own swap rule: the pallet left in a reservation holds no less than
+            // the one taken).
+            api.MapGet("/Palettes/GetFirstPaletteEchangeable/{id:long}", (long id) =>
+            {
+                var palette = stores.Get("Palettes").Find(id);
+                var reservees = stores.Get("Palette_Reservation_Palettes").Where(r => true).Select(r => Store.LongOf(r, "Palette")).ToHashSet();
+                return StockPaletteOne(stores, r => palette != null && Store.IdOf(r) != id && !reservees.Contains(Store.IdOf(r))
+                    && Store.LongOf(r, "Article") == Store.LongOf(palette, "Article") && Store.LongOf(r, "Depot") == Store.LongOf(palette, "Depot")
+                    && StockDisponible(r, true) && Number(r["Quantite_Restante"]) >= Number(palette["Quantite_Restante"]), id.ToString());
+            });
+
+            // GetPalettesWithAvoir_Contenu_ClientAsync: the pallets the client's return put back in
+            // stock (their Avoir_Contenu_Client).
+            api.MapGet("/Palettes/GetItemsOfAvoir_Contenu_Client/{id:long}", (long id) =>
+                StockPalettes(stores, r => Store.LongOf(r, "Avoir_Contenu_Client") == id));
+
+            // GetPalettesForPreparationAsync: the pallets of the article not used up, the blocked
+            // ones (Bloque, Bloque_Qualite) only withBloque; ...AndDLUOMiniAsync: of those, the ones
+            // whose lot's DLUO is on or after the day given.
+            api.MapGet("/Palettes/GetForPreparation/{article:long}/{bloque}", (long article, string bloque) =>
+                StockPalettes(stores, r => Store.LongOf(r, "Article") == article && StockDisponible(r, bloque == "withoutBloque")));
+            api.MapGet("/Palettes/GetPalettesForPreparationAndDLUOMini/{article:long}/{dluo}/{bloque}", (long article, string dluo, string bloque) =>
+                StockPalettes(stores, r => Store.LongOf(r, "Article") == article && StockDisponible(r, bloque == "withoutBloque")
+                    && DateOf(stores.Get("Lots").Find(Store.LongOf(r, "Lot") ?? 0) ?? new JsonObject(), "Date_DLUO")?.Date >= Day(dluo)));
+
+            // GetPaletteMaxWithNumeroSepal: of the pallets numbered by the company (the prefix
+            // 0357498 that Generation_SSCC builds its numbers on), the one of the highest number.
+            api.MapGet("/Palettes/GetMaxWithNumeroSepalLight", () =>
+            {
+                var max = stores.Get("Palettes").Where(r => (Text(r["Numero"]) ?? "").StartsWith("0357498", StringComparison.Ordinal))
+                    .OrderBy(r => Text(r["Numero"]), StringComparer.Ordinal).LastOrDefault();
+                return max == null ? Error(StatusCodes.Status404NotFound, "Aucune palette numérotée 0357498") : JsonText(StockPaletteView(stores, max));
+            });
+
+            // GetTracabilitesAsync / GetTracabilitesRapideAsync (the traceability page): the events
+            // of every pallet (StockEvents) with its article, lot, supplier and, for a preparation,
+            // the client's order, invoices and delivery date, kept when they hold every criterion
+            // given: the texts (lot, article code, SSCC, supplier order, client credit note, client
+            // order, client invoice, article label, client, supplier; "EMPTY": none) contained in
+            // the row's, the client's delivery date within the dates, the lot's DLUO on the day
+            // (1950-01-01: none).
+            const string criteres = "/{lot}/{code}/{sscc}/{cdefou}/{avoir}/{cdecli}/{facture}/{libelle}/{client}/{fournisseur}/{debut}/{fin}/{ddm}";
+            var tracabilites = (string lot, string code, string sscc, string cdefou, string avoir, string cdecli, string facture, string libelle, string client, string fournisseur, string debut, string fin, string ddm) =>
+            {
+                var textes = new[] { lot, code, sscc, cdefou, avoir, cdecli, facture, libelle, client, fournisseur };
+                DateTime aucune = new DateTime(1950, 1, 1), from = Day(debut), to = Day(fin), dluo = Day(ddm);
+                return JsonText(new JsonArray(StockTracabilites(stores).Where(t =>
+                    textes.Select((c, i) => c == "EMPTY" || (t.Keys[i] ?? "").Contains(c, StringComparison.OrdinalIgnoreCase)).All(x => x)
+                    && (from == aucune || DateOf(t.Row, "DateLivraisonClient")?.Date >= from)
+                    && (to == aucune || DateOf(t.Row, "DateLivraisonClient")?.Date <= to)
+                    && (dluo == aucune || DateOf(t.Row, "dluo")?.Date == dluo)).Select(t => t.Row).ToArray<JsonNode>()));
+            };
+            api.MapGet("/Palettes/Tracabilites" + criteres, tracabilites);
+            api.MapGet("/Palettes/TracabilitesRapide" + criteres, tracabilites);
+        }
+
+        /// <summary>
+        /// The routes of LotDataStoreCloud: a lot is in stock while one of its pallets is not used up.
+        /// </summary>
+        private static void MapStockLotRoutes(RouteGroupBuilder api, Stores stores)
+        {
+            // GetViewItemsNonSoldesAsync (the Lots page): the lots in stock.
+            api.MapGet("/Lots/GetViewItemsNonSoldes", () =>
+                StockLots(stores, r => StockLotPalettes(stores, r, _ => true).Any()));
+
+            // GetItemWithNumeroAsync: the lot of that number ("0": none), supplier, article and DLUO
+            // day; none: 404, read as null.
+            api.MapGet("/Lots/Numero/{numero}/Fournisseur/{fournisseur:long}/Article/{article:long}/DLUO/{dluo}", (string numero, long fournisseur, long article, string dluo) =>
+            {
+                var lot = stores.Get("Lots").Where(r => (string.IsNullOrEmpty(Text(r["Numero"])) ? "0" : Text(r["Numero"])) == numero
+                    && Store.LongOf(r, "Fournisseur") == fournisseur && Store.LongOf(r, "Article") == article && DateOf(r, "Date_DLUO")?.Date == Day(dluo)).FirstOrDefault();
+                return lot == null ? Error(StatusCodes.Status404NotFound, "Aucun lot " + numero) : JsonText(StockLotView(stores, lot));
+            });
+
+            // GetLotsBloqueAsync (a customer order line short of stock): the article's lots in stock
+            // on a blocked pallet (Bloque, Bloque_Qualite).
+            api.MapGet("/Lots/GetLotsBloque/{article:long}", (long article) =>
+                StockLots(stores, r => Store.LongOf(r, "Article") == article && StockLotPalettes(stores, r, p => !StockDisponible(p, true)).Any()));
+
+            // GetPremiereDLUODispoAsync: the earliest DLUO of the article's lots in stock on a pallet
+            // not blocked; null when there is none.
+            api.MapGet("/Lots/GetPremiereDLUODispo/{article:long}", (long article) =>
+            {
+                var dluo = stores.Get("Lots").Where(r => Store.LongOf(r, "Article") == article && StockLotPalettes(stores, r, p => StockDisponible(p, true)).Any())
+                    .Select(r => DateOf(r, "Date_DLUO")).Where(d => d != null).Min();
+                return dluo == null ? Results.Text("null", "application/json") : Results.Json(StockDate(dluo));
+            });
+
+            // GetLotWithDetail_Commande_ClientAsync (an analysis report): the lots of the pallets
+            // picked for that customer order line.
+            api.MapGet("/Lots/GetLotWithDetail_Commande_Client/{detail:long}", (long detail) =>
+            {
+                var lots = stores.Get("Preparation_Contenus").Where(p => Store.LongOf(p, "Detail_Commande_Client") == detail).Select(p => Store.LongOf(p, "Lot")).ToHashSet();
+                return StockLots(stores, r => lots.Contains(Store.IdOf(r)));
+            });
+        }
+
+        /// <summary>
+        /// The routes of the stock at a date: pallets (PaletteDataStoreCloud), articles
+        /// (Vue_Stock_Articles_ListDataStoreCloud) and the pallets' movements between two dates.
+        /// </summary>
+        private static void MapStockADateRoutes(RouteGroupBuilder api, Stores stores)
+        {
+            // GetVue_Stock_Palette_A_DateAsync: the pallets holding stock at the end of that day,
+            // with their quantity then, their entry (as the Palettes page names it) and cost.
+            api.MapGet("/Palettes/Vue_Stock_Palette_A_Date/{date}", (string date) =>
+            {
+                var quantites = StockQuantites(stores, Day(date).AddDays(1));
+                return JsonText(new JsonArray(stores.Get("Palettes").Where(r => quantites.GetValueOrDefault(Store.IdOf(r)) > 0).Select(r =>
+                {
+                    var article = stores.Get("Articles").Find(Store.LongOf(r, "Article") ?? 0) ?? new JsonObject();
+                    var lot = stores.Get("Lots").Find(Store.LongOf(r, "Lot") ?? 0) ?? new JsonObject();
+                    var adresse = stores.Get("Adresse_Depots").Find(Store.LongOf(r, "Adresse_Depot") ?? 0);
+                    var quantite = quantites.GetValueOrDefault(Store.IdOf(r));
+                    return (JsonNode)new JsonObject
+                    {
+                        ["idPalette"] = Store.IdOf(r),
+                        ["DEPOT"] = StockRef(stores, "Depots", Store.LongOf(r, "Depot"), "Libelle"),
+                        ["SSCC"] = r["Numero"]?.DeepClone(),
+                        ["ADRESSE_DEPOT"] = adresse == null ? null : FullAdresse(stores, adresse),
+                        ["CODE_ARTICLE"] = article["Code_Article"]?.DeepClone(),
+                        ["DESIGNATION"] = article["Libelle_Long"]?.DeepClone(),
+                        ["FAMILLE"] = StockRef(stores, "Familles", Store.LongOf(article, "Famille"), "Libelle"),
+                        ["LOT"] = lot["Numero"]?.DeepClone(),
+                        ["DLUO"] = lot["Date_DLUO"]?.DeepClone(),
+                        ["QUANTITE"] = quantite,
+                        ["DATE_RECEPTION"] = r["Date_Reception"]?.DeepClone(),
+                        ["EVENEMENT"] = StockEntree(r),
+                        ["FOURNISSEUR"] = StockRef(stores, "Fournisseurs", Store.LongOf(r, "Fournisseur") ?? Store.LongOf(article, "Fournisseur"), "Raison_Sociale"),
+                        ["COMMANDE"] = StockRef(stores, "Commande_Fournisseurs", Store.LongOf(r, "Commande_Fournisseur"), "Numero"),
+                        ["RISTOURNE"] = Number(r["Ristourne"]),
+                        ["COUT_REVIENT"] = Number(r["Cout_Revient"]),
+                        ["COUT_REVIENT_TOTAL"] = Number(r["Cout_Revient"]) * quantite,
+                    };
+                }).ToArray()));
+            });
+
+            // GetMouvementsBetweenDates_OfflineValoAsync / ..._Non_SoldeAsync: the events
+            // (StockEvents) from debut to fin (whole days) of the pallets of the depot (0: any),
+            // valued with the pallet's costs; Non_Solde: of the pallets not used up; else of those
+            // not yet used up at the end of the Date_Solde day (1950-01-01: none left out).
+            api.MapGet("/Palettes/MouvementsBetweenDates_Offline_Valo/{debut}/{fin}/{depot:long}/{solde}", (string debut, string fin, long depot, string solde) =>
+            {
+                var quantites = StockQuantites(stores, Day(solde).AddDays(1));
+                return StockMouvements(stores, debut, fin, r => Of(r, "Depot", depot)
+                    && (quantites.GetValueOrDefault(Store.IdOf(r)) > 0 || !(DateOf(r, "Date_Reception") < Day(solde).AddDays(1))));
+            });
+            api.MapGet("/Palettes/MouvementsBetweenDates_Offline_Valo_Non_Solde/{debut}/{fin}/{depot:long}", (string debut, string fin, long depot) =>
+                StockMouvements(stores, debut, fin, r => Of(r, "Depot", depot) && !Holds(r, "Solde", "true")));
+
+            // Get_A_Date_And_DepotAsync (the stock from articles page): an article's row per depot
+            // given ("1,3"; empty: every depot) for each article holding stock there at the end of
+            // that day or with order lines due by then (StockArticle).
+            api.MapGet("/Vue_Stock_Articles_Lists/ADate/{date}/Depot/{depots?}", (string date, string depots) =>
+            {
+                DateTime end = Day(date).AddDays(1);
+                var quantites = StockQuantites(stores, end);
+                var asked = string.IsNullOrEmpty(depots) ? null : depots.Split(',', StringSplitOptions.RemoveEmptyEntries).Select(d => long.Parse(d, CultureInfo.InvariantCulture)).ToHashSet();
+                var paires = stores.Get("Palettes").Where(r => quantites.GetValueOrDefault(Store.IdOf(r)) > 0).Select(r => (Store.LongOf(r, "Article"), Store.LongOf(r, "Depot")))
+                    .Concat(StockLignesClient(stores, null, null, end).Select(l => (Store.LongOf(l.Ligne, "Article"), l.Depot)))
+                    .Concat(StockLignesFournisseur(stores, null, null, end, false).Select(l => (Store.LongOf(l.Ligne, "Article"), l.Depot)))
+                    .Where(p => p.Item1 != null && p.Item2 != null && (asked == null || asked.Contains(p.Item2.Value))).Distinct();
+                return JsonText(new JsonArray(paires.Select(p => (JsonNode)StockArticle(stores, quantites, p.Item1.Value, p.Item2.Value, end, false)).ToArray()));
+            });
+
+            // Get_A_Date_And_Article_And_Depot_Production_ValideAsync (a customer order line's stock
+            // check at its departure date): the article's row in the depot, counting only the
+            // supplier orders confirmed in production (Confirmation_Production).
+            api.MapGet("/Vue_Stock_Articles_Lists/ADate/{date}/Article/{article:long}/Depot/{depot:long}/Prod_OK", (string date, long article, long depot) =>
+                stores.Get("Articles").Find(article) == null ? NotFound("Articles", article)
+                    : JsonText(StockArticle(stores, StockQuantites(stores, Day(date).AddDays(1)), article, depot, Day(date).AddDays(1), true)));
+
+            // ..._DepotDetail_Commande_ClientAsync / ..._DepotDetail_Commande_FournisseurAsync (the
+            // detail window of a row): the order lines that row counts as still to deliver and to
+            // receive.
+            api.MapGet("/Vue_Stock_Articles_Lists/ADate/{date}/Article/{article:long}/Depot/{depot:long}/Detail_Commande_Client", (string date, long article, long depot) =>
+                JsonText(new JsonArray(StockLignesClient(stores, article, depot, Day(date).AddDays(1)).Select(l => (JsonNode)l.Ligne).ToArray())));
+            api.MapGet("/Vue_Stock_Articles_Lists/ADate/{date}/Article/{article:long}/Depot/{depot:long}/Detail_Commande_Fournisseur", (string date, long article, long depot) =>
+                JsonText(new JsonArray(StockLignesFournisseur(stores, article, depot, Day(date).AddDays(1), false).Select(l => (JsonNode)l.Ligne).ToArray())));
+        }
+
+        /// <summary>
+        /// What each pallet holds before that moment (see the top of this file), by its id.
+        /// </summary>
+        private static Dictionary<long, double> StockQuantites(Stores stores, DateTime end)
+        {
+            var quantites = stores.Get("Palettes").Where(r => true).ToDictionary(Store.IdOf, r => DateOf(r, "Date_Reception") < end ? Number(r["Quantite"]) : 0);
+            void Move(long? palette, double quantite)
+            {
+                if (palette is long id && quantites.ContainsKey(id))
+                    quantites[id] += quantite;
+            }
+            foreach (var m in stores.Get("Mouvement_Internes").Where(m => DateOf(m, "Date_Mouvement") < end && Store.LongOf(m, "Palette_IN") != Store.LongOf(m, "Palette_OUT")))
+            {
+                Move(Store.LongOf(m, "Palette_IN"), Number(m["Quantite"]));
+                Move(Store.LongOf(m, "Palette_OUT"), -Number(m["Quantite"]));
+            }
+            foreach (var p in stores.Get("Preparation_Contenus").Where(p => DateOf(p, "Date_Picking") < end))
+                Move(Store.LongOf(p, "Palette"), -Number(p["Quantite"]));
+            return quantites;
+        }
+
+        /// <summary>
+        /// A pallet's events by date: its entry, the internal movements naming it (a move of the
+        /// pallet without a starting address is a "Rangement", as on the Palettes page) and the
+        /// preparations picked from it.
+        /// </summary>
+        private static IEnumerable<StockEvent> StockEvents(Stores stores, JsonObject palette)
+        {
+            var id = Store.IdOf(palette);
+            var entree = new StockEvent(StockEntree(palette), DateOf(palette, "Date_Reception"), Number(palette["Quantite"]),
+                Store.LongOf(palette, "Depot_Reception") ?? Store.LongOf(palette, "Depot"), null, null, null);
+            var mouvements = stores.Get("Mouvement_Internes").Where(m => Store.LongOf(m, "Palette_IN") == id || Store.LongOf(m, "Palette_OUT") == id).Select(m =>
+            {
+                var deplacement = Store.LongOf(m, "Palette_IN") == Store.LongOf(m, "Palette_OUT");
+                return new StockEvent(deplacement && Store.LongOf(m, "Adresse_Depot_OUT") == null ? "Rangement"
+                        : Text(StockRef(stores, "Type_Mouvement_Internes", Store.LongOf(m, "Type_Mouvement_Interne"), "Libelle")),
+                    DateOf(m, "Date_Mouvement"), (deplacement || Store.LongOf(m, "Palette_IN") == id ? 1 : -1) * Number(m["Quantite"]),
+                    Store.LongOf(m, "Depot_IN"), Store.LongOf(m, "Depot_OUT"), null, Text(m["Commentaire_Detail"]));
+            });
+            var preparations = stores.Get("Preparation_Contenus").Where(p => Store.LongOf(p, "Palette") == id).Select(p =>
+                new StockEvent("Préparation", DateOf(p, "Date_Picking"), -Number(p["Quantite"]), null, Store.LongOf(palette, "Depot"), p, null));
+            return mouvements.Concat(preparations).Prepend(entree).OrderBy(e => e.Date);
+        }
+
+        /// <summary>
+        /// A pallet's entry as the Palettes page names it: from a supplier order line, from a
+        /// client's return, else initial stock.
+        /// </summary>
+        private static string StockEntree(JsonObject palette)
+        {
+            return Store.LongOf(palette, "Detail_Commande_Fournisseur") != null ? "Réception"
+                : Store.LongOf(palette, "Avoir_Contenu_Client") != null ? "Retour client" : "Stock Initial";
+        }
+
+        /// <summary>
+        /// The traceability rows (TracabiliteWithSearch) of every pallet, each with the texts its
+        /// criteria are matched against, in the route's order.
+        /// </summary>
+        private static IEnumerable<(JsonObject Row, string[] Keys)> StockTracabilites(Stores stores)
+        {
+            foreach (var palette in stores.Get("Palettes").Where(r => true))
+            {
+                var article = stores.Get("Articles").Find(Store.LongOf(palette, "Article") ?? 0) ?? new JsonObject();
+                var lot = stores.Get("Lots").Find(Store.LongOf(palette, "Lot") ?? 0) ?? new JsonObject();
+                var adresse = stores.Get("Adresse_Depots").Find(Store.LongOf(palette, "Adresse_Depot") ?? 0);
+                var fournisseur = Text(StockRef(stores, "Fournisseurs", Store.LongOf(palette, "Fournisseur") ?? Store.LongOf(article, "Fournisseur"), "Raison_Sociale"));
+                var retour = stores.Get("Avoir_Contenu_Clients").Find(Store.LongOf(palette, "Avoir_Contenu_Client") ?? 0);
+                var avoir = Text(StockRef(stores, "Avoir_Clients", retour == null ? null : Store.LongOf(retour, "Avoir_Client"), "Numero"));
+                foreach (var e in StockEvents(stores, palette))
+                {
+                    var detail = e.Preparation == null ? null : Store.LongOf(e.Preparation, "Detail_Commande_Client");
+                    var commande = e.Preparation == null ? null : stores.Get("Commande_Clients").Find(Store.LongOf(e.Preparation, "Commande_Client") ?? 0);
+                    var client = Text(StockRef(stores, "Clients", commande == null ? null : Store.LongOf(commande, "Client"), "Raison_Sociale"));
+                    var numeros = stores.Get("Detail_Facture_Clients").Where(f => detail != null && Store.LongOf(f, "Detail_Commande_Client") == detail)
+                        .Select(f => Text(StockRef(stores, "Facture_Clients", Store.LongOf(f, "Facture_Client"), "Numero"))).Distinct().ToList();
+                    var factures = numeros.Count == 0 ? null : string.Join(", ", numeros);
+                    var row = new JsonObject
+                    {
+                        ["Code_Article"] = article["Code_Article"]?.DeepClone(),
+                        ["SSCC"] = palette["Numero"]?.DeepClone(),
+                        ["Libelle_Court"] = article["Libelle_Facture"]?.DeepClone(),
+                        ["Qte_UVC"] = e.Quantite,
+                        ["Lot"] = lot["Numero"]?.DeepClone(),
+                        ["dluo"] = lot["Date_DLUO"]?.DeepClone(),
+                        ["Evenement"] = e.Evenement,
+                        ["DateEvenement"] = StockDate(e.Date),
+                        ["DernierEmplacementConnu"] = adresse == null ? null : FullAdresse(stores, adresse),
+                        ["Detail_Commande_Fournisseur"] = Store.LongOf(palette, "Detail_Commande_Fournisseur"),
+                        ["Detail_Commande_Client"] = detail,
+                        ["Detail_Avoir_Contenu_Client"] = Store.LongOf(palette, "Avoir_Contenu_Client"),
+                        ["Fournisseur"] = fournisseur,
+                        ["Client"] = client,
+                        ["FactureClient"] = factures,
+                        ["AvoirClient"] = avoir,
+                        ["DateLivraisonClient"] = commande?["Date_Livraison"]?.DeepClone(),
+                        ["CommandeClient"] = commande?["Numero"]?.DeepClone(),
+                        ["Depot_IN_Libelle"] = StockRef(stores, "Depots", e.DepotIn, "Libelle"),
+                        ["Depot_OUT_Libelle"] = StockRef(stores, "Depots", e.DepotOut, "Libelle"),
+                    };
+                    if (StockColis(article, e.Quantite) is double colis)
+                        row["Qte_Colis"] = colis;
+                    yield return (row, new[] { Text(lot["Numero"]), Text(article["Code_Article"]), Text(palette["Numero"]),
+                        Text(StockRef(stores, "Commande_Fournisseurs", Store.LongOf(palette, "Commande_Fournisseur"), "Numero")), avoir,
+                        Text(commande?["Numero"]), factures, Text(article["Libelle_Long"]), client, fournisseur });
+                }
+            }
+        }
+
+        /// <summary>
+        /// The events from debut to fin (whole days) of the pallets kept, as
+        /// MouvementsBetweenDates_Offline_Valo rows: with the pallet's costs (the total for the
+        /// event's quantity), supplier and order, and for a preparation the client's order.
+        /// </summary>
+        private static IResult StockMouvements(Stores stores, string debut, string fin, Func<JsonObject, bool> palettes)
+        {
+            DateTime from = Day(debut), to = Day(fin).AddDays(1);
+            var rows = new JsonArray();
+            foreach (var palette in stores.Get("Palettes").Where(palettes))
+            {
+                var article = stores.Get("Articles").Find(Store.LongOf(palette, "Article") ?? 0) ?? new JsonObject();
+                var lot = stores.Get("Lots").Find(Store.LongOf(palette, "Lot") ?? 0) ?? new JsonObject();
+                foreach (var e in StockEvents(stores, palette).Where(e => e.Date >= from && e.Date < to))
+                {
+                    var commande = e.Preparation == null ? null : stores.Get("Commande_Clients").Find(Store.LongOf(e.Preparation, "Commande_Client") ?? 0);
+                    var row = new JsonObject
+                    {
+                        ["Code_Article"] = article["Code_Article"]?.DeepClone(),
+                        ["SSCC"] = palette["Numero"]?.DeepClone(),
+                        ["Libelle_Court"] = article["Libelle_Facture"]?.DeepClone(),
+                        ["Qte_UVC"] = e.Quantite,
+                        ["Lot"] = lot["Numero"]?.DeepClone(),
+                        ["dluo"] = lot["Date_DLUO"]?.DeepClone(),
+                        ["Evenement"] = e.Evenement,
+                        ["DateEvenement"] = StockDate(e.Date),
+                        ["Commande_Fournisseur_Numero"] = StockRef(stores, "Commande_Fournisseurs", Store.LongOf(palette, "Commande_Fournisseur"), "Numero"),
+                        ["Commande_Client_Numero"] = commande?["Numero"]?.DeepClone(),
+                        ["Ristourne_Fournisseur"] = palette["Ristourne"]?.DeepClone(),
+                        ["Cout_Revient_Total"] = palette["Cout_Revient"] == null ? null : Number(palette["Cout_Revient"]) * e.Quantite,
+                        ["Client"] = StockRef(stores, "Clients", commande == null ? null : Store.LongOf(commande, "Client"), "Raison_Sociale"),
+                        ["Date_Livraison"] = commande?["Date_Livraison"]?.DeepClone(),
+                        ["Fournisseur"] = StockRef(stores, "Fournisseurs", Store.LongOf(palette, "Fournisseur") ?? Store.LongOf(article, "Fournisseur"), "Raison_Sociale"),
+                        ["Commentaire"] = e.Commentaire,
+                    };
+                    foreach (var cout in new[] { "Prix_Unitaire", "Prix_Unitaire_Reel", "Cout_Transport", "Cout_Transport_Reel", "Prix_Transport_Achete", "Cout_Frais_Accessoire", "Cout_Frais_Accessoire_Reel", "Cout_Revient" })
+                        row[cout] = palette[cout]?.DeepClone();
+                    rows.Add(row);
+                }
+            }
+            return JsonText(rows);
+        }
+
+        /// <summary>
+        /// An article's stock row in a depot at a moment (Vue_Stock_Article_List_A_Date): its
+        /// pallets' quantity then (physical), of the blocked ones (Bloque, Bloque_Qualite) and the
+        /// rest (available); what its customer order lines still have to deliver and its supplier
+        /// order lines to receive by then (only those confirmed in production when prodOnly); the
+        /// difference as the order lines' stock check reads it (available - to deliver + to
+        /// receive); each in units (UVC), parcels (by PCB_Colis) and pallets (by PCB_UVC_Palette).
+        /// </summary>
+        private static JsonObject StockArticle(Stores stores, Dictionary<long, double> quantites, long article, long depot, DateTime end, bool prodOnly)
+        {
+            var fiche = stores.Get("Articles").Find(article) ?? new JsonObject();
+            var palettes = stores.Get("Palettes").Where(r => Store.LongOf(r, "Article") == article && Store.LongOf(r, "Depot") == depot && quantites.GetValueOrDefault(Store.IdOf(r)) > 0).ToList();
+            double physique = palettes.Sum(r => quantites.GetValueOrDefault(Store.IdOf(r))), bloque = palettes.Where(r => !StockDisponible(r, true)).Sum(r => quantites.GetValueOrDefault(Store.IdOf(r)));
+            double client = StockLignesClient(stores, article, depot, end).Sum(l => l.Reste);
+            double fournisseur = StockLignesFournisseur(stores, article, depot, end, prodOnly).Sum(l => l.Reste);
+            var row = new JsonObject
+            {
+                ["Identifiant_Article"] = article,
+                ["Identifiant_Depot"] = depot,
+                ["Libelle_Article"] = fiche["Libelle_Long"]?.DeepClone(),
+                ["Depot"] = StockRef(stores, "Depots", depot, "Libelle"),
+                ["MappedInformation_Fournisseur"] = StockRef(stores, "Fournisseurs", Store.LongOf(fiche, "Fournisseur"), "Raison_Sociale"),
+                ["MappedInformation_Marque"] = StockRef(stores, "Marques", Store.LongOf(fiche, "Marque"), "Libelle"),
+                ["PCB_Colis"] = fiche["PCB_Colis"]?.DeepClone(),
+                ["PCB_UVC_Palette"] = fiche["PCB_UVC_Palette"]?.DeepClone(),
+            };
+            if (int.TryParse(Text(fiche["Code_Article"]), out var code))
+                row["Code_Article"] = code;
+            foreach (var (unite, parUnite) in new[] { ("UVC", 1.0), ("Colis", Number(fiche["PCB_Colis"])), ("Palette", Number(fiche["PCB_UVC_Palette"])) }.Where(u => u.Item2 > 0))
+            {
+                var pluriel = unite == "Palette" ? "Palettes" : unite;
+                row["Quantite_Physique_" + unite] = physique / parUnite;
+                row["Quantite_Bloque_" + unite] = bloque / parUnite;
+                row["Quantite_Disponible_" + unite] = (physique - bloque) / parUnite;
+                row["Quantite_" + pluriel + "_A_Livrer_Client"] = client / parUnite;
+                row["Quantite_" + pluriel + "_A_Livrer_Fournisseur"] = fournisseur / parUnite;
+                row["Quantite_" + pluriel + "_Difference"] = (physique - bloque - client + fournisseur) / parUnite;
+            }
+            return row;
+        }
+
+        /// <summary>
+        /// The customer order lines (of the article and depot given, null: any) of orders not
+        /// cancelled whose truck has not left (Parti_Camion) and leaving (Date_Depart) before that
+        /// moment, each with what is left to pick (its quantity less its preparations).
+        /// </summary>
+        private static List<(JsonObject Ligne, long? Depot, double Reste)> StockLignesClient(Stores stores, long? article, long? depot, DateTime end)
+        {
+            var commandes = stores.Get("Commande_Clients").Where(c => !Holds(c, "Annule", "true") && !Holds(c, "Parti_Camion", "true")
+                && DateOf(c, "Date_Depart") < end && (depot == null || Store.LongOf(c, "Depot") == depot)).ToDictionary(Store.IdOf, c => Store.LongOf(c, "Depot"));
+            return stores.Get("Detail_Commande_Clients").Where(l => commandes.ContainsKey(Store.LongOf(l, "Commande_Client") ?? 0) && (article == null || Store.LongOf(l, "Article") == article))
+                .Select(l => (l, commandes[Store.LongOf(l, "Commande_Client").Value], Number(l["Quantite"])
+                    - stores.Get("Preparation_Contenus").Where(p => Store.LongOf(p, "Detail_Commande_Client") == Store.IdOf(l)).Sum(p => Number(p["Quantite"]))))
+                .Where(l => l.Item3 > 0).ToList();
+        }
+
+        /// <summary>
+        /// The supplier order lines (of the article and depot given, null: any) of orders not
+        /// cancelled (confirmed in production when prodOnly) delivered (Date_Livraison) before that
+        /// moment, each with what is left to receive (its quantity less its pallets').
+        /// </summary>
+        private static List<(JsonObject Ligne, long? Depot, double Reste)> StockLignesFournisseur(Stores stores, long? article, long? depot, DateTime end, bool prodOnly)
+        {
+            var commandes = stores.Get("Commande_Fournisseurs").Where(c => !Holds(c, "Annule", "true") && (!prodOnly || Holds(c, "Confirmation_Production", "true"))
+                && DateOf(c, "Date_Livraison") < end && (depot == null || Store.LongOf(c, "Depot") == depot)).ToDictionary(Store.IdOf, c => Store.LongOf(c, "Depot"));
+            return stores.Get("Detail_Commande_Fournisseurs").Where(l => commandes.ContainsKey(Store.LongOf(l, "Commande_Fournisseur") ?? 0) && (article == null || Store.LongOf(l, "Article") == article))
+                .Select(l => (l, commandes[Store.LongOf(l, "Commande_Fournisseur").Value], Number(l["Quantite"])
+                    - stores.Get("Palettes").Where(p => Store.LongOf(p, "Detail_Commande_Fournisseur") == Store.IdOf(l)).Sum(p => Number(p["Quantite"]))))
+                .Where(l => l.Item3 > 0).ToList();
+        }
+
+        /// <summary>
+        /// True for a pallet not used up (Solde) and, when unblocked is set, blocked neither
+        /// (Bloque) nor by the quality (Bloque_Qualite).
+        /// </summary>
+        private static bool StockDisponible(JsonObject palette, bool unblocked)
+        {
+            return !Holds(palette, "Solde", "true") && (!unblocked || (!Holds(palette, "Bloque", "true") && !Holds(palette, "Bloque_Qualite", "true")));
+        }
+
+        /// <summary>
+        /// A pallet as the stock lists read it (Vue_Palette_List_Light_Stock, Vue_Palette_List_Light):
+        /// the stored record with its depots, address, article, lot, supplier, supplier order and
+        /// receiving user, its quantity left in parcels, and the colour of the Palettes
+        /// page's legend (blocked by the quality, blocked, reserved).
+        /// </summary>
+        private static JsonObject StockPaletteView(Stores stores, JsonObject palette)
+        {
+            var article = stores.Get("Articles").Find(Store.LongOf(palette, "Article") ?? 0) ?? new JsonObject();
+            var lot = stores.Get("Lots").Find(Store.LongOf(palette, "Lot") ?? 0) ?? new JsonObject();
+            var adresse = stores.Get("Adresse_Depots").Find(Store.LongOf(palette, "Adresse_Depot") ?? 0);
+            foreach (var field in new[] { "Code_Article", "Code_Article_Temp", "Libelle_Long" })
+                palette[field] ??= article[field]?.DeepClone();
+            palette["MappedInformation_Depot"] = StockRef(stores, "Depots", Store.LongOf(palette, "Depot"), "Libelle");
+            palette["MappedInformation_Depot_Reception"] = StockRef(stores, "Depots", Store.LongOf(palette, "Depot_Reception"), "Libelle");
+            palette["MappedInformation_Adresse_Depot"] = adresse == null ? null : FullAdresse(stores, adresse);
+            palette["MappedInformation_Adresse_Depot_Picking"] = adresse != null && Holds(adresse, "Picking", "true");
+            palette["MappedInformation_Lot"] = lot["Numero"]?.DeepClone();
+            palette["MappedInformation_DLUO_Lot"] = lot["Date_DLUO"]?.DeepClone();
+            palette["MappedInformation_Fournisseur"] = StockRef(stores, "Fournisseurs", Store.LongOf(palette, "Fournisseur") ?? Store.LongOf(article, "Fournisseur"), "Raison_Sociale");
+            palette["MappedInformation_Commande_Fournisseur"] = StockRef(stores, "Commande_Fournisseurs", Store.LongOf(palette, "Commande_Fournisseur"), "Numero");
+            palette["MappedInformation_Utilisateur_Reception"] = StockRef(stores, "Utilisateurs", Store.LongOf(palette, "Utilisateur_Reception"), "Login");
+            if (StockColis(article, Number(palette["Quantite_Restante"])) is double colis)
+                palette["Quantite_Restante_Colis"] = colis;
+            palette["Background_Color"] = Holds(palette, "Bloque_Qualite", "true") ? "IndianRed" : Holds(palette, "Bloque", "true") ? "Tomato"
+                : stores.Get("Palette_Reservation_Palettes").Where(r => Store.LongOf(r, "Palette") == Store.IdOf(palette)).Any() ? "Plum" : null;
+            return palette;
+        }
+
+        /// <summary>
+        /// The first pallet of the predicate, as the stock lists read it; none: 404 (read as null).
+        /// </summary>
+        private static IResult StockPaletteOne(Stores stores, Func<JsonObject, bool> predicate, string asked)
+        {
+            var palette = stores.Get("Palettes").Where(predicate).FirstOrDefault();
+            return palette == null ? Error(StatusCodes.Status404NotFound, "Aucune palette " + asked) : JsonText(StockPaletteView(stores, palette));
+        }
+
+        private static IResult StockPalettes(Stores stores, Func<JsonObject, bool> predicate)
+        {
+            return JsonText(new JsonArray(stores.Get("Palettes").Where(predicate).Select(r => StockPaletteView(stores, r)).ToArray<JsonNode>()));
+        }
+
+        /// <summary>
+        /// A quantity in units as parcels (by the article's PCB_Colis), null without one.
+        /// </summary>
+        private static double? StockColis(JsonObject article, double quantite)
+        {
+            return Number(article["PCB_Colis"]) > 0 ? quantite / Number(article["PCB_Colis"]) : null;
+        }
+
+        /// <summary>
+        /// A lot's pallets not used up that the predicate keeps.
+        /// </summary>
+        private static IEnumerable<JsonObject> StockLotPalettes(Stores stores, JsonObject lot, Func<JsonObject, bool> predicate)
+        {
+            return stores.Get("Palettes").Where(p => Store.LongOf(p, "Lot") == Store.IdOf(lot) && !Holds(p, "Solde", "true") && predicate(p));
+        }
+
+        private static IResult StockLots(Stores stores, Func<JsonObject, bool> predicate)
+        {
+            return JsonText(new JsonArray(stores.Get("Lots").Where(predicate).Select(r => StockLotView(stores, r)).ToArray<JsonNode>()));
+        }
+
+        /// <summary>
+        /// A lot as the lists read it (Vue_Lot_List): the stored record with its article, supplier,
+        /// the number of its pallets not used up and what they hold.
+        /// </summary>
+        private static JsonObject StockLotView(Stores stores, JsonObject lot)
+        {
+            var palettes = StockLotPalettes(stores, lot, _ => true).ToList();
+            lot["MappedInformation_Article"] = StockRef(stores, "Articles", Store.LongOf(lot, "Article"), "Libelle_Long");
+            lot["MappedInformation_Fournisseur"] = StockRef(stores, "Fournisseurs", Store.LongOf(lot, "Fournisseur"), "Raison_Sociale");
+            lot["QtePalettesEnCours"] = palettes.Count;
+            lot["Quantite"] = palettes.Sum(p => Number(p["Quantite_Restante"]));
+            return lot;
+        }
+
+        /// <summary>
+        /// The free addresses (no pallet not used up on them) of the depot (0: any), as
+        /// Vue_Adresse_Depot_Libre: with their depot, room, aisle, rack, level and full text.
+        /// </summary>
+        private static IEnumerable<JsonObject> StockAdressesLibres(Stores stores, long depot)
+        {
+            var occupees = stores.Get("Palettes").Where(r => !Holds(r, "Solde", "true")).Select(r => Store.LongOf(r, "Adresse_Depot")).ToHashSet();
+            return stores.Get("Adresse_Depots").Where(r => Of(r, "Depot", depot) && !occupees.Contains(Store.IdOf(r))).Select(r =>
+            {
+                foreach (var part in new[] { "Salle", "Allee", "Rayon", "Hauteur" })
+                    r["MappedInformation_" + part] = StockRef(stores, part + "s", Store.LongOf(r, part), "Numero");
+                r["MappedInformation_Depot"] = StockRef(stores, "Depots", Store.LongOf(r, "Depot"), "Libelle");
+                r["MappedInformation_FullAdresse"] = FullAdresse(stores, r);
+                return r;
+            }).ToList();
+        }
+
+        /// <summary>
+        /// A date as the client sends its own (local time, no offset).
+        /// </summary>
+        private static string StockDate(DateTime? date)
+        {
+            return date?.ToString("s", CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// A property of the record of that id in that store (a copy), null when there is none.
+        /// </summary>
+        private static JsonNode StockRef(Stores stores, string res, long? id, string property)
+        {
+            return id == null ? null : stores.Get(res).Find(id.Value)?[property]?.DeepClone();
+        }
+    }
+}
