@@ -176,6 +176,7 @@ namespace Backend
             MapWarehouseRoutes(api, stores);
             MapPurchasingRoutes(api, stores);
             MapQualityAndStaffRoutes(api, stores);
+            MapStockRoutes(api, stores);
 
             // Anything else: a plain 404 whose text the client keeps (ByPassErrorSaveService).
             app.MapFallback("{*path}", (HttpRequest request) =>
