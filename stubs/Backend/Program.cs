@@ -174,6 +174,7 @@ namespace Backend
             MapStartRoutes(api, stores);
             MapDashboardRoutes(api, stores);
             MapWarehouseRoutes(api, stores);
+            MapSalesRoutes(api, stores);
 
             // Anything else: a plain 404 whose text the client keeps (ByPassErrorSaveService).
             app.MapFallback("{*path}", (HttpRequest request) =>

@@ -1,0 +1,278 @@
+// Stand-in for the product's REST server (not in the first commit): the special routes of the
+// sales pages and forms (customer orders and their invoice, transport orders, sales contracts,
+// price conditions, promotions, transport tariffs), each computed from the stores. The sends and
+// warnings the server would mail are recorded in the Impressions store and answered done.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.Json.Nodes;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Routing;
+
+namespace Backend
+{
+    public static partial class Program
+    {
+        /// <summary>
+        /// Fields of an order line (Detail_Commande_Client) that an invoice line
+        /// (Detail_Facture_Client) does not share.
+        /// </summary>
+        private static readonly string[] OrderLineOnlyFields = { Store.IdName, "Detail_Contrat_Vente", "Preparateur", "Contrat_Vente", "Bulletin_Analyse", "Rupture", "RetourEnDateOk", "Detail_Commande_Client_EDI" };
+
+        /// <summary>
+        /// Fields of an order (Commande_Client) an invoice (Facture_Client) takes over.
+        /// </summary>
+        private static readonly string[] OrderToInvoiceFields = { "Client", "Devise", "Adresse_Facturation", "Total", "Total_TVA", "Total_TTC", "Total_Poid_Brut", "Total_Poid_Net" };
+
+        private static void MapSalesRoutes(RouteGroupBuilder api, Stores stores)
+        {
+            // Commande_ClientDataStoreCloud.GenerateFactureAsync (the orders page's invoice and
+            // proforma): a Facture_Client of the order's client dated today, with the order's
+            // amounts, and one Detail_Facture_Client per order line (the line's own fields, linked
+            // to the order and its line); answers the stored invoice. A null user leaves the
+            // route's last segment empty.
+            api.MapGet("/Commande_Clients/GenererFactureClient/{id:long}/{proforma:bool}/{user?}", (long id, bool proforma, string user) =>
+            {
+                var commande = stores.Get("Commande_Clients").Find(id);
+                if (commande == null)
+                    return NotFound("Commande_Clients", id);
+                var facture = new JsonObject { ["Date_Facture"] = DateTime.Today, ["Proforma"] = proforma, ["Date_Saisie"] = DateTime.Now };
+                foreach (var field in OrderToInvoiceFields)
+                    facture[field] = commande[field]?.DeepClone();
+                if (long.TryParse(user, out var salarie))
+                    facture["Salarie_Saisie"] = salarie;
+                var factureId = stores.Get("Facture_Clients").Add(facture);
+                // The invoice references its own identifier, as the order does (Commande_Client.Commande).
+                facture["Facture"] = factureId;
+                stores.Get("Facture_Clients").Put(factureId, facture);
+                foreach (var ligne in stores.Get("Detail_Commande_Clients").Where(l => Store.LongOf(l, "Commande_Client") == id))
+                {
+                    var detail = new JsonObject(ligne.Where(p => !OrderLineOnlyFields.Contains(p.Key)).Select(p => KeyValuePair.Create(p.Key, p.Value?.DeepClone())));
+                    detail["Detail_Commande_Client"] = Store.IdOf(ligne);
+                    detail["Facture_Client"] = factureId;
+                    stores.Get("Detail_Facture_Clients").Add(detail);
+                }
+                return JsonText(stores.Get("Facture_Clients").Find(factureId));
+            });
+
+            // Commande_ClientDataStoreCloud.TestNumeroDispoAsync (renumbering an order): free when no
+            // stored order has that number.
+            api.MapGet("/Commande_Clients/TestNumeroDispo/{numero}", (string numero) =>
+                Results.Json(!stores.Get("Commande_Clients").Where(c => Text(c["Numero"]) == numero).Any()));
+
+            // Commande_ClientDataStoreCloud.TestDoublonRefClientAsync (the order form's alert): true
+            // when another order of the client has that client reference. The reference comes
+            // UrlEncoded with its "/" sent as "%slash%" (a space as "+").
+            api.MapGet("/Commande_Clients/TestDoublonRefClient/{client:long}/{reference}/{id:long}", (long client, string reference, long id) =>
+            {
+                reference = reference.Replace("%slash%", "/").Replace("+", " ");
+                return Results.Json(stores.Get("Commande_Clients").Where(c => Store.LongOf(c, "Client") == client
+                    && Store.IdOf(c) != id && Text(c["Numero_Client"]) == reference).Any());
+            });
+
+            // Commande_ClientDataStoreCloud.Get_Commandes_of_Same_LivraisonAsync (a new transport
+            // order): the orders not cancelled delivered that day at that address from that depot,
+            // but those listed ("12,15").
+            api.MapGet("/Commande_Clients/Get_Commandes_of_Same_Livraison/{date}/{adresse:long}/{depot:long}/{commandes}",
+                (string date, long adresse, long depot, string commandes) =>
+                {
+                    var day = Day(date);
+                    var listed = commandes.Split(',').Select(c => long.TryParse(c, out var n) ? n : 0).ToHashSet();
+                    return JsonText(new JsonArray(stores.Get("Commande_Clients").Where(c => !Holds(c, "Annule", "true")
+                        && DateOf(c, "Date_Livraison")?.Date == day && Store.LongOf(c, "Adresse_Livraison") == adresse
+                        && Store.LongOf(c, "Depot") == depot && !listed.Contains(Store.IdOf(c))).ToArray<JsonNode>()));
+                });
+
+            // Commande_ClientDataStoreCloud.Get_Commande_A_PreparerAsync (the preparation's order
+            // choice): the orders not cancelled leaving that day whose truck has not left.
+            api.MapGet("/Commande_Clients/Get_Commande_A_Preparer/{date}", (string date) =>
+                JsonText(new JsonArray(stores.Get("Commande_Clients").Where(c => !Holds(c, "Annule", "true")
+                    && !Holds(c, "Parti_Camion", "true") && DateOf(c, "Date_Depart")?.Date == Day(date)).ToArray<JsonNode>())));
+
+            // Commande_ClientDataStoreCloud.GetCalendrierAsync (the preparations calendar): the orders
+            // not cancelled of the depot as Calendrier_Preparation rows (order, client's name, number,
+            // departure, depot's name).
+            api.MapGet("/Commande_Clients/Calendrier/{depot:long}", (long depot) =>
+                JsonText(new JsonArray(stores.Get("Commande_Clients").Where(c => !Holds(c, "Annule", "true") && Store.LongOf(c, "Depot") == depot)
+                    .Select(c => (JsonNode)new JsonObject
+                    {
+                        ["idCommande"] = Store.IdOf(c),
+                        ["Client"] = Text(stores.Get("Clients").Find(Store.LongOf(c, "Client") ?? 0)?["Raison_Sociale"]),
+                        ["Numero"] = c["Numero"]?.DeepClone(),
+                        ["Date_Depart"] = c["Date_Depart"]?.DeepClone(),
+                        ["MappedInformation_Depot"] = Text(stores.Get("Depots").Find(depot)?["Libelle"]),
+                    }).ToArray())));
+
+            // Commande_ClientDataStoreCloud's sends (the order, its delivery note, its invoice, to the
+            // client) and warnings (quality, shortage, stock, sales administration, floor pallets, the
+            // client told of the order's deletion and why): recorded, answered done. An order sent
+            // is Envoye, its delivery note BL_Envoye.
+            api.MapGet("/Commande_Clients/SendCommande/{id:long}/{impression:bool}", (long id, bool impression) =>
+                SalesRequest(stores, "SendCommande", id, "Envoye", new JsonObject { ["Impression"] = impression }) ?? JsonText(new JsonObject { ["Item1"] = true, ["Item2"] = "" }));
+            api.MapGet("/Commande_Clients/SendBLCommande/{id:long}", (long id) => SalesRequest(stores, "SendBLCommande", id, "BL_Envoye") ?? Results.Json(true));
+            api.MapGet("/Commande_Clients/WarningClientDelete/{id:long}/{raison}", (long id, string raison) =>
+                SalesRequest(stores, "WarningClientDelete", id, null, new JsonObject { ["Raison"] = raison }) ?? Results.Json(true));
+            api.MapGet("/Commande_Clients/SendFactureCommande/{id:long}", (long id) => SalesRequest(stores, "SendFactureCommande", id) ?? Results.Json(true));
+            api.MapGet("/Commande_Clients/WarningQualite/{id:long}", (long id) => SalesRequest(stores, "WarningQualite", id) ?? Results.Json(true));
+            api.MapGet("/Commande_Clients/WarningRupture/{id:long}", (long id) => SalesRequest(stores, "WarningRupture", id) ?? Results.Json(true));
+            api.MapGet("/Commande_Clients/WarningStock/{id:long}", (long id) => SalesRequest(stores, "WarningStock", id) ?? Results.Json(true));
+            api.MapGet("/Commande_Clients/WarningADV/{id:long}", (long id) => SalesRequest(stores, "WarningADV", id) ?? Results.Json(true));
+            api.MapGet("/Commande_Clients/WarningPaletteSol/{id:long}", (long id) => SalesRequest(stores, "WarningPaletteSol", id) ?? Results.Json(true));
+
+            // Facture_ClientDataStoreCloud.GetFacturesImpayeeOfComptePayeurAsync (the order form's
+            // unpaid invoices check): the invoices (not proforma) not paid of the clients whose paying account
+            // (Compte_Payeur) or own Code is the one given, each with its days past the due date.
+            api.MapGet("/Facture_Clients/GetFacturesImpayeeOfComptePayeur/{compte}", (string compte) =>
+            {
+                var clients = stores.Get("Clients").Where(c => Text(c["Compte_Payeur"]) == compte || Text(c["Code"]) == compte).Select(Store.IdOf).ToHashSet();
+                var factures = stores.Get("Facture_Clients").Where(f => !Holds(f, "Paye", "true") && !Holds(f, "Proforma", "true") && clients.Contains(Store.LongOf(f, "Client") ?? 0)).ToList();
+                foreach (var facture in factures)
+                    facture["Nb_Jours_Retard_Paiement"] = Math.Max(0, (DateTime.Today - (DateOf(facture, "Date_Echeance")?.Date ?? DateTime.Today)).Days);
+                return JsonText(new JsonArray(factures.ToArray<JsonNode>()));
+            });
+
+            // Limite_Preparation_CadencierDataStoreCloud.GetCadencierAsync (the order form's quota):
+            // the rows of the date's weekday (Jour: 1 Monday .. 7 Sunday) booked for the other
+            // clients, whose weight and pallets the day's limit keeps for them.
+            api.MapGet("/Limite_Preparation_Cadenciers/GetCadencier/{date}/{client:long}", (string date, long client) =>
+                JsonText(new JsonArray(stores.Get("Limite_Preparation_Cadenciers").Where(r =>
+                    Store.LongOf(r, "Jour") == ((int)Day(date).DayOfWeek + 6) % 7 + 1 && Store.LongOf(r, "Client") != client).ToArray<JsonNode>())));
+
+            // Ordre_TransportDataStoreCloud.Get_Ordre_Transport_WithCommande_ClientAsync: the transport
+            // order of the last of its contents (Ordre_Transport_Contenus) that carries the order.
+            api.MapGet("/Ordre_Transports/Get_Ordre_Transport_WithCommande_Client/{id:long}", (long id) =>
+                One(stores, "Ordre_Transports", Store.LongOf(SalesTransportContenu(stores, id) ?? new JsonObject(), "Ordre_Transport") ?? 0));
+
+            // Ordre_Transport_ContenuDataStoreCloud.GetLastOtcWithCommandeClientAsync: the last
+            // content carrying the order (none: 404, the client reads null).
+            api.MapGet("/Ordre_Transport_Contenus/GetLastOtcWithCommandeClient/{id:long}", (long id) =>
+                SalesTransportContenu(stores, id) is JsonObject contenu ? JsonText(contenu) : NotFound("Ordre_Transport_Contenus", id));
+
+            // Ordre_Transport_ContenuDataStoreCloud.Get_OTC_of_Same_LivraisonAsync: the contents
+            // delivered that day at that address, loaded at that depot.
+            api.MapGet("/Ordre_Transport_Contenus/Get_OTC_of_Same_Livraison/{date}/{adresse:long}/{depot:long}", (string date, long adresse, long depot) =>
+                JsonText(new JsonArray(stores.Get("Ordre_Transport_Contenus").Where(o => DateOf(o, "Date_Livraison")?.Date == Day(date)
+                    && Store.LongOf(o, "Adresse_Livraison") == adresse && Store.LongOf(o, "Depot_Chargement") == depot).ToArray<JsonNode>())));
+
+            // Contrat_Vente_ContenuDataStoreCloud.GetViewItemsFromContrat_VenteAsync (the contract
+            // form's versions): the contract's lines of that version, stored as Detail_Contrat_Ventes.
+            api.MapGet("/Contrat_Vente_Contenus/Contrat_Vente/{id:long}/Version/{version:int}", (long id, int version) =>
+                JsonText(new JsonArray(stores.Get("Detail_Contrat_Ventes").Where(d => Store.LongOf(d, "Contrat_Vente") == id
+                    && Store.LongOf(d, "Version") == version).ToArray<JsonNode>())));
+
+            // Contrat_Vente_Contenu_IGPDataStoreCloud / _BIODataStoreCloud.GetSpecifiqueAsync: the
+            // coefficient row of that IGP code, of that assortment.
+            api.MapGet("/Contrat_Vente_Contenu_IGPs/Specifique/{igp}", (string igp) => SalesRow(stores, "Contrat_Vente_Contenu_IGPs", "IGP", igp));
+            api.MapGet("/Contrat_Vente_Contenu_BIOs/Specifique/{assortiment}", (string assortiment) =>
+                SalesRow(stores, "Contrat_Vente_Contenu_BIOs", "Assortiment", assortiment));
+
+            // Detail_Contrat_VenteDataStoreCloud.GetItemsOfClientGroupeAsync (the contract lines
+            // window): the lines of the contracts of the client's group, the clients sharing its
+            // group code (Code_Groupement, else its Code) as Code or Code_Groupement.
+            api.MapGet("/Detail_Contrat_Ventes/ClientGroupe/{id:long}", (long id) =>
+            {
+                var client = stores.Get("Clients").Find(id);
+                var groupe = Text(client?["Code_Groupement"]) is string g && g != "" ? g : Text(client?["Code"]);
+                var clients = stores.Get("Clients").Where(c => Store.IdOf(c) == id
+                    || (groupe != null && (Text(c["Code"]) == groupe || Text(c["Code_Groupement"]) == groupe))).Select(Store.IdOf).ToHashSet();
+                var contrats = stores.Get("Contrats_Vente").Where(c => clients.Contains(Store.LongOf(c, "Client") ?? 0)).Select(Store.IdOf).ToHashSet();
+                return JsonText(new JsonArray(stores.Get("Detail_Contrat_Ventes").Where(d => contrats.Contains(Store.LongOf(d, "Contrat_Vente") ?? 0)).ToArray<JsonNode>()));
+            });
+
+            // TrancheDataStoreCloud.GetLastPriceOfTrancheofDetail_MatchingAsync (a generated contract's
+            // tranche): the quoted price (Prix_Devis) of the last tranche of that unit count on a
+            // contract line of the article for the client; null when there is none.
+            api.MapGet("/Tranches/GetLastPriceOfTrancheofDetail_Matching/{article:long}/{client:long}/{nbut:int}", (long article, long client, int nbut) =>
+            {
+                var contrats = stores.Get("Contrats_Vente").Where(c => Store.LongOf(c, "Client") == client).Select(Store.IdOf).ToHashSet();
+                var lignes = stores.Get("Detail_Contrat_Ventes").Where(d => Store.LongOf(d, "Article") == article
+                    && contrats.Contains(Store.LongOf(d, "Contrat_Vente") ?? 0)).Select(Store.IdOf).ToHashSet();
+                var tranche = stores.Get("Tranches").Where(t => Store.LongOf(t, "Nb_UT") == nbut && lignes.Contains(Store.LongOf(t, "Detail_Contrat_Vente") ?? 0)).LastOrDefault();
+                return tranche == null ? Results.Text("null", "application/json") : Results.Json(Number(tranche["Prix_Devis"]));
+            });
+
+            // CPVDataStoreCloud.GetCPVWithArticleClientDate, PromoDataStoreCloud.GetPromoWith...Date,
+            // Promo_Fournisseur_CascadeDataStoreCloud.GetPromo_Fournisseur_Cascade...Date (a line's
+            // price conditions): the records whose dates hold the day and which are joined to the
+            // article and to the client or supplier (the join stores CPV_Articles, Promo_Clients ...).
+            api.MapGet("/CPVs/GetCPVWithArticleClientDate/Article/{article:long}/Client/{client:long}/Date/{date}", (long article, long client, string date) =>
+                SalesConditions(stores, "CPVs", "CPV", article, "Client", client, date));
+            api.MapGet("/Promos/GetPromoWithArticleClientDate/Article/{article:long}/Client/{client:long}/Date/{date}", (long article, long client, string date) =>
+                SalesConditions(stores, "Promos", "Promo", article, "Client", client, date));
+            api.MapGet("/Promos/GetPromoWithArticleFournisseurDate/Article/{article:long}/Fournisseur/{fournisseur:long}/Date/{date}",
+                (long article, long fournisseur, string date) => SalesConditions(stores, "Promos", "Promo", article, "Fournisseur", fournisseur, date));
+            api.MapGet("/Promo_Fournisseur_Cascades/GetPromo_Fournisseur_CascadeWithArticleFournisseurDate/Article/{article:long}/Fournisseur/{fournisseur:long}/Date/{date}",
+                (long article, long fournisseur, string date) => JsonText(new JsonArray(stores.Get("Promo_Fournisseur_Cascades").Where(p =>
+                    Store.LongOf(p, "Fournisseur") == fournisseur && Covers(p, Day(date)) && stores.Get("Promo_Fournisseur_Cascade_Articles").Where(a =>
+                        Store.LongOf(a, "Promo_Fournisseur_Cascade") == Store.IdOf(p) && Store.LongOf(a, "Article") == article).Any()).ToArray<JsonNode>())));
+
+            // Pays by its two-letter code (PaysDataStoreCloud.GetWithCodeISO2Async): the country
+            // whose Code_ISO_3166_2 it is; none: 404 (the client reads null).
+            api.MapGet("/Pays/Code_ISO_2/{code}", (string code) => SalesRow(stores, "Pays", "Code_ISO_3166_2", code));
+
+            // Tarif_TransportDataStoreCloud.GetTarif_Transport_ArriveeAsync: the arrivals
+            // (Libelle_Arrivee) of the transport tariffs, each once; GetViewItemsValidesAsync: the
+            // tariffs whose validity (Date_Validite to Date_Validite_Fin) holds today.
+            api.MapGet("/Tarif_Transports/Tarif_Transport_Arrivee", () =>
+                JsonText(new JsonArray(stores.Get("Tarif_Transports").Where(t => !string.IsNullOrEmpty(Text(t["Libelle_Arrivee"])))
+                    .Select(t => Text(t["Libelle_Arrivee"])).Distinct().OrderBy(a => a).Select(a => (JsonNode)a).ToArray())));
+            api.MapGet("/Tarif_Transports/GetViewItemsValides", () =>
+                JsonText(new JsonArray(stores.Get("Tarif_Transports").Where(t => DateOf(t, "Date_Validite")?.Date <= DateTime.Today
+                    && DateTime.Today <= DateOf(t, "Date_Validite_Fin")?.Date).ToArray<JsonNode>())));
+        }
+
+        /// <summary>
+        /// Records a send or warning about a stored order (a flag set on the order when one is
+        /// named) and answers null, for the caller's answer; an order not stored: 404.
+        /// </summary>
+        private static IResult SalesRequest(Stores stores, string envoi, long id, string flag = null, JsonObject details = null)
+        {
+            var commande = stores.Get("Commande_Clients").Find(id);
+            if (commande == null)
+                return NotFound("Commande_Clients", id);
+            var request = details ?? new JsonObject();
+            request["Envoi"] = envoi;
+            request["Commande_Client"] = id;
+            request["Date"] = DateTime.Now;
+            stores.Get("Impressions").Add(request);
+            if (flag != null)
+            {
+                commande[flag] = true;
+                if (flag == "Envoye")
+                    commande["Date_Dernier_Envoi"] = DateTime.Now;
+                stores.Get("Commande_Clients").Put(id, commande);
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The last stored record whose property holds the text given; none: 404.
+        /// </summary>
+        private static IResult SalesRow(Stores stores, string res, string property, string value)
+        {
+            var record = stores.Get(res).Where(r => Holds(r, property, value)).LastOrDefault();
+            return record == null ? Error(StatusCodes.Status404NotFound, "Aucun " + property + " " + value + " dans " + res) : JsonText(record);
+        }
+
+        /// <summary>
+        /// The last transport order content that carries the customer order, else null.
+        /// </summary>
+        private static JsonObject SalesTransportContenu(Stores stores, long commande)
+        {
+            return stores.Get("Ordre_Transport_Contenus").Where(o => Store.LongOf(o, "Commande_Client") == commande).LastOrDefault();
+        }
+
+        /// <summary>
+        /// The records of res (CPVs, Promos) whose Date_Debut..Date_Fin holds the day, joined to the
+        /// article by {res}_Articles and to the other party by {res}_{party}s (e.g. Promo_Clients).
+        /// </summary>
+        private static IResult SalesConditions(Stores stores, string res, string key, long article, string party, long id, string date)
+        {
+            bool Joined(string join, string property, long value, long record) =>
+                stores.Get(join).Where(j => Store.LongOf(j, key) == record && Store.LongOf(j, property) == value).Any();
+            return JsonText(new JsonArray(stores.Get(res).Where(r => Covers(r, Day(date))
+                && Joined(key + "_Articles", "Article", article, Store.IdOf(r)) && Joined(key + "_" + party + "s", party, id, Store.IdOf(r))).ToArray<JsonNode>()));
+        }
+    }
+}
