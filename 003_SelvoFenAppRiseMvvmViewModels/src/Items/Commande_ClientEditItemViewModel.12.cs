@@ -26,6 +26,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// </summary>
         public ReactiveCommand<Object, Unit> Import_ContenuCommand { get; private set; }
 
+        /// <summary>
+        /// Removes the selected line and its sub-lines (the lines' Remove button).
+        /// </summary>
+        public ReactiveCommand<Object, Unit> Delete_LigneCommand { get; private set; }
+
         private async void Import_ContenuCommandAsync()
         {
             // The import window is filtered by delivery date, so it needs a date before it opens.
@@ -158,9 +163,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             }
 
             // A sub-line with a parent object is matched by reference to the selected line. A
-            // sub-line without one is matched by comparing Detail_Parent to this order's
-            // Identifiant.
-            var list = Detail_Commande_Clients.Where(x => x.Detail_Parent_Object == null ? x.Detail_Parent == Identifiant.Value : x.Detail_Parent_Object == Detail_Commande_Clients_Selected);
+            // sub-line without one is matched by comparing Detail_Parent to the selected line's
+            // Identifiant. Listed before the removals, which change the collection.
+            var list = Detail_Commande_Clients.Where(x => x.Detail_Parent_Object == null ? x.Detail_Parent != null && x.Detail_Parent == Detail_Commande_Clients_Selected?.Identifiant : x.Detail_Parent_Object == Detail_Commande_Clients_Selected).ToList();
 
             Detail_Commande_Clients.TryToRemove(Detail_Commande_Clients_Selected, Detail_Commande_Clients_Removed);
 

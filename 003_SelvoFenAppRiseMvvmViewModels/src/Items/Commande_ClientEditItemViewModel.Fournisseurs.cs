@@ -31,6 +31,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             base.InitializeMoreCommands();
             OpenCurrentStateLogistiqueCmdBtoBShortcutActionCommand = Command.CreateFromTask<MainMenuItemViewModel>(x => x.OpenAsync(), this);
             Import_ContenuCommand = Command.Create<Object>(x => Import_ContenuCommandAsync(), this);
+            Delete_LigneCommand = Command.Create<Object>(x => Delete_Ligne(), this);
         }
 
         /// <summary>
