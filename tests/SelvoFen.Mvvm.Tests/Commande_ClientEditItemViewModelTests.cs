@@ -42,6 +42,32 @@ namespace SelvoFen.Mvvm.Tests
         }
 
         [Fact]
+        public async Task TheRemoveCommand_TakesTheSelectedLineAndItsSubLineOut_AndTheTotalFollows()
+        {
+            var data = DataAccessService.Current;
+            var client = (await data.ClientDataStore.AddEntityAsync(new Client { Gratuite = true })).Item2;
+            var article = (await data.ArticleDataStore.AddEntityAsync(new Article { IsRep = false })).Item2;
+            var commande = (await data.Commande_ClientDataStore.AddEntityAsync(new Commande_Client { Numero = "CC-R", Client = client })).Item2;
+            var ligne = (await data.Detail_Commande_ClientDataStore.AddEntityAsync(new Detail_Commande_Client { Commande_Client = commande, Article = article, Quantite = 3 })).Item2;
+            // A sub-line of the first line.
+            await data.Detail_Commande_ClientDataStore.AddEntityAsync(new Detail_Commande_Client { Commande_Client = commande, Article = article, Quantite = 1, Detail_Parent = ligne });
+            var autre = (await data.Detail_Commande_ClientDataStore.AddEntityAsync(new Detail_Commande_Client { Commande_Client = commande, Article = article, Quantite = 4 })).Item2;
+
+            var form = new Commande_ClientEditItemViewModel(await data.Commande_ClientDataStore.GetViewItemAsync(commande));
+            await form.WaitUntilEndOfLoadingAsync(false);
+            // The order total is each line's Prix times its quantity in pallets (here its quantity).
+            foreach (var x in form.Detail_Commande_Clients)
+                x.Prix = 2;
+            form.Detail_Commande_Clients_Selected = form.Detail_Commande_Clients.Single(x => x.Identifiant == ligne);
+            await form.Delete_LigneCommand.Execute();
+            for (var i = 0; i < 100 && form.Total.Value != 8; i++)
+                await Task.Delay(50);
+
+            Assert.Equal(new[] { autre }, form.Detail_Commande_Clients.Select(x => x.Identifiant));
+            Assert.Equal(8, form.Total.Value);
+        }
+
+        [Fact]
         public async Task SavingANewOrderWithALine_StoresTheOrderWithItsClient_AndTheLineUnderIt()
         {
             var data = DataAccessService.Current;
