@@ -177,6 +177,7 @@ namespace Backend
             MapPurchasingRoutes(api, stores);
             MapQualityAndStaffRoutes(api, stores);
             MapStockRoutes(api, stores);
+            MapSalesRoutes(api, stores);
 
             // Anything else: a plain 404 whose text the client keeps (ByPassErrorSaveService).
             app.MapFallback("{*path}", (HttpRequest request) =>
