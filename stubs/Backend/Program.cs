@@ -148,7 +148,7 @@ namespace Backend
             // the records whose property named parent holds that id, e.g.
             // Contact_Prospects/Suivi_Commercial/5. The literal and two-id routes above come first.
             // A name that the stored records do not hold as a property is no parent but a query of
-            // its own (e.g. Articles/GetFamillesofFournisseur/3, read as a text): unknown, as before.
+            // its own (e.g. Articles/GetTypesTransportofFournisseur/3, read as a text): unknown, as before.
             api.MapGet("/{res}/{parent}/{id:long}", (string res, string parent, long id, HttpRequest request) =>
             {
                 var records = stores.Get(res).Where(r => true).ToList();

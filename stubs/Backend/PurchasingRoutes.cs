@@ -1,7 +1,8 @@
 // Stand-in for the product's REST server (not in the first commit): the special routes of the
-// purchasing and finance jobs (supplier orders and their reception planning, purchase contract
-// lines, purchase and packaging prices by date, supplier invoices, dollar envelopes and their
-// reservations), each computed from the stores.
+// purchasing and finance jobs (articles and their checks, technical sheets and alerts, supplier
+// orders and their reception planning, purchase contract lines, purchase and packaging prices by
+// date, supplier invoices and credit notes, dollar envelopes and their reservations), each
+// computed from the stores.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -16,6 +17,106 @@ namespace Backend
     {
         private static void MapPurchasingRoutes(RouteGroupBuilder api, Stores stores)
         {
+            // ArticleDataStore.GetMaxDatePreparation (a pallet's preparation, the "retour en date"
+            // check): the latest DLUO of the article's lots prepared for the client's other orders.
+            api.MapGet("/Articles/MaxDatePreparation/{article:long}/{client:long}/{commande:long}", (long article, long client, long commande) =>
+            {
+                var commandes = stores.Get("Commande_Clients").Where(c => Store.LongOf(c, "Client") == client && Store.IdOf(c) != commande).Select(Store.IdOf).ToHashSet();
+                var lots = stores.Get("Preparation_Contenus").Where(p => commandes.Contains(Store.LongOf(p, "Commande_Client") ?? 0)).Select(p => Store.LongOf(p, "Lot")).ToHashSet();
+                var dluo = stores.Get("Lots").Where(l => lots.Contains(Store.IdOf(l)) && Store.LongOf(l, "Article") == article).Select(l => DateOf(l, "Date_DLUO")).Max();
+                return dluo == null ? Results.Text("null", "application/json") : Results.Json(dluo.Value);
+            });
+
+            // ArticleDataStore's article lists: those of an eco-packaging nomenclature, of an EAN13,
+            // the transport articles (Is_Transport), an article's referent and the articles whose
+            // referent it is (Article_Referent); the article of a code (none: null).
+            api.MapGet("/Articles/ByNomenclature_Eco_Emballage/{id:long}", (long id) => ArticlesAchat(stores, a => Store.LongOf(a, "Nomenclature_Eco_Emballage") == id));
+            api.MapGet("/Articles/Code_EAN13/{code}/List", (string code) => ArticlesAchat(stores, a => Holds(a, "Code_EAN13", code)));
+            api.MapGet("/Articles/AreTransport", () => ArticlesAchat(stores, a => Holds(a, "Is_Transport", "true")));
+            api.MapGet("/Articles/GetArticlesReferentsOuEnfant/{id:long}", (long id) =>
+            {
+                var referent = stores.Get("Articles").Find(id) is JsonObject article ? Store.LongOf(article, "Article_Referent") : null;
+                return ArticlesAchat(stores, a => Store.LongOf(a, "Article_Referent") == id || Store.IdOf(a) == referent);
+            });
+            api.MapGet("/Articles/Code_Article/{code}", (string code) =>
+                AchatOrNull(stores.Get("Articles").Where(a => Holds(a, "Code_Article", code)).FirstOrDefault()));
+
+            // SendFtMAJAsync (the technical sheet update mail) and GDSNSendArticlesAsync (articles sent
+            // to the GDSN catalogue): the request posted is recorded in Impressions, answered done.
+            api.MapPost("/Articles/SendFtMAJ", async (HttpRequest request) => EnvoiAchat(stores, "MAJ_FT", await ReadBody(request)));
+            api.MapPost("/Articles/GDSNSendArticles", async (HttpRequest request) => EnvoiAchat(stores, "GDSN", await ReadBody(request)));
+
+            // ArchivageAlerteAutoAsync (an article archived, type 0, or taken out of the archive, 1):
+            // the alert is sent; GenerationModulesEtiquettesAsync (an article's technical sheet
+            // counter-validated): its label modules are made. Both recorded in Impressions.
+            api.MapGet("/Articles/ArchivageAlerte/{article:long}/{salarie:long}/{type:int}", (long article, long salarie, int type) =>
+                stores.Get("Articles").Find(article) == null ? NotFound("Articles", article)
+                    : EnvoiAchat(stores, type == 0 ? "Alerte_Archivage" : "Alerte_Desarchivage", new JsonObject { ["Article"] = article, ["Salarie"] = salarie }));
+            api.MapGet("/Articles/GenerationModulesEtiquettes/{date}/{salarie:long}/{article:long}", (string date, long salarie, long article) =>
+                stores.Get("Articles").Find(article) == null ? NotFound("Articles", article)
+                    : EnvoiAchat(stores, "Modules_Etiquettes", new JsonObject { ["Article"] = article, ["Salarie"] = salarie, ["Jour"] = Day(date) }));
+
+            // ArchivageContratsAutoAsync (an article archived): its sales and purchase contract lines
+            // are archived (Archive).
+            api.MapGet("/Articles/ArchivageContratsAuto/{id:long}", (long id) =>
+            {
+                if (stores.Get("Articles").Find(id) == null)
+                    return NotFound("Articles", id);
+                foreach (var res in new[] { "Detail_Contrat_Ventes", "Detail_Contrat_Achats" })
+                    foreach (var ligne in stores.Get(res).Where(d => Store.LongOf(d, "Article") == id))
+                    {
+                        ligne["Archive"] = true;
+                        stores.Get(res).Put(Store.IdOf(ligne), ligne);
+                    }
+                return Results.Json(true);
+            });
+
+            // MAJFTAsync (a new technical sheet): an Article_FT_Version of the article by the employee
+            // that day, numbered after its last; GetVersions_FTAsync (the counter-validation asks for
+            // one): the article's versions.
+            api.MapGet("/Articles/MAJFT/{date}/{salarie:long}/{article:long}", (string date, long salarie, long article) =>
+            {
+                if (stores.Get("Articles").Find(article) == null)
+                    return NotFound("Articles", article);
+                var versions = stores.Get("Article_FT_Versions");
+                var numero = versions.Where(v => Store.LongOf(v, "Article") == article).Select(v => Store.LongOf(v, "Numero_Version") ?? 0).DefaultIfEmpty().Max();
+                versions.Add(new JsonObject { ["Date_Version"] = Day(date), ["Salarie"] = salarie, ["Article"] = article, ["Numero_Version"] = numero + 1 });
+                return Results.Json(true);
+            });
+            api.MapGet("/Articles/{id:long}/GetVersions_FT", (long id) =>
+                JsonText(new JsonArray(stores.Get("Article_FT_Versions").Where(v => Store.LongOf(v, "Article") == id).ToArray<JsonNode>())));
+
+            // GetFamillesofFournisseurAsync (a supplier's evaluation): the families (Libelle) of the
+            // supplier's articles, in one plain text (the client keeps a string answer's body as is).
+            api.MapGet("/Articles/GetFamillesofFournisseur/{id:long}", (long id) =>
+            {
+                var familles = stores.Get("Articles").Where(a => Store.LongOf(a, "Fournisseur") == id).Select(a => Store.LongOf(a, "Famille")).ToHashSet();
+                return Results.Text(string.Join(", ", stores.Get("Familles").Where(f => familles.Contains(Store.IdOf(f))).Select(f => Text(f["Libelle"]))));
+            });
+
+            // GetSommeREPArticleAsync (an invoice or credit note line's REP per unit), as the sales
+            // contract line computes it: for each packaging material of the article
+            // (Article_Emballage_Materiauxs), its price per kilo in force that day (PRO when the unit's
+            // net weight is over its eco-packaging nomenclature's Seuil) times its grams / 1000,
+            // rounded to 3 places.
+            api.MapGet("/Articles/GetSommeREPArticle/{id:long}/{date}", (long id, string date) =>
+            {
+                var article = stores.Get("Articles").Find(id);
+                if (article == null)
+                    return NotFound("Articles", id);
+                var seuil = Number(stores.Get("Nomenclature_Eco_Emballages").Find(Store.LongOf(article, "Nomenclature_Eco_Emballage") ?? 0)?["Seuil"]);
+                var pro = (Number(article["Poid_Net_UVC"]) > seuil).ToString();
+                return Results.Json(stores.Get("Article_Emballage_Materiauxs").Where(m => Store.LongOf(m, "Article") == id).Sum(m =>
+                    Math.Round(Number(PrixEnVigueur(stores.Get("Prix_Euro_Kilo_Emballage_Materiauxs")
+                        .Where(p => Store.LongOf(p, "Emballage_Materiaux") == Store.LongOf(m, "Emballage_Materiaux") && Holds(p, "PRO", pro)), Day(date))?["Montant"])
+                        * Number(m["Poids_Grammes"]) / 1000, 3)));
+            });
+
+            // Article_ArticleDataStore.GetItemsOfArticle_MarchandiseAsync (an order line's bundled
+            // articles): the links whose Article_Marchandise is that article.
+            api.MapGet("/Article_Articles/Marchandise/{id:long}", (long id) =>
+                JsonText(new JsonArray(stores.Get("Article_Articles").Where(a => Store.LongOf(a, "Article_Marchandise") == id).ToArray<JsonNode>())));
+
             // Commande_FournisseurDataStore.GetCalendrierAsync (the reception calendar): the orders
             // of the depot (0: any) not cancelled that have a delivery date, as Calendrier_Reception
             // rows (supplier, direct client, depot and carrier by name).
@@ -176,25 +277,25 @@ namespace Backend
                 return JsonText(new JsonArray(enveloppes.Where(e => Number(e["MappedInformation_Solde"]) > 0).ToArray<JsonNode>()));
             });
 
-            // Enveloppe_Dollar_Facture_FournisseurDataStore.GetItemsOfEnveloppeAsync: the envelope's
-            // invoice links, with the invoice's internal number and the envelope's number.
+            // Enveloppe_Dollar_Facture_FournisseurDataStore and Enveloppe_Dollar_Avoir_FournisseurDataStore
+            // .GetItemsOfEnveloppeAsync: the envelope's invoice (credit note) links, with the invoice's
+            // (credit note's) internal number and the envelope's number.
             api.MapGet("/Enveloppe_Dollar_Facture_Fournisseurs/Enveloppe/{id:long}", (long id) =>
-            {
-                var lignes = stores.Get("Enveloppe_Dollar_Facture_Fournisseurs").Where(e => Store.LongOf(e, "Enveloppe_Dollar") == id).ToList();
-                foreach (var ligne in lignes)
-                {
-                    ligne["MappedInformation_Facture_Fournisseur"] = stores.Get("Facture_Fournisseurs").Find(Store.LongOf(ligne, "Facture_Fournisseur") ?? 0)?["Numero_Interne"]?.DeepClone();
-                    ligne["MappedInformation_Enveloppe_Dollar"] = stores.Get("Enveloppe_Dollars").Find(id)?["Numero"]?.DeepClone();
-                }
-                return JsonText(new JsonArray(lignes.ToArray<JsonNode>()));
-            });
+                LiensEnveloppeDollar(stores, "Enveloppe_Dollar_Facture_Fournisseurs", "Facture_Fournisseur", id));
+            api.MapGet("/Enveloppe_Dollar_Avoir_Fournisseurs/Enveloppe/{id:long}", (long id) =>
+                LiensEnveloppeDollar(stores, "Enveloppe_Dollar_Avoir_Fournisseurs", "Avoir_Fournisseur", id));
 
-            // Facture_FournisseurDataStore (the number checks of the invoice form): the invoice of
-            // that internal number; the supplier's invoice of that supplier number (the last one).
+            // Facture_FournisseurDataStore and Avoir_FournisseurDataStore (the number checks of the
+            // invoice and credit note forms): the one of that internal number; the supplier's one of
+            // that supplier number (the last one).
             api.MapGet("/Facture_Fournisseurs/GetWithNumero_Interne/{numero}", (string numero) =>
-                AchatOrNull(stores.Get("Facture_Fournisseurs").Where(f => Holds(f, "Numero_Interne", numero)).LastOrDefault()));
+                PieceParNumero(stores, "Facture_Fournisseurs", "Numero_Interne", numero, null));
             api.MapGet("/Facture_Fournisseurs/GetWithNumero_Fournisseur/{numero}/{fournisseur:long}", (string numero, long fournisseur) =>
-                AchatOrNull(stores.Get("Facture_Fournisseurs").Where(f => Holds(f, "Numero_Fournisseur", numero) && Store.LongOf(f, "Fournisseur") == fournisseur).LastOrDefault()));
+                PieceParNumero(stores, "Facture_Fournisseurs", "Numero_Fournisseur", numero, fournisseur));
+            api.MapGet("/Avoir_Fournisseurs/GetWithNumero_Interne/{numero}", (string numero) =>
+                PieceParNumero(stores, "Avoir_Fournisseurs", "Numero_Interne", numero, null));
+            api.MapGet("/Avoir_Fournisseurs/GetWithNumero_Fournisseur/{numero}/{fournisseur:long}", (string numero, long fournisseur) =>
+                PieceParNumero(stores, "Avoir_Fournisseurs", "Numero_Fournisseur", numero, fournisseur));
 
             // FournisseurDataStore.GetWithCode (the supplier code check): the supplier of that Code.
             api.MapGet("/Fournisseurs/Code_Fournisseur/{code}", (string code) =>
@@ -229,6 +330,26 @@ namespace Backend
         private static IResult AchatOrNull(JsonObject record)
         {
             return record == null ? Results.Text("null", "application/json") : JsonText(record);
+        }
+
+        /// <summary>
+        /// The articles the predicate keeps.
+        /// </summary>
+        private static IResult ArticlesAchat(Stores stores, Func<JsonObject, bool> predicate)
+        {
+            return JsonText(new JsonArray(stores.Get("Articles").Where(predicate).ToArray<JsonNode>()));
+        }
+
+        /// <summary>
+        /// A request to act elsewhere (send, alert, make labels): recorded in Impressions with its
+        /// kind and date, answered done.
+        /// </summary>
+        private static IResult EnvoiAchat(Stores stores, string envoi, JsonNode datas)
+        {
+            if (datas is not JsonObject contenu)
+                return Error(StatusCodes.Status400BadRequest, "Un objet JSON est attendu");
+            stores.Get("Impressions").Add(new JsonObject { ["Envoi"] = envoi, ["Contenu"] = contenu, ["Date"] = DateTime.Now });
+            return Results.Json(true);
         }
 
         /// <summary>
@@ -301,6 +422,31 @@ namespace Backend
                 lignes.Add(ligne);
             }
             return JsonText(new JsonArray(lignes.ToArray<JsonNode>()));
+        }
+
+        /// <summary>
+        /// The links of a dollar envelope to supplier invoices or credit notes (piece: the linked
+        /// record's property, its store being piece + "s"), with the piece's internal number and the
+        /// envelope's number.
+        /// </summary>
+        private static IResult LiensEnveloppeDollar(Stores stores, string res, string piece, long id)
+        {
+            var lignes = stores.Get(res).Where(e => Store.LongOf(e, "Enveloppe_Dollar") == id).ToList();
+            foreach (var ligne in lignes)
+            {
+                ligne["MappedInformation_" + piece] = stores.Get(piece + "s").Find(Store.LongOf(ligne, piece) ?? 0)?["Numero_Interne"]?.DeepClone();
+                ligne["MappedInformation_Enveloppe_Dollar"] = stores.Get("Enveloppe_Dollars").Find(id)?["Numero"]?.DeepClone();
+            }
+            return JsonText(new JsonArray(lignes.ToArray<JsonNode>()));
+        }
+
+        /// <summary>
+        /// The last supplier invoice or credit note whose property holds that number (of that
+        /// supplier when one is given); none: null.
+        /// </summary>
+        private static IResult PieceParNumero(Stores stores, string res, string property, string numero, long? fournisseur)
+        {
+            return AchatOrNull(stores.Get(res).Where(f => Holds(f, property, numero) && (fournisseur == null || Store.LongOf(f, "Fournisseur") == fournisseur)).LastOrDefault());
         }
 
         private static IResult ReservationsDollar(Stores stores, string property, long id)
