@@ -86,5 +86,24 @@ namespace SelvoFen.Mvvm.Tests
             Assert.Equal(600, Assert.Single(enveloppes, x => x.Identifiant == ouverte).MappedInformation_Solde);
             Assert.DoesNotContain(enveloppes, x => x.Identifiant == soldee || x.Identifiant == echue);
         }
+
+        [Fact]
+        public async Task AnArticlesREPAtADate_SumsItsMaterialsPricesInForceThatDay_OfItsWeightsKind()
+        {
+            var data = DataAccessService.Current;
+            var nomenclature = (await data.Nomenclature_Eco_EmballageDataStore.AddEntityAsync(new Nomenclature_Eco_Emballage { Code = "N-REP24", Seuil = 100 })).Item2;
+            // IsRep given: the light article lists other tests load read it as a plain bool.
+            var article = (await data.ArticleDataStore.AddEntityAsync(new Article { IsRep = false, Nomenclature_Eco_Emballage = nomenclature, Poid_Net_UVC = 250 })).Item2;
+            await data.Article_Emballage_MateriauxDataStore.AddEntityAsync(new Article_Emballage_Materiaux { Article = article, Emballage_Materiaux = 924101, Poids_Grammes = 120 });
+            await data.Article_Emballage_MateriauxDataStore.AddEntityAsync(new Article_Emballage_Materiaux { Article = article, Emballage_Materiaux = 924102, Poids_Grammes = 30 });
+            var prix = data.Prix_Euro_Kilo_Emballage_MateriauxDataStore;
+            await prix.AddEntityAsync(new Prix_Euro_Kilo_Emballage_Materiaux { Emballage_Materiaux = 924101, PRO = true, Montant = 0.5, Date_Debut = new DateTime(2026, 1, 1), Date_Fin = new DateTime(2026, 6, 30) });
+            await prix.AddEntityAsync(new Prix_Euro_Kilo_Emballage_Materiaux { Emballage_Materiaux = 924101, PRO = true, Montant = 0.9, Date_Debut = new DateTime(2026, 7, 1) });
+            await prix.AddEntityAsync(new Prix_Euro_Kilo_Emballage_Materiaux { Emballage_Materiaux = 924101, PRO = false, Montant = 5, Date_Debut = new DateTime(2026, 1, 1) });
+            await prix.AddEntityAsync(new Prix_Euro_Kilo_Emballage_Materiaux { Emballage_Materiaux = 924102, PRO = true, Montant = 2, Date_Debut = new DateTime(2026, 1, 1) });
+
+            // 250 g a unit is over the nomenclature's 100 g: the PRO prices of 10 March, per kilo.
+            Assert.Equal(0.5 * 0.120 + 2 * 0.030, await data.ArticleDataStore.GetSommeREPArticleAsync(article, new DateTime(2026, 3, 10)), 3);
+        }
     }
 }
