@@ -1,9 +1,11 @@
 // Stand-in for the product's REST server (not in the first commit): the special routes of the
 // quality pages and windows (complaints, their indicators, improvement actions, provider
-// evaluations, sanitary watch), of HR and users (employees, salaries, printers, calendars), of the
-// tickets' warnings, of a company's credit report requests and of every form's chat, each
-// computed from the stores.
+// evaluations, sanitary and regulatory watch), of HR and users (employees, salaries, leaves,
+// printers, calendars), of the tickets' warnings, of a company's credit report requests, of every
+// form's chat and attached files, and of the lists and checks the forms read of a record (its
+// addresses, reminders, date rule, campaign reservation...), each computed from the stores.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Builder;
@@ -173,13 +175,148 @@ namespace Backend
                     .Concat(stores.Get("Salaries").Where(s => true).Select(s => Text(s["Calendar_Id"])))
                     .Where(c => !string.IsNullOrEmpty(c)).Distinct().Select(c => new JsonObject { ["Item1"] = c, ["Item2"] = c }).ToArray<JsonNode>())));
 
-            // Veille_Sanitaire_FournisseurDataStoreCloud.GetItemsOfVeilleAsync: the suppliers of that
-            // sanitary watch; creditsafe_requestDataStoreCloud.GetLastOfEntreprise: the company's
+            // Veille_Sanitaire_FournisseurDataStoreCloud.GetItemsOfVeilleAsync and
+            // Veille_Reglementaire_FournisseurDataStoreCloud's: the suppliers of that sanitary or
+            // regulatory watch; creditsafe_requestDataStoreCloud.GetLastOfEntreprise: the company's
             // latest credit report request (date_request), null when none.
             api.MapGet("/Veille_Sanitaire_Fournisseurs/Veille/{id:long}", (long id) =>
                 JsonText(new JsonArray(stores.Get("Veille_Sanitaire_Fournisseurs").Where(v => Store.LongOf(v, "Veille_Sanitaire") == id).ToArray<JsonNode>())));
+            api.MapGet("/Veille_Reglementaire_Fournisseurs/Veille/{id:long}", (long id) =>
+                JsonText(new JsonArray(stores.Get("Veille_Reglementaire_Fournisseurs").Where(v => Store.LongOf(v, "Veille_Reglementaire") == id).ToArray<JsonNode>())));
             api.MapGet("/creditsafe_requests/LastOfEntreprise/{id:long}", (long id) =>
                 QualityOne(stores.Get("creditsafe_requests").Where(c => Store.LongOf(c, "entreprise") == id).OrderBy(c => DateOf(c, "date_request")).LastOrDefault()));
+
+            MapQualityAndStaffRecordRoutes(api, stores);
+        }
+
+        /// <summary>
+        /// The routes of the forms' attached files and of the lists and checks the forms, pages and
+        /// windows read of a record (its addresses, leaves, reminders, date rule...).
+        /// </summary>
+        private static void MapQualityAndStaffRecordRoutes(RouteGroupBuilder api, Stores stores)
+        {
+            // FILE_LAPSDataStoreCloud.GetFILE_LAPSsOf{Type}Async (the attached files of every form,
+            // 31 methods): the FILE_LAPS records whose property named after the type holds the id, as
+            // Vue_FILE_LAPS_List: without their content (the forms read it through GetContent when a
+            // file is opened) and with the writer named as in the chats. GetContent: that content.
+            api.MapGet("/FILE_LAPSs/Of/{type}/{id:long}", (string type, long id) =>
+                JsonText(new JsonArray(stores.Get("FILE_LAPSs").Where(f => Store.LongOf(f, type) == id).Select(f =>
+                {
+                    f.Remove("Contenu");
+                    if (QualityUserName(stores, Store.LongOf(f, "Salarie_Saisie")) is string name)
+                        f["MappedInformation_Salarie_Saisie"] = name;
+                    return f;
+                }).ToArray<JsonNode>())));
+            api.MapGet("/FILE_LAPSs/GetContent/{id:long}", (long id) => stores.Get("FILE_LAPSs").Find(id) is JsonObject file
+                ? Results.Text(file["Contenu"]?.ToJsonString() ?? "null", "application/json") : NotFound("FILE_LAPSs", id));
+
+            // Adresse_EntrepriseDataStoreCloud.GetItemsOfEntrepriseAsync: the company's addresses as
+            // Vue_Adresse_Entreprise_List, with their type's label and default uses (Type_Adresse's
+            // Default_For_*, by which the order and article forms pick the delivery or billing one)
+            // and their country's label.
+            api.MapGet("/Adresse_Entreprises/Entreprise/{id:long}", (long id) =>
+                JsonText(new JsonArray(stores.Get("Adresse_Entreprises").Where(a => Store.LongOf(a, "Entreprise") == id).Select(a =>
+                {
+                    var type = stores.Get("Type_Adresses").Find(Store.LongOf(a, "Type_Adresse") ?? 0);
+                    foreach (var usage in new[] { "Courrier", "Facture", "Livraison", "OT" })
+                        a["MappedInformation_Default_For_" + usage] = type != null && Holds(type, "Default_For_" + usage, "true");
+                    MapQualityField(stores, a, "MappedInformation_Type_Adresse", "Type_Adresses", Store.LongOf(a, "Type_Adresse"), "Libelle");
+                    MapQualityField(stores, a, "MappedInformation_Pays", "Pays", Store.LongOf(a, "Pays"), "Libelle");
+                    return a;
+                }).ToArray<JsonNode>())));
+
+            // AvoirDataStoreCloud.GetItemsOfCategorie_AvoirsAsync (counted before a credit note
+            // category is deleted): the credit notes of that category, the clients' and the
+            // suppliers' (the client writes its Avoirs only as Avoir_Client and Avoir_Fournisseur).
+            api.MapGet("/Avoirs/GetItemsOfCategorie_Avoirs/{id:long}", (long id) =>
+                JsonText(new JsonArray(new[] { "Avoir_Clients", "Avoir_Fournisseurs" }
+                    .SelectMany(res => stores.Get(res).Where(a => Store.LongOf(a, "Categorie_Avoir") == id)).ToArray<JsonNode>())));
+
+            // Bulletin_AnalyseDataStoreCloud.GetBulletin_Analyse_WithDetailAsync (the order form makes
+            // one for each line asking for it that has none): the first analysis bulletin of that
+            // client order line, null when none.
+            api.MapGet("/Bulletin_Analyses/Detail_Commande_Client/{id:long}", (long id) =>
+                QualityOne(stores.Get("Bulletin_Analyses").Where(b => Store.LongOf(b, "Detail_Commande_Client") == id).FirstOrDefault()));
+
+            // CongeDataStoreCloud.GetCalendrierWithSalariesAsync (the leave calendar page): the leaves
+            // of the employees listed ("1,2"; "0": none) as Calendrier_Conge rows: idConge, the
+            // employee's name and the leave type's label.
+            api.MapGet("/Conges/Calendrier/Salaries/{ids}", (string ids) =>
+            {
+                var salaries = QualityIds(ids);
+                return JsonText(new JsonArray(stores.Get("Conges").Where(c => salaries.Contains(Store.LongOf(c, "Salarie") ?? 0)).Select(c =>
+                {
+                    c["idConge"] = Store.IdOf(c);
+                    c["MappedInformation_Salarie"] = QualityEmployeeName(stores, Store.LongOf(c, "Salarie"));
+                    MapQualityField(stores, c, "MappedInformation_Type_Conge", "Type_Conges", Store.LongOf(c, "Type_Conge"), "Libelle");
+                    return c;
+                }).ToArray<JsonNode>()));
+            });
+
+            // Contrat_DateDataStoreCloud.GetContrat_DateWithArticleClient (the preparation window's
+            // minimum shelf life): the date rule linked to both the article (Contrat_Date_Articles)
+            // and the client (Contrat_Date_Clients), the first stored when several; none: null.
+            api.MapGet("/Contrat_Dates/GetContrat_DateWithArticleClient/Article/{article:long}/Client/{client:long}", (long article, long client) =>
+            {
+                var ofArticle = stores.Get("Contrat_Date_Articles").Where(l => Store.LongOf(l, "Article") == article).Select(l => Store.LongOf(l, "Contrat_Date")).ToHashSet();
+                var ofBoth = stores.Get("Contrat_Date_Clients").Where(l => Store.LongOf(l, "Client") == client && ofArticle.Contains(Store.LongOf(l, "Contrat_Date")))
+                    .Select(l => Store.LongOf(l, "Contrat_Date")).ToHashSet();
+                return QualityOne(stores.Get("Contrat_Dates").Where(c => ofBoth.Contains(Store.IdOf(c))).FirstOrDefault());
+            });
+
+            // Date_Blocage_Factures_AchatDataStoreCloud.GetAutorisationFacturationAsync (asked before
+            // an invoice or credit note is made: "Facturation bloquée par la comptabilité, merci de
+            // réessayer plus tard"): the flag accounting last set through UpdateAutorisationFacturation
+            // (recorded in the store); invoicing is allowed while none was set.
+            api.MapGet("/Date_Blocage_Factures_Achats/UpdateAutorisationFacturation/{autorisation:bool}", (bool autorisation) =>
+            {
+                stores.Get("Date_Blocage_Factures_Achats").Add(new JsonObject { ["Autorisation_Facturation"] = autorisation, ["Date"] = DateTime.Now });
+                return Results.Json(true);
+            });
+            api.MapGet("/Date_Blocage_Factures_Achats/GetAutorisationFacturation", () =>
+                Results.Json(stores.Get("Date_Blocage_Factures_Achats").Where(d => d["Autorisation_Facturation"] != null).LastOrDefault() is not JsonObject last
+                    || Holds(last, "Autorisation_Facturation", "true")));
+
+            // Objectif_CommerciauxDataStoreCloud.GetItemsOfSalarieAndSecteurAsync (the sales
+            // dashboard's targets): the year's objectives of the representative and sector given
+            // (0: any).
+            api.MapGet("/Objectif_Commerciauxs/OfSalarieAndSecteur/{salarie:long}/{secteur:long}/{annee:int}", (long salarie, long secteur, int annee) =>
+                JsonText(new JsonArray(stores.Get("Objectif_Commerciauxs")
+                    .Where(o => Store.LongOf(o, "Annee") == annee && Of(o, "Salarie", salarie) && Of(o, "Secteur", secteur)).ToArray<JsonNode>())));
+
+            // RelanceDataStoreCloud.GetItemsOfFacturesAsync (the invoices' reminder window): the
+            // reminders linked (Relance_Facture_Clients) to any of the invoices listed ("12,15"), with
+            // the numbers of their invoices and their writer's name.
+            api.MapGet("/Relances/GetItemsOfFactures/{ids}", (string ids) =>
+            {
+                var factures = QualityIds(ids);
+                var liens = stores.Get("Relance_Facture_Clients").Where(l => true);
+                var relances = liens.Where(l => factures.Contains(Store.LongOf(l, "Facture_Client") ?? 0)).Select(l => Store.LongOf(l, "Relance")).ToHashSet();
+                return JsonText(new JsonArray(stores.Get("Relances").Where(r => relances.Contains(Store.IdOf(r))).Select(r =>
+                {
+                    r["MappedInformation_Factures"] = string.Join(", ", liens.Where(l => Store.LongOf(l, "Relance") == Store.IdOf(r))
+                        .Select(l => Text(stores.Get("Facture_Clients").Find(Store.LongOf(l, "Facture_Client") ?? 0)?["Numero"])).Where(n => n != null));
+                    if (QualityUserName(stores, Store.LongOf(r, "Salarie_Saisie")) is string name)
+                        r["MappedInformation_Salarie_Saisie"] = name;
+                    return r;
+                }).ToArray<JsonNode>()));
+            });
+
+            // Reservation_CampagneDataStoreCloud.GetReservationWithArticleClientDate (an order line's
+            // quantity checked against the campaign's Solde): the client's reservation of the article
+            // in force that day (Date_Debut..Date_Fin, the latest begun when several); none: null.
+            api.MapGet("/Reservation_Campagnes/Article/{article:long}/Client/{client:long}/Date/{date}", (long article, long client, string date) =>
+                QualityOne(PrixEnVigueur(stores.Get("Reservation_Campagnes")
+                    .Where(r => Store.LongOf(r, "Article") == article && Store.LongOf(r, "Client") == client), Day(date))));
+        }
+
+        /// <summary>
+        /// The ids of a route's list ("1,2,3", as ExplodeForUrl writes it); what is no number is
+        /// left out.
+        /// </summary>
+        private static HashSet<long> QualityIds(string ids)
+        {
+            return ids.Split(',').Select(i => long.TryParse(i, out var id) ? id : 0).Where(id => id != 0).ToHashSet();
         }
 
         /// <summary>
@@ -256,9 +393,17 @@ namespace Backend
         /// </summary>
         private static string QualityUserName(Stores stores, long? user)
         {
-            var salarie = stores.Get("Salaries").Find(QualityEmployeeId(stores, user) ?? 0);
-            return salarie != null ? Text(salarie["Prenom"]) + " " + Text(salarie["Nom"])
-                : user == null ? null : Text(stores.Get("Utilisateurs").Find(user.Value)?["Login"]);
+            return QualityEmployeeName(stores, QualityEmployeeId(stores, user))
+                ?? (user == null ? null : Text(stores.Get("Utilisateurs").Find(user.Value)?["Login"]));
+        }
+
+        /// <summary>
+        /// An employee's first and last name; null for an unknown employee.
+        /// </summary>
+        private static string QualityEmployeeName(Stores stores, long? salarie)
+        {
+            var record = stores.Get("Salaries").Find(salarie ?? 0);
+            return record == null ? null : Text(record["Prenom"]) + " " + Text(record["Nom"]);
         }
 
         /// <summary>
