@@ -63,6 +63,23 @@ namespace SelvoFen.Mvvm.Tests
         }
 
         [Fact]
+        public async Task AFileAttachedToATicket_IsListedByTheTicketsFiles_AndItsContentReadWhenOpened()
+        {
+            var data = DataAccessService.Current;
+            var ticket = (await data.TicketDataStore.AddEntityAsync(new Ticket { Sujet = "Certificat" })).Item2;
+            var contenu = new byte[] { 37, 80, 68, 70, 25 };
+            // As a form saves its attached files: each keyed to its record's property.
+            var file = (await data.FILE_LAPSDataStore.AddEntityAsync(new FILE_LAPS { Ticket = ticket, Nom_Fichier = "certificat.pdf", Contenu = contenu })).Item2;
+            await data.FILE_LAPSDataStore.AddEntityAsync(new FILE_LAPS { Commande = ticket, Nom_Fichier = "commande.pdf", Contenu = contenu });
+
+            var listed = Assert.Single(await data.FILE_LAPSDataStore.GetFILE_LAPSsOfTicketAsync(ticket));
+
+            // Listed without its content, which the form reads by the file's id when it is opened.
+            Assert.Equal((file, "certificat.pdf", (byte[])null), (listed.Identifiant, listed.Nom_Fichier, listed.Contenu));
+            Assert.Equal(contenu, await data.FILE_LAPSDataStore.GetContentAsync(listed.Identifiant));
+        }
+
+        [Fact]
         public async Task TheAdvRhdIndicatorWindow_ListsTheComplaintsChargedToSalesAdministrationOfRhdClients_FromItsDate()
         {
             var data = DataAccessService.Current;
