@@ -1,6 +1,7 @@
 // Stand-in for the product's REST server (not in the first commit): the special routes of the
 // stock and warehouse pages, forms and windows (pallets, lots, free addresses, stock at a date,
-// traceability, inventories, label validation), each computed from the stores.
+// traceability, inventories, label validation, pallet reservations, the preparation's pallets
+// and docks), each computed from the stores.
 // A pallet holds its Quantite from its Date_Reception on (the entry the Palettes page shows),
 // plus the Mouvement_Internes that bring quantity into it (Palette_IN), less those that take
 // quantity out of it (Palette_OUT) and the Preparation_Contenus picked from it; a movement whose
@@ -29,6 +30,7 @@ namespace Backend
             MapStockPaletteRoutes(api, stores);
             MapStockLotRoutes(api, stores);
             MapStockADateRoutes(api, stores);
+            MapStockReservationRoutes(api, stores);
 
             // Palette_ItemsDataStoreCloud.GetItemsOfPaletteAsync: the items of the pallet, with its
             // number and their lot's.
@@ -68,6 +70,76 @@ namespace Backend
             });
             api.MapGet("/Vue_Adresse_Depot_Libre/Depot/{depot:long}", (long depot) =>
                 JsonText(new JsonArray(StockAdressesLibres(stores, depot).ToArray<JsonNode>())));
+
+            // Adresse_DepotDataStoreCloud.GetDisponibleDepotFromDepotFirstSort (the preparation's
+            // dock): the free addresses of that type in the depots listed, the first depot's first. A
+            // dock (EnumTypeAdresseDepot.Quai, 1, the only type) has the dock's rangée code, the first
+            // part of ConstCommon.LabelAdresseQuai ("QUAI-0-0"). None: null, on which the window takes
+            // the depot's QUAI-0-0 address (ByCode below).
+            api.MapGet("/Adresse_Depots/DisponibleDepotFromDepotFirstSort/{type:long}/{depots}", (long type, string depots) =>
+            {
+                var ordre = depots.Split(',').ToList();
+                var quais = StockAdressesLibres(stores, 0).Where(r => type == 1 && Holds(r, "Code_Rangée", "QUAI") && ordre.Contains(Store.LongOf(r, "Depot").ToString()))
+                    .OrderBy(r => ordre.IndexOf(Store.LongOf(r, "Depot").ToString())).ToArray<JsonNode>();
+                return quais.Length == 0 ? Results.Text("null", "application/json") : JsonText(new JsonArray(quais));
+            });
+
+            // Adresse_DepotDataStoreCloud.GetViewItemAsync(Adresse_Depot): the depot's address of those
+            // rangée, colonne and niveau codes, as Vue_Adresse_Depot_List; none: 404, read as null.
+            api.MapGet("/Adresse_Depots/ByCode/{depot:long}/{rangee}/{colonne}/{niveau}", (long depot, string rangee, string colonne, string niveau) =>
+            {
+                var found = stores.Get("Adresse_Depots").Where(r => Store.LongOf(r, "Depot") == depot
+                    && Holds(r, "Code_Rangée", rangee) && Holds(r, "Code_Colonne", colonne) && Holds(r, "Code_Niveau", niveau)).FirstOrDefault();
+                return found == null ? Error(StatusCodes.Status404NotFound, "Aucune adresse " + string.Join("-", rangee, colonne, niveau) + " dans le dépôt " + depot)
+                    : JsonText(StockAdresseView(stores, found));
+            });
+        }
+
+        /// <summary>
+        /// The routes of the pallet reservations (Palette_Reservations, their pallets and clients)
+        /// and of the preparation window's pallet lists.
+        /// </summary>
+        private static void MapStockReservationRoutes(RouteGroupBuilder api, Stores stores)
+        {
+            // Palette_ReservationDataStoreCloud.GetVue_Palette_Reservation_List_By_PaletteAsync: every
+            // reservation row by pallet (StockReservations).
+            api.MapGet("/Palette_Reservations/GetVue_Palette_Reservation_List_By_Palette", () =>
+                JsonText(new JsonArray(StockReservations(stores).ToArray<JsonNode>())));
+
+            // Vue_Palette_Reservation_List_By_PaletteDataStoreCloud.GetPalettesFromArticlesFromClientAsync
+            // and CountPalettesFromArticlesFromClientAsync: the rows of the articles listed ("1,2") for
+            // that client (0: the open reservations), of that pallet only (0: any); their number.
+            api.MapGet("/Vue_Palette_Reservation_List_By_Palette/FromArticlesFromClient/{client:long}/{articles}/{palette:long}", (long client, string articles, long palette) =>
+                JsonText(new JsonArray(StockReservationsOf(stores, client, articles, palette).ToArray<JsonNode>())));
+            api.MapGet("/Vue_Palette_Reservation_List_By_Palette/CountFromArticlesFromClient/{client:long}/{articles}/{palette:long}", (long client, string articles, long palette) =>
+                Results.Json(StockReservationsOf(stores, client, articles, palette).Count()));
+
+            // Palette_ReservationDataStoreCloud.GetQteReserveParDautresClientsAsync (an order line's
+            // stock check takes it off what is available): what the article's pallets not used up and
+            // reserved for other clients (StockReserveeAutres) hold.
+            api.MapGet("/Palette_Reservations/GetQteReserveParDautresClients/{article:long}/Client/{client:long}", (long article, long client) =>
+            {
+                var reservations = StockReservations(stores);
+                return Results.Json(stores.Get("Palettes").Where(r => Store.LongOf(r, "Article") == article && !Holds(r, "Solde", "true")
+                    && StockReserveeAutres(reservations, Store.IdOf(r), client)).Sum(r => Number(r["Quantite_Restante"])));
+            });
+
+            // PaletteDataStoreCloud (the preparation window): GetListPalettesFromArticle, the
+            // article's pallets not used up; GetPalettesFromArticlesAsync, those of the articles listed
+            // that the client may take (not reserved for other clients); GetFirstsPaletteWithAdresse_DepotAsync,
+            // the first pallet not used up of each address (as GetFirstWithAdresse_Depot).
+            api.MapGet("/Palettes/FromArticle/{article:long}", (long article) =>
+                StockPalettes(stores, r => Store.LongOf(r, "Article") == article && !Holds(r, "Solde", "true")));
+            api.MapGet("/Palettes/FromArticles/{client:long}/{articles}", (long client, string articles) =>
+            {
+                var ids = QualityIds(articles);
+                var reservations = StockReservations(stores);
+                return StockPalettes(stores, r => ids.Contains(Store.LongOf(r, "Article") ?? 0) && !Holds(r, "Solde", "true")
+                    && !StockReserveeAutres(reservations, Store.IdOf(r), client));
+            });
+            api.MapGet("/Palettes/GetFirstsWithAdresse_Depot", () =>
+                JsonText(new JsonArray(stores.Get("Palettes").Where(r => !Holds(r, "Solde", "true") && Store.LongOf(r, "Adresse_Depot") != null)
+                    .GroupBy(r => Store.LongOf(r, "Adresse_Depot")).Select(g => (JsonNode)StockPaletteView(stores, g.First())).ToArray())));
         }
 
         /// <summary>
@@ -522,6 +594,55 @@ namespace Backend
         }
 
         /// <summary>
+        /// The reservation rows by pallet (Vue_Palette_Reservation_List_By_Palette): the stored
+        /// reservation once for each of its pallets (Palette_Reservation_Palettes) and clients
+        /// (Palette_Reservation_Clients; none: one row of Client 0, an open reservation), with the
+        /// pallet's article (the reservation's when it has none) and lot, and the client's name.
+        /// </summary>
+        private static List<JsonObject> StockReservations(Stores stores)
+        {
+            var clients = stores.Get("Palette_Reservation_Clients").Where(r => true).ToLookup(r => Store.LongOf(r, "Palette_Reservation"), r => Store.LongOf(r, "Client") ?? 0);
+            var rows = new List<JsonObject>();
+            foreach (var lien in stores.Get("Palette_Reservation_Palettes").Where(r => true))
+            {
+                var reservation = stores.Get("Palette_Reservations").Find(Store.LongOf(lien, "Palette_Reservation") ?? 0);
+                var palette = stores.Get("Palettes").Find(Store.LongOf(lien, "Palette") ?? 0) ?? new JsonObject();
+                if (reservation == null)
+                    continue;
+                foreach (var client in clients[Store.IdOf(reservation)].DefaultIfEmpty(0))
+                {
+                    var row = reservation.DeepClone().AsObject();
+                    row["Palette"] = Store.LongOf(lien, "Palette");
+                    row["Client"] = client;
+                    row["MappedInformation_Client"] = StockRef(stores, "Clients", client, "Raison_Sociale");
+                    row["Article"] = Store.LongOf(palette, "Article") ?? Store.LongOf(reservation, "Article");
+                    row["Lot"] = Store.LongOf(palette, "Lot");
+                    rows.Add(row);
+                }
+            }
+            return rows;
+        }
+
+        /// <summary>
+        /// The reservation rows of the articles listed ("1,2") for that client, of that pallet (0: any).
+        /// </summary>
+        private static IEnumerable<JsonObject> StockReservationsOf(Stores stores, long client, string articles, long palette)
+        {
+            var ids = QualityIds(articles);
+            return StockReservations(stores).Where(r => ids.Contains(Store.LongOf(r, "Article") ?? 0) && Store.LongOf(r, "Client") == client && Of(r, "Palette", palette));
+        }
+
+        /// <summary>
+        /// True for a pallet reserved for other clients: it has reservation rows and none is open
+        /// (Client 0) nor the client's, as the preparation window reads them.
+        /// </summary>
+        private static bool StockReserveeAutres(List<JsonObject> reservations, long palette, long client)
+        {
+            var rows = reservations.Where(r => Store.LongOf(r, "Palette") == palette).ToList();
+            return rows.Count > 0 && !rows.Any(r => Store.LongOf(r, "Client") == 0 || Store.LongOf(r, "Client") == client);
+        }
+
+        /// <summary>
         /// True for a pallet not used up (Solde) and, when unblocked is set, blocked neither
         /// (Bloque) nor by the quality (Bloque_Qualite).
         /// </summary>
@@ -610,19 +731,25 @@ namespace Backend
 
         /// <summary>
         /// The free addresses (no pallet not used up on them) of the depot (0: any), as
-        /// Vue_Adresse_Depot_Libre: with their depot, room, aisle, rack, level and full text.
+        /// Vue_Adresse_Depot_Libre (StockAdresseView).
         /// </summary>
         private static IEnumerable<JsonObject> StockAdressesLibres(Stores stores, long depot)
         {
             var occupees = stores.Get("Palettes").Where(r => !Holds(r, "Solde", "true")).Select(r => Store.LongOf(r, "Adresse_Depot")).ToHashSet();
-            return stores.Get("Adresse_Depots").Where(r => Of(r, "Depot", depot) && !occupees.Contains(Store.IdOf(r))).Select(r =>
-            {
-                foreach (var part in new[] { "Salle", "Allee", "Rayon", "Hauteur" })
-                    r["MappedInformation_" + part] = StockRef(stores, part + "s", Store.LongOf(r, part), "Numero");
-                r["MappedInformation_Depot"] = StockRef(stores, "Depots", Store.LongOf(r, "Depot"), "Libelle");
-                r["MappedInformation_FullAdresse"] = FullAdresse(stores, r);
-                return r;
-            }).ToList();
+            return stores.Get("Adresse_Depots").Where(r => Of(r, "Depot", depot) && !occupees.Contains(Store.IdOf(r))).Select(r => StockAdresseView(stores, r)).ToList();
+        }
+
+        /// <summary>
+        /// An address as Vue_Adresse_Depot_List (and Vue_Adresse_Depot_Libre): with its depot, room,
+        /// aisle, rack, level and full text.
+        /// </summary>
+        private static JsonObject StockAdresseView(Stores stores, JsonObject adresse)
+        {
+            foreach (var part in new[] { "Salle", "Allee", "Rayon", "Hauteur" })
+                adresse["MappedInformation_" + part] = StockRef(stores, part + "s", Store.LongOf(adresse, part), "Numero");
+            adresse["MappedInformation_Depot"] = StockRef(stores, "Depots", Store.LongOf(adresse, "Depot"), "Libelle");
+            adresse["MappedInformation_FullAdresse"] = FullAdresse(stores, adresse);
+            return adresse;
         }
 
         /// <summary>

@@ -67,5 +67,28 @@ namespace SelvoFen.Tests
             Assert.Equal(25, await QuantiteAu(new DateTime(2031, 1, 24)));
             Assert.Equal(21, await QuantiteAu(new DateTime(2031, 1, 25)));
         }
+
+        [Fact]
+        public async Task TheOrderLinesStockCheck_CountsWhatPalletsReservedForOtherClientsHold_NotAPalletOpenOrReservedForItsClient()
+        {
+            const long article = 2201, client = 2202, autre = 2203;
+            async Task<long> Palette(double quantite) =>
+                (await Data.PaletteDataStore.AddEntityAsync(new Palette { Article = article, Depot = 22, Quantite = quantite, Quantite_Restante = quantite })).Item2;
+            async Task Reserve(long palette, long? pour)
+            {
+                var reservation = (await Data.Palette_ReservationDataStore.AddEntityAsync(new Palette_Reservation { Libelle = "Réservation " + palette })).Item2;
+                await Data.Palette_Reservation_PaletteDataStore.AddItemAsync(new Palette_Reservation_Palette { Palette_Reservation = reservation, Palette = palette });
+                if (pour is long c)
+                    await Data.Palette_Reservation_ClientDataStore.AddItemAsync(new Palette_Reservation_Client { Palette_Reservation = reservation, Client = c });
+            }
+            await Reserve(await Palette(12), autre);
+            await Reserve(await Palette(7), client);
+            await Reserve(await Palette(5), null);
+            await Palette(3);
+
+            // Detail_Commande_ClientItemViewModel's stock check, for the order's client and another.
+            Assert.Equal(12, await Data.Palette_ReservationDataStore.GetQteReserveParDautresClientsAsync(article, client));
+            Assert.Equal(7, await Data.Palette_ReservationDataStore.GetQteReserveParDautresClientsAsync(article, autre));
+        }
     }
 }
