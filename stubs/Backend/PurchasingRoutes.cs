@@ -322,6 +322,17 @@ namespace Backend
             // Reservation_DollarDataStore: the reservations of a release; of an envelope.
             api.MapGet("/Reservation_Dollars/GetItemsOfDeblocage/{id:long}", (long id) => ReservationsDollar(stores, "Deblocage_Financier_Enveloppe", id));
             api.MapGet("/Reservation_Dollars/GetItemsOfEnveloppe/{id:long}", (long id) => ReservationsDollar(stores, "Enveloppe_Dollar", id));
+
+            // Deblocage_Financier_EnveloppeDataStore.GetItemsOfEnveloppeAsync (the envelope form): the
+            // envelope's releases, with its Euro/Dollar rate (Valeur_Euro_Devise) and their Solde, the
+            // amount left once their reservations are taken (as the envelope's MappedInformation_Solde).
+            api.MapGet("/Deblocage_Financier_Enveloppes/GetItemsOfEnveloppe/{id:long}", (long id) =>
+                JsonText(new JsonArray(stores.Get("Deblocage_Financier_Enveloppes").Where(d => Store.LongOf(d, "Enveloppe_Dollar") == id).Select(d =>
+                {
+                    d["MappedInformation_Enveloppe"] = stores.Get("Enveloppe_Dollars").Find(id)?["Valeur_Euro_Devise"]?.DeepClone();
+                    d["Solde"] = Number(d["Montant"]) - stores.Get("Reservation_Dollars").Where(r => Store.LongOf(r, "Deblocage_Financier_Enveloppe") == Store.IdOf(d)).Sum(r => Number(r["Montant"]));
+                    return d;
+                }).ToArray<JsonNode>())));
         }
 
         /// <summary>

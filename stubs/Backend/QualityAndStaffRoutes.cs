@@ -277,6 +277,14 @@ namespace Backend
                 Results.Json(stores.Get("Date_Blocage_Factures_Achats").Where(d => d["Autorisation_Facturation"] != null).LastOrDefault() is not JsonObject last
                     || Holds(last, "Autorisation_Facturation", "true")));
 
+            // FiliereDataStoreCloud.GetFilieresMinifierFromIdentifiants (a group's Liste_Filiere, read
+            // by the preparation window): the filieres listed ("1,3").
+            api.MapGet("/Filieres/FromIdentifiants/{ids}", (string ids) =>
+            {
+                var filieres = QualityIds(ids);
+                return JsonText(new JsonArray(stores.Get("Filieres").Where(f => filieres.Contains(Store.IdOf(f))).ToArray<JsonNode>()));
+            });
+
             // Objectif_CommerciauxDataStoreCloud.GetItemsOfSalarieAndSecteurAsync (the sales
             // dashboard's targets): the year's objectives of the representative and sector given
             // (0: any).
