@@ -220,6 +220,121 @@ namespace Backend
             api.MapGet("/Tarif_Transports/GetViewItemsValides", () =>
                 JsonText(new JsonArray(stores.Get("Tarif_Transports").Where(t => DateOf(t, "Date_Validite")?.Date <= DateTime.Today
                     && DateTime.Today <= DateOf(t, "Date_Validite_Fin")?.Date).ToArray<JsonNode>())));
+
+            MapSalesClientRoutes(api, stores);
+        }
+
+        /// <summary>
+        /// The client lookups, customer credit notes and sales contract routes the data stores build
+        /// as interpolated or verbatim strings.
+        /// </summary>
+        private static void MapSalesClientRoutes(RouteGroupBuilder api, Stores stores)
+        {
+            // Avoir_ClientDataStoreCloud.GetViewItemsFinanciersAsync (the credit notes page): those
+            // holding no goods return line, or validated by accounting (a return "validated as a
+            // credit note", the complaint's credit notes); GetViewItemsRetoursAsync (the returns page,
+            // a transport order's returns): those holding a goods return line (Contient_Retour).
+            api.MapGet("/Avoir_Clients/Financiers", () => AvoirsClient(stores, a => !Holds(a, "Contient_Retour", "true") || Holds(a, "Valide_Compta", "true")));
+            api.MapGet("/Avoir_Clients/Retours", () => AvoirsClient(stores, a => Holds(a, "Contient_Retour", "true")));
+
+            // Get_Avoir_A_ReceptionnerAsync (the return reception choice): the returns whose transport
+            // order content (Ordre_Transport_Contenus.Avoir_Client) delivers that day, or before it
+            // with a quantity left to receive.
+            api.MapGet("/Avoir_Clients/Get_Avoir_A_Receptionner/{date}", (string date) => AvoirsClient(stores, a => Holds(a, "Contient_Retour", "true")
+                && stores.Get("Ordre_Transport_Contenus").Where(o => Store.LongOf(o, "Avoir_Client") == Store.IdOf(a)).Max(o => DateOf(o, "Date_Livraison")?.Date) is DateTime livraison
+                && (livraison == Day(date) || (livraison < Day(date) && Number(a["Reste_A_Receptionner"]) > 0))));
+
+            // ClientDataStoreCloud.GetWithCode and GetWithComptePayeurAsync (a paying account is the
+            // Code of the client who pays): the client of that Code, null when none;
+            // GetClientsOfComptePayeurAsync: the clients whose Compte_Payeur it is.
+            IResult ClientOfCode(string code) => AchatOrNull(stores.Get("Clients").Where(c => Text(c["Code"]) == code).FirstOrDefault());
+            api.MapGet("/Clients/Code_Client/{code}", (string code) => ClientOfCode(code));
+            api.MapGet("/Clients/WithComptePayeur/{code}", (string code) => ClientOfCode(code));
+            api.MapGet("/Clients/OfComptePayeur/{code}", (string code) =>
+                JsonText(new JsonArray(stores.Get("Clients").Where(c => Text(c["Compte_Payeur"]) == code).ToArray<JsonNode>())));
+
+            // GetWithGLN (an EDI order's client): the clients one of whose company addresses carries
+            // that EDI_GLN; GetWithGLNAndGLN_Livraison (several share it): the first one whose
+            // addresses carry the delivery point's GLN too, null when none.
+            api.MapGet("/Clients/GLN/{code}", (string code) =>
+                JsonText(new JsonArray(stores.Get("Clients").Where(c => SalesGlns(stores, c).Contains(code)).ToArray<JsonNode>())));
+            api.MapGet("/Clients/GLN/{code}/GLN_Livraison/{livraison}", (string code, string livraison) =>
+                AchatOrNull(stores.Get("Clients").Where(c => SalesGlns(stores, c) is var glns && glns.Contains(code) && glns.Contains(livraison)).FirstOrDefault()));
+
+            // Preparation_RDVAsync (the meeting preparation window): the server mails the employee the
+            // client's figures of the period; recorded in Impressions, answered done.
+            api.MapGet("/Clients/Preparation_RDV/{client:long}/{debut}/{fin}/{salarie:long}", (long client, string debut, string fin, long salarie) =>
+            {
+                if (stores.Get("Clients").Find(client) == null)
+                    return NotFound("Clients", client);
+                stores.Get("Impressions").Add(new JsonObject
+                {
+                    ["Envoi"] = "Preparation_RDV", ["Client"] = client, ["Date_Debut"] = Day(debut), ["Date_Fin"] = Day(fin), ["Salarie"] = salarie, ["Date"] = DateTime.Now,
+                });
+                return Results.Json(true);
+            });
+
+            // GetClientsUsingArticleAsync (who gets an article's updated sheet): the clients that
+            // order it, hold a sales contract line of it or name it with their own code (Client_Articles).
+            api.MapGet("/Clients/GetClientsUsingArticle/{article:long}", (long article) =>
+            {
+                long? ClientOf(string res, JsonObject ligne, string master) => Store.LongOf(stores.Get(res).Find(Store.LongOf(ligne, master) ?? 0) ?? new JsonObject(), "Client");
+                var clients = stores.Get("Detail_Commande_Clients").Where(l => Store.LongOf(l, "Article") == article).Select(l => ClientOf("Commande_Clients", l, "Commande_Client"))
+                    .Concat(stores.Get("Detail_Contrat_Ventes").Where(l => Store.LongOf(l, "Article") == article).Select(l => ClientOf("Contrats_Vente", l, "Contrat_Vente")))
+                    .Concat(stores.Get("Client_Articles").Where(j => Store.LongOf(j, "Article") == article).Select(j => Store.LongOf(j, "Client"))).ToHashSet();
+                return JsonText(new JsonArray(stores.Get("Clients").Where(c => clients.Contains(Store.IdOf(c))).ToArray<JsonNode>()));
+            });
+
+            // GetHistoriqueOfClientArticleDebutFinAsync (a campaign reservation's history and its
+            // members' quantities): the Quantite of the article on the client's orders not cancelled
+            // delivered from debut to fin; with adherent 1, on those of the group it heads too (the
+            // Entreprise of the Groupes whose Entreprise_Groupe it is, as the form lists them).
+            api.MapGet("/Clients/GetHistoriqueOfClientArticleDebutFin/{client:long}/{article:long}/{debut}/{fin}/{adherent:int}",
+                (long client, long article, string debut, string fin, int adherent) =>
+                {
+                    var clients = stores.Get("Groupes").Where(g => adherent == 1 && Store.LongOf(g, "Entreprise_Groupe") == client)
+                        .Select(g => Store.LongOf(g, "Entreprise") ?? 0).Append(client).ToHashSet();
+                    var commandes = stores.Get("Commande_Clients").Where(c => !Holds(c, "Annule", "true") && clients.Contains(Store.LongOf(c, "Client") ?? 0)
+                        && DateOf(c, "Date_Livraison")?.Date is DateTime livraison && livraison >= Day(debut) && livraison <= Day(fin)).Select(Store.IdOf).ToHashSet();
+                    return Results.Json(stores.Get("Detail_Commande_Clients").Where(l => Store.LongOf(l, "Article") == article
+                        && commandes.Contains(Store.LongOf(l, "Commande_Client") ?? 0)).Sum(l => Number(l["Quantite"])));
+                });
+
+            // InsertBasculeCommercialAsync (the client form, its representative changed): the switch
+            // from that representative at that date is kept (Bascule_Commercials) and becomes the
+            // client's Date_Bascule_Commercial, which the form shows.
+            api.MapGet("/Clients/InsertBasculeCommercial/{client:long}/{commercial:long}/{date}", (long client, long commercial, string date) =>
+            {
+                var record = stores.Get("Clients").Find(client);
+                if (record == null)
+                    return NotFound("Clients", client);
+                stores.Get("Bascule_Commercials").Add(new JsonObject { ["Client"] = client, ["Commercial"] = commercial, ["Date_Bascule"] = Day(date) });
+                record["Date_Bascule_Commercial"] = Day(date);
+                stores.Get("Clients").Put(client, record);
+                return Results.Json(true);
+            });
+
+            // Contrat_VenteDataStoreCloud.Get_Contrat_Vente_With_DetailAsync (the contract lines
+            // analysis' "adjust the contract"): the contract of that line, null when none.
+            api.MapGet("/Contrats_Vente/getItemWithDetail_Contrat/{id:long}", (long id) =>
+                AchatOrNull(stores.Get("Contrats_Vente").Find(Store.LongOf(stores.Get("Detail_Contrat_Ventes").Find(id) ?? new JsonObject(), "Contrat_Vente") ?? 0)));
+
+            // GetContrats_VenteWithClientDatesAsync (the catering price contracts' generation, once a
+            // period): the client's contracts whose Date_Debut..Date_Fin (an empty bound: open) meets
+            // debut..fin.
+            api.MapGet("/Contrats_Vente/GetContrats_VenteWithClientDates/{client:long}/{debut}/{fin}", (long client, string debut, string fin) =>
+                JsonText(new JsonArray(stores.Get("Contrats_Vente").Where(c => Store.LongOf(c, "Client") == client
+                    && !(DateOf(c, "Date_Debut")?.Date > Day(fin)) && !(DateOf(c, "Date_Fin")?.Date < Day(debut))).ToArray<JsonNode>())));
+
+            // WarningAchatQuantiteAsync (a valid contract saved, purchasing to be alerted): recorded in
+            // Impressions, answered done.
+            api.MapGet("/Contrats_Vente/WarningAchatQuantite/{id:long}", (long id) =>
+            {
+                if (stores.Get("Contrats_Vente").Find(id) == null)
+                    return NotFound("Contrats_Vente", id);
+                stores.Get("Impressions").Add(new JsonObject { ["Envoi"] = "WarningAchatQuantite", ["Contrat_Vente"] = id, ["Date"] = DateTime.Now });
+                return Results.Json(true);
+            });
         }
 
         /// <summary>
@@ -244,6 +359,52 @@ namespace Backend
                 stores.Get("Commande_Clients").Put(id, commande);
             }
             return null;
+        }
+
+        /// <summary>
+        /// The customer credit notes the predicate keeps (it sees the view's fields), as
+        /// Vue_Avoir_Client_List rows.
+        /// </summary>
+        private static IResult AvoirsClient(Stores stores, Func<JsonObject, bool> predicate)
+        {
+            return JsonText(new JsonArray(stores.Get("Avoir_Clients").Where(a => true).Select(a => AvoirClientView(stores, a)).Where(predicate).ToArray<JsonNode>()));
+        }
+
+        /// <summary>
+        /// A customer credit note as Vue_Avoir_Client_List: the stored record with its client,
+        /// currency, category and sub-category by name, the number of the transport order carrying
+        /// it, Contient_Retour (a line is a goods return, Retour_Marchandise) and Reste_A_Receptionner:
+        /// the quantity of those lines (Quantite, else Quantite_Facture - Quantite_Corrige, as the
+        /// returns page counts it) less that of the pallets put back in stock from them.
+        /// </summary>
+        private static JsonObject AvoirClientView(Stores stores, JsonObject avoir)
+        {
+            var id = Store.IdOf(avoir);
+            JsonNode Named(string res, string property, string field) => stores.Get(res).Find(Store.LongOf(avoir, property) ?? 0)?[field]?.DeepClone();
+            avoir["MappedInformation_Client"] = Named("Clients", "Client", "Raison_Sociale");
+            avoir["MappedInformation_Devise"] = Named("Devises", "Devise", "Libelle");
+            avoir["MappedInformation_Categorie_Avoir"] = Named("Categorie_Avoirs", "Categorie_Avoir", "Libelle");
+            avoir["MappedInformation_Sous_Categorie_Avoir"] = Named("Sous_Categorie_Avoirs", "Sous_Categorie_Avoir", "Libelle");
+            var contenu = stores.Get("Ordre_Transport_Contenus").Where(o => Store.LongOf(o, "Avoir_Client") == id).LastOrDefault();
+            avoir["MappedInformation_Ordre_Transport"] = stores.Get("Ordre_Transports").Find(Store.LongOf(contenu ?? new JsonObject(), "Ordre_Transport") ?? 0)?["Numero"]?.DeepClone();
+            var retours = stores.Get("Avoir_Contenu_Clients").Where(l => Store.LongOf(l, "Avoir_Client") == id && Holds(l, "Retour_Marchandise", "true")).ToList();
+            var lignes = retours.Select(Store.IdOf).ToHashSet();
+            avoir["Contient_Retour"] = retours.Count > 0;
+            avoir["Reste_A_Receptionner"] = retours.Sum(l => l["Quantite"] != null ? Number(l["Quantite"])
+                    : l["Quantite_Facture"] != null && l["Quantite_Corrige"] != null ? Number(l["Quantite_Facture"]) - Number(l["Quantite_Corrige"]) : 0)
+                - stores.Get("Palettes").Where(p => lignes.Contains(Store.LongOf(p, "Avoir_Contenu_Client") ?? 0)).Sum(p => Number(p["Quantite"]));
+            return avoir;
+        }
+
+        /// <summary>
+        /// The EDI GLN codes of a client's company addresses (the Adresse_Entreprises of its
+        /// Identifiant or of its Entreprise).
+        /// </summary>
+        private static HashSet<string> SalesGlns(Stores stores, JsonObject client)
+        {
+            var ids = new[] { Store.IdOf(client), Store.LongOf(client, "Entreprise") ?? 0 };
+            return stores.Get("Adresse_Entreprises").Where(a => ids.Contains(Store.LongOf(a, "Entreprise") ?? -1))
+                .Select(a => Text(a["EDI_GLN"])).Where(g => !string.IsNullOrEmpty(g)).ToHashSet();
         }
 
         /// <summary>

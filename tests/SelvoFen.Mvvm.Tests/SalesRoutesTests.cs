@@ -45,5 +45,30 @@ namespace SelvoFen.Mvvm.Tests
             Assert.False(await data.Commande_ClientDataStore.TestNumeroDispoAsync(numero));
             Assert.True(await data.Commande_ClientDataStore.TestNumeroDispoAsync(numero + "9"));
         }
+
+        [Fact]
+        public async Task AReturnIsListedByTheReturnsPage_WithWhatIsLeftToReceive_AndByTheCreditNotesPageOnceValidated()
+        {
+            var data = DataAccessService.Current;
+            var financier = (await data.Avoir_ClientDataStore.AddEntityAsync(new Avoir_Client { Client = 1, Devise = 1, Categorie_Avoir = 1 })).Item2;
+            var retour = new Avoir_Client { Client = 1, Devise = 1, Categorie_Avoir = 1 };
+            retour.Identifiant = (await data.Avoir_ClientDataStore.AddEntityAsync(retour)).Item2;
+            var ligne = (await data.Avoir_Contenu_ClientDataStore.AddEntityAsync(new Avoir_Contenu_Client
+            { Avoir_Client = retour.Identifiant, Retour_Marchandise = true, Quantite_Facture = 10, Quantite_Corrige = 4 })).Item2;
+            await data.PaletteDataStore.AddEntityAsync(new Palette { Avoir_Contenu_Client = ligne, Quantite = 2 });
+
+            // 6 returned (10 invoiced, 4 kept), 2 back in stock.
+            var retours = await data.Avoir_ClientDataStore.GetViewItemsRetoursAsync();
+            Assert.Equal(4, retours.Single(x => x.Identifiant == retour.Identifiant).Reste_A_Receptionner);
+            Assert.DoesNotContain(retours, x => x.Identifiant == financier);
+            Assert.DoesNotContain(await data.Avoir_ClientDataStore.GetViewItemsFinanciersAsync(), x => x.Identifiant == retour.Identifiant);
+
+            // The returns page's "validate as a credit note".
+            retour.Valide_Compta = true;
+            await data.Avoir_ClientDataStore.UpdateEntityAsync(retour);
+            var avoirs = (await data.Avoir_ClientDataStore.GetViewItemsFinanciersAsync()).Select(x => x.Identifiant).ToList();
+            Assert.Contains(financier, avoirs);
+            Assert.Contains(retour.Identifiant, avoirs);
+        }
     }
 }
