@@ -236,6 +236,10 @@ namespace Backend
             // a transport order's returns): those holding a goods return line (Contient_Retour).
             api.MapGet("/Avoir_Clients/Financiers", () => AvoirsClient(stores, a => !Holds(a, "Contient_Retour", "true") || Holds(a, "Valide_Compta", "true")));
             api.MapGet("/Avoir_Clients/Retours", () => AvoirsClient(stores, a => Holds(a, "Contient_Retour", "true")));
+            // GetViewItemAsync (the returns page's "Valider en avoir" and "Générer un OT" read its
+            // Reste_A_Receptionner and transport order): one such row.
+            api.MapGet("/Avoir_Clients/List/{id:long}", (long id) =>
+                stores.Get("Avoir_Clients").Find(id) is JsonObject avoir ? JsonText(AvoirClientView(stores, avoir)) : NotFound("Avoir_Clients", id));
 
             // Get_Avoir_A_ReceptionnerAsync (the return reception choice): the returns whose transport
             // order content (Ordre_Transport_Contenus.Avoir_Client) delivers that day, or before it
