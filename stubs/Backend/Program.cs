@@ -118,9 +118,13 @@ namespace Backend
             api.MapGet("/{res}/List/Right/{id:long}", (string res, long id) => Pairs(stores, res, null, id));
 
             // Lines of a master record (the stores' Get{Details}Async, e.g.
-            // Commande_Clients/5/Detail_Commande_Client): the records of the child's store (named
-            // child, else child with a final s) whose property named after the master (res, or res
-            // without the plural s of one of its words) holds that id.
+            // Commande_Clients/5/Detail_Commande_Client): the records of the child's store whose
+            // property named after the master (res, or res without the plural s of one of its
+            // words) holds that id. The child's store is the first holding records of child and
+            // the names spelt like it with the plural s on any one word (Detail_Commande_Clients,
+            // Details_Commande_Fournisseur -> Detail_Commande_Fournisseurs, Contrat_Ventes ->
+            // Contrats_Vente). A child that res's own records hold as a property is their parent
+            // (GetItemsOf{Parent}, e.g. Conteneurs/5/Transitaire): res's records whose child holds the id.
             api.MapGet("/{res}/{id:long}/{child}", (string res, long id, string child) =>
                 JsonText(new JsonArray(OfMaster(stores, res, id, child).ToArray<JsonNode>())));
 
@@ -205,15 +209,35 @@ namespace Backend
 
         private static IEnumerable<JsonObject> OfMaster(Stores stores, string res, long id, string child)
         {
-            var store = stores.Get(child).All().Count > 0 ? stores.Get(child) : stores.Get(child + "s");
-            // The master's name: res, or res without the plural s that ends one of its words
-            // (Commande_Clients, Contrats_Vente -> Commande_Client, Contrat_Vente).
-            var words = res.Split('_');
-            var masters = Enumerable.Range(0, words.Length).Where(i => words[i].EndsWith("s"))
-                .Select(i => string.Join("_", words.Select((w, j) => j == i ? w.Substring(0, w.Length - 1) : w)))
-                .Append(res).ToList();
+            var own = stores.Get(res).Where(r => r.Any(p => string.Equals(p.Key, child, System.StringComparison.OrdinalIgnoreCase))).ToList();
+            if (own.Count > 0)
+                return own.Where(r => Store.LongOf(r, child) == id);
+            var store = NamesWithoutPlural(child).SelectMany(n => Enumerable.Range(0, n.Split('_').Length)
+                    .Select(i => string.Join("_", n.Split('_').Select((w, j) => j == i ? w + "s" : w))))
+                .Prepend(child).Select(stores.Get).FirstOrDefault(s => s.All().Count > 0) ?? stores.Get(child);
+            var masters = NamesWithoutPlural(res);
             return store.Where(r => r.Any(p => masters.Any(m => string.Equals(p.Key, m, System.StringComparison.OrdinalIgnoreCase))
                 && p.Value is JsonValue value && value.TryGetValue(out long key) && key == id));
+        }
+
+        /// <summary>
+        /// The records of res whose property holds the id (a relation that a literal route names).
+        /// </summary>
+        private static IResult LinkedRecords(Stores stores, string res, string property, long id)
+        {
+            return JsonText(new JsonArray(stores.Get(res).Where(r => Store.LongOf(r, property) == id).ToArray<JsonNode>()));
+        }
+
+        /// <summary>
+        /// A resource name and the name without the plural s that ends one of its words
+        /// (Commande_Clients, Contrats_Vente -> Commande_Client, Contrat_Vente).
+        /// </summary>
+        private static List<string> NamesWithoutPlural(string name)
+        {
+            var words = name.Split('_');
+            return Enumerable.Range(0, words.Length).Where(i => words[i].EndsWith("s"))
+                .Select(i => string.Join("_", words.Select((w, j) => j == i ? w.Substring(0, w.Length - 1) : w)))
+                .Append(name).ToList();
         }
 
         private static bool Holds(JsonObject record, string property, string value)
