@@ -3,6 +3,7 @@
 using System.Linq;
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Routing;
 
 namespace Backend
@@ -39,12 +40,17 @@ namespace Backend
 
             // Contrat_VenteDataStoreCloud.GetDetails_Contrat_VenteOfLastVersionLightAsync: the lines of
             // the contract's highest version.
-            api.MapGet("/Contrats_Vente/{id:long}/Detail_Contrat_Vente/Last_Version/Light", (long id) =>
-            {
-                var lignes = stores.Get("Detail_Contrat_Ventes").Where(d => Store.LongOf(d, "Contrat_Vente") == id).ToList();
-                var version = lignes.Select(d => Store.LongOf(d, "Version") ?? 0).DefaultIfEmpty().Max();
-                return JsonText(new JsonArray(lignes.Where(d => (Store.LongOf(d, "Version") ?? 0) == version).ToArray<JsonNode>()));
-            });
+            api.MapGet("/Contrats_Vente/{id:long}/Detail_Contrat_Vente/Last_Version/Light", (long id) => LastVersionLines(stores, id));
+        }
+
+        /// <summary>
+        /// The lines (Detail_Contrat_Ventes) of the sales contract's highest version.
+        /// </summary>
+        private static IResult LastVersionLines(Stores stores, long id)
+        {
+            var lignes = stores.Get("Detail_Contrat_Ventes").Where(d => Store.LongOf(d, "Contrat_Vente") == id).ToList();
+            var version = lignes.Select(d => Store.LongOf(d, "Version") ?? 0).DefaultIfEmpty().Max();
+            return JsonText(new JsonArray(lignes.Where(d => (Store.LongOf(d, "Version") ?? 0) == version).ToArray<JsonNode>()));
         }
 
         private static double Number(JsonNode node)

@@ -333,6 +333,95 @@ namespace Backend
                     d["Solde"] = Number(d["Montant"]) - stores.Get("Reservation_Dollars").Where(r => Store.LongOf(r, "Deblocage_Financier_Enveloppe") == Store.IdOf(d)).Sum(r => Number(r["Montant"]));
                     return d;
                 }).ToArray<JsonNode>())));
+
+            // TransporteurDataStore.GetTarif_TransportWhithTransporteur_Depart_Arrivee_FrancoAsync and
+            // GetTarif_Transport_Demi_PaletteWhithTransporteur_Depart_ArriveeAsync (a transport order's
+            // amount): the carrier's tariff of that departure and arrival valid at the date, for that many
+            // pallets or half a pallet, the latest valid when several are (TarifsTransport); none: null.
+            api.MapGet("/Transporteurs/{id:long}/Depart/{depart}/Arrivee/{arrivee}/Franco/{franco:int}/Date_Validite/{date}",
+                (long id, string depart, string arrivee, int franco, string date) => AchatOrNull(TarifsTransport(stores, id, depart, arrivee, franco, date).LastOrDefault()));
+            api.MapGet("/Transporteurs/{id:long}/Depart/{depart}/Arrivee/{arrivee}/Date_Validite/{date}",
+                (long id, string depart, string arrivee, string date) => AchatOrNull(TarifsTransport(stores, id, depart, arrivee, null, date).LastOrDefault()));
+
+            // Lines named by another resource: a carrier's tariffs (TransporteurDataStore.
+            // GetTarif_TransportsNoViewAsync; FournisseurDataStore.GetTarif_TransportsAsync) and transport
+            // orders (GetOrdre_TransportsAsync), the sales contract lines it carries as first or second leg
+            // (GetDetail_Contrat_Vente_Transport1/2Async), the containers it forwards (GetTransitairesAsync),
+            // a supplier's commercial follow-ups and groups (Entreprise), an article's purchase prices and
+            // the links naming it as merchandise (ArticleDataStore.GetPrix_AchatsAsync,
+            // GetArticle_MarchandisesAsync), an order line's invoice lines (Detail_Commande_FournisseurDataStore.
+            // GetDetail_Facture_FournisseurAsync) and an invoice's credit note lines
+            // (Facture_FournisseurDataStore.GetDetails_Avoir_FournisseurAsync).
+            api.MapGet("/Transporteurs/{id:long}/Tarif_TransportsNoViews", (long id) => LinkedRecords(stores, "Tarif_Transports", "Transporteur", id));
+            api.MapGet("/Fournisseurs/{id:long}/Tarif_Transports", (long id) => LinkedRecords(stores, "Tarif_Transports", "Transporteur", id));
+            api.MapGet("/Fournisseurs/{id:long}/Ordre_Transports", (long id) => LinkedRecords(stores, "Ordre_Transports", "Transporteur", id));
+            api.MapGet("/Fournisseurs/{id:long}/Detail_Contrat_Ventes_T1", (long id) => LinkedRecords(stores, "Detail_Contrat_Ventes", "Transporteur_1", id));
+            api.MapGet("/Fournisseurs/{id:long}/Detail_Contrat_Ventes_T2", (long id) => LinkedRecords(stores, "Detail_Contrat_Ventes", "Transporteur_2", id));
+            api.MapGet("/Fournisseurs/{id:long}/Conteneurs/Transitaires", (long id) => LinkedRecords(stores, "Conteneurs", "Transitaire", id));
+            api.MapGet("/Fournisseurs/{id:long}/Suivi_Commercials", (long id) => LinkedRecords(stores, "Suivi_Commercials", "Entreprise", id));
+            api.MapGet("/Fournisseurs/{id:long}/Groupes", (long id) => LinkedRecords(stores, "Groupes", "Entreprise", id));
+            api.MapGet("/Articles/{id:long}/Prix_Achat", (long id) => LinkedRecords(stores, "Prix_Achat_Articles", "Article", id));
+            api.MapGet("/Articles/{id:long}/Article_Article/Article_Marchandises", (long id) => LinkedRecords(stores, "Article_Articles", "Article_Marchandise", id));
+            api.MapGet("/Detail_Commande_Fournisseurs/{id:long}/GetDetail_Facture_Fournisseur", (long id) => LinkedRecords(stores, "Detail_Facture_Fournisseurs", "Detail_Commande_Fournisseur", id));
+            api.MapGet("/Facture_Fournisseurs/{id:long}/Details_Avoir_Fournisseur", (long id) => LinkedRecords(stores, "Avoir_Contenu_Fournisseurs", "Facture_Fournisseur", id));
+
+            // Super_BudgetDataStore.GetBudgetsAsync: the budgets joined to it (Super_Budget_Budgets).
+            api.MapGet("/Super_Budgets/{id:long}/Budgets", (long id) =>
+                JsonText(new JsonArray(stores.Get("Super_Budget_Budgets").Where(j => Store.LongOf(j, "Super_Budget") == id)
+                    .Select(j => stores.Get("Budgets").Find(Store.LongOf(j, "Budget") ?? 0)).Where(b => b != null).ToArray<JsonNode>())));
+
+            // What is left to invoice: a supplier order's lines that no supplier invoice line names
+            // (Commande_FournisseurDataStore.GetDetails_Commande_FournisseurToFactureAsync, a supplier
+            // invoice's import), a carrier's transport orders that no transport invoice line names
+            // (TransporteurDataStore.GetOrdre_TransportsNonFacturesAsync, a transport invoice's import).
+            api.MapGet("/Commande_Fournisseurs/{id:long}/Detail_Commande_FournisseurToFacture", (long id) =>
+                JsonText(new JsonArray(stores.Get("Detail_Commande_Fournisseurs").Where(l => Store.LongOf(l, "Commande_Fournisseur") == id
+                    && !stores.Get("Detail_Facture_Fournisseurs").Where(f => Store.LongOf(f, "Detail_Commande_Fournisseur") == Store.IdOf(l)).Any()).ToArray<JsonNode>())));
+            api.MapGet("/Transporteurs/{id:long}/Ordre_TransportsNonFactures", (long id) =>
+                JsonText(new JsonArray(stores.Get("Ordre_Transports").Where(o => Store.LongOf(o, "Transporteur") == id
+                    && !stores.Get("Detail_Facture_Fournisseur_Transports").Where(f => Store.LongOf(f, "Ordre_Transport") == Store.IdOf(o)).Any()).ToArray<JsonNode>())));
+
+            // FournisseurDataStore.GetCommande_FournisseursWithPayeurAsync (a supplier invoice line's
+            // orders): the orders of the supplier and of the suppliers whose paying account
+            // (Compte_Payeur) is its Code.
+            api.MapGet("/Fournisseurs/{id:long}/Commande_FournisseursWithPayeur", (long id) =>
+            {
+                var code = Text(stores.Get("Fournisseurs").Find(id)?["Code"]);
+                var fournisseurs = stores.Get("Fournisseurs").Where(f => Store.IdOf(f) == id || (code != null && Text(f["Compte_Payeur"]) == code)).Select(Store.IdOf).ToHashSet();
+                return JsonText(new JsonArray(stores.Get("Commande_Fournisseurs").Where(c => fournisseurs.Contains(Store.LongOf(c, "Fournisseur") ?? 0)).ToArray<JsonNode>()));
+            });
+        }
+
+        /// <summary>
+        /// The transport tariffs (Vue_Tarif_Transport_List) of that departure and arrival
+        /// (Libelle_Depart, Libelle_Arrivee) valid at the date (Date_Validite..Date_Validite_Fin), of
+        /// that carrier when one is given, oldest first, with the carrier's name: for a number of
+        /// pallets, those with a tranche (Tarif_Transport_Tranches) of that Nombre_Palette, at its Prix;
+        /// else those with a half-pallet price (Prix_Demi_Palette). Prix_Index is that price: the
+        /// carrier's average diesel indexation (Indexation_Moyenne) is nowhere in the code.
+        /// </summary>
+        private static List<JsonObject> TarifsTransport(Stores stores, long? transporteur, string depart, string arrivee, int? franco, string date)
+        {
+            var day = Day(date);
+            var tarifs = new List<JsonObject>();
+            foreach (var tarif in stores.Get("Tarif_Transports").Where(t => Text(t["Libelle_Depart"]) == depart && Text(t["Libelle_Arrivee"]) == arrivee
+                && DateOf(t, "Date_Validite")?.Date <= day && day <= DateOf(t, "Date_Validite_Fin")?.Date
+                && (transporteur == null || Store.LongOf(t, "Transporteur") == transporteur)).OrderBy(t => DateOf(t, "Date_Validite")))
+            {
+                var tranche = franco == null ? null : stores.Get("Tarif_Transport_Tranches")
+                    .Where(r => Store.LongOf(r, "Tarif_Transport") == Store.IdOf(tarif) && Store.LongOf(r, "Nombre_Palette") == franco).LastOrDefault();
+                if (franco == null ? tarif["Prix_Demi_Palette"] == null : tranche == null)
+                    continue;
+                if (tranche != null)
+                {
+                    tarif["Prix"] = tranche["Prix"]?.DeepClone();
+                    tarif["Nombre_Palette"] = franco;
+                }
+                tarif["Prix_Index"] = Number(tarif[franco == null ? "Prix_Demi_Palette" : "Prix"]);
+                tarif["MappedInformation_Transporteur"] = stores.Get("Transporteurs").Find(Store.LongOf(tarif, "Transporteur") ?? 0)?["Raison_Sociale"]?.DeepClone();
+                tarifs.Add(tarif);
+            }
+            return tarifs;
         }
 
         /// <summary>

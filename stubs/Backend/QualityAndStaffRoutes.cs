@@ -316,6 +316,36 @@ namespace Backend
             api.MapGet("/Reservation_Campagnes/Article/{article:long}/Client/{client:long}/Date/{date}", (long article, long client, string date) =>
                 QualityOne(PrixEnVigueur(stores.Get("Reservation_Campagnes")
                     .Where(r => Store.LongOf(r, "Article") == article && Store.LongOf(r, "Client") == client), Day(date))));
+
+            // GroupeDataStoreCloud.GetGroupeOfEntreprise (a sales contract's group, the preparation's
+            // reserved pallets): the company's group (Groupe.Entreprise) in force at the date, the latest
+            // begun when several are; none: null. GetGroupesOfEntreprise: all its groups.
+            api.MapGet("/Groupes/{id:long}/{date}/Groupe", (long id, string date) =>
+                QualityOne(PrixEnVigueur(stores.Get("Groupes").Where(g => Store.LongOf(g, "Entreprise") == id), Day(date))));
+            api.MapGet("/Groupes/{id:long}/Groupes", (long id) => LinkedRecords(stores, "Groupes", "Entreprise", id));
+
+            // Lines named by another resource: an employee's ticket families (SalarieDataStoreCloud.
+            // GetAssignation_TicketsAsync), the contacts a contact heads (ContactDataStoreCloud.GetContactsAsync,
+            // EstDirigePar), a company equipment's visits (Materiel_EntrepriseDataStoreCloud.
+            // GetInterventionsAsync), the tickets of a status (TicketDataStoreCloud.GetItemsOfStatut_Ticket)
+            // and the internal movements of a type (Type_Mouvement_InterneDataStoreCloud.GetDetails_Mouvment_InterneAsync).
+            api.MapGet("/Salaries/{id:long}/Assignation_Ticket/Familles", (long id) => LinkedRecords(stores, "Assignation_Tickets", "Salarie", id));
+            api.MapGet("/Contacts/{id:long}/Contacts", (long id) => LinkedRecords(stores, "Contacts", "EstDirigePar", id));
+            api.MapGet("/Materiel_Entreprises/{id:long}/Visites", (long id) => LinkedRecords(stores, "Visite_Prestataires", "Materiel_Entreprise", id));
+            api.MapGet("/Tickets/{id:long}/OfStatut_Ticket", (long id) => LinkedRecords(stores, "Tickets", "Statut_Ticket", id));
+            api.MapGet("/Type_Mouvement_Internes/{id:long}/Details_Mouvment_Interne", (long id) => LinkedRecords(stores, "Mouvement_Internes", "Type_Mouvement_Interne", id));
+
+            // Point_Proprete_EntrepotDataStoreCloud.WarningEntrepotAsync / GenererlesflashAsync (a
+            // warehouse cleanliness check with a point not clean or a count off): the warning mail and
+            // the flash notices, recorded in Impressions and answered done.
+            foreach (var envoi in new[] { "WarningEntrepot", "Genererlesflash" })
+                api.MapGet("/Point_Proprete_Entrepots/{id:long}/" + envoi, (long id) =>
+                {
+                    if (stores.Get("Point_Proprete_Entrepots").Find(id) == null)
+                        return NotFound("Point_Proprete_Entrepots", id);
+                    stores.Get("Impressions").Add(new JsonObject { ["Alerte"] = envoi, ["Point_Proprete_Entrepot"] = id, ["Date"] = DateTime.Now });
+                    return Results.Json(true);
+                });
         }
 
         /// <summary>

@@ -220,6 +220,107 @@ namespace Backend
             api.MapGet("/Tarif_Transports/GetViewItemsValides", () =>
                 JsonText(new JsonArray(stores.Get("Tarif_Transports").Where(t => DateOf(t, "Date_Validite")?.Date <= DateTime.Today
                     && DateTime.Today <= DateOf(t, "Date_Validite_Fin")?.Date).ToArray<JsonNode>())));
+
+            // Routes whose id comes right after the resource name.
+            // ClientDataStoreCloud.GetContrat_VentesForDeleteAsync (the clients page's deletion check)
+            // and GetContrat_VentesLightAsync (the EDI orders' contracts): the client's sales contracts
+            // in force at the date, the light rows with their status's Valide and No_Commande.
+            IEnumerable<JsonObject> ContratsAt(long client, string date) =>
+                stores.Get("Contrats_Vente").Where(c => Store.LongOf(c, "Client") == client && Covers(c, Day(date)));
+            api.MapGet("/Clients/{client:long}/{date}/Contrat_VentesForDelete", (long client, string date) =>
+                JsonText(new JsonArray(ContratsAt(client, date).ToArray<JsonNode>())));
+            api.MapGet("/Clients/{client:long}/{date}/Contrat_Ventes/Light", (long client, string date) =>
+                JsonText(new JsonArray(ContratsAt(client, date).Select(c =>
+                {
+                    var statut = stores.Get("Statut_Contrats").Find(Store.LongOf(c, "Statut_Contrat") ?? 0);
+                    c["MappedInformation_Valide"] = statut?["Valide"]?.DeepClone();
+                    c["MappedInformation_No_Commande"] = statut != null && Holds(statut, "No_Commande", "true");
+                    return (JsonNode)c;
+                }).ToArray())));
+
+            // Contrat_VenteDataStoreCloud.GetDetails_Contrat_VenteOfLastVersionAsync (a contract's
+            // import of another's lines): the lines of its highest version; GetAllCout_Supplementaires /
+            // FAFs / TranchesAsync (the contract form): those of all the contract's lines.
+            api.MapGet("/Contrats_Vente/{id:long}/Detail_Contrat_Vente/Last_Version", (long id) => LastVersionLines(stores, id));
+            foreach (var res in new[] { "Cout_Supplementaires", "FAFs", "Tranches" })
+                api.MapGet("/Contrats_Vente/{id:long}/All" + res, (long id) =>
+                {
+                    var lignes = stores.Get("Detail_Contrat_Ventes").Where(d => Store.LongOf(d, "Contrat_Vente") == id).Select(Store.IdOf).ToHashSet();
+                    return JsonText(new JsonArray(stores.Get(res).Where(r => lignes.Contains(Store.LongOf(r, "Detail_Contrat_Vente") ?? 0)).ToArray<JsonNode>()));
+                });
+
+            // ClientDataStoreCloud.GetActualGroupe (the preparation's reserved pallets, the RHD
+            // contracts): the client's group (Groupe.Entreprise) in force today; none: null.
+            api.MapGet("/Clients/{id:long}/Groupe", (long id) =>
+                QualityOne(PrixEnVigueur(stores.Get("Groupes").Where(g => Store.LongOf(g, "Entreprise") == id), DateTime.Today)));
+
+            // The clients page's deletion check: the client's supplier orders delivered to it directly
+            // (Client_Direct), its commercial follow-ups (Entreprise) and the analysis bulletins of its
+            // orders' lines.
+            api.MapGet("/Clients/{id:long}/Commande_Fournisseurs", (long id) => LinkedRecords(stores, "Commande_Fournisseurs", "Client_Direct", id));
+            api.MapGet("/Clients/{id:long}/Suivi_Commercials", (long id) => LinkedRecords(stores, "Suivi_Commercials", "Entreprise", id));
+            api.MapGet("/Clients/{id:long}/Bulletin_Analyses", (long id) =>
+            {
+                var commandes = stores.Get("Commande_Clients").Where(c => Store.LongOf(c, "Client") == id).Select(Store.IdOf).ToHashSet();
+                var lignes = stores.Get("Detail_Commande_Clients").Where(l => commandes.Contains(Store.LongOf(l, "Commande_Client") ?? 0)).Select(Store.IdOf).ToHashSet();
+                return JsonText(new JsonArray(stores.Get("Bulletin_Analyses").Where(b => lignes.Contains(Store.LongOf(b, "Detail_Commande_Client") ?? 0)).ToArray<JsonNode>()));
+            });
+
+            // PromoDataStoreCloud.GetClientsAsync: the clients the promotion is joined to (Promo_Clients).
+            api.MapGet("/Promos/{id:long}/Clients", (long id) =>
+                JsonText(new JsonArray(stores.Get("Promo_Clients").Where(j => Store.LongOf(j, "Promo") == id)
+                    .Select(j => stores.Get("Clients").Find(Store.LongOf(j, "Client") ?? 0)).Where(c => c != null).ToArray<JsonNode>())));
+
+            // Lines named by another resource: an invoice's credit note lines (Facture_ClientDataStoreCloud.
+            // GetDetails_Avoir_ClientAsync), an order line's invoice lines (Detail_Commande_ClientDataStoreCloud.
+            // GetDetail_Facture_ClientAsync), an EDI order's lines (Commande_Client_EDIDataStoreCloud.GetDetailsAsync,
+            // their Commande_Client), the transport tariffs of a departure or arrival country
+            // (PaysDataStoreCloud.GetPays_Departs/ArriveesAsync) and the contract lines of a tariff as first
+            // or second leg (Tarif_TransportDataStoreCloud.GetTarif_Transport_1/2Async).
+            api.MapGet("/Facture_Clients/{id:long}/Detais_Avoir_Client", (long id) => LinkedRecords(stores, "Avoir_Contenu_Clients", "Facture_Client", id));
+            api.MapGet("/Detail_Commande_Clients/{id:long}/GetDetail_Facture_Client", (long id) => LinkedRecords(stores, "Detail_Facture_Clients", "Detail_Commande_Client", id));
+            api.MapGet("/Commande_Client_EDIs/{id:long}/Detail_Commande_Client_EDI", (long id) => LinkedRecords(stores, "Detail_Commande_Client_EDIs", "Commande_Client", id));
+            api.MapGet("/Pays/{id:long}/Tarif_Transports/Pays_Departs", (long id) => LinkedRecords(stores, "Tarif_Transports", "Pays_Depart", id));
+            api.MapGet("/Pays/{id:long}/Tarif_Transports/Pays_Arrivees", (long id) => LinkedRecords(stores, "Tarif_Transports", "Pays_Arrivee", id));
+            api.MapGet("/Tarif_Transports/{id:long}/Detail_Contrat_Ventes/Tarif_Transport_1", (long id) => LinkedRecords(stores, "Detail_Contrat_Ventes", "Tarif_Transport_1", id));
+            api.MapGet("/Tarif_Transports/{id:long}/Detail_Contrat_Ventes/Tarif_Transport_2", (long id) => LinkedRecords(stores, "Detail_Contrat_Ventes", "Tarif_Transport_2", id));
+
+            // Tarif_TransportDataStoreCloud.GetTarif_TransportWhithDepart_Arrivee_Franco_Date_ValiditeAsync and
+            // GetTarif_Transport_Demi_PaletteWhith...Async (a transport order's tariff choice): the
+            // tariffs of that departure and arrival valid at the date, for that many pallets or for half
+            // a pallet (TarifsTransport).
+            api.MapGet("/Tarif_Transports/{depart}/{arrivee}/{franco:int}/{date:datetime}", (string depart, string arrivee, int franco, string date) =>
+                JsonText(new JsonArray(TarifsTransport(stores, null, depart, arrivee, franco, date).ToArray<JsonNode>())));
+            api.MapGet("/Tarif_Transports/{depart}/{arrivee}/{date:datetime}", (string depart, string arrivee, string date) =>
+                JsonText(new JsonArray(TarifsTransport(stores, null, depart, arrivee, null, date).ToArray<JsonNode>())));
+
+            // Ordre_TransportDataStoreCloud.SendCommandeAsync (the transport orders page: to the carrier,
+            // mode 0, or to the carrier and the forwarder, modes 1 and 2), SendCommandeCorrigeAsync and
+            // PrintOTCorrigeAsync (a preparation's validation re-sends and reprints a changed order):
+            // recorded in Impressions, answered done; an order sent is Envoye, dated Date_Envoye.
+            IResult TransportRequest(string envoi, long id, JsonObject details)
+            {
+                var ordre = stores.Get("Ordre_Transports").Find(id);
+                if (ordre == null)
+                    return NotFound("Ordre_Transports", id);
+                details["Envoi"] = envoi;
+                details["Ordre_Transport"] = id;
+                details["Date"] = DateTime.Now;
+                stores.Get("Impressions").Add(details);
+                if (envoi == "SendCommande")
+                {
+                    ordre["Envoye"] = true;
+                    ordre["Date_Envoye"] = DateTime.Now;
+                    stores.Get("Ordre_Transports").Put(id, ordre);
+                }
+                return Results.Json(true);
+            }
+            api.MapGet("/Ordre_Transports/SendCommande/{id:long}/{utilisateur:long}/{mode:int}/{impression:bool}", (long id, long utilisateur, int mode, bool impression) =>
+                TransportRequest("SendCommande", id, new JsonObject { ["Utilisateur"] = utilisateur, ["Mode"] = mode, ["Impression"] = impression }));
+            api.MapGet("/Ordre_Transports/SendCommandeCorrige/{id:long}/{mode:int}/{typeModif:int}", (long id, int mode, int typeModif) =>
+                TransportRequest("SendCommandeCorrige", id, new JsonObject { ["Mode"] = mode, ["Type_Modif"] = typeModif }));
+            api.MapGet("/Ordre_Transports/PrintOTCorrige/{id:long}/{mode:int}/{utilisateur:long}", (long id, int mode, long utilisateur) =>
+                TransportRequest("PrintOTCorrige", id, new JsonObject { ["Mode"] = mode, ["Utilisateur"] = utilisateur }));
         }
 
         /// <summary>

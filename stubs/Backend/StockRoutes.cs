@@ -93,6 +93,57 @@ namespace Backend
                 return found == null ? Error(StatusCodes.Status404NotFound, "Aucune adresse " + string.Join("-", rangee, colonne, niveau) + " dans le dépôt " + depot)
                     : JsonText(StockAdresseView(stores, found));
             });
+
+            // The internal movements into and out of a pallet (PaletteDataStoreCloud.GetMouvement_Interne_IN/
+            // OUTAsync, the Palettes page's history), an address and a depot (their pages' deletion
+            // checks): the Mouvement_Internes whose Palette_, Adresse_Depot_ or Depot_IN / _OUT is the id,
+            // with the names of their type, depots, pallets and addresses.
+            foreach (var sens in new[] { "IN", "OUT" })
+            {
+                api.MapGet("/Palettes/{id:long}/Mouvement_Interne_" + sens + "s", (long id) => StockMouvementsInternes(stores, "Palette_" + sens, id));
+                api.MapGet("/Adresse_Depots/{id:long}/Detail_Mouvements_Interne_" + sens, (long id) => StockMouvementsInternes(stores, "Adresse_Depot_" + sens, id));
+                api.MapGet("/Depots/{id:long}/Details_Mouvement_Interne_" + sens, (long id) => StockMouvementsInternes(stores, "Depot_" + sens, id));
+            }
+
+            // PaletteDataStoreCloud.GetInventaire_ContenuAsync: the inventory lines of the pallet,
+            // which name it by its SSCC (its Numero).
+            api.MapGet("/Palettes/{id:long}/Inventaire_Contenus", (long id) =>
+            {
+                var numero = Text(stores.Get("Palettes").Find(id)?["Numero"]);
+                return JsonText(new JsonArray(stores.Get("Inventaire_Contenus").Where(c => numero != null && Text(c["SSCC"]) == numero).ToArray<JsonNode>()));
+            });
+
+            // Palette_ReservationDataStoreCloud.GetPalettesAsync: the pallets of the reservation
+            // (Palette_Reservation_Palettes), as the stock lists read them.
+            api.MapGet("/Palette_Reservations/{id:long}/Palettes", (long id) =>
+                JsonText(new JsonArray(stores.Get("Palette_Reservation_Palettes").Where(l => Store.LongOf(l, "Palette_Reservation") == id)
+                    .Select(l => stores.Get("Palettes").Find(Store.LongOf(l, "Palette") ?? 0)).Where(p => p != null).Select(p => (JsonNode)StockPaletteView(stores, p)).ToArray())));
+
+            // DepotDataStoreCloud.GetDepot_ChargementsAsync / GetDepot_LivraisonsAsync (the depots
+            // page's deletion check): the transport order contents loaded / delivered at the depot.
+            api.MapGet("/Depots/{id:long}/Ordre_Transport_Contenu/Depot_Chargements", (long id) => LinkedRecords(stores, "Ordre_Transport_Contenus", "Depot_Chargement", id));
+            api.MapGet("/Depots/{id:long}/Ordre_Transport_Contenu/Depot_Livraisons", (long id) => LinkedRecords(stores, "Ordre_Transport_Contenus", "Depot_Livraison", id));
+        }
+
+        /// <summary>
+        /// The internal movements whose property (Palette_IN, Depot_OUT ...) is the id, as
+        /// Vue_Mouvement_Interne_List: with the names of their type, depots, pallets and addresses.
+        /// </summary>
+        private static IResult StockMouvementsInternes(Stores stores, string property, long id)
+        {
+            var mouvements = stores.Get("Mouvement_Internes").Where(m => Store.LongOf(m, property) == id).ToList();
+            foreach (var m in mouvements)
+            {
+                m["MappedInformation_Type_Mouvement_Interne"] = StockRef(stores, "Type_Mouvement_Internes", Store.LongOf(m, "Type_Mouvement_Interne"), "Libelle");
+                foreach (var sens in new[] { "IN", "OUT" })
+                {
+                    m["MappedInformation_Depot_" + sens] = StockRef(stores, "Depots", Store.LongOf(m, "Depot_" + sens), "Libelle");
+                    m["MappedInformation_Palette_" + sens] = StockRef(stores, "Palettes", Store.LongOf(m, "Palette_" + sens), "Numero");
+                    var adresse = stores.Get("Adresse_Depots").Find(Store.LongOf(m, "Adresse_Depot_" + sens) ?? 0);
+                    m["MappedInformation_Adresse_Depot_" + sens] = adresse == null ? null : FullAdresse(stores, adresse);
+                }
+            }
+            return JsonText(new JsonArray(mouvements.ToArray<JsonNode>()));
         }
 
         /// <summary>
