@@ -196,6 +196,14 @@ namespace Backend
             return record == null ? NotFound(res, id) : JsonText(record);
         }
 
+        /// <summary>
+        /// The record, or JSON null when there is none (the client reads no record).
+        /// </summary>
+        private static IResult OneOrNull(JsonObject record)
+        {
+            return record == null ? Results.Text("null", "application/json") : JsonText(record);
+        }
+
         private static IResult OnePair(Stores stores, string res, long left, long right)
         {
             var record = stores.Get(res).Pairs(res, left, right).FirstOrDefault();

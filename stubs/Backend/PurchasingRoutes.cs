@@ -39,7 +39,7 @@ namespace Backend
                 return ArticlesAchat(stores, a => Store.LongOf(a, "Article_Referent") == id || Store.IdOf(a) == referent);
             });
             api.MapGet("/Articles/Code_Article/{code}", (string code) =>
-                AchatOrNull(stores.Get("Articles").Where(a => Holds(a, "Code_Article", code)).FirstOrDefault()));
+                OneOrNull(stores.Get("Articles").Where(a => Holds(a, "Code_Article", code)).FirstOrDefault()));
 
             // SendFtMAJAsync (the technical sheet update mail) and GDSNSendArticlesAsync (articles sent
             // to the GDSN catalogue): the request posted is recorded in Impressions, answered done.
@@ -241,7 +241,7 @@ namespace Backend
                     ligne["MappedInformation_Commande_Fournisseur"] = commande["Numero"]?.DeepClone();
                     ligne["MappedInformation_Date_Livraison_Commande_Fournisseur"] = commande["Date_Livraison"]?.DeepClone();
                 }
-                return AchatOrNull(ligne);
+                return OneOrNull(ligne);
             });
 
             // Detail_Contrat_AchatDataStore: the purchase contract lines of the article (the sales
@@ -255,7 +255,7 @@ namespace Backend
             // Detail_Facture_FournisseurDataStore.GetItemWithDetailCommandeFournisseurAsync (a claim's
             // supplier price): the last supplier invoice line of that order line; none: null.
             api.MapGet("/Detail_Facture_Fournisseurs/Detail_Commande_Fournisseur/{id:long}", (long id) =>
-                AchatOrNull(stores.Get("Detail_Facture_Fournisseurs").Where(d => Store.LongOf(d, "Detail_Commande_Fournisseur") == id).LastOrDefault()));
+                OneOrNull(stores.Get("Detail_Facture_Fournisseurs").Where(d => Store.LongOf(d, "Detail_Commande_Fournisseur") == id).LastOrDefault()));
 
             // Enveloppe_DollarDataStore: the envelope's reservations; the supplier invoices paid from
             // it (Enveloppe_Dollar_Facture_Fournisseurs); the envelopes whose dates hold the day (an
@@ -299,7 +299,7 @@ namespace Backend
 
             // FournisseurDataStore.GetWithCode (the supplier code check): the supplier of that Code.
             api.MapGet("/Fournisseurs/Code_Fournisseur/{code}", (string code) =>
-                AchatOrNull(stores.Get("Fournisseurs").Where(f => Holds(f, "Code", code)).FirstOrDefault()));
+                OneOrNull(stores.Get("Fournisseurs").Where(f => Holds(f, "Code", code)).FirstOrDefault()));
 
             // Point_De_TermeDataStore.GetItemsOfOptionAsync: the term points of the dollar option.
             api.MapGet("/Point_De_Termes/Option/{id:long}", (long id) =>
@@ -308,15 +308,15 @@ namespace Backend
             // Prix_Achat_ArticleDataStore: the article's last purchase price (latest Date_Debut) and
             // its price in force that day (Date_Debut..Date_Fin, an empty end: open); none: null.
             api.MapGet("/Prix_Achat_Articles/Article/{id:long}/Last", (long id) =>
-                AchatOrNull(stores.Get("Prix_Achat_Articles").Where(p => Store.LongOf(p, "Article") == id)
+                OneOrNull(stores.Get("Prix_Achat_Articles").Where(p => Store.LongOf(p, "Article") == id)
                     .OrderBy(p => DateOf(p, "Date_Debut")).ThenBy(Store.IdOf).LastOrDefault()));
             api.MapGet("/Prix_Achat_Articles/Article/{id:long}/Date/{date}", (long id, string date) =>
-                AchatOrNull(PrixEnVigueur(stores.Get("Prix_Achat_Articles").Where(p => Store.LongOf(p, "Article") == id), Day(date))));
+                OneOrNull(PrixEnVigueur(stores.Get("Prix_Achat_Articles").Where(p => Store.LongOf(p, "Article") == id), Day(date))));
 
             // Prix_Euro_Kilo_Emballage_MateriauxDataStore.GetItemOfEmballage_MateriauxWithDateAsync:
             // the material's price per kilo in force that day, of the PRO kind asked.
             api.MapGet("/Prix_Euro_Kilo_Emballage_Materiauxs/Emballage_Materiaux/{id:long}/Date/{date}/PRO/{pro}", (long id, string date, string pro) =>
-                AchatOrNull(PrixEnVigueur(stores.Get("Prix_Euro_Kilo_Emballage_Materiauxs")
+                OneOrNull(PrixEnVigueur(stores.Get("Prix_Euro_Kilo_Emballage_Materiauxs")
                     .Where(p => Store.LongOf(p, "Emballage_Materiaux") == id && Holds(p, "PRO", pro)), Day(date))));
 
             // Reservation_DollarDataStore: the reservations of a release; of an envelope.
@@ -325,23 +325,30 @@ namespace Backend
 
             // Deblocage_Financier_EnveloppeDataStore.GetItemsOfEnveloppeAsync (the envelope form): the
             // envelope's releases, with its Euro/Dollar rate (Valeur_Euro_Devise) and their Solde, the
-            // amount left once their reservations are taken (as the envelope's MappedInformation_Solde).
+            // amount left once their reservations are taken (as the envelope's MappedInformation_Solde);
+            // the view list and one view by id (the releases page, the release choice of a reservation,
+            // which keeps those with a Solde above 0) likewise.
+            JsonObject DeblocageView(JsonObject d)
+            {
+                d["MappedInformation_Enveloppe"] = stores.Get("Enveloppe_Dollars").Find(Store.LongOf(d, "Enveloppe_Dollar") ?? 0)?["Valeur_Euro_Devise"]?.DeepClone();
+                d["Solde"] = Number(d["Montant"]) - stores.Get("Reservation_Dollars").Where(r => Store.LongOf(r, "Deblocage_Financier_Enveloppe") == Store.IdOf(d)).Sum(r => Number(r["Montant"]));
+                return d;
+            }
             api.MapGet("/Deblocage_Financier_Enveloppes/GetItemsOfEnveloppe/{id:long}", (long id) =>
-                JsonText(new JsonArray(stores.Get("Deblocage_Financier_Enveloppes").Where(d => Store.LongOf(d, "Enveloppe_Dollar") == id).Select(d =>
-                {
-                    d["MappedInformation_Enveloppe"] = stores.Get("Enveloppe_Dollars").Find(id)?["Valeur_Euro_Devise"]?.DeepClone();
-                    d["Solde"] = Number(d["Montant"]) - stores.Get("Reservation_Dollars").Where(r => Store.LongOf(r, "Deblocage_Financier_Enveloppe") == Store.IdOf(d)).Sum(r => Number(r["Montant"]));
-                    return d;
-                }).ToArray<JsonNode>())));
+                JsonText(new JsonArray(stores.Get("Deblocage_Financier_Enveloppes").Where(d => Store.LongOf(d, "Enveloppe_Dollar") == id).Select(DeblocageView).ToArray<JsonNode>())));
+            api.MapGet("/Deblocage_Financier_Enveloppes/List", () =>
+                JsonText(new JsonArray(stores.Get("Deblocage_Financier_Enveloppes").Where(d => true).Select(DeblocageView).ToArray<JsonNode>())));
+            api.MapGet("/Deblocage_Financier_Enveloppes/List/{id:long}", (long id) =>
+                stores.Get("Deblocage_Financier_Enveloppes").Find(id) is JsonObject d ? JsonText(DeblocageView(d)) : NotFound("Deblocage_Financier_Enveloppes", id));
 
             // TransporteurDataStore.GetTarif_TransportWhithTransporteur_Depart_Arrivee_FrancoAsync and
             // GetTarif_Transport_Demi_PaletteWhithTransporteur_Depart_ArriveeAsync (a transport order's
             // amount): the carrier's tariff of that departure and arrival valid at the date, for that many
             // pallets or half a pallet, the latest valid when several are (TarifsTransport); none: null.
             api.MapGet("/Transporteurs/{id:long}/Depart/{depart}/Arrivee/{arrivee}/Franco/{franco:int}/Date_Validite/{date}",
-                (long id, string depart, string arrivee, int franco, string date) => AchatOrNull(TarifsTransport(stores, id, depart, arrivee, franco, date).LastOrDefault()));
+                (long id, string depart, string arrivee, int franco, string date) => OneOrNull(TarifsTransport(stores, id, depart, arrivee, franco, date).LastOrDefault()));
             api.MapGet("/Transporteurs/{id:long}/Depart/{depart}/Arrivee/{arrivee}/Date_Validite/{date}",
-                (long id, string depart, string arrivee, string date) => AchatOrNull(TarifsTransport(stores, id, depart, arrivee, null, date).LastOrDefault()));
+                (long id, string depart, string arrivee, string date) => OneOrNull(TarifsTransport(stores, id, depart, arrivee, null, date).LastOrDefault()));
 
             // Lines named by another resource: a carrier's tariffs (TransporteurDataStore.
             // GetTarif_TransportsNoViewAsync; FournisseurDataStore.GetTarif_TransportsAsync) and transport
@@ -422,14 +429,6 @@ namespace Backend
                 tarifs.Add(tarif);
             }
             return tarifs;
-        }
-
-        /// <summary>
-        /// The record, or null (the client reads no record) when there is none.
-        /// </summary>
-        private static IResult AchatOrNull(JsonObject record)
-        {
-            return record == null ? Results.Text("null", "application/json") : JsonText(record);
         }
 
         /// <summary>
@@ -546,7 +545,7 @@ namespace Backend
         /// </summary>
         private static IResult PieceParNumero(Stores stores, string res, string property, string numero, long? fournisseur)
         {
-            return AchatOrNull(stores.Get(res).Where(f => Holds(f, property, numero) && (fournisseur == null || Store.LongOf(f, "Fournisseur") == fournisseur)).LastOrDefault());
+            return OneOrNull(stores.Get(res).Where(f => Holds(f, property, numero) && (fournisseur == null || Store.LongOf(f, "Fournisseur") == fournisseur)).LastOrDefault());
         }
 
         private static IResult ReservationsDollar(Stores stores, string property, long id)

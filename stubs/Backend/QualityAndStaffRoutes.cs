@@ -93,7 +93,7 @@ namespace Backend
                     MapQualityField(stores, ligne, "MappedInformation_Commande_Client", "Commande_Clients", Store.LongOf(ligne, "Commande_Client"), "Numero");
                     MapQualityField(stores, ligne, "MappedInformation_Code_Article", "Articles", Store.LongOf(ligne, "Article"), "Code_Article");
                 }
-                return QualityOne(ligne);
+                return OneOrNull(ligne);
             });
 
             // Amelioration_ContinueDataStoreCloud.GetItemsOf{Categorie_Amelioration_Continues,
@@ -127,10 +127,10 @@ namespace Backend
             {
                 var secteur = stores.Get("Clients").Where(c => Store.LongOf(c, "Salarie_Representant") == id && Store.LongOf(c, "Secteur") != null)
                     .GroupBy(c => Store.LongOf(c, "Secteur").Value).OrderByDescending(g => g.Count()).Select(g => g.Key).FirstOrDefault();
-                return QualityOne(stores.Get("Secteurs").Find(secteur));
+                return OneOrNull(stores.Get("Secteurs").Find(secteur));
             });
             api.MapGet("/Salaries/GetSalarieWithMail/{email}", (string email) =>
-                QualityOne(stores.Get("Salaries").Where(s => Holds(s, "Email_Pro", email) || Holds(s, "Email", email)).FirstOrDefault()));
+                OneOrNull(stores.Get("Salaries").Where(s => Holds(s, "Email_Pro", email) || Holds(s, "Email", email)).FirstOrDefault()));
 
             // Salarie_SalaireDataStoreCloud.GetItemOfSalarieWithDateAsync: the employee's salary in
             // force that day (Date_Debut on or before it, Date_Fin none or on or after it), the last
@@ -138,7 +138,7 @@ namespace Backend
             api.MapGet("/Salarie_Salaires/Salarie/{id:long}/Date/{date}", (long id, string date) =>
             {
                 var day = Day(date);
-                return QualityOne(stores.Get("Salarie_Salaires")
+                return OneOrNull(stores.Get("Salarie_Salaires")
                     .Where(s => Store.LongOf(s, "Salarie") == id && DateOf(s, "Date_Debut")?.Date <= day && !(DateOf(s, "Date_Fin")?.Date < day))
                     .OrderBy(s => DateOf(s, "Date_Debut")).LastOrDefault());
             });
@@ -184,7 +184,7 @@ namespace Backend
             api.MapGet("/Veille_Reglementaire_Fournisseurs/Veille/{id:long}", (long id) =>
                 JsonText(new JsonArray(stores.Get("Veille_Reglementaire_Fournisseurs").Where(v => Store.LongOf(v, "Veille_Reglementaire") == id).ToArray<JsonNode>())));
             api.MapGet("/creditsafe_requests/LastOfEntreprise/{id:long}", (long id) =>
-                QualityOne(stores.Get("creditsafe_requests").Where(c => Store.LongOf(c, "entreprise") == id).OrderBy(c => DateOf(c, "date_request")).LastOrDefault()));
+                OneOrNull(stores.Get("creditsafe_requests").Where(c => Store.LongOf(c, "entreprise") == id).OrderBy(c => DateOf(c, "date_request")).LastOrDefault()));
 
             MapQualityAndStaffRecordRoutes(api, stores);
         }
@@ -236,7 +236,7 @@ namespace Backend
             // one for each line asking for it that has none): the first analysis bulletin of that
             // client order line, null when none.
             api.MapGet("/Bulletin_Analyses/Detail_Commande_Client/{id:long}", (long id) =>
-                QualityOne(stores.Get("Bulletin_Analyses").Where(b => Store.LongOf(b, "Detail_Commande_Client") == id).FirstOrDefault()));
+                OneOrNull(stores.Get("Bulletin_Analyses").Where(b => Store.LongOf(b, "Detail_Commande_Client") == id).FirstOrDefault()));
 
             // CongeDataStoreCloud.GetCalendrierWithSalariesAsync (the leave calendar page): the leaves
             // of the employees listed ("1,2"; "0": none) as Calendrier_Conge rows: idConge, the
@@ -261,7 +261,7 @@ namespace Backend
                 var ofArticle = stores.Get("Contrat_Date_Articles").Where(l => Store.LongOf(l, "Article") == article).Select(l => Store.LongOf(l, "Contrat_Date")).ToHashSet();
                 var ofBoth = stores.Get("Contrat_Date_Clients").Where(l => Store.LongOf(l, "Client") == client && ofArticle.Contains(Store.LongOf(l, "Contrat_Date")))
                     .Select(l => Store.LongOf(l, "Contrat_Date")).ToHashSet();
-                return QualityOne(stores.Get("Contrat_Dates").Where(c => ofBoth.Contains(Store.IdOf(c))).FirstOrDefault());
+                return OneOrNull(stores.Get("Contrat_Dates").Where(c => ofBoth.Contains(Store.IdOf(c))).FirstOrDefault());
             });
 
             // Date_Blocage_Factures_AchatDataStoreCloud.GetAutorisationFacturationAsync (asked before
@@ -314,14 +314,14 @@ namespace Backend
             // quantity checked against the campaign's Solde): the client's reservation of the article
             // in force that day (Date_Debut..Date_Fin, the latest begun when several); none: null.
             api.MapGet("/Reservation_Campagnes/Article/{article:long}/Client/{client:long}/Date/{date}", (long article, long client, string date) =>
-                QualityOne(PrixEnVigueur(stores.Get("Reservation_Campagnes")
+                OneOrNull(PrixEnVigueur(stores.Get("Reservation_Campagnes")
                     .Where(r => Store.LongOf(r, "Article") == article && Store.LongOf(r, "Client") == client), Day(date))));
 
             // GroupeDataStoreCloud.GetGroupeOfEntreprise (a sales contract's group, the preparation's
             // reserved pallets): the company's group (Groupe.Entreprise) in force at the date, the latest
             // begun when several are; none: null. GetGroupesOfEntreprise: all its groups.
             api.MapGet("/Groupes/{id:long}/{date}/Groupe", (long id, string date) =>
-                QualityOne(PrixEnVigueur(stores.Get("Groupes").Where(g => Store.LongOf(g, "Entreprise") == id), Day(date))));
+                OneOrNull(PrixEnVigueur(stores.Get("Groupes").Where(g => Store.LongOf(g, "Entreprise") == id), Day(date))));
             api.MapGet("/Groupes/{id:long}/Groupes", (long id) => LinkedRecords(stores, "Groupes", "Entreprise", id));
 
             // Lines named by another resource: an employee's ticket families (SalarieDataStoreCloud.
@@ -442,14 +442,6 @@ namespace Backend
         {
             var record = stores.Get("Salaries").Find(salarie ?? 0);
             return record == null ? null : Text(record["Prenom"]) + " " + Text(record["Nom"]);
-        }
-
-        /// <summary>
-        /// One record, or JSON null when there is none (the client reads null).
-        /// </summary>
-        private static IResult QualityOne(JsonObject record)
-        {
-            return record == null ? Results.Text("null", "application/json") : JsonText(record);
         }
     }
 }

@@ -252,7 +252,7 @@ namespace Backend
             // ClientDataStoreCloud.GetActualGroupe (the preparation's reserved pallets, the RHD
             // contracts): the client's group (Groupe.Entreprise) in force today; none: null.
             api.MapGet("/Clients/{id:long}/Groupe", (long id) =>
-                QualityOne(PrixEnVigueur(stores.Get("Groupes").Where(g => Store.LongOf(g, "Entreprise") == id), DateTime.Today)));
+                OneOrNull(PrixEnVigueur(stores.Get("Groupes").Where(g => Store.LongOf(g, "Entreprise") == id), DateTime.Today)));
 
             // The clients page's deletion check: the client's supplier orders delivered to it directly
             // (Client_Direct), its commercial follow-ups (Entreprise) and the analysis bulletins of its
@@ -352,7 +352,7 @@ namespace Backend
             // ClientDataStoreCloud.GetWithCode and GetWithComptePayeurAsync (a paying account is the
             // Code of the client who pays): the client of that Code, null when none;
             // GetClientsOfComptePayeurAsync: the clients whose Compte_Payeur it is.
-            IResult ClientOfCode(string code) => AchatOrNull(stores.Get("Clients").Where(c => Text(c["Code"]) == code).FirstOrDefault());
+            IResult ClientOfCode(string code) => OneOrNull(stores.Get("Clients").Where(c => Text(c["Code"]) == code).FirstOrDefault());
             api.MapGet("/Clients/Code_Client/{code}", (string code) => ClientOfCode(code));
             api.MapGet("/Clients/WithComptePayeur/{code}", (string code) => ClientOfCode(code));
             api.MapGet("/Clients/OfComptePayeur/{code}", (string code) =>
@@ -364,7 +364,7 @@ namespace Backend
             api.MapGet("/Clients/GLN/{code}", (string code) =>
                 JsonText(new JsonArray(stores.Get("Clients").Where(c => SalesGlns(stores, c).Contains(code)).ToArray<JsonNode>())));
             api.MapGet("/Clients/GLN/{code}/GLN_Livraison/{livraison}", (string code, string livraison) =>
-                AchatOrNull(stores.Get("Clients").Where(c => SalesGlns(stores, c) is var glns && glns.Contains(code) && glns.Contains(livraison)).FirstOrDefault()));
+                OneOrNull(stores.Get("Clients").Where(c => SalesGlns(stores, c) is var glns && glns.Contains(code) && glns.Contains(livraison)).FirstOrDefault()));
 
             // Preparation_RDVAsync (the meeting preparation window): the server mails the employee the
             // client's figures of the period; recorded in Impressions, answered done.
@@ -422,7 +422,7 @@ namespace Backend
             // Contrat_VenteDataStoreCloud.Get_Contrat_Vente_With_DetailAsync (the contract lines
             // analysis' "adjust the contract"): the contract of that line, null when none.
             api.MapGet("/Contrats_Vente/getItemWithDetail_Contrat/{id:long}", (long id) =>
-                AchatOrNull(stores.Get("Contrats_Vente").Find(Store.LongOf(stores.Get("Detail_Contrat_Ventes").Find(id) ?? new JsonObject(), "Contrat_Vente") ?? 0)));
+                OneOrNull(stores.Get("Contrats_Vente").Find(Store.LongOf(stores.Get("Detail_Contrat_Ventes").Find(id) ?? new JsonObject(), "Contrat_Vente") ?? 0)));
 
             // GetContrats_VenteWithClientDatesAsync (the catering price contracts' generation, once a
             // period): the client's contracts whose Date_Debut..Date_Fin (an empty bound: open) meets
