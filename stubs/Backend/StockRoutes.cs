@@ -31,6 +31,7 @@ namespace Backend
             MapStockLotRoutes(api, stores);
             MapStockADateRoutes(api, stores);
             MapStockReservationRoutes(api, stores);
+            MapStockInventaireRoutes(api, stores);
 
             // Palette_ItemsDataStoreCloud.GetItemsOfPaletteAsync: the items of the pallet, with its
             // number and their lot's.
@@ -144,6 +145,205 @@ namespace Backend
                 }
             }
             return JsonText(new JsonArray(mouvements.ToArray<JsonNode>()));
+        }
+
+        /// <summary>
+        /// A counted line of an inventory and the stored pallet of its SSCC (null: none).
+        /// </summary>
+        private sealed record StockComptage(JsonObject Ligne, JsonObject Palette);
+
+        /// <summary>
+        /// The inventory form's comparisons and lot integration (InventaireDataStoreCloud). The
+        /// counted lines are the inventory's Inventaire_Contenus naming a pallet (SSCC, with the
+        /// Adresse_Depot, Article, Lot number, DLUO and Quantite_UVC the counting writes), each set
+        /// against the stored pallet of that number; the stock is what the pallets hold
+        /// (StockQuantites) at the end of the inventory day, as the form dates its corrections that
+        /// day and the pallets it adds the day before. The _Light variants (a light inventory, whose
+        /// corrections are dated now and which "needs not all the information") compare with the
+        /// stock now and leave out a field the count left blank.
+        /// </summary>
+        private static void MapStockInventaireRoutes(RouteGroupBuilder api, Stores stores)
+        {
+            foreach (var light in new[] { false, true })
+            {
+                var suffixe = light ? "_Light" : "";
+                // GetComparaison_Inventaire_ErrorLot[_Light]: a counted pallet whose lot number or DLUO
+                // (which together name a lot) is not its stored lot's.
+                api.MapGet("/Inventaires/{id:long}/Comparaison_Inventaire_ErrorLot" + suffixe, (long id) => StockComparaison(stores, id, light, (inventaire, comptages, quantites) =>
+                    comptages.Where(c => c.Palette != null).Select(c => (c.Ligne, c.Palette, Lot: stores.Get("Lots").Find(Store.LongOf(c.Palette, "Lot") ?? 0) ?? new JsonObject()))
+                        .Where(x => StockEcartDe(light, x.Ligne, "Lot", (Text(x.Ligne["Lot"]) ?? "") != (Text(x.Lot["Numero"]) ?? ""))
+                            || StockEcartDe(light, x.Ligne, "DLUO", DateOf(x.Ligne, "DLUO")?.Date != DateOf(x.Lot, "Date_DLUO")?.Date))
+                        .Select(x =>
+                        {
+                            var row = StockEcart(stores, Store.IdOf(x.Palette), Store.LongOf(x.Palette, "Article"), x.Palette["Numero"]);
+                            row["AdresseDepot"] = StockAdresseTexte(stores, Store.LongOf(x.Palette, "Adresse_Depot"));
+                            row["LotPreInventaire"] = x.Lot["Numero"]?.DeepClone();
+                            row["LotPostInventaire"] = x.Ligne["Lot"]?.DeepClone();
+                            row["DluoPreInventaire"] = x.Lot["Date_DLUO"]?.DeepClone();
+                            row["DluoPostInventaire"] = x.Ligne["DLUO"]?.DeepClone();
+                            return row;
+                        })));
+
+                // GetComparaison_Inventaire_ErrorAdresse[_Light]: a counted pallet found at another
+                // address than its stored one (APRES: the address counted, where Valider moves it).
+                api.MapGet("/Inventaires/{id:long}/Comparaison_Inventaire_ErrorAdresse" + suffixe, (long id) => StockComparaison(stores, id, light, (inventaire, comptages, quantites) =>
+                    comptages.Where(c => c.Palette != null && StockEcartDe(light, c.Ligne, "Adresse_Depot", Store.LongOf(c.Ligne, "Adresse_Depot") != Store.LongOf(c.Palette, "Adresse_Depot")))
+                        .Select(c =>
+                        {
+                            var row = StockEcart(stores, Store.IdOf(c.Palette), Store.LongOf(c.Palette, "Article"), c.Palette["Numero"]);
+                            row["AdressePreInventaire"] = StockAdresseTexte(stores, Store.LongOf(c.Palette, "Adresse_Depot"));
+                            row["AdressePostInventaire"] = StockAdresseTexte(stores, Store.LongOf(c.Ligne, "Adresse_Depot"));
+                            row["NouvelIdAdresse_Depot"] = Store.LongOf(c.Ligne, "Adresse_Depot");
+                            return row;
+                        })));
+
+                // GetComparaison_Inventaire_ErrorQuantite[_Light]: a counted pallet whose counted
+                // quantity is not what it held (the difference, counted less held, is what Valider's
+                // correction adds).
+                api.MapGet("/Inventaires/{id:long}/Comparaison_Inventaire_ErrorQuantite" + suffixe, (long id) => StockComparaison(stores, id, light, (inventaire, comptages, quantites) =>
+                    comptages.Where(c => c.Palette != null).Select(c => (c.Ligne, c.Palette, Avant: quantites.GetValueOrDefault(Store.IdOf(c.Palette)), Apres: Number(c.Ligne["Quantite_UVC"])))
+                        .Where(x => StockEcartDe(light, x.Ligne, "Quantite_UVC", x.Apres != x.Avant))
+                        .Select(x => StockEcartQuantite(stores, x.Palette, x.Avant, x.Apres))));
+            }
+
+            // GetComparaison_Inventaire_ErrorNouvellePalette: a counted SSCC no pallet holds, as
+            // counted (Valider creates the pallet at its address).
+            api.MapGet("/Inventaires/{id:long}/Comparaison_Inventaire_ErrorNouvellePalette", (long id) => StockComparaison(stores, id, false, (inventaire, comptages, quantites) =>
+                comptages.Where(c => c.Palette == null).Select(c =>
+                {
+                    var row = StockEcart(stores, null, Store.LongOf(c.Ligne, "Article"), c.Ligne["SSCC"]);
+                    row["Lot"] = c.Ligne["Lot"]?.DeepClone();
+                    row["DLUO"] = c.Ligne["DLUO"]?.DeepClone();
+                    row["QuantiteUVC"] = Number(c.Ligne["Quantite_UVC"]);
+                    row["AdresseDepotId"] = Store.LongOf(c.Ligne, "Adresse_Depot");
+                    row["AdresseDepot"] = StockAdresseTexte(stores, Store.LongOf(c.Ligne, "Adresse_Depot"));
+                    return row;
+                })));
+
+            // GetComparaison_Inventaire_ErrorPalettePlusExistante: a pallet of the inventory's depot
+            // in stock (not used up, holding stock then) that no line counts: counted 0, so Valider's
+            // correction brings it down to zero.
+            api.MapGet("/Inventaires/{id:long}/Comparaison_Inventaire_ErrorPalettePlusExistante", (long id) => StockComparaison(stores, id, false, (inventaire, comptages, quantites) =>
+            {
+                var comptes = comptages.Select(c => Text(c.Ligne["SSCC"])).ToHashSet();
+                var depot = Store.LongOf(inventaire, "Depot");
+                return stores.Get("Palettes").Where(p => depot != null && Store.LongOf(p, "Depot") == depot && !Holds(p, "Solde", "true")
+                        && quantites.GetValueOrDefault(Store.IdOf(p)) > 0 && !comptes.Contains(Text(p["Numero"])))
+                    .Select(p => StockEcartQuantite(stores, p, quantites[Store.IdOf(p)], 0));
+            }));
+
+            // IntegrerComparaison_Inventaire_ErrorLotAsync (Valider of the lot discrepancies): each
+            // row's pallet takes the counted lot (a blank number or DLUO keeps the stored one): the
+            // lot of its article of that number and DLUO, added when there is none; a change of number
+            // or DLUO is recorded in Inventaire_Historique_Ecart_Lots / _DLUOs, whose pallets the
+            // inventories page reprints labels of. True when every row's pallet was found.
+            api.MapPost("/Inventaires/{id:long}/IntegrerComparaison_Inventaire_ErrorLot", async (long id, HttpRequest request) =>
+            {
+                var erreurs = ReadList(await ReadBody(request));
+                if (erreurs == null)
+                    return Error(StatusCodes.Status400BadRequest, "Une liste d'objets JSON est attendue");
+                if (stores.Get("Inventaires").Find(id) == null)
+                    return NotFound("Inventaires", id);
+                var toutes = true;
+                foreach (var erreur in erreurs)
+                {
+                    var palette = stores.Get("Palettes").Find(Store.LongOf(erreur, "PaletteId") ?? 0);
+                    if (palette == null)
+                    {
+                        toutes = false;
+                        continue;
+                    }
+                    var avant = stores.Get("Lots").Find(Store.LongOf(palette, "Lot") ?? 0) ?? new JsonObject();
+                    var numero = string.IsNullOrEmpty(Text(erreur["LotPostInventaire"])) ? Text(avant["Numero"]) : Text(erreur["LotPostInventaire"]);
+                    var dluo = DateOf(erreur, "DluoPostInventaire") ?? DateOf(avant, "Date_DLUO");
+                    var article = Store.LongOf(palette, "Article");
+                    var lot = stores.Get("Lots").Where(l => Store.LongOf(l, "Article") == article && Text(l["Numero"]) == numero && DateOf(l, "Date_DLUO")?.Date == dluo?.Date).FirstOrDefault();
+                    palette["Lot"] = lot != null ? Store.IdOf(lot) : stores.Get("Lots").Add(new JsonObject
+                    {
+                        ["Numero"] = numero,
+                        ["Article"] = article,
+                        ["Date_DLUO"] = StockDate(dluo),
+                        ["Fournisseur"] = Store.LongOf(stores.Get("Articles").Find(article ?? 0) ?? new JsonObject(), "Fournisseur") ?? 0,
+                        ["Solde"] = false,
+                    });
+                    stores.Get("Palettes").Put(Store.IdOf(palette), palette);
+                    var ligne = stores.Get("Inventaire_Contenus").Where(l => Store.LongOf(l, "Inventaire") == id && Text(l["SSCC"]) == Text(palette["Numero"])).Select(Store.IdOf).FirstOrDefault();
+                    void Ecart(string res, string champ, JsonNode valeurAvant, JsonNode valeurApres) => stores.Get(res).Add(new JsonObject
+                    {
+                        ["Inventaire"] = id, ["Inventaire_Contenu"] = ligne, ["Palette"] = Store.IdOf(palette), [champ + "Avant"] = valeurAvant, [champ + "Apres"] = valeurApres,
+                    });
+                    if (numero != Text(avant["Numero"]))
+                        Ecart("Inventaire_Historique_Ecart_Lots", "Lot", avant["Numero"]?.DeepClone(), numero);
+                    if (DateOf(avant, "Date_DLUO") is DateTime dluoAvant && dluo?.Date != dluoAvant.Date)
+                        Ecart("Inventaire_Historique_Ecart_DLUOs", "DLUO", StockDate(dluoAvant), StockDate(dluo));
+                }
+                return Results.Json(toutes);
+            });
+        }
+
+        /// <summary>
+        /// The rows a comparison computes from the inventory, its counted lines (StockComptage) and
+        /// what each pallet holds at the moment compared (see MapStockInventaireRoutes); an unknown
+        /// inventory: 404 (read as no row).
+        /// </summary>
+        private static IResult StockComparaison(Stores stores, long id, bool light, Func<JsonObject, List<StockComptage>, Dictionary<long, double>, IEnumerable<JsonObject>> ecarts)
+        {
+            var inventaire = stores.Get("Inventaires").Find(id);
+            if (inventaire == null)
+                return NotFound("Inventaires", id);
+            var jour = DateOf(inventaire, "Date_Inventaire");
+            var quantites = StockQuantites(stores, light || jour == null ? DateTime.MaxValue : jour.Value.Date.AddDays(1));
+            var palettes = stores.Get("Palettes").Where(p => true).ToLookup(p => Text(p["Numero"]));
+            var comptages = stores.Get("Inventaire_Contenus").Where(l => Store.LongOf(l, "Inventaire") == id && !string.IsNullOrEmpty(Text(l["SSCC"])))
+                .Select(l => new StockComptage(l, palettes[Text(l["SSCC"])].OrderBy(p => Holds(p, "Solde", "true")).FirstOrDefault())).ToList();
+            return JsonText(new JsonArray(ecarts(inventaire, comptages, quantites).ToArray<JsonNode>()));
+        }
+
+        /// <summary>
+        /// True when the counted field differs from the stored value; in a light comparison a field
+        /// the count left blank differs from nothing.
+        /// </summary>
+        private static bool StockEcartDe(bool light, JsonObject ligne, string champ, bool differe)
+        {
+            return differe && !(light && string.IsNullOrEmpty(ligne[champ]?.ToString()));
+        }
+
+        /// <summary>
+        /// A comparison row's pallet, article (its code and label) and SSCC.
+        /// </summary>
+        private static JsonObject StockEcart(Stores stores, long? palette, long? article, JsonNode sscc)
+        {
+            return new JsonObject
+            {
+                ["PaletteId"] = palette,
+                ["ArticleId"] = article,
+                ["CodeArticle"] = StockRef(stores, "Articles", article, "Code_Article"),
+                ["LibelleArticle"] = StockRef(stores, "Articles", article, "Libelle_Long"),
+                ["SSCC"] = sscc?.DeepClone(),
+            };
+        }
+
+        /// <summary>
+        /// A quantity row (Comparaison_Inventaire_ErrorQuantite, _ErrorPalettePlusExistante): the
+        /// pallet at its address, what it held, what was counted and the difference (counted less held).
+        /// </summary>
+        private static JsonObject StockEcartQuantite(Stores stores, JsonObject palette, double avant, double apres)
+        {
+            var row = StockEcart(stores, Store.IdOf(palette), Store.LongOf(palette, "Article"), palette["Numero"]);
+            row["AdresseDepot"] = StockAdresseTexte(stores, Store.LongOf(palette, "Adresse_Depot"));
+            row["QuantitePreInventaire"] = avant;
+            row["QuantitePostInventaire"] = apres;
+            row["DifferenceQuantite"] = apres - avant;
+            return row;
+        }
+
+        /// <summary>
+        /// The full text of the address of that id, null when there is none.
+        /// </summary>
+        private static string StockAdresseTexte(Stores stores, long? id)
+        {
+            var adresse = stores.Get("Adresse_Depots").Find(id ?? 0);
+            return adresse == null ? null : FullAdresse(stores, adresse);
         }
 
         /// <summary>

@@ -8,9 +8,7 @@ using SelvoFen.Tests;
 using System;
 using System.ComponentModel;
 using System.Linq;
-using System.Net.Http;
 using System.Reactive.Linq;
-using System.Text;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -35,17 +33,37 @@ namespace SelvoFen.Mvvm.Tests
         [Fact]
         public async Task OpeningAnInventory_LoadsItsDiscrepanciesIntoTheListsValiderReads()
         {
-            // The stand-in answers an inventory's quantity discrepancies from the records of their
-            // store that name the inventory.
-            using var http = new HttpClient();
-            foreach (var (inventaire, palette) in new[] { (41, 7), (42, 8) })
-                await http.PostAsync(backend.Url + "/Comparaison_Inventaire_ErrorQuantite", new StringContent($"{{\"Inventaire\":{inventaire},\"PaletteId\":{palette},\"DifferenceQuantite\":-2}}", Encoding.UTF8, "application/json"));
+            // A pallet of 20 in the inventory's depot, counted at 18 at its address.
+            var data = DataAccessService.Current;
+            var inventaire = new Inventaire { Libelle = "Inv", Date_Inventaire = new DateTime(2026, 3, 14), IsLight = false, Depot = 4201 };
+            inventaire.Identifiant = (await data.InventaireDataStore.AddEntityAsync(inventaire)).Item2;
+            var palette = (await data.PaletteDataStore.AddEntityAsync(new Palette { Numero = "003761234500004201", Article = 5, Depot = 4201, Adresse_Depot = 4201, Quantite = 20, Quantite_Restante = 20, Date_Reception = new DateTime(2026, 3, 1) })).Item2;
+            await data.Inventaire_ContenuDataStore.AddEntityAsync(new Inventaire_Contenu { Inventaire = inventaire.Identifiant, SSCC = "003761234500004201", Adresse_Depot = 4201, Article = 5, Quantite_UVC = 18 });
 
-            var form = new InventaireEditItemViewModel(new Inventaire { Identifiant = 41, Libelle = "Inv", IsLight = false });
+            var form = new InventaireEditItemViewModel(inventaire);
             await form.LoadedCommand.Execute();
 
-            Assert.Equal(7, form.Comparaison_Inventaire_ErrorQuantite.Single().Item.PaletteId);
-            Assert.All(new object[] { form.Comparaison_Inventaire_ErrorLot, form.Comparaison_Inventaire_ErrorAdresse, form.Comparaison_Inventaire_ErrorNouvellePalette }, Assert.NotNull);
+            var ecart = form.Comparaison_Inventaire_ErrorQuantite.Single().Item;
+            Assert.Equal((palette, 20d, 18d, -2d), (ecart.PaletteId.Value, ecart.QuantitePreInventaire, ecart.QuantitePostInventaire, ecart.DifferenceQuantite));
+            Assert.All(new[] { form.Comparaison_Inventaire_ErrorLot.Count, form.Comparaison_Inventaire_ErrorAdresse.Count, form.Comparaison_Inventaire_ErrorNouvellePalette.Count, form.Comparaison_Inventaire_ErrorPalettePlusExistante.Count }, n => Assert.Equal(0, n));
+        }
+
+        [Fact]
+        public async Task IntegratingALotDiscrepancy_GivesThePalletTheCountedLot()
+        {
+            var data = DataAccessService.Current;
+            var inventaire = new Inventaire { Libelle = "Inv", Date_Inventaire = new DateTime(2026, 3, 14), Depot = 4202 };
+            inventaire.Identifiant = (await data.InventaireDataStore.AddEntityAsync(inventaire)).Item2;
+            var lot = (await data.LotDataStore.AddEntityAsync(new Lot { Numero = "L4202", Article = 5, Date_DLUO = new DateTime(2027, 1, 1) })).Item2;
+            var palette = (await data.PaletteDataStore.AddEntityAsync(new Palette { Numero = "003761234500004202", Article = 5, Depot = 4202, Lot = lot, Quantite = 20, Date_Reception = new DateTime(2026, 3, 1) })).Item2;
+            await data.Inventaire_ContenuDataStore.AddEntityAsync(new Inventaire_Contenu { Inventaire = inventaire.Identifiant, SSCC = "003761234500004202", Article = 5, Lot = "L4203", DLUO = new DateTime(2027, 2, 1), Quantite_UVC = 20 });
+
+            var ecarts = await data.InventaireDataStore.GetComparaison_Inventaire_ErrorLot(inventaire);
+            Assert.True(await data.InventaireDataStore.IntegrerComparaison_Inventaire_ErrorLotAsync(inventaire, ecarts));
+
+            var nouveau = await data.LotDataStore.GetItemAsync((await data.PaletteDataStore.GetItemAsync(palette)).Lot.Value);
+            Assert.Equal(("L4203", new DateTime(2027, 2, 1)), (nouveau.Numero, nouveau.Date_DLUO.Value));
+            Assert.Empty(await data.InventaireDataStore.GetComparaison_Inventaire_ErrorLot(inventaire));
         }
 
         [Fact]
