@@ -323,6 +323,76 @@ namespace Backend
                 TransportRequest("PrintOTCorrige", id, new JsonObject { ["Mode"] = mode, ["Utilisateur"] = utilisateur }));
 
             MapSalesClientRoutes(api, stores);
+            MapSalesViewRoutes(api, stores);
+        }
+
+        /// <summary>
+        /// The view lists and views by id whose computed fields a sales page decides on (the generic
+        /// routes answer the stored record without them).
+        /// </summary>
+        private static void MapSalesViewRoutes(RouteGroupBuilder api, Stores stores)
+        {
+            // Commande_ClientDataStoreCloud.GetViewItemsAsync / GetViewItemAsync (the orders page: an
+            // invoiced order is not modified, a transport order is made only for orders on none and not
+            // direct, the traceability and the sample depot's preparation read what is left to prepare)
+            // and ClientDataStoreCloud.GetCommande_ClientsAsync (a new transport order content offers
+            // the client's orders on no transport order): the orders as CommandeClientView.
+            api.MapGet("/Commande_Clients/List", () =>
+                JsonText(new JsonArray(stores.Get("Commande_Clients").Where(c => true).Select(c => CommandeClientView(stores, c)).ToArray<JsonNode>())));
+            api.MapGet("/Commande_Clients/List/{id:long}", (long id) =>
+                stores.Get("Commande_Clients").Find(id) is JsonObject c ? JsonText(CommandeClientView(stores, c)) : NotFound("Commande_Clients", id));
+            api.MapGet("/Clients/{id:long}/Commande_Clients", (long id) =>
+                JsonText(new JsonArray(stores.Get("Commande_Clients").Where(c => Store.LongOf(c, "Client") == id).Select(c => CommandeClientView(stores, c)).ToArray<JsonNode>())));
+
+            // Ordre_TransportDataStoreCloud.GetViewItemsAsync / GetViewItemAsync (the transport orders
+            // page: an invoiced one is not cancelled; the follow-up mail is dated by its delivery):
+            // MappedInformation_Facturee, a transport invoice line (Detail_Facture_Fournisseur_Transports)
+            // names it; MappedInformation_Date_Livraison, the first delivery date of its contents.
+            JsonObject OrdreTransportView(JsonObject ordre)
+            {
+                var id = Store.IdOf(ordre);
+                ordre["MappedInformation_Facturee"] = stores.Get("Detail_Facture_Fournisseur_Transports").Where(f => Store.LongOf(f, "Ordre_Transport") == id).Any();
+                ordre["MappedInformation_Date_Livraison"] = stores.Get("Ordre_Transport_Contenus").Where(o => Store.LongOf(o, "Ordre_Transport") == id && DateOf(o, "Date_Livraison") != null)
+                    .OrderBy(o => DateOf(o, "Date_Livraison")).FirstOrDefault()?["Date_Livraison"]?.DeepClone();
+                return ordre;
+            }
+            api.MapGet("/Ordre_Transports/List", () =>
+                JsonText(new JsonArray(stores.Get("Ordre_Transports").Where(o => true).Select(OrdreTransportView).ToArray<JsonNode>())));
+            api.MapGet("/Ordre_Transports/List/{id:long}", (long id) =>
+                stores.Get("Ordre_Transports").Find(id) is JsonObject o ? JsonText(OrdreTransportView(o)) : NotFound("Ordre_Transports", id));
+
+            // Facture_ClientDataStoreCloud.GetViewItemsAsync / GetViewItemAsync (the invoices page asks
+            // before a reminder of an invoice in dispute): MappedInformation_Litige_En_Cours, a complaint
+            // not closed (Clos) is the invoice's Reclamation or holds a line of it (Reclamation_Contenus).
+            JsonObject FactureClientView(JsonObject facture)
+            {
+                var ouvertes = stores.Get("Reclamations").Where(r => !Holds(r, "Clos", "true")).Select(Store.IdOf).ToHashSet();
+                facture["MappedInformation_Litige_En_Cours"] = ouvertes.Contains(Store.LongOf(facture, "Reclamation") ?? 0)
+                    || stores.Get("Reclamation_Contenus").Where(l => Store.LongOf(l, "Facture_Client") == Store.IdOf(facture) && ouvertes.Contains(Store.LongOf(l, "Reclamation") ?? 0)).Any();
+                return facture;
+            }
+            api.MapGet("/Facture_Clients/List", () =>
+                JsonText(new JsonArray(stores.Get("Facture_Clients").Where(f => true).Select(FactureClientView).ToArray<JsonNode>())));
+            api.MapGet("/Facture_Clients/List/{id:long}", (long id) =>
+                stores.Get("Facture_Clients").Find(id) is JsonObject f ? JsonText(FactureClientView(f)) : NotFound("Facture_Clients", id));
+
+            // Contrat_VenteDataStoreCloud.GetViewItemsAsync / GetViewItemAsync (the contracts page picks
+            // its report and mail by the client's sector and the depot; another contract is chosen among
+            // the valid ones; a valid contract saved alerts purchasing): MappedInformation_Valide, its
+            // Statut_Contrat's Valide; _Secteur_IsRHD, its client's Secteur's IsRHD; _Depot_Direct, its
+            // depot's Direct.
+            JsonObject ContratVenteView(JsonObject contrat)
+            {
+                var client = stores.Get("Clients").Find(Store.LongOf(contrat, "Client") ?? 0);
+                contrat["MappedInformation_Valide"] = Holds(stores.Get("Statut_Contrats").Find(Store.LongOf(contrat, "Statut_Contrat") ?? 0) ?? new JsonObject(), "Valide", "true");
+                contrat["MappedInformation_Secteur_IsRHD"] = client != null && Holds(stores.Get("Secteurs").Find(Store.LongOf(client, "Secteur") ?? 0) ?? new JsonObject(), "IsRHD", "true");
+                contrat["MappedInformation_Depot_Direct"] = Holds(stores.Get("Depots").Find(Store.LongOf(contrat, "Depot") ?? 0) ?? new JsonObject(), "Direct", "true");
+                return contrat;
+            }
+            api.MapGet("/Contrats_Vente/List", () =>
+                JsonText(new JsonArray(stores.Get("Contrats_Vente").Where(c => true).Select(ContratVenteView).ToArray<JsonNode>())));
+            api.MapGet("/Contrats_Vente/List/{id:long}", (long id) =>
+                stores.Get("Contrats_Vente").Find(id) is JsonObject c ? JsonText(ContratVenteView(c)) : NotFound("Contrats_Vente", id));
         }
 
         /// <summary>
@@ -499,6 +569,32 @@ namespace Backend
                     : l["Quantite_Facture"] != null && l["Quantite_Corrige"] != null ? Number(l["Quantite_Facture"]) - Number(l["Quantite_Corrige"]) : 0)
                 - stores.Get("Palettes").Where(p => lignes.Contains(Store.LongOf(p, "Avoir_Contenu_Client") ?? 0)).Sum(p => Number(p["Quantite"]));
             return avoir;
+        }
+
+        /// <summary>
+        /// A customer order as Vue_Commande_Client_List: the stored record with the number of the
+        /// transport order carrying it (the last content, SalesTransportContenu), whether an invoice
+        /// not proforma holds one of its lines (MappedInformation_Facturee), its depot's Direct and
+        /// IsEchantillons, and Reste_A_Preparer: the quantity of its lines of goods (the article not
+        /// IsNotMarchandise, as the sample depot's preparation skips) less what was picked from them
+        /// (Preparation_Contenus).
+        /// </summary>
+        private static JsonObject CommandeClientView(Stores stores, JsonObject commande)
+        {
+            var id = Store.IdOf(commande);
+            var lignes = stores.Get("Detail_Commande_Clients").Where(l => Store.LongOf(l, "Commande_Client") == id).ToList();
+            var ids = lignes.Select(Store.IdOf).ToHashSet();
+            var depot = stores.Get("Depots").Find(Store.LongOf(commande, "Depot") ?? 0) ?? new JsonObject();
+            commande["MappedInformation_Ordre_Transport"] = stores.Get("Ordre_Transports").Find(Store.LongOf(SalesTransportContenu(stores, id) ?? new JsonObject(), "Ordre_Transport") ?? 0)?["Numero"]?.DeepClone();
+            var factures = stores.Get("Detail_Facture_Clients").Where(d => ids.Contains(Store.LongOf(d, "Detail_Commande_Client") ?? 0)).Select(d => Store.LongOf(d, "Facture_Client")).ToHashSet();
+            commande["MappedInformation_Facturee"] = stores.Get("Facture_Clients").Where(f => factures.Contains(Store.IdOf(f)) && !Holds(f, "Proforma", "true")).Any();
+            commande["MappedInformation_Depot_Direct"] = Holds(depot, "Direct", "true");
+            commande["MappedInformation_Depot_Echantillon"] = Holds(depot, "IsEchantillons", "true");
+            var marchandises = lignes.Where(l => !Holds(stores.Get("Articles").Find(Store.LongOf(l, "Article") ?? 0) ?? new JsonObject(), "IsNotMarchandise", "true")).ToList();
+            var prises = marchandises.Select(Store.IdOf).ToHashSet();
+            commande["Reste_A_Preparer"] = marchandises.Sum(l => Number(l["Quantite"]))
+                - stores.Get("Preparation_Contenus").Where(p => prises.Contains(Store.LongOf(p, "Detail_Commande_Client") ?? 0)).Sum(p => Number(p["Quantite"]));
+            return commande;
         }
 
         /// <summary>
