@@ -141,6 +141,16 @@ namespace Backend
                 CommandesFournisseur(stores, c => DateOf(c, "Date_Livraison")?.Date is DateTime livraison
                     && (livraison == Day(date) || (livraison < Day(date) && Number(c["Reste_A_Receptionner"]) > 0))));
 
+            // GetViewItemsAsync / GetViewItemAsync (the supplier orders page: a received or invoiced
+            // order is not modified, a transport order is made only for orders on none, a claim only
+            // for an invoiced one, containers for a maritime one, the sample depot's reception of what
+            // is left): every stored order as CommandeFournisseurView, the cancelled ones too (the page
+            // hides them itself).
+            api.MapGet("/Commande_Fournisseurs/List", () =>
+                JsonText(new JsonArray(stores.Get("Commande_Fournisseurs").Where(c => true).Select(c => CommandeFournisseurView(stores, c)).ToArray<JsonNode>())));
+            api.MapGet("/Commande_Fournisseurs/List/{id:long}", (long id) =>
+                stores.Get("Commande_Fournisseurs").Find(id) is JsonObject c ? JsonText(CommandeFournisseurView(stores, c)) : NotFound("Commande_Fournisseurs", id));
+
             // GetOrganisationPlanningAsync / GetOrganisationNotPlannedAsync (the reception planning
             // window): the orders of the depot (0: any) whose appointment (Heure_RDV_Conteneur) falls
             // in the week from that Monday; those with no appointment and a quantity left to receive.
@@ -252,6 +262,29 @@ namespace Backend
             api.MapGet("/Detail_Contrat_Achats/Article/{article:long}/{client:long}", (long article, long client) => LignesContratAchat(stores, article, client));
             api.MapGet("/Detail_Contrat_Achats/Article/{article:long}/Light/{client:long}", (long article, long client) => LignesContratAchat(stores, article, client));
 
+            // Contrat_AchatDataStore.GetViewItemAsync and Detail_Contrat_AchatDataStore.GetViewItemAsync (a
+            // customer order's save warns of a line whose purchase contract is no longer valid or whose
+            // purchase contract line has too little left): the contract with MappedInformation_Valide, its
+            // Statut_Contrat's Valide; the line with Qte_Restante, its Quantite less that of the supplier
+            // order lines taken from it (Detail_Commande_Fournisseurs.Detail_Contrat_Achat).
+            api.MapGet("/Contrats_Achat/List/{id:long}", (long id) =>
+            {
+                var contrat = stores.Get("Contrats_Achat").Find(id);
+                if (contrat == null)
+                    return NotFound("Contrats_Achat", id);
+                contrat["MappedInformation_Valide"] = Holds(stores.Get("Statut_Contrats").Find(Store.LongOf(contrat, "Statut_Contrat") ?? 0) ?? new JsonObject(), "Valide", "true");
+                return JsonText(contrat);
+            });
+            api.MapGet("/Detail_Contrat_Achats/List/{id:long}", (long id) =>
+            {
+                var ligne = stores.Get("Detail_Contrat_Achats").Find(id);
+                if (ligne == null)
+                    return NotFound("Detail_Contrat_Achats", id);
+                ligne["Qte_Restante"] = Number(ligne["Quantite"])
+                    - stores.Get("Detail_Commande_Fournisseurs").Where(d => Store.LongOf(d, "Detail_Contrat_Achat") == id).Sum(d => Number(d["Quantite"]));
+                return JsonText(ligne);
+            });
+
             // Detail_Facture_FournisseurDataStore.GetItemWithDetailCommandeFournisseurAsync (a claim's
             // supplier price): the last supplier invoice line of that order line; none: null.
             api.MapGet("/Detail_Facture_Fournisseurs/Detail_Commande_Fournisseur/{id:long}", (long id) =>
@@ -259,8 +292,10 @@ namespace Backend
 
             // Enveloppe_DollarDataStore: the envelope's reservations; the supplier invoices paid from
             // it (Enveloppe_Dollar_Facture_Fournisseurs); the envelopes whose dates hold the day (an
-            // empty bound: open) and not used up, with MappedInformation_Solde, the amount left once
-            // its reservations are taken (the balance the reservation form caps an amount to).
+            // empty bound: open) and not used up (EnveloppeDollarView's MappedInformation_Solde, the
+            // balance the reservation form caps an amount to); the view list and one view by id (the
+            // envelopes page; a reservation's envelope no longer listed; a free release of
+            // reservations, refused above the envelope's MappedInformation_Solde_Financier).
             api.MapGet("/Enveloppe_Dollars/GetReservation_Dollars/{id:long}", (long id) => ReservationsDollar(stores, "Enveloppe_Dollar", id));
             api.MapGet("/Enveloppe_Dollars/GetFacture_Fournisseurs/{id:long}", (long id) =>
             {
@@ -269,13 +304,12 @@ namespace Backend
                 return JsonText(new JsonArray(stores.Get("Facture_Fournisseurs").Where(f => factures.Contains(Store.IdOf(f))).ToArray<JsonNode>()));
             });
             api.MapGet("/Enveloppe_Dollars/GetNonSoldeAndDateValideItems/{date}", (string date) =>
-            {
-                var enveloppes = stores.Get("Enveloppe_Dollars").Where(e => ValideLe(e, Day(date))).ToList();
-                foreach (var enveloppe in enveloppes)
-                    enveloppe["MappedInformation_Solde"] = Number(enveloppe["Montant"])
-                        - stores.Get("Reservation_Dollars").Where(r => Store.LongOf(r, "Enveloppe_Dollar") == Store.IdOf(enveloppe)).Sum(r => Number(r["Montant"]));
-                return JsonText(new JsonArray(enveloppes.Where(e => Number(e["MappedInformation_Solde"]) > 0).ToArray<JsonNode>()));
-            });
+                JsonText(new JsonArray(stores.Get("Enveloppe_Dollars").Where(e => ValideLe(e, Day(date))).Select(e => EnveloppeDollarView(stores, e))
+                    .Where(e => Number(e["MappedInformation_Solde"]) > 0).ToArray<JsonNode>())));
+            api.MapGet("/Enveloppe_Dollars/List", () =>
+                JsonText(new JsonArray(stores.Get("Enveloppe_Dollars").Where(e => true).Select(e => EnveloppeDollarView(stores, e)).ToArray<JsonNode>())));
+            api.MapGet("/Enveloppe_Dollars/List/{id:long}", (long id) =>
+                stores.Get("Enveloppe_Dollars").Find(id) is JsonObject e ? JsonText(EnveloppeDollarView(stores, e)) : NotFound("Enveloppe_Dollars", id));
 
             // Enveloppe_Dollar_Facture_FournisseurDataStore and Enveloppe_Dollar_Avoir_FournisseurDataStore
             // .GetItemsOfEnveloppeAsync: the envelope's invoice (credit note) links, with the invoice's
@@ -463,21 +497,33 @@ namespace Backend
 
         /// <summary>
         /// A supplier order as Vue_Commande_Fournisseur_List: the stored record with its supplier,
-        /// direct client and depot by name, the carrier of the transport order carrying it, and
-        /// Reste_A_Receptionner (its lines' quantity less that of the pallets received on it).
+        /// direct client and depot by name, the number and carrier of the transport order carrying
+        /// it, Reste_A_Receptionner (its lines' quantity less that of the pallets received on it),
+        /// MappedInformation_Facturee (a supplier invoice line names it or one of its lines), its
+        /// supplier's Maritime (the containers' handling) and its depot's Direct and IsEchantillons.
         /// </summary>
         private static JsonObject CommandeFournisseurView(Stores stores, JsonObject commande)
         {
             var id = Store.IdOf(commande);
-            commande["MappedInformation_Fournisseur"] = stores.Get("Fournisseurs").Find(Store.LongOf(commande, "Fournisseur") ?? 0)?["Raison_Sociale"]?.DeepClone();
+            var fournisseur = stores.Get("Fournisseurs").Find(Store.LongOf(commande, "Fournisseur") ?? 0);
+            var depot = stores.Get("Depots").Find(Store.LongOf(commande, "Depot") ?? 0) ?? new JsonObject();
+            commande["MappedInformation_Fournisseur"] = fournisseur?["Raison_Sociale"]?.DeepClone();
             commande["MappedInformation_Client_Direct"] = stores.Get("Clients").Find(Store.LongOf(commande, "Client_Direct") ?? 0)?["Raison_Sociale"]?.DeepClone();
-            commande["MappedInformation_Depot"] = stores.Get("Depots").Find(Store.LongOf(commande, "Depot") ?? 0)?["Libelle"]?.DeepClone();
+            commande["MappedInformation_Depot"] = depot["Libelle"]?.DeepClone();
             var transport = stores.Get("Ordre_Transport_Contenus").Where(o => Store.LongOf(o, "Commande_Fournisseur") == id)
                 .Select(o => stores.Get("Ordre_Transports").Find(Store.LongOf(o, "Ordre_Transport") ?? 0)).LastOrDefault(o => o != null);
+            commande["MappedInformation_Ordre_Transport"] = transport?["Numero"]?.DeepClone();
             commande["MappedInformation_Transporteur"] = transport == null ? null
                 : stores.Get("Transporteurs").Find(Store.LongOf(transport, "Transporteur") ?? 0)?["Raison_Sociale"]?.DeepClone();
-            commande["Reste_A_Receptionner"] = stores.Get("Detail_Commande_Fournisseurs").Where(d => Store.LongOf(d, "Commande_Fournisseur") == id).Sum(d => Number(d["Quantite"]))
+            var lignes = stores.Get("Detail_Commande_Fournisseurs").Where(d => Store.LongOf(d, "Commande_Fournisseur") == id).ToList();
+            commande["Reste_A_Receptionner"] = lignes.Sum(d => Number(d["Quantite"]))
                 - stores.Get("Palettes").Where(p => Store.LongOf(p, "Commande_Fournisseur") == id).Sum(p => Number(p["Quantite"]));
+            var ids = lignes.Select(Store.IdOf).ToHashSet();
+            commande["MappedInformation_Facturee"] = stores.Get("Detail_Facture_Fournisseurs")
+                .Where(f => Store.LongOf(f, "Commande_Fournisseur") == id || ids.Contains(Store.LongOf(f, "Detail_Commande_Fournisseur") ?? 0)).Any();
+            commande["MappedInformation_Martime"] = fournisseur != null && Holds(fournisseur, "Maritime", "true");
+            commande["MappedInformation_Depot_Direct"] = Holds(depot, "Direct", "true");
+            commande["MappedInformation_Depot_Echantillon"] = Holds(depot, "IsEchantillons", "true");
             return commande;
         }
 
@@ -546,6 +592,19 @@ namespace Backend
         private static IResult PieceParNumero(Stores stores, string res, string property, string numero, long? fournisseur)
         {
             return OneOrNull(stores.Get(res).Where(f => Holds(f, property, numero) && (fournisseur == null || Store.LongOf(f, "Fournisseur") == fournisseur)).LastOrDefault());
+        }
+
+        /// <summary>
+        /// A dollar envelope as Vue_Enveloppe_Dollar_List: its Montant less that of its reservations
+        /// (MappedInformation_Solde) and less that of its financial releases
+        /// (MappedInformation_Solde_Financier, Deblocage_Financier_Enveloppes).
+        /// </summary>
+        private static JsonObject EnveloppeDollarView(Stores stores, JsonObject enveloppe)
+        {
+            double Pris(string res) => stores.Get(res).Where(r => Store.LongOf(r, "Enveloppe_Dollar") == Store.IdOf(enveloppe)).Sum(r => Number(r["Montant"]));
+            enveloppe["MappedInformation_Solde"] = Number(enveloppe["Montant"]) - Pris("Reservation_Dollars");
+            enveloppe["MappedInformation_Solde_Financier"] = Number(enveloppe["Montant"]) - Pris("Deblocage_Financier_Enveloppes");
+            return enveloppe;
         }
 
         private static IResult ReservationsDollar(Stores stores, string property, long id)
