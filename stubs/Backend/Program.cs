@@ -57,7 +57,8 @@ namespace Backend
 
             // Reads: {res} and {res}/{id}; BaseDataStoreCloudOnlyRead reads the list view
             // {res}/List and {res}/List/{id}, BaseDataStoreCloud<T, ViewOfT, TLight> {res}/Light.
-            // A view is served as the stored record (the client fills what it knows).
+            // A view is served as the stored record (the client fills what it knows), but for the
+            // resources whose computed view fields a job decides on (the area files' literal routes).
             api.MapGet("/{res}", (string res) => JsonText(stores.Get(res).All()));
             api.MapGet("/{res}/List", (string res) => JsonText(stores.Get(res).All()));
             api.MapGet("/{res}/Light", (string res) => JsonText(stores.Get(res).All()));

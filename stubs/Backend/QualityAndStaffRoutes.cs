@@ -335,6 +335,12 @@ namespace Backend
             api.MapGet("/Tickets/{id:long}/OfStatut_Ticket", (long id) => LinkedRecords(stores, "Tickets", "Statut_Ticket", id));
             api.MapGet("/Type_Mouvement_Internes/{id:long}/Details_Mouvment_Interne", (long id) => LinkedRecords(stores, "Mouvement_Internes", "Type_Mouvement_Interne", id));
 
+            // ReclamationDataStoreCloud.GetAvoir_ClientAsync (the complaint form lists the goods
+            // returns of its credit notes holding one, Contient_Retour): the customer credit notes of
+            // the complaint (Avoir_Client.Reclamation) as Vue_Avoir_Client_List (AvoirClientView).
+            api.MapGet("/Reclamations/{id:long}/Avoir_Client", (long id) =>
+                JsonText(new JsonArray(stores.Get("Avoir_Clients").Where(a => Store.LongOf(a, "Reclamation") == id).Select(a => AvoirClientView(stores, a)).ToArray<JsonNode>())));
+
             // Point_Proprete_EntrepotDataStoreCloud.WarningEntrepotAsync / GenererlesflashAsync (a
             // warehouse cleanliness check with a point not clean or a count off): the warning mail and
             // the flash notices, recorded in Impressions and answered done.

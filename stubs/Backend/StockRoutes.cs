@@ -123,6 +123,20 @@ namespace Backend
             // page's deletion check): the transport order contents loaded / delivered at the depot.
             api.MapGet("/Depots/{id:long}/Ordre_Transport_Contenu/Depot_Chargements", (long id) => LinkedRecords(stores, "Ordre_Transport_Contenus", "Depot_Chargement", id));
             api.MapGet("/Depots/{id:long}/Ordre_Transport_Contenu/Depot_Livraisons", (long id) => LinkedRecords(stores, "Ordre_Transport_Contenus", "Depot_Livraison", id));
+
+            // PaletteDataStoreCloud.GetViewItemAsync (the preparation window's pallet to pick: a dock
+            // address, a picking address, its lot's DLUO; the transformation, correction and supplier
+            // return windows count in kilos or parcels): the pallet as StockPaletteView, with
+            // MappedInformation_Unite_Vente_KG_Litre, the KG_Litre of its sales unit (else its article's).
+            api.MapGet("/Palettes/List/{id:long}", (long id) =>
+            {
+                var palette = stores.Get("Palettes").Find(id);
+                if (palette == null)
+                    return NotFound("Palettes", id);
+                var unite = Store.LongOf(palette, "Unite_Vente") ?? Store.LongOf(stores.Get("Articles").Find(Store.LongOf(palette, "Article") ?? 0) ?? new JsonObject(), "Unite_Vente");
+                palette["MappedInformation_Unite_Vente_KG_Litre"] = StockRef(stores, "Unite_Ventes", unite, "KG_Litre");
+                return JsonText(StockPaletteView(stores, palette));
+            });
         }
 
         /// <summary>
