@@ -126,6 +126,7 @@ namespace Backend
             // Details_Commande_Fournisseur -> Detail_Commande_Fournisseurs, Contrat_Ventes ->
             // Contrats_Vente). A child that res's own records hold as a property is their parent
             // (GetItemsOf{Parent}, e.g. Conteneurs/5/Transitaire): res's records whose child holds the id.
+            // Lines whose computed view fields a job reads are an area file's literal route.
             api.MapGet("/{res}/{id:long}/{child}", (string res, long id, string child) =>
                 JsonText(new JsonArray(OfMaster(stores, res, id, child).ToArray<JsonNode>())));
 

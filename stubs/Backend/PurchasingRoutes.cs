@@ -151,6 +151,13 @@ namespace Backend
             api.MapGet("/Commande_Fournisseurs/List/{id:long}", (long id) =>
                 stores.Get("Commande_Fournisseurs").Find(id) is JsonObject c ? JsonText(CommandeFournisseurView(stores, c)) : NotFound("Commande_Fournisseurs", id));
 
+            // GetDetails_Commande_FournisseurAsync (the page keeps an invoiced order open while a line is
+            // not invoiced at all; the sample depot's reception receives each line's Qte_A_Receptionner;
+            // a supplier invoice line warns above Qte_Reste_A_Facturer): the lines as DetailCommandeFournisseurView.
+            api.MapGet("/Commande_Fournisseurs/{id:long}/Detail_Commande_Fournisseur", (long id) =>
+                JsonText(new JsonArray(stores.Get("Detail_Commande_Fournisseurs").Where(l => Store.LongOf(l, "Commande_Fournisseur") == id)
+                    .Select(l => DetailCommandeFournisseurView(stores, l)).ToArray<JsonNode>())));
+
             // GetOrganisationPlanningAsync / GetOrganisationNotPlannedAsync (the reception planning
             // window): the orders of the depot (0: any) whose appointment (Heure_RDV_Conteneur) falls
             // in the week from that Monday; those with no appointment and a quantity left to receive.
@@ -265,8 +272,7 @@ namespace Backend
             // Contrat_AchatDataStore.GetViewItemAsync and Detail_Contrat_AchatDataStore.GetViewItemAsync (a
             // customer order's save warns of a line whose purchase contract is no longer valid or whose
             // purchase contract line has too little left): the contract with MappedInformation_Valide, its
-            // Statut_Contrat's Valide; the line with Qte_Restante, its Quantite less that of the supplier
-            // order lines taken from it (Detail_Commande_Fournisseurs.Detail_Contrat_Achat).
+            // Statut_Contrat's Valide; the line with Qte_Restante (DetailContratAchatView).
             api.MapGet("/Contrats_Achat/List/{id:long}", (long id) =>
             {
                 var contrat = stores.Get("Contrats_Achat").Find(id);
@@ -275,15 +281,10 @@ namespace Backend
                 contrat["MappedInformation_Valide"] = Holds(stores.Get("Statut_Contrats").Find(Store.LongOf(contrat, "Statut_Contrat") ?? 0) ?? new JsonObject(), "Valide", "true");
                 return JsonText(contrat);
             });
+            // The line (DetailContratAchatView) is also what GetItemsFromMasterAsync answers to the
+            // customer order's supplier order generation (its contract's Date_Fin against the delivery).
             api.MapGet("/Detail_Contrat_Achats/List/{id:long}", (long id) =>
-            {
-                var ligne = stores.Get("Detail_Contrat_Achats").Find(id);
-                if (ligne == null)
-                    return NotFound("Detail_Contrat_Achats", id);
-                ligne["Qte_Restante"] = Number(ligne["Quantite"])
-                    - stores.Get("Detail_Commande_Fournisseurs").Where(d => Store.LongOf(d, "Detail_Contrat_Achat") == id).Sum(d => Number(d["Quantite"]));
-                return JsonText(ligne);
-            });
+                stores.Get("Detail_Contrat_Achats").Find(id) is JsonObject ligne ? JsonText(DetailContratAchatView(stores, ligne)) : NotFound("Detail_Contrat_Achats", id));
 
             // Detail_Facture_FournisseurDataStore.GetItemWithDetailCommandeFournisseurAsync (a claim's
             // supplier price): the last supplier invoice line of that order line; none: null.
@@ -558,15 +559,42 @@ namespace Backend
                 var clientLigne = Store.LongOf(ligne, "Client") ?? (contrat == null ? null : Store.LongOf(contrat, "Client"));
                 if (client != null && clientLigne != client)
                     continue;
-                ligne["MappedInformation_Contrat_Achat"] = contrat?["Numero"]?.DeepClone();
-                ligne["MappedInformation_Contrat_Achat_Libelle"] = contrat?["Libelle"]?.DeepClone();
-                ligne["MappedInformation_Contrat_Achat_Libelle_Fournisseur"] = contrat?["Libelle_Fournisseur"]?.DeepClone();
-                ligne["MappedInformation_Contrat_Achat_Date_Debut"] = contrat?["Date_Debut"]?.DeepClone();
-                ligne["MappedInformation_Contrat_Achat_Date_Fin"] = contrat?["Date_Fin"]?.DeepClone();
-                ligne["MappedInformation_Contrat_Achat_Client"] = stores.Get("Clients").Find(clientLigne ?? 0)?["Raison_Sociale"]?.DeepClone();
+                DetailContratAchatView(stores, ligne)["MappedInformation_Contrat_Achat_Client"] = stores.Get("Clients").Find(clientLigne ?? 0)?["Raison_Sociale"]?.DeepClone();
                 lignes.Add(ligne);
             }
             return JsonText(new JsonArray(lignes.ToArray<JsonNode>()));
+        }
+
+        /// <summary>
+        /// A purchase contract line as Vue_Detail_Contrat_Achat_List: the stored record with its
+        /// contract's number, labels and dates, and Qte_Restante: its Quantite less that of the
+        /// supplier order lines taken from it (Detail_Commande_Fournisseurs.Detail_Contrat_Achat).
+        /// </summary>
+        private static JsonObject DetailContratAchatView(Stores stores, JsonObject ligne)
+        {
+            var contrat = stores.Get("Contrats_Achat").Find(Store.LongOf(ligne, "Contrat_Achat") ?? 0) ?? new JsonObject();
+            ligne["MappedInformation_Contrat_Achat"] = contrat["Numero"]?.DeepClone();
+            ligne["MappedInformation_Contrat_Achat_Libelle"] = contrat["Libelle"]?.DeepClone();
+            ligne["MappedInformation_Contrat_Achat_Libelle_Fournisseur"] = contrat["Libelle_Fournisseur"]?.DeepClone();
+            ligne["MappedInformation_Contrat_Achat_Date_Debut"] = contrat["Date_Debut"]?.DeepClone();
+            ligne["MappedInformation_Contrat_Achat_Date_Fin"] = contrat["Date_Fin"]?.DeepClone();
+            ligne["Qte_Restante"] = Number(ligne["Quantite"])
+                - stores.Get("Detail_Commande_Fournisseurs").Where(d => Store.LongOf(d, "Detail_Contrat_Achat") == Store.IdOf(ligne)).Sum(d => Number(d["Quantite"]));
+            return ligne;
+        }
+
+        /// <summary>
+        /// A supplier order line as Vue_Detail_Commande_Fournisseur_List: the stored record with
+        /// Qte_A_Receptionner, its Quantite less that of the pallets received on it
+        /// (Palettes.Detail_Commande_Fournisseur), and Qte_Reste_A_Facturer, less that of the supplier
+        /// invoice lines of it (Detail_Facture_Fournisseurs.Detail_Commande_Fournisseur).
+        /// </summary>
+        private static JsonObject DetailCommandeFournisseurView(Stores stores, JsonObject ligne)
+        {
+            double Pris(string res) => stores.Get(res).Where(r => Store.LongOf(r, "Detail_Commande_Fournisseur") == Store.IdOf(ligne)).Sum(r => Number(r["Quantite"]));
+            ligne["Qte_A_Receptionner"] = Number(ligne["Quantite"]) - Pris("Palettes");
+            ligne["Qte_Reste_A_Facturer"] = Number(ligne["Quantite"]) - Pris("Detail_Facture_Fournisseurs");
+            return ligne;
         }
 
         /// <summary>

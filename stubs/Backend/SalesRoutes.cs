@@ -337,12 +337,25 @@ namespace Backend
             // direct, the traceability and the sample depot's preparation read what is left to prepare)
             // and ClientDataStoreCloud.GetCommande_ClientsAsync (a new transport order content offers
             // the client's orders on no transport order): the orders as CommandeClientView.
-            api.MapGet("/Commande_Clients/List", () =>
-                JsonText(new JsonArray(stores.Get("Commande_Clients").Where(c => true).Select(c => CommandeClientView(stores, c)).ToArray<JsonNode>())));
-            api.MapGet("/Commande_Clients/List/{id:long}", (long id) =>
-                stores.Get("Commande_Clients").Find(id) is JsonObject c ? JsonText(CommandeClientView(stores, c)) : NotFound("Commande_Clients", id));
+            // GetLightItemsAsync / GetLightItemAsync (Vue_Commande_Client_List_Light, its Reste_A_Preparer): likewise.
+            foreach (var view in new[] { "List", "Light" })
+            {
+                api.MapGet("/Commande_Clients/" + view, () =>
+                    JsonText(new JsonArray(stores.Get("Commande_Clients").Where(c => true).Select(c => CommandeClientView(stores, c)).ToArray<JsonNode>())));
+                api.MapGet("/Commande_Clients/" + view + "/{id:long}", (long id) =>
+                    stores.Get("Commande_Clients").Find(id) is JsonObject c ? JsonText(CommandeClientView(stores, c)) : NotFound("Commande_Clients", id));
+            }
             api.MapGet("/Clients/{id:long}/Commande_Clients", (long id) =>
                 JsonText(new JsonArray(stores.Get("Commande_Clients").Where(c => Store.LongOf(c, "Client") == id).Select(c => CommandeClientView(stores, c)).ToArray<JsonNode>())));
+
+            // Commande_ClientDataStoreCloud.GetDetails_Commande_ClientAsync (the sample depot's automatic
+            // preparation picks each goods line's Qte_A_Preparer; a line prepared is not deleted) and
+            // Detail_Commande_ClientDataStoreCloud.GetViewItemAsync: the lines as DetailCommandeClientView.
+            api.MapGet("/Commande_Clients/{id:long}/Detail_Commande_Client", (long id) =>
+                JsonText(new JsonArray(stores.Get("Detail_Commande_Clients").Where(l => Store.LongOf(l, "Commande_Client") == id)
+                    .Select(l => DetailCommandeClientView(stores, l)).ToArray<JsonNode>())));
+            api.MapGet("/Detail_Commande_Clients/List/{id:long}", (long id) =>
+                stores.Get("Detail_Commande_Clients").Find(id) is JsonObject l ? JsonText(DetailCommandeClientView(stores, l)) : NotFound("Detail_Commande_Clients", id));
 
             // Ordre_TransportDataStoreCloud.GetViewItemsAsync / GetViewItemAsync (the transport orders
             // page: an invoiced one is not cancelled; the follow-up mail is dated by its delivery):
@@ -590,11 +603,23 @@ namespace Backend
             commande["MappedInformation_Facturee"] = stores.Get("Facture_Clients").Where(f => factures.Contains(Store.IdOf(f)) && !Holds(f, "Proforma", "true")).Any();
             commande["MappedInformation_Depot_Direct"] = Holds(depot, "Direct", "true");
             commande["MappedInformation_Depot_Echantillon"] = Holds(depot, "IsEchantillons", "true");
-            var marchandises = lignes.Where(l => !Holds(stores.Get("Articles").Find(Store.LongOf(l, "Article") ?? 0) ?? new JsonObject(), "IsNotMarchandise", "true")).ToList();
-            var prises = marchandises.Select(Store.IdOf).ToHashSet();
-            commande["Reste_A_Preparer"] = marchandises.Sum(l => Number(l["Quantite"]))
-                - stores.Get("Preparation_Contenus").Where(p => prises.Contains(Store.LongOf(p, "Detail_Commande_Client") ?? 0)).Sum(p => Number(p["Quantite"]));
+            commande["Reste_A_Preparer"] = lignes.Select(l => DetailCommandeClientView(stores, l))
+                .Where(l => !Holds(l, "MappedInformation_Article_IsNotMarchandise", "true")).Sum(l => Number(l["Qte_A_Preparer"]));
             return commande;
+        }
+
+        /// <summary>
+        /// A customer order line as Vue_Detail_Commande_Client_List: the stored record with its
+        /// article's IsNotMarchandise, Qte_Prepare (what was picked from it, Preparation_Contenus)
+        /// and Qte_A_Preparer (its Quantite less that).
+        /// </summary>
+        private static JsonObject DetailCommandeClientView(Stores stores, JsonObject ligne)
+        {
+            ligne["MappedInformation_Article_IsNotMarchandise"] = Holds(stores.Get("Articles").Find(Store.LongOf(ligne, "Article") ?? 0) ?? new JsonObject(), "IsNotMarchandise", "true");
+            var prepare = stores.Get("Preparation_Contenus").Where(p => Store.LongOf(p, "Detail_Commande_Client") == Store.IdOf(ligne)).Sum(p => Number(p["Quantite"]));
+            ligne["Qte_Prepare"] = prepare;
+            ligne["Qte_A_Preparer"] = Number(ligne["Quantite"]) - prepare;
+            return ligne;
         }
 
         /// <summary>
