@@ -273,18 +273,34 @@ namespace Backend
             // customer order's save warns of a line whose purchase contract is no longer valid or whose
             // purchase contract line has too little left): the contract with MappedInformation_Valide, its
             // Statut_Contrat's Valide; the line with Qte_Restante (DetailContratAchatView).
-            api.MapGet("/Contrats_Achat/List/{id:long}", (long id) =>
+            // FournisseurDataStore.GetContrat_AchatsAsync (the supplier order's contract import keeps the
+            // valid ones) likewise.
+            JsonObject ContratAchatView(JsonObject contrat)
             {
-                var contrat = stores.Get("Contrats_Achat").Find(id);
-                if (contrat == null)
-                    return NotFound("Contrats_Achat", id);
                 contrat["MappedInformation_Valide"] = Holds(stores.Get("Statut_Contrats").Find(Store.LongOf(contrat, "Statut_Contrat") ?? 0) ?? new JsonObject(), "Valide", "true");
-                return JsonText(contrat);
-            });
+                return contrat;
+            }
+            api.MapGet("/Contrats_Achat/List/{id:long}", (long id) =>
+                stores.Get("Contrats_Achat").Find(id) is JsonObject contrat ? JsonText(ContratAchatView(contrat)) : NotFound("Contrats_Achat", id));
+            api.MapGet("/Fournisseurs/{id:long}/Contrat_Achats", (long id) =>
+                JsonText(new JsonArray(stores.Get("Contrats_Achat").Where(c => Store.LongOf(c, "Fournisseur") == id).Select(ContratAchatView).ToArray<JsonNode>())));
             // The line (DetailContratAchatView) is also what GetItemsFromMasterAsync answers to the
             // customer order's supplier order generation (its contract's Date_Fin against the delivery).
             api.MapGet("/Detail_Contrat_Achats/List/{id:long}", (long id) =>
                 stores.Get("Detail_Contrat_Achats").Find(id) is JsonObject ligne ? JsonText(DetailContratAchatView(stores, ligne)) : NotFound("Detail_Contrat_Achats", id));
+            // Contrat_AchatDataStore.GetDetails_Commande_FournisseurAsync and GetDetails_Contrat_VenteAsync
+            // (counted by the purchase contracts page before a deletion): the supplier order lines and
+            // sales contract lines taken from one of the contract's lines (their Detail_Contrat_Achat).
+            foreach (var (child, res) in new[] { ("Details_Commande_Fournisseur", "Detail_Commande_Fournisseurs"), ("Details_Contrat_Vente", "Detail_Contrat_Ventes") })
+                api.MapGet("/Contrats_Achat/{id:long}/" + child, (long id) =>
+                {
+                    var lignes = stores.Get("Detail_Contrat_Achats").Where(d => Store.LongOf(d, "Contrat_Achat") == id).Select(Store.IdOf).ToHashSet();
+                    return JsonText(new JsonArray(stores.Get(res).Where(d => Store.LongOf(d, "Detail_Contrat_Achat") is long l && lignes.Contains(l)).ToArray<JsonNode>()));
+                });
+            // Contrat_AchatDataStore.GetDetails_Contrat_AchatAsync (the supplier order's contract import
+            // keeps the lines with a quantity left): the contract's lines likewise.
+            api.MapGet("/Contrats_Achat/{id:long}/Detail_Contrat_Achat", (long id) =>
+                JsonText(new JsonArray(stores.Get("Detail_Contrat_Achats").Where(d => Store.LongOf(d, "Contrat_Achat") == id).Select(d => DetailContratAchatView(stores, d)).ToArray<JsonNode>())));
 
             // Detail_Facture_FournisseurDataStore.GetItemWithDetailCommandeFournisseurAsync (a claim's
             // supplier price): the last supplier invoice line of that order line; none: null.

@@ -22,20 +22,20 @@ namespace SelvoFen.Tests
         }
 
         [Fact]
-        public async Task ASuppliersContracts_AreFoundWithThePluralOnAnotherWord_AndAnOrdersContainers_ByTheirOwnOrder()
+        public async Task ADepotsOrders_AreFoundWithThePluralOnAnotherWord_AndAnOrdersContainers_ByTheirOwnOrder()
         {
             var fournisseur = DateTime.Now.Ticks;
-            await Data.Contrat_AchatDataStore.AddEntityAsync(new Contrat_Achat { Fournisseur = fournisseur, Numero = "CA-1" });
-            await Data.Contrat_AchatDataStore.AddEntityAsync(new Contrat_Achat { Fournisseur = fournisseur + 1, Numero = "CA-2" });
+            await Data.Commande_ClientDataStore.AddEntityAsync(new Commande_Client { Depot = fournisseur, Numero = "CC-1" });
+            await Data.Commande_ClientDataStore.AddEntityAsync(new Commande_Client { Depot = fournisseur + 1, Numero = "CC-2" });
             await Data.ConteneurDataStore.AddEntityAsync(new Conteneur { Commande_Fournisseur = fournisseur });
             await Data.ConteneurDataStore.AddEntityAsync(new Conteneur { Commande_Fournisseur = fournisseur + 1 });
 
-            // A supplier order's import of contracts asks Fournisseurs/{id}/Contrat_Achats, stored as
-            // Contrats_Achat; the supplier orders page asks Conteneurs/{id}/Commande_Fournisseur.
-            var contrats = await Data.FournisseurDataStore.GetContrat_AchatsAsync(new Fournisseur { Identifiant = fournisseur });
+            // The depots page's deletion check asks Depots/{id}/Commandes_Client, stored as
+            // Commande_Clients; the supplier orders page asks Conteneurs/{id}/Commande_Fournisseur.
+            var commandes = await Data.DepotDataStore.GetCommandes_ClientAsync(new Depot { Identifiant = fournisseur });
             var conteneurs = await Data.ConteneurDataStore.GetViewItemsOfCommande_FournisseurAsync(fournisseur);
 
-            Assert.Equal("CA-1", Assert.Single(contrats).Numero);
+            Assert.Equal("CC-1", Assert.Single(commandes).Numero);
             Assert.Equal(fournisseur, Assert.Single(conteneurs).Commande_Fournisseur);
         }
     }
