@@ -712,29 +712,19 @@ namespace Backend
                     var numeros = stores.Get("Detail_Facture_Clients").Where(f => detail != null && Store.LongOf(f, "Detail_Commande_Client") == detail)
                         .Select(f => Text(StockRef(stores, "Facture_Clients", Store.LongOf(f, "Facture_Client"), "Numero"))).Distinct().ToList();
                     var factures = numeros.Count == 0 ? null : string.Join(", ", numeros);
-                    var row = new JsonObject
-                    {
-                        ["Code_Article"] = article["Code_Article"]?.DeepClone(),
-                        ["SSCC"] = palette["Numero"]?.DeepClone(),
-                        ["Libelle_Court"] = article["Libelle_Facture"]?.DeepClone(),
-                        ["Qte_UVC"] = e.Quantite,
-                        ["Lot"] = lot["Numero"]?.DeepClone(),
-                        ["dluo"] = lot["Date_DLUO"]?.DeepClone(),
-                        ["Evenement"] = e.Evenement,
-                        ["DateEvenement"] = StockDate(e.Date),
-                        ["DernierEmplacementConnu"] = adresse == null ? null : FullAdresse(stores, adresse),
-                        ["Detail_Commande_Fournisseur"] = Store.LongOf(palette, "Detail_Commande_Fournisseur"),
-                        ["Detail_Commande_Client"] = detail,
-                        ["Detail_Avoir_Contenu_Client"] = Store.LongOf(palette, "Avoir_Contenu_Client"),
-                        ["Fournisseur"] = fournisseur,
-                        ["Client"] = client,
-                        ["FactureClient"] = factures,
-                        ["AvoirClient"] = avoir,
-                        ["DateLivraisonClient"] = commande?["Date_Livraison"]?.DeepClone(),
-                        ["CommandeClient"] = commande?["Numero"]?.DeepClone(),
-                        ["Depot_IN_Libelle"] = StockRef(stores, "Depots", e.DepotIn, "Libelle"),
-                        ["Depot_OUT_Libelle"] = StockRef(stores, "Depots", e.DepotOut, "Libelle"),
-                    };
+                    var row = StockEventRow(palette, article, lot, e);
+                    row["DernierEmplacementConnu"] = adresse == null ? null : FullAdresse(stores, adresse);
+                    row["Detail_Commande_Fournisseur"] = Store.LongOf(palette, "Detail_Commande_Fournisseur");
+                    row["Detail_Commande_Client"] = detail;
+                    row["Detail_Avoir_Contenu_Client"] = Store.LongOf(palette, "Avoir_Contenu_Client");
+                    row["Fournisseur"] = fournisseur;
+                    row["Client"] = client;
+                    row["FactureClient"] = factures;
+                    row["AvoirClient"] = avoir;
+                    row["DateLivraisonClient"] = commande?["Date_Livraison"]?.DeepClone();
+                    row["CommandeClient"] = commande?["Numero"]?.DeepClone();
+                    row["Depot_IN_Libelle"] = StockRef(stores, "Depots", e.DepotIn, "Libelle");
+                    row["Depot_OUT_Libelle"] = StockRef(stores, "Depots", e.DepotOut, "Libelle");
                     if (StockColis(article, e.Quantite) is double colis)
                         row["Qte_Colis"] = colis;
                     yield return (row, new[] { Text(lot["Numero"]), Text(article["Code_Article"]), Text(palette["Numero"]),
@@ -742,6 +732,25 @@ namespace Backend
                         Text(commande?["Numero"]), factures, Text(article["Libelle_Long"]), client, fournisseur });
                 }
             }
+        }
+
+        /// <summary>
+        /// The fields an event row of the traceability and movement views shares: the pallet's
+        /// article, number and lot, the event's quantity, kind and date.
+        /// </summary>
+        private static JsonObject StockEventRow(JsonObject palette, JsonObject article, JsonObject lot, StockEvent e)
+        {
+            return new JsonObject
+            {
+                ["Code_Article"] = article["Code_Article"]?.DeepClone(),
+                ["SSCC"] = palette["Numero"]?.DeepClone(),
+                ["Libelle_Court"] = article["Libelle_Facture"]?.DeepClone(),
+                ["Qte_UVC"] = e.Quantite,
+                ["Lot"] = lot["Numero"]?.DeepClone(),
+                ["dluo"] = lot["Date_DLUO"]?.DeepClone(),
+                ["Evenement"] = e.Evenement,
+                ["DateEvenement"] = StockDate(e.Date),
+            };
         }
 
         /// <summary>
@@ -760,25 +769,15 @@ namespace Backend
                 foreach (var e in StockEvents(stores, palette).Where(e => e.Date >= from && e.Date < to))
                 {
                     var commande = e.Preparation == null ? null : stores.Get("Commande_Clients").Find(Store.LongOf(e.Preparation, "Commande_Client") ?? 0);
-                    var row = new JsonObject
-                    {
-                        ["Code_Article"] = article["Code_Article"]?.DeepClone(),
-                        ["SSCC"] = palette["Numero"]?.DeepClone(),
-                        ["Libelle_Court"] = article["Libelle_Facture"]?.DeepClone(),
-                        ["Qte_UVC"] = e.Quantite,
-                        ["Lot"] = lot["Numero"]?.DeepClone(),
-                        ["dluo"] = lot["Date_DLUO"]?.DeepClone(),
-                        ["Evenement"] = e.Evenement,
-                        ["DateEvenement"] = StockDate(e.Date),
-                        ["Commande_Fournisseur_Numero"] = StockRef(stores, "Commande_Fournisseurs", Store.LongOf(palette, "Commande_Fournisseur"), "Numero"),
-                        ["Commande_Client_Numero"] = commande?["Numero"]?.DeepClone(),
-                        ["Ristourne_Fournisseur"] = palette["Ristourne"]?.DeepClone(),
-                        ["Cout_Revient_Total"] = palette["Cout_Revient"] == null ? null : Number(palette["Cout_Revient"]) * e.Quantite,
-                        ["Client"] = StockRef(stores, "Clients", commande == null ? null : Store.LongOf(commande, "Client"), "Raison_Sociale"),
-                        ["Date_Livraison"] = commande?["Date_Livraison"]?.DeepClone(),
-                        ["Fournisseur"] = StockRef(stores, "Fournisseurs", Store.LongOf(palette, "Fournisseur") ?? Store.LongOf(article, "Fournisseur"), "Raison_Sociale"),
-                        ["Commentaire"] = e.Commentaire,
-                    };
+                    var row = StockEventRow(palette, article, lot, e);
+                    row["Commande_Fournisseur_Numero"] = StockRef(stores, "Commande_Fournisseurs", Store.LongOf(palette, "Commande_Fournisseur"), "Numero");
+                    row["Commande_Client_Numero"] = commande?["Numero"]?.DeepClone();
+                    row["Ristourne_Fournisseur"] = palette["Ristourne"]?.DeepClone();
+                    row["Cout_Revient_Total"] = palette["Cout_Revient"] == null ? null : Number(palette["Cout_Revient"]) * e.Quantite;
+                    row["Client"] = StockRef(stores, "Clients", commande == null ? null : Store.LongOf(commande, "Client"), "Raison_Sociale");
+                    row["Date_Livraison"] = commande?["Date_Livraison"]?.DeepClone();
+                    row["Fournisseur"] = StockRef(stores, "Fournisseurs", Store.LongOf(palette, "Fournisseur") ?? Store.LongOf(article, "Fournisseur"), "Raison_Sociale");
+                    row["Commentaire"] = e.Commentaire;
                     foreach (var cout in new[] { "Prix_Unitaire", "Prix_Unitaire_Reel", "Cout_Transport", "Cout_Transport_Reel", "Prix_Transport_Achete", "Cout_Frais_Accessoire", "Cout_Frais_Accessoire_Reel", "Cout_Revient" })
                         row[cout] = palette[cout]?.DeepClone();
                     rows.Add(row);
