@@ -1842,7 +1842,7 @@ namespace SelvoFen.App.Rise.Win
                 }
                 else
                 {
-                    await dispatcher.InvokeAsync(task);
+                    await await dispatcher.InvokeAsync(task);
                 }
             }
             catch (Exception e)
