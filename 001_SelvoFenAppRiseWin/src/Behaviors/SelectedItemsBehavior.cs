@@ -113,6 +113,7 @@ namespace SelvoFen.App.Rise.Win.Behaviors
                 target.Clear();
                 foreach (object s in source)
                     target.Add(s);
+                needToWork.ReleaseMutex();
             }
             catch (Exception)
             {
