@@ -14,8 +14,11 @@ namespace SelvoFen.App.Rise.Win.Behaviors
     public class SelectedItemsBindingListBehavior : ViewModelBase
     {
         public static readonly DependencyProperty SelectedItemsProperty =
-            DependencyProperty.RegisterAttached("SelectedItems", typeof(IBindingList), typeof(SelectedItemsBindingListBehavior),
+            DependencyProperty.RegisterAttached("SelectedItems", typeof(INotifyCollectionChanged), typeof(SelectedItemsBindingListBehavior),
                 new PropertyMetadata(OnSelectedItemsPropertyChanged));
+
+        private static readonly DependencyProperty BehaviorProperty =
+            DependencyProperty.RegisterAttached("Behavior", typeof(SelectedItemsBindingListBehavior), typeof(SelectedItemsBindingListBehavior));
 
         private readonly RadMultiColumnComboBox comboBox;
         private readonly IBindingList selectedItems;
@@ -42,11 +45,18 @@ namespace SelvoFen.App.Rise.Win.Behaviors
 
         private static void OnSelectedItemsPropertyChanged(DependencyObject dependencyObject, DependencyPropertyChangedEventArgs e)
         {
+            if (dependencyObject.GetValue(BehaviorProperty) is SelectedItemsBindingListBehavior oldBehavior)
+            {
+                oldBehavior.UnsubscribeFromEvents();
+                dependencyObject.ClearValue(BehaviorProperty);
+            }
+
             // Null or non-IBindingList values attach nothing.
             if (dependencyObject is RadMultiColumnComboBox combo && e.NewValue is IBindingList items)
             {
                 SelectedItemsBindingListBehavior behavior = new(combo, items);
                 behavior.Attach();
+                dependencyObject.SetValue(BehaviorProperty, behavior);
             }
         }
 
