@@ -19,7 +19,7 @@ namespace SelvoFen.App.Rise.Win.Controls.Base
           nameof(Icon),
           typeof(FontAwesomeIcon),
           typeof(CircleImageButton),
-          new UIPropertyMetadata(null));
+          new UIPropertyMetadata(default(FontAwesomeIcon)));
 
         public static readonly DependencyProperty CommandProperty =
             DependencyProperty.Register(
