@@ -81,22 +81,22 @@ namespace SelvoFen.App.Rise.Win.Controls.Base
 
         public int? MinWidthOfContent
         {
-            get { return (int)GetValue(MinWidthOfContentProperty); }
+            get { return (int?)GetValue(MinWidthOfContentProperty); }
             set { SetValue(MinWidthOfContentProperty, value); }
         }
 
         public static readonly DependencyProperty MinWidthOfContentProperty =
-            DependencyProperty.Register("MinWidthOfContent", typeof(int), typeof(VerificationMask),
+            DependencyProperty.Register("MinWidthOfContent", typeof(int?), typeof(VerificationMask),
             new UIPropertyMetadata(null));
 
         public int? MinWidthOfLibelle
         {
-            get { return (int)GetValue(MinWidthOfLibelleProperty); }
+            get { return (int?)GetValue(MinWidthOfLibelleProperty); }
             set { SetValue(MinWidthOfLibelleProperty, value); }
         }
 
         public static readonly DependencyProperty MinWidthOfLibelleProperty =
-            DependencyProperty.Register("MinWidthOfLibelle", typeof(int), typeof(VerificationMask),
+            DependencyProperty.Register("MinWidthOfLibelle", typeof(int?), typeof(VerificationMask),
             new UIPropertyMetadata(null));
 
         /// <summary>
