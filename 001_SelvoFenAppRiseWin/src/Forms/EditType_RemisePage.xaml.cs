@@ -1,6 +1,7 @@
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Rise.Win.Helpers;
 using ReactiveUI;
+using System.Windows;
 using System.Windows.Controls;
 
 namespace SelvoFen.App.Rise.Win.Forms
@@ -15,7 +16,14 @@ namespace SelvoFen.App.Rise.Win.Forms
             this.WhenAnyValue(x => x.ViewModel).BindTo(this, x => x.DataContext);
         }
 
-        public Type_RemiseEditItemViewModel ViewModel { get; set; }
+        public static readonly DependencyProperty ViewModelProperty = DependencyProperty.Register(
+            nameof(ViewModel), typeof(Type_RemiseEditItemViewModel), typeof(EditType_RemisePage), new PropertyMetadata(null));
+
+        public Type_RemiseEditItemViewModel ViewModel
+        {
+            get => (Type_RemiseEditItemViewModel)GetValue(ViewModelProperty);
+            set => SetValue(ViewModelProperty, value);
+        }
         object IViewFor.ViewModel
         {
             get => ViewModel;
