@@ -1,5 +1,6 @@
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using ReactiveUI;
+using System.Windows;
 using System.Windows.Controls;
 
 namespace SelvoFen.App.Rise.Win.Forms
@@ -16,7 +17,14 @@ namespace SelvoFen.App.Rise.Win.Forms
                 .BindTo(this, x => x.DataContext);
         }
 
-        public Type_TicketEditItemViewModel ViewModel { get; set; }
+        public static readonly DependencyProperty ViewModelProperty =
+            DependencyProperty.Register("ViewModel", typeof(Type_TicketEditItemViewModel), typeof(EditType_TicketPage), new PropertyMetadata(null));
+
+        public Type_TicketEditItemViewModel ViewModel
+        {
+            get { return (Type_TicketEditItemViewModel)GetValue(ViewModelProperty); }
+            set { SetValue(ViewModelProperty, value); }
+        }
 
         /// <summary>
         /// The cast throws on a view model of another type.
