@@ -1,5 +1,6 @@
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using ReactiveUI;
+using System.Windows;
 using System.Windows.Controls;
 
 namespace SelvoFen.App.Rise.Win.Forms
@@ -17,7 +18,13 @@ namespace SelvoFen.App.Rise.Win.Forms
                 .BindTo(this, x => x.DataContext);
         }
 
-        public Type_Cout_SupplementaireEditItemViewModel ViewModel { get; set; }
+        public static readonly DependencyProperty ViewModelProperty = DependencyProperty.Register(
+            "ViewModel", typeof(Type_Cout_SupplementaireEditItemViewModel), typeof(EditTypes_Cout_SupplementairePage), new PropertyMetadata(null));
+
+        public Type_Cout_SupplementaireEditItemViewModel ViewModel {
+            get { return (Type_Cout_SupplementaireEditItemViewModel) GetValue(ViewModelProperty); }
+            set { SetValue(ViewModelProperty, value); }
+        }
 
         /// <summary>
         /// The cast throws for any other view model type.
