@@ -1,5 +1,6 @@
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using ReactiveUI;
+using System.Windows;
 using System.Windows.Controls;
 
 namespace SelvoFen.App.Rise.Win.Forms
@@ -16,7 +17,14 @@ namespace SelvoFen.App.Rise.Win.Forms
                 .BindTo(this, x => x.DataContext);
         }
 
-        public Veille_SanitaireEditItemViewModel ViewModel { get; set; }
+        public static readonly DependencyProperty ViewModelProperty =
+            DependencyProperty.Register("ViewModel", typeof(Veille_SanitaireEditItemViewModel), typeof(EditVeille_SanitairePage));
+
+        public Veille_SanitaireEditItemViewModel ViewModel
+        {
+            get { return (Veille_SanitaireEditItemViewModel)GetValue(ViewModelProperty); }
+            set { SetValue(ViewModelProperty, value); }
+        }
 
         /// <summary>
         /// Any other view model type throws on this cast.
