@@ -386,8 +386,9 @@ namespace SelvoFen.App.Rise.Win.Helpers
             {
                 var key = className + "__" + item.Header?.ToString();
 
-                // The value returned is not applied to DisplayIndex.
-                LocalCacheService.Current.OrderColumnCacheStore.GetColumnOrder(key).Wait();
+                // The value returned is applied to DisplayIndex.
+                if (LocalCacheService.Current.OrderColumnCacheStore.GetColumnOrder(key).Wait() is int savedIndex)
+                    item.DisplayIndex = savedIndex;
             }
         }
     }
