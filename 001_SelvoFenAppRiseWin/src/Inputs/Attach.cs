@@ -15,7 +15,7 @@ namespace SelvoFen.App.Rise.Win.Inputs
         public static readonly DependencyProperty InputBindingsProperty =
             DependencyProperty.RegisterAttached("InputBindings",
                 typeof(InputBindingCollection), typeof(Attach),
-                new FrameworkPropertyMetadata(new InputBindingCollection(),
+                new FrameworkPropertyMetadata(null,
                     (sender, e) =>
                     {
                         var element = sender as UIElement;
@@ -23,11 +23,12 @@ namespace SelvoFen.App.Rise.Win.Inputs
                         // Clears first so a new collection replaces the element's bindings instead
                         // of adding to them; a non-UIElement target is ignored.
                         element.InputBindings.Clear();
-                        element.InputBindings.AddRange((InputBindingCollection)e.NewValue);
+                        if (e.NewValue != null)
+                            element.InputBindings.AddRange((InputBindingCollection)e.NewValue);
                     }));
         public static InputBindingCollection GetInputBindings(UIElement element)
         {
-            return (InputBindingCollection)element.GetValue(InputBindingsProperty);
+            return (InputBindingCollection)element.GetValue(InputBindingsProperty) ?? element.InputBindings;
         }
         public static void SetInputBindings(UIElement element, InputBindingCollection inputBindings)
         {
