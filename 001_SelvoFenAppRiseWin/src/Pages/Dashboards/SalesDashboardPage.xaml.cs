@@ -37,7 +37,14 @@ namespace SelvoFen.App.Rise.Win.Pages.Dashboards
 
         #region Properties
         #region ViewModel
-        public SalesDashboardPageViewModel ViewModel { get; set; }
+        public static readonly DependencyProperty ViewModelProperty =
+            DependencyProperty.Register(nameof(ViewModel), typeof(SalesDashboardPageViewModel), typeof(SalesDashboardPage));
+
+        public SalesDashboardPageViewModel ViewModel
+        {
+            get { return (SalesDashboardPageViewModel)GetValue(ViewModelProperty); }
+            set { SetValue(ViewModelProperty, value); }
+        }
 
         /// <summary>
         /// ReactiveUI sets the view model through this untyped member. A null value passes through,
