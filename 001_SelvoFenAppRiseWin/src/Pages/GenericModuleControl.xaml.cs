@@ -75,9 +75,9 @@ public partial class GenericModuleControl
                 var selected =
                     (DataContext as CrudPageViewModel)?.SelectionUnit ==
                     VirtualGridSelectionUnit.Row
-                        ? (DataContext as CrudPageViewModel)?.SelectedCells?.Any(
-                            x => x.RowIndex == e.RowIndex && x.ColumnIndex == e.ColumnIndex)
-                        : (DataContext as CrudPageViewModel)?.SelectedRowIndexes?.Contains(e.RowIndex);
+                        ? (DataContext as CrudPageViewModel)?.SelectedRowIndexes?.Contains(e.RowIndex)
+                        : (DataContext as CrudPageViewModel)?.SelectedCells?.Any(
+                            x => x.RowIndex == e.RowIndex && x.ColumnIndex == e.ColumnIndex);
                 // A selected cell shows gold on red and returns early, so a row's data colour
                 // never hides the selection.
                 if (selected ?? false)
