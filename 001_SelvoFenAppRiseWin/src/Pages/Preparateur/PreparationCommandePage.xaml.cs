@@ -16,12 +16,14 @@ namespace SelvoFen.App.Rise.Win.Pages.Preparateur
         {
             InitializeComponent();
             this.WhenAnyValue(x => x.ViewModel).BindTo(this, x => x.DataContext);
-            // The timer runs for the page's whole life, but it only changes colours while the
+            // The timer runs while the page is loaded, but it only changes colours while the
             // current order is an export.
             var timer = new DispatcherTimer();
             timer.Tick += new EventHandler(timer_Tick);
             timer.Interval = new TimeSpan(0, 0, 0, 0, 500);
             timer.Start();
+            Loaded += (s, e) => timer.Start();
+            Unloaded += (s, e) => timer.Stop();
         }
 
         public PreparationCommandePageViewModel ViewModel { get; set; }
