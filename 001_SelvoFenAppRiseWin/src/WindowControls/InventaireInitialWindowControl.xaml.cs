@@ -20,7 +20,13 @@ namespace SelvoFen.App.Rise.Win.WindowControls
 
         }
 
-        public InventaireInitialWindowViewModel ViewModel { get; set; }
+        private InventaireInitialWindowViewModel _viewModel;
+
+        public InventaireInitialWindowViewModel ViewModel
+        {
+            get { return _viewModel; }
+            set { _viewModel = value; this.DataContext = value; }
+        }
 
         object IViewFor.ViewModel
         {
