@@ -28,7 +28,17 @@ public partial class OrganisationReceptionWindowControl : IViewFor<OrganisationR
         this.WhenAnyValue(x => x.ViewModel).BindTo(this, x => x.DataContext);
     }
 
-    public OrganisationReceptionWindowViewModel ViewModel { get; set; }
+    private OrganisationReceptionWindowViewModel _viewModel;
+
+    public OrganisationReceptionWindowViewModel ViewModel
+    {
+        get => _viewModel;
+        set
+        {
+            _viewModel = value;
+            DataContext = value;
+        }
+    }
 
     object IViewFor.ViewModel
     {
