@@ -1,4 +1,5 @@
 using System.Reactive.Disposables;
+using System.Windows;
 using SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls;
 using ReactiveUI;
 using Telerik.Windows.Controls;
@@ -22,7 +23,14 @@ namespace SelvoFen.App.Rise.Win.WindowControls
             this.WhenAnyValue(x => x.ViewModel).BindTo(this, x => x.DataContext);
         }
 
-        public ReceptionWindowViewModel ViewModel { get; set; }
+        public static readonly DependencyProperty ViewModelProperty = DependencyProperty.Register(
+            nameof(ViewModel), typeof(ReceptionWindowViewModel), typeof(ReceptionWindowControl));
+
+        public ReceptionWindowViewModel ViewModel
+        {
+            get => (ReceptionWindowViewModel)GetValue(ViewModelProperty);
+            set => SetValue(ViewModelProperty, value);
+        }
 
         object IViewFor.ViewModel
         {
