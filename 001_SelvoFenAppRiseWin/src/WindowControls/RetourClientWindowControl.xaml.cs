@@ -1,5 +1,6 @@
 using SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls;
 using ReactiveUI;
+using System.Windows;
 using System.Windows.Controls;
 
 namespace SelvoFen.App.Rise.Win.WindowControls
@@ -18,7 +19,14 @@ namespace SelvoFen.App.Rise.Win.WindowControls
 
         }
 
-        public SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls.RetourClientWindowViewModel ViewModel { get; set; }
+        public static readonly DependencyProperty ViewModelProperty =
+            DependencyProperty.Register("ViewModel", typeof(SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls.RetourClientWindowViewModel), typeof(RetourClientWindowControl), new PropertyMetadata(null));
+
+        public SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls.RetourClientWindowViewModel ViewModel
+        {
+            get { return (SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls.RetourClientWindowViewModel)GetValue(ViewModelProperty); }
+            set { SetValue(ViewModelProperty, value); }
+        }
 
         object IViewFor.ViewModel
         {
