@@ -38,7 +38,14 @@ namespace SelvoFen.App.Rise.Win.WindowControls
         #region Proprietes
 
 
-        public ShowClientsNonMouvementesWindowViewModel ViewModel { get; set; }
+        public static readonly DependencyProperty ViewModelProperty =
+            DependencyProperty.Register(nameof(ViewModel), typeof(ShowClientsNonMouvementesWindowViewModel), typeof(ShowClientsNonMouvementesWindowControl), new PropertyMetadata(null));
+
+        public ShowClientsNonMouvementesWindowViewModel ViewModel
+        {
+            get { return (ShowClientsNonMouvementesWindowViewModel)GetValue(ViewModelProperty); }
+            set { SetValue(ViewModelProperty, value); }
+        }
 
         object IViewFor.ViewModel
         {
