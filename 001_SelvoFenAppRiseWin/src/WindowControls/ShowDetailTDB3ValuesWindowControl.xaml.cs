@@ -38,7 +38,17 @@ namespace SelvoFen.App.Rise.Win.WindowControls
         #region Proprietes
 
 
-        public ShowDetailTDB3ValuesWindowViewModel ViewModel { get; set; }
+        private ShowDetailTDB3ValuesWindowViewModel _viewModel;
+
+        public ShowDetailTDB3ValuesWindowViewModel ViewModel
+        {
+            get { return _viewModel; }
+            set
+            {
+                _viewModel = value;
+                DataContext = value;
+            }
+        }
 
         object IViewFor.ViewModel
         {
