@@ -39,6 +39,9 @@ namespace SelvoFen.App.Rise.Win.WindowControls
             blinkTimerTB.Interval = new TimeSpan(0, 0, 0, 0, 500);
             blinkTimerTB.Start();
 
+            Loaded += (s, e) => { blinkTimer.Start(); blinkTimerTB.Start(); };
+            Unloaded += (s, e) => { blinkTimer.Stop(); blinkTimerTB.Stop(); };
+
         }
 
         public PreparationWindowViewModel ViewModel { get; set; }
