@@ -97,7 +97,7 @@ namespace SelvoFen.App.Rise.Win.Windows
         {
             // Clicking anywhere closes the window only in tablet mode and only when no cancel
             // button is shown; Result stays false.
-            if (ShellViewModel.Current?.ConnectedUser?.IsTabletteMode.HasValue == true && !ShowCancelButton)
+            if (ShellViewModel.Current?.ConnectedUser?.IsTabletteMode == true && !ShowCancelButton)
             {
                 Close();
             }
