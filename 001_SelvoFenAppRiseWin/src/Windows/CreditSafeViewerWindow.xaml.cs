@@ -101,7 +101,7 @@ namespace SelvoFen.App.Rise.Win.Windows
             {
                 bool noname = false;
                 // Array elements have no property name, so they are labelled by position instead.
-                string name = child.Name;
+                string name = child is JValue ? null : child.Name;
                 if (string.IsNullOrEmpty(name))
                 {
                     // Each pass adds exactly one row, so the count gives a 1-based index: the
@@ -109,7 +109,7 @@ namespace SelvoFen.App.Rise.Win.Windows
                     name = "Elément " + (panel.Children.Count + 1);
                     noname = true;
                 }
-                var value = child.Value;
+                var value = child is JValue ? child.ToString(Formatting.None) : child.Value;
 
                 // When an element yields no value, its own JSON text is displayed instead.
                 if (value == null)
