@@ -356,11 +356,12 @@ namespace SelvoFen.App.Rise.Win.Windows
             }
             else
             {
-                // The dark branch loads the same dictionaries as the light one, except for Chart.
+                // The dark branch loads the same dictionaries as the light one.
                 Telerik.Windows.Controls.Windows11Palette.LoadPreset(Telerik.Windows.Controls.Windows11Palette.ColorVariation.Dark);
 
                 app.Resources.MergedDictionaries.Add(new System.Windows.ResourceDictionary() { Source = new Uri(GetTelerikThemeName() + ";component/Themes/System.Windows.xaml", UriKind.RelativeOrAbsolute) });
                 app.Resources.MergedDictionaries.Add(new System.Windows.ResourceDictionary() { Source = new Uri(GetTelerikThemeName() + ";component/Themes/Telerik.Windows.Controls.xaml", UriKind.RelativeOrAbsolute) });
+                app.Resources.MergedDictionaries.Add(new System.Windows.ResourceDictionary() { Source = new Uri(GetTelerikThemeName() + ";component/Themes/Telerik.Windows.Controls.Chart.xaml", UriKind.RelativeOrAbsolute) });
                 app.Resources.MergedDictionaries.Add(new System.Windows.ResourceDictionary() { Source = new Uri(GetTelerikThemeName() + ";component/Themes/Telerik.Windows.Controls.Input.xaml", UriKind.RelativeOrAbsolute) });
                 app.Resources.MergedDictionaries.Add(new System.Windows.ResourceDictionary() { Source = new Uri(GetTelerikThemeName() + ";component/Themes/Telerik.Windows.Controls.Data.xaml", UriKind.RelativeOrAbsolute) });
                 app.Resources.MergedDictionaries.Add(new System.Windows.ResourceDictionary() { Source = new Uri(GetTelerikThemeName() + ";component/Themes/Telerik.Windows.Controls.GridView.xaml", UriKind.RelativeOrAbsolute) });
