@@ -94,7 +94,7 @@ namespace SelvoFen.App.Rise.Win.Windows
                     this.PreviewMouseDown += (sender, e) =>
                     {
                         var mousePos = e.GetPosition(this);
-                        var screenPos = this.PointToScreen(mousePos);
+                        var screenPos = PresentationSource.FromVisual(this).CompositionTarget.TransformFromDevice.Transform(this.PointToScreen(mousePos));
                         var w = Window.GetWindow(this);
                         var rect = new Rect(w.Left, w.Top, w.Width, w.Height);
 
@@ -150,7 +150,8 @@ namespace SelvoFen.App.Rise.Win.Windows
             if (cancelCommand is object && manualClose)
             {
                 e.Cancel = true;
-                _ = Task.Run(async () => await cancelCommand.Execute(Unit.Default));
+                await Task.Yield();
+                await cancelCommand.Execute(Unit.Default);
             }
             return;
         }
