@@ -89,7 +89,7 @@ namespace SelvoFen.App.BufferMemory
 
     /// <summary>
     /// Maps keys to weak references, so cached values can still be collected by the garbage
-    /// collector. The dictionary has no lock.
+    /// collector. Every dictionary access takes a lock on the dictionary.
     /// </summary>
     public class WeakBufferMemory<TKey, TValue> where TValue : class
     {
@@ -117,16 +117,19 @@ namespace SelvoFen.App.BufferMemory
         {
             // A hit returns the existing target without awaiting createValue.
             TValue value = null;
-            if (!memory.TryGetValue(key, out var weakValue))
+            WeakReference<TValue> weakValue;
+            bool found;
+            lock (memory) found = memory.TryGetValue(key, out weakValue);
+            if (!found)
             {
                 value = await createValue.Invoke();
-                memory[key] = new WeakReference<TValue>(value);
+                lock (memory) memory[key] = new WeakReference<TValue>(value);
                 // With a negative validity the key is never removed on a timer. With zero or more,
                 // the key is dropped after that many ms, counted from creation.
                 if (validityInMs >= 0)
                 {
-                    // Fire and forget: the removal runs on the thread pool, concurrently with
-                    // other dictionary calls.
+                    // Fire and forget: the removal runs on the thread pool and takes the same
+                    // lock as the other dictionary calls.
                     _ = Task.Run(async () =>
                     {
                         await RemoveKeyAsync(key, validityInMs);
@@ -149,6 +152,7 @@ namespace SelvoFen.App.BufferMemory
             await Task.Delay(ms);
             // Removes the key even if it was refreshed or reset since; exceptions from the removal
             // are swallowed.
+            lock (memory)
             if (memory.TryGetValue(key, out _))
             {
                 try
@@ -168,12 +172,15 @@ namespace SelvoFen.App.BufferMemory
         public TValue GetOrCreate(TKey key, Func<TValue> createValue)
         {
             TValue value = null;
-            if (!memory.TryGetValue(key, out var weakValue))
+            WeakReference<TValue> weakValue;
+            bool found;
+            lock (memory) found = memory.TryGetValue(key, out weakValue);
+            if (!found)
             {
                 value = createValue.Invoke();
                 // Entries made by the synchronous path never expire; only Clear or a collected
                 // target makes them be rebuilt.
-                memory[key] = new WeakReference<TValue>(value);
+                lock (memory) memory[key] = new WeakReference<TValue>(value);
             }
             else if (!weakValue.TryGetTarget(out value))
             {
@@ -196,6 +203,7 @@ namespace SelvoFen.App.BufferMemory
         {
             // A new key is always stored and returns true. An existing key is replaced only when
             // overwrite is set; the return value says whether it was replaced.
+            lock (memory)
             if (!memory.TryGetValue(key, out var weakValue))
             {
                 memory[key] = new WeakReference<TValue>(value);
@@ -210,7 +218,7 @@ namespace SelvoFen.App.BufferMemory
 
         public void Clear()
         {
-            memory.Clear();
+            lock (memory) memory.Clear();
         }
     }
 }
