@@ -73,7 +73,7 @@ namespace SelvoFen.App.DataStores
 
         public async Task<bool> PrintAsync(string nom_imprimante)
         {
-            return await GetItemOnlyIfConnected<bool>($"{ApiItemName}/Print/{nom_imprimante}",this);   
+            return await GetItemOnlyIfConnected<bool>($"{ApiItemName}/Print/{Uri.EscapeDataString(nom_imprimante ?? string.Empty)}",this);   
         }
 
         /// <summary>
