@@ -366,7 +366,7 @@ namespace SelvoFen.App.DataStores
         /// Renvoie l'article référent ou enfant avec la première DLUO au delà de date_depart
         /// </summary>
         public async Task<Vue_Article_List_Light> GetArticlesReferentsOuEnfantFirstDLUOAsync(long idarticle, DateTime date_depart, double quantite, long client) 
-            => await GetItemOnlyIfConnected<Vue_Article_List_Light>($"{ApiItemName}/GetArticlesReferentsOuEnfantFirstDLUO/{idarticle.ToString()}/{DateTimeConverter.ConvertForUrlWithoutTime(date_depart)}/{quantite.ToString()}/{client.ToString()}", this);
+            => await GetItemOnlyIfConnected<Vue_Article_List_Light>($"{ApiItemName}/GetArticlesReferentsOuEnfantFirstDLUO/{idarticle.ToString()}/{DateTimeConverter.ConvertForUrlWithoutTime(date_depart)}/{quantite.ToString(System.Globalization.CultureInfo.InvariantCulture)}/{client.ToString()}", this);
             
         /// <summary>
         /// Sent as a POST with the payload in the body, unlike MAJFTAsync, which passes its
