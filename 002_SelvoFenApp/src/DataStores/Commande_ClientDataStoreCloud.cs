@@ -235,9 +235,9 @@ namespace SelvoFen.App.DataStores
         }
         public async Task<bool> WarningClientDeleteAsync(long identifiantcc, string raison)
         {
-            // The reason text goes into the path without encoding, so a "/", "?" or "#" in it
-            // changes the route the server sees.
-            return await GetItemOnlyIfConnected<bool>(ApiItemName + "/WarningClientDelete/" + identifiantcc + "/" + raison);
+            // The reason text is escaped as a single path segment, so a "/", "?" or "#" in it
+            // no longer changes the route; a "/" reaches the server as "%2F".
+            return await GetItemOnlyIfConnected<bool>(ApiItemName + "/WarningClientDelete/" + identifiantcc + "/" + Uri.EscapeDataString(raison ?? ""));
         }
 
         /// <summary>
