@@ -271,7 +271,7 @@ namespace SelvoFen.App.DataStores
         /// </summary>
         public async Task<IEnumerable<Vue_Commande_Type_Palette_List>> GetCommande_Type_PalettesAsync(Type_Palette item)
         {
-            return await GetListOnlyIfConnectedAndItemNotNull<Vue_Commande_Type_Palette_List>($"{ApiItemName}/{item?.Identifiant ?? 0}/Budget_Articles", item, this);
+            return await GetListOnlyIfConnectedAndItemNotNull<Vue_Commande_Type_Palette_List>($"{ApiItemName}/{item?.Identifiant ?? 0}/Commande_Type_Palettes", item, this);
         }
 
         public async Task<IEnumerable<Vue_Ordre_Transport_Type_Palette_List>> GetOrdre_Transport_Type_PalettesAsync(Type_Palette item)
