@@ -40,7 +40,7 @@ namespace SelvoFen.App.DataStores
 
         public async Task<IEnumerable<Vue_Categorie_List>> GetCategoriesAsync(Famille item)
         {
-            return await BaseDataStoreCloud.GetListOnlyIfConnectedAndItemNotNull<Vue_Categorie_List>($"{ApiItemName}/{item?.Identifiant ?? 0}/Veille_Sanitaires", item, this);
+            return await BaseDataStoreCloud.GetListOnlyIfConnectedAndItemNotNull<Vue_Categorie_List>($"{ApiItemName}/{item?.Identifiant ?? 0}/Categories", item, this);
         }
 
         public async Task<IEnumerable<Vue_Mouvement_Interne_List>> GetDetail_Mouvement_InternesAsync(Famille item)
