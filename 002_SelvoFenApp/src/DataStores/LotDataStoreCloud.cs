@@ -2,6 +2,7 @@
 
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading.Tasks;
 using SelvoFen.Entities;
 using SelvoFen.Entities.Base;
@@ -55,12 +56,12 @@ public partial class LotDataStoreCloud : BaseDataStoreCloud<Lot, Vue_Lot_List>
     => await GetItemOnlyIfConnected<Vue_Lot_List>(ApiItemName + "/Numero/" + (string.IsNullOrEmpty(Numero) ? "0" : Numero) + "/Fournisseur/" + fourniseurId + "/Article/" + articleId + "/DLUO/" + DateTimeConverter.ConvertForUrlWithoutTime(dluo));
 
     /// <summary>
-    /// qte is concatenated using the current culture's formatting. For example, 1.5 may render as
-    /// "1,5" in a French culture.
+    /// qte is concatenated using invariant culture formatting. For example, 1.5 always renders as
+    /// "1.5".
     /// </summary>
     public async Task<Vue_Palette_List> GetPaletteWithSpaceAsync(Lot item, double qte)
 
-    => await GetItemOnlyIfConnectedAndItemNotNull<Vue_Palette_List>(ApiItemName + "/" + (item?.Identifiant ?? 0) + "/Palette/" + qte, item);
+    => await GetItemOnlyIfConnectedAndItemNotNull<Vue_Palette_List>(ApiItemName + "/" + (item?.Identifiant ?? 0) + "/Palette/" + qte.ToString(CultureInfo.InvariantCulture), item);
 
 
     public async Task<IEnumerable<Vue_Expedition_Fournisseur_Contenu_List>> GetExpedition_Fournisseur_ContenusAsync(Lot item)
