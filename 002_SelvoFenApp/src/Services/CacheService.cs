@@ -71,11 +71,11 @@ namespace SelvoFen.App.Services
         {
             // Each store is written out before it is disposed, and the cache system is shut down
             // only after both are closed.
-            LocalCache.Flush();
+            await LocalCache.Flush().ToTask();
             LocalCache.Dispose();
-            MemoryCache.Flush();
+            await MemoryCache.Flush().ToTask();
             MemoryCache.Dispose();
-            CacheDatabase.Shutdown();
+            await CacheDatabase.Shutdown().ToTask();
         }
     }
 }
