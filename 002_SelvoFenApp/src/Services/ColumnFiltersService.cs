@@ -25,7 +25,7 @@ namespace SelvoFen.App.Services
         }
         public object Get(string key)
         {
-            return ColumnsFilters.FirstOrDefault(x => x.Key == key);
+            return ColumnsFilters.FirstOrDefault(x => x.Key == key).Value;
         }
         /// <summary>
         /// A key that is not present is ignored.
