@@ -39,8 +39,6 @@ namespace SelvoFen.App.Services
                 {
                     client.Timeout = TimeSpan.FromMinutes(10);
 
-                    client.AddMivitroAuthentication();
-
                     // The postal code is appended as is, without URL encoding.
                     var str = await client.GetStringAsync("https://geo.api.gouv.fr/communes?codePostal=" + codePostal + "&fields=nom,code,codesPostaux,codeDepartement&format=json&geometry=centre");
 
