@@ -47,16 +47,14 @@ namespace SelvoFen.App.Services
                     {
                         return true;
                     }
-                    else if (this.globalSecurity.UserGroupSecurity != null)
+                    else if (this.globalSecurity.UserGroupSecurity != null
+                        && this.globalSecurity.UserGroupSecurity.GetProperty(securityKey))
                     {
-                        if (this.globalSecurity.UserGroupSecurity.GetProperty(securityKey))
-                        {
-                            return true;
-                        }
-                        else if (this.globalSecurity.UserSecurity != null)
-                        {
-                            return this.globalSecurity.UserSecurity.GetProperty(securityKey);
-                        }
+                        return true;
+                    }
+                    else if (this.globalSecurity.UserSecurity != null)
+                    {
+                        return this.globalSecurity.UserSecurity.GetProperty(securityKey);
                     }
 
                 }
