@@ -77,7 +77,7 @@ namespace SelvoFen.App.Services
             {
                 while (true)
                 {
-                    // The lock is taken on each pass of the loop but released only in finally.
+                    // The lock is taken on each pass of the loop and released before the delay or in finally.
                     this.mutex.WaitOne();
                     if (!this.waitings.ContainsKey(code))
                     {
@@ -100,6 +100,7 @@ namespace SelvoFen.App.Services
 
                     // With a thread-affine Mutex, the continuation after this delay may resume on
                     // another thread.
+                    this.mutex.ReleaseMutex();
                     await Task.Delay(100);
                 }
 
@@ -140,8 +141,8 @@ namespace SelvoFen.App.Services
                 {
                     // The value is set before InProgress is cleared, so a waiter never sees the
                     // end flag without the result.
-                    await Task.Run(() => value.value = content);
-                    await Task.Run(() => value.InProgress = false);
+                    value.value = content;
+                    value.InProgress = false;
                 }
             }
             catch (Exception)
