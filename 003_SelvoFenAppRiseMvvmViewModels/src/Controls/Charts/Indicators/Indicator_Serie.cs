@@ -45,7 +45,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Controls.Charts.Indicators
       {
         // The first value on an empty series is added MaxItems times so the chart starts full
         // width. Example: MaxItems 5 gives five equal points.
-        for(int cpt=1; cpt<= (Series[0].Values.Count == 0 ? MaxItems : 1); cpt++)
+        for(int cpt=1, toAdd = (Series[0].Values.Count == 0 ? MaxItems : 1); cpt<= toAdd; cpt++)
           Series[0].Values.Add(new ObservableValue(value));
         // Every later call adds one point, so removing the oldest keeps the count at MaxItems.
         if (Series[0].Values.Count > MaxItems)
