@@ -161,10 +161,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             this.WhenAnyValue(x => x.Sensible.Value, x => x.Fournisseur.Value).Subscribe((m) =>
             {
-                // A sensitive product cannot keep a laboratory supplier. The flag is cleared on
-                // the selected supplier object itself.
+                // A sensitive product cannot keep a laboratory supplier. The supplier is
+                // deselected.
                 if (m.Item1 == true && m.Item2?.IsLaboratoire == true)
-                    m.Item2.IsLaboratoire = false;
+                    Fournisseur.Value = null;
             });
 
             // Skip(1) avoids an extra run on subscribe, because ImportRegroupement is called
@@ -243,7 +243,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             {
                 // The date is stamped only when the box becomes checked on a record that was not
                 // already counter-validated.
-                Date_ContreValidation_FT.Value = m == true && item?.ContreValidation_FT != true && item?.ContreValidation_FT_Salarie != null ? DateTime.Now : null;
+                Date_ContreValidation_FT.Value = m == true && item?.ContreValidation_FT != true ? DateTime.Now : null;
                 if (m != true || item?.ContreValidation_FT_Salarie == null)
                 {
                     ContreValidation_FT_Salarie.Value = null;
