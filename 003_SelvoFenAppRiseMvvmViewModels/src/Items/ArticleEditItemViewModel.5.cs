@@ -302,9 +302,13 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             // The row closed is the first one with no end date, and only if some row starts before
             // the latest start date. It is closed the day before that latest start, e.g. latest
-            // start 10 March gives an end date of 9 March. If no row qualifies, FirstOrDefault
-            // returns null and the assignment throws.
-            this.ListPrix_Achat_Article.FirstOrDefault(paa => paa.Date_Fin == null && this.ListPrix_Achat_Article.Any(paa2 => paa2.Date_Debut < this.ListPrix_Achat_Article.Max(paa3 => paa3.Date_Debut))).Date_Fin = this.ListPrix_Achat_Article.Max(paa3 => paa3.Date_Debut).Value.AddDays(-1); //on veut avoir fermé tous les autres avant d'ouvrir le suivant
+            // start 10 March gives an end date of 9 March. If no row qualifies, nothing is
+            // changed.
+            var paaToClose = this.ListPrix_Achat_Article.FirstOrDefault(paa => paa.Date_Fin == null && this.ListPrix_Achat_Article.Any(paa2 => paa2.Date_Debut < this.ListPrix_Achat_Article.Max(paa3 => paa3.Date_Debut)));
+            if (paaToClose != null)
+            {
+                paaToClose.Date_Fin = this.ListPrix_Achat_Article.Max(paa3 => paa3.Date_Debut).Value.AddDays(-1); //on veut avoir fermé tous les autres avant d'ouvrir le suivant
+            }
         }
 
         public async Task RecalculateFAF_Change()
