@@ -66,6 +66,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
         #region Events_OnRaisePropertyChanged
 
+        private bool isRevertingValidite;
+
         protected override async void Validite_OnRaisePropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             // Permet aux services qualité de désactiver un article
@@ -103,11 +105,13 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     this.isUnArchive = true;
                 }
             }
-            else
+            else if (!this.isRevertingValidite)
             {
-                // Users without the archive right get only this message. The handler makes no
-                // change to Valide.
+                // Users without the archive right get this message and Valide is set back.
                 MessageBoxService.Current.ShowMessageBoxInformation("Pour modifier la validité d'un article, merci de contacter le service Qualité");
+                this.isRevertingValidite = true;
+                this.Valide.Value = this.Valide.Value != true;
+                this.isRevertingValidite = false;
             }
         }
 
@@ -153,7 +157,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         {
             if (this.Is_Not_Facturable.Value == true)
             {
-                this.IsRepFacturable.Value = true;
+                this.IsRepFacturable.Value = false;
             }
         }
 
