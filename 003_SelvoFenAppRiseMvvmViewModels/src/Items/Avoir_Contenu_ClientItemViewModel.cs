@@ -365,11 +365,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items {
                     double moyenne = 0d;
                     // on reprends le prix de la facture d’origine s’il existe
                     if (Detail_Facture_Client != null) {
-                        // The null-forgiving cast is reached only when the condition above held.
+                        // This line is reached only when the condition above held.
                         // With an invoice line present, a null REP_UVC fails the "> 0" test, so
                         // this only runs if the article is REP-facturable. In that case a null
-                        // value would throw here.
-                        moyenne = (double)((Detail_Facture_Client?.REP_UVC)!);
+                        // value counts as 0.
+                        moyenne = Detail_Facture_Client?.REP_UVC ?? 0d;
                     }
                     // sinon on calcule la moyenne du prix des factures avec la « date avoir client » moins un an dans le passé,
                     else {
