@@ -198,7 +198,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 if (taux == null) {
                     /* Par défaut, on reprend le taux de l'article sans info de taux de la facture */
                     Vue_Article_List article = await DataAccessService.Current.ArticleDataStore.GetViewItemAsync(this.Detail_Facture_Fournisseur?.Article, false);
-                    this.Taux_TVA = article.Taux_TVA;
+                    this.Taux_TVA = article?.Taux_TVA;
                 }
                 else {
                     this.Taux_TVA = taux.Identifiant;
