@@ -159,14 +159,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
         {
             var tva = await DataAccessService.Current.Taux_TVADataStore.GetViewItemAsync(x ?? 0).ConfigureAwait(true);
             // A neutralised rate keeps its own label, code and accounts, but the percentage comes
-            // from the article's rate. This assumes Article resolves to an article with a rate; a
-            // null art or tvaArt throws here.
+            // from the article's rate. With no article or no article rate, the percentage is left
+            // empty.
             if (tva?.Neutralise == true)
             {
                 var art = await DataAccessService.Current.ArticleDataStore.GetViewItemAsync(Article).ConfigureAwait(true);
-                var tvaArt = await DataAccessService.Current.Taux_TVADataStore.GetViewItemAsync(art.Taux_TVA).ConfigureAwait(true);
+                var tvaArt = art == null ? null : await DataAccessService.Current.Taux_TVADataStore.GetViewItemAsync(art.Taux_TVA).ConfigureAwait(true);
                 // Changing TVA_Valeur retriggers RecalculTotal through the first subscription.
-                TVA_Valeur = tvaArt.Valeur;
+                TVA_Valeur = tvaArt?.Valeur;
             }
             else
             {
