@@ -675,7 +675,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
 
                     // The pallet gross weight must be at least case gross × cases per pallet,
                     // rounded to 2 decimals. For example, 3.2 × 82 = 262.4.
-                    Poid_Brut_Palette.ResetVerificationRule(x => { return x.Value >= Math.Round((Poid_Brut_Colis.Value.GetValueOrDefault() * PCB_Palette.Value.GetValueOrDefault()), 2) ? new Tuple<bool, string>(Verifications.OK, string.Empty) : new Tuple<bool, string>(Verifications.KO, "Le poids Brut de la palette doit être superieur à " + Math.Round((Poid_Brut_Colis.Value.GetValueOrDefault() * PCB_Palette.Value.GetValueOrDefault()), 2).ToString()); });
+                    Poid_Brut_Palette.ResetVerificationRule(x => { return x >= Math.Round((Poid_Brut_Colis.Value.GetValueOrDefault() * PCB_Palette.Value.GetValueOrDefault()), 2) ? new Tuple<bool, string>(Verifications.OK, string.Empty) : new Tuple<bool, string>(Verifications.KO, "Le poids Brut de la palette doit être superieur à " + Math.Round((Poid_Brut_Colis.Value.GetValueOrDefault() * PCB_Palette.Value.GetValueOrDefault()), 2).ToString()); });
                     Poid_Brut_Colis.AddTestAssocie(Poid_Brut_Palette);
                     PCB_Palette.AddTestAssocie(Poid_Brut_Palette);
                     // Supply units per truck pallet may not exceed units per truck pallet. It is
