@@ -144,6 +144,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
                         Nom_Fichier.Value = string.Empty;
                         Contenu.Value = null;
                     }
+                    finally
+                    {
+                        openFile.Item2?.Dispose();
+                    }
                 }
             }
         }
