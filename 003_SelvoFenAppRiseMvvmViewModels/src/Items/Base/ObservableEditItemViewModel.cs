@@ -473,6 +473,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
                             MessageBoxService.Current.ShowMessageBoxInformation("Le commentaire de modification est obligatoire, merci de le saisir", true);
                             return false;
                         }
+                    else
+                        return false;
                 }
             }
             return true;
