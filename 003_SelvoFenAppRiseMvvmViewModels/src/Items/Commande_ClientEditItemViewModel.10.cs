@@ -135,7 +135,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     var mail = MailSender.InitializeMail("reception@warehouse.example;samples@warehouse.example");
                     // The connected employee is copied in so the warehouse can report back to
                     // them.
-                    mail = MailSender.WithCC(mail, salarie.Email_Pro);
+                    if (salarie != null)
+                        mail = MailSender.WithCC(mail, salarie.Email_Pro);
                     mail =
                         MailSender.WithSubject(mail,
                             "Demande d'échantillon - " + cde.Numero + (typesave == 1
