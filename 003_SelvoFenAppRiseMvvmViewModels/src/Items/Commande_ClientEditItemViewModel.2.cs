@@ -99,7 +99,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                             {
                                 // Region keys are the country code followed by the first two
                                 // postal code digits, for example "FR" + "69" → "FR69".
-                                var arrivee = Adresse_Livraison.Value?.Pays.Value?.Code + Adresse_Livraison.Value?.Code_Postal.Value?.Substring(0, 2);
+                                var arrivee = Adresse_Livraison.Value?.Pays.Value?.Code + ((Adresse_Livraison.Value?.Code_Postal.Value?.Length ?? 0) >= 2 ? Adresse_Livraison.Value?.Code_Postal.Value?.Substring(0, 2) : null);
                                 var depart = string.Empty;
                                 // For a direct depot, the departure region comes from the supply
                                 // grouping of the first line's sales contract detail. Otherwise it
@@ -113,7 +113,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                                 {
 
                                     var address_depart = await DataAccessService.Current.AdresseDataStore.GetViewItemAsync(Depot.Value?.Adresse);
-                                    depart = (await DataAccessService.Current.PaysDataStore.GetViewItemAsync(address_depart.Pays))?.Code + address_depart?.Code_Postal?.Substring(0, 2);
+                                    depart = (await DataAccessService.Current.PaysDataStore.GetViewItemAsync(address_depart?.Pays ?? 0))?.Code + ((address_depart?.Code_Postal?.Length ?? 0) >= 2 ? address_depart?.Code_Postal?.Substring(0, 2) : null);
                                 }
 
                                 IEnumerable<Vue_Tarif_Transport_Moyen_Global_List> items3 = await DataAccessService.Current.Vue_Tarif_Transport_Moyen_Global_ListDataStore.GetItemsFromDepart_ArriveeAppro(
