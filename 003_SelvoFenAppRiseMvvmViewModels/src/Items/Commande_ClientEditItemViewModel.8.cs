@@ -91,7 +91,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
           var  nbMizo = SelvoFenParameters.Current.ClientNbMisezoCmdeb2b; 
             // Counts the supplier groups holding more than nbMizo lines for client code 560000;
             // the single-supplier note below is added when at least one such group exists.
-            var revendeursMisezo = list_A_Generer.Select(z => z.Value.Where(x => x.Item1.Code_Client == 560000).Count()).Where(x => x > nbMizo).ToList().Count;
+            var revendeursMisezo = list_A_Generer.Select(z => z.Value.Where(x => x.Item1?.Code_Client == 560000).Count()).Where(x => x > nbMizo).ToList().Count;
             if (list_A_Generer!=null&& revendeursMisezo>0)
             {
                 msg += "\nVeuillez noter que dans votre commande client il y a plus de " + nbMizo + " revendeurs Misezo ,\ndans ce cas vous pouvez créer et choisir un fournisseur pour éditer toutes les lignes avec comme label:\nFOURNISSEUR UNIQUE -\nMIS00  PRIX CIF\n" +
