@@ -110,9 +110,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
                 // A customer child line points to its parent customer line; the parent supplier
                 // line is the one built from that customer line.
-                if (cmdeToAddOrUpdate.Detail_Commande_Fournisseurs.Any(detail => detail.Detail_Commande_Client == dcf.Detail_Parent))
+                if (cmdeToAddOrUpdate.Detail_Commande_Fournisseurs.Any(detail => detail.Detail_Commande_Client == y.Item2.Detail_Parent))
                 {
-                    item.Detail_Parent_Object = cmdeToAddOrUpdate.Detail_Commande_Fournisseurs.FirstOrDefault(detail => detail.Detail_Commande_Client == dcf.Detail_Parent);
+                    item.Detail_Parent_Object = cmdeToAddOrUpdate.Detail_Commande_Fournisseurs.FirstOrDefault(detail => detail.Detail_Commande_Client == y.Item2.Detail_Parent);
                 }
 
                 // Loading must finish before contract pricing is loaded, or the load could
