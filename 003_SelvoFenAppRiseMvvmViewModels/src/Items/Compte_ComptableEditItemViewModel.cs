@@ -65,7 +65,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             // Account number must be non-blank and at most 8 characters; a label may be up to 255.
             Numero_Compte.ResetVerificationRule(x => String.NotEmptyOrWhitespace(x).AndMaxSize(x, 8));
             // A grouping must be chosen; any non-null selection passes.
-            Regroupement_Comptable.ResetVerificationRule(async x => Object.NotNull(x));
+            Regroupement_Comptable.ResetVerificationRule(x => Object.NotNull(x));
         }
 
 		public override async Task<System.Tuple<bool, long>> SaveAsync()
