@@ -357,8 +357,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             this.Commentaire_Valide.ResetVerificationRule(x =>
             {
-                // Required only when Valide is true. As above, null passes.
-                if (this.Valide.Value == true && x == string.Empty)
+                // Required only when Valide is false. As above, null passes.
+                if (this.Valide.Value == false && x == string.Empty)
                 {
                     return new Tuple<bool, string>(Verifications.KO, "Merci de remplir la partie commentaire de Refus");
                 }
