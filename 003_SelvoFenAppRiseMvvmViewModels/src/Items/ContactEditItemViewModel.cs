@@ -101,6 +101,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                                 // The contact being edited is removed so it cannot be chosen as
                                 // its own manager.
                                 this.List_EstDirigePar = (await Services.DataAccessService.Current.ContactDataStore.GetContactsOfEntrepriseAsync(this.Entreprise.Value)).Where(y => y.Identifiant != item?.Identifiant).AsList();
+                                // The manager is matched once the company's contacts are loaded.
+                                this.EstDirigePar.Value = (from y in this.List_EstDirigePar where y.Identifiant == item?.EstDirigePar select y).FirstOrDefault();
                             }
                             else
                             {
