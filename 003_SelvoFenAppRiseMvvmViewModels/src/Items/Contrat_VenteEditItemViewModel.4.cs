@@ -168,7 +168,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         public async Task CalculEtatLignesParentReferent()
         {
             await Task.Delay(0);
-            if (Details_Version1 != null)
+            if (Details_Version1?.Value != null)
             {
                 await Task.WhenAll(
                     Details_Version1?.Value?
