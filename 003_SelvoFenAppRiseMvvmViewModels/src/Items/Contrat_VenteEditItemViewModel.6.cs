@@ -62,13 +62,13 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
 
             // The child article check runs only on version 1 lines. The callback is async, and
-            // this call is not awaited, so the checks may still be running when the parent state
-            // is computed below.
-            Details_Version1?.Value?.ForEachAsync_Securise(async (x) =>
+            // this call is awaited, so the checks are finished before the parent state is
+            // computed below.
+            await (Details_Version1?.Value?.ForEachAsync_Securise(async (x) =>
             {
                 await x.WaitUntilEndOfLoadingAsync();
                 await x.CheckArticleEnfant();
-            });
+            }) ?? Task.CompletedTask);
 
             await this.CalculEtatLignesParentReferent();
 
