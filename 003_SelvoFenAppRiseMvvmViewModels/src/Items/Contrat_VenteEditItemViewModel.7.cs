@@ -57,12 +57,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 // and so asks about unsaved lines too.
                 if ((await DataAccessService.Current.Detail_Contrat_VenteDataStore.GetDetail_Commande_ClientsAsync(Contrat_Vente_Contenu_Selectionne?.Identifiant ?? 0)).Any())
                 {
-                    // Archiving only flags the line. The removal below still runs whether the user
+                    // Archiving only flags the line. The removal below is skipped whether the user
                     // accepts or declines.
                     if (MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Impossible de supprimer une ligne de contrat liée à une commande client, souhaitez-vous l'archiver?", enterValidate: true) == true)
                     {
                         Contrat_Vente_Contenu_Selectionne.Archive = true;
                     }
+
+                    return;
                 }
                 #endregion
                 // The same line is offered to all ten versions, and Details_Supprimes collects
