@@ -103,8 +103,8 @@ public partial class Contrat_VenteEditItemViewModel : BaseContratEditItemViewMod
         {
             var contrats = await DataAccessService.Current.Contrat_VenteDataStore.GetContrats_VenteWithClientDateFinAsync( Client?.Value?.Identifiant ?? 0 , Date_Fin.Value ?? DateTime.Today, departementclient );
             // Skips the contract being edited and keeps only automatically generated ones, then
-            // takes the lowest Identifiant. premier is null when no contract qualifies.
-            var premier = contrats.Where( x => x.Identifiant != Identifiant.Value && x.IsGeneratedAuto ).OrderBy( x => x.Identifiant ).FirstOrDefault();
+            // takes the highest Identifiant. premier is null when no contract qualifies.
+            var premier = contrats.Where( x => x.Identifiant != Identifiant.Value && x.IsGeneratedAuto ).OrderByDescending( x => x.Identifiant ).FirstOrDefault();
 
             detailsDuDernierContrat = await DataAccessService.Current.Contrat_VenteDataStore.GetDetails_Contrat_VenteAsync( premier );
         }
