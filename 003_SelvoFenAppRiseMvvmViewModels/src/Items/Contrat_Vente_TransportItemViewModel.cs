@@ -79,9 +79,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 //Id only
                 var client = await DataAccessService.Current.ClientDataStore.GetViewItemAsync(contratFather?.Client?.Value?.Identifiant);
                 var clientFromCollection = DataAccessService.Current.ClientDataStore;
-                // The group lookup goes through the contract itself; if the contract is null,
-                // awaiting the null task throws inside the subscriber.
-                var clientGroup = await contratFather?.optimize_get_actualgroupe();
+                // The group lookup goes through the contract itself; without a contract there
+                // is no group.
+                var clientGroup = contratFather != null ? await contratFather.optimize_get_actualgroupe() : null;
 
                 var actualClient = await clientFromCollection.GetViewItemAsync(clientGroup?.Identifiant);
                 clientFromCollection = null;
@@ -125,8 +125,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     string country_adr = (await DataAccessService.Current.PaysDataStore.GetViewItemAsync(contratFather.Adresse_Entreprise?.Value.Pays))?.Code ?? string.Empty;
                     // The region key is the country code followed by the first two postcode
                     // characters, e.g. "FR" and "75012" give "FR75"; a postcode shorter than two
-                    // characters throws here.
-                    dep_to_check = $"{country_adr}{contratFather.Adresse_Entreprise?.Value.Code_Postal.Substring(0, 2)}";
+                    // characters gives no region.
+                    string code_postal = contratFather.Adresse_Entreprise?.Value.Code_Postal;
+                    if (code_postal?.Length >= 2)
+                        dep_to_check = $"{country_adr}{code_postal.Substring(0, 2)}";
                 }
 
                 // A forced region overrides the one derived from the delivery address.
