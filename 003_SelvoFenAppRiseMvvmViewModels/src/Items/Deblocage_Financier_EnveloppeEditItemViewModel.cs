@@ -419,11 +419,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             // date is asked.
             if (this.List_Reservation_Dollar.Any())
             {
-                DateTime? DateToPaiment = null;
+                DateTime? DateToPaiment = this.Date_Deblocage?.Value;
 
                 // The verification rule requires Date_Deblocage, so this prompt only shows if the
-                // value was cleared after validation. When a date is present, DateToPaiment stays
-                // null and the existing payment dates are left unchanged.
+                // value was cleared after validation. When a date is present, it becomes the
+                // payment date of the reservations.
                 if (this.Date_Deblocage?.Value == null)
                 {
                     var vm = new AskDatesWindowViewModel("Merci de saisir la date de déblocage", true);
