@@ -275,6 +275,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                             this.myCommande_Client?.Detail_Commande_Clients.Insert(index + 1, newDcc);
                             await this.myCommande_Client.RecalculateTotal();
                         }
+                        else
+                        {
+                            Rupture = false;
+                        }
                         return;
                     }
                 }
