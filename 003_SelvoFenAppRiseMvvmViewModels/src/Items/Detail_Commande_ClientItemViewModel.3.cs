@@ -68,6 +68,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
                         if (result != null)
                         {
+                            Promo = 0;
+                            Promo_Pourcentage = false;
                             double maxValue = 0;
                             double currentvalue = 0;
 
@@ -360,17 +362,13 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 //Recalcul TVA
                 if (myCommande_Client?.Detail_Commande_Clients.Any(x => x.Identifiant != Identifiant && x.Article == Article && x.Prix_Unitaire == Prix_Unitaire) == true)
                 {
-                    // Another line with the same article and unit price already has its VAT and
-                    // totals worked out, so they are copied instead of looked up again; quantities
-                    // requested and remaining are copied too.
+                    // Another line with the same article and unit price already has its VAT
+                    // worked out, so it is copied instead of looked up again; this line's own
+                    // totals are then computed from its own quantities.
                     Detail_Commande_ClientItemViewModel fdfdf = myCommande_Client?.Detail_Commande_Clients.Where(x => x.Identifiant != Identifiant && x.Article == Article && x.Prix_Unitaire == Prix_Unitaire).FirstOrDefault();
                     TVA = fdfdf.TVA ?? 0;
                     TVA_Valeur = fdfdf.TVA_Valeur ?? 0;
-                    Total_HT = fdfdf.Total_HT ?? 0;
-                    Total_TVA = fdfdf.Total_TVA ?? 0;
-                    Total_TTC = fdfdf.Total_TTC ?? 0;
-                    Quantite_Demande = fdfdf.Quantite_Demande ?? 0;
-                    Quantite_Restante = fdfdf.Quantite_Restante ?? 0;
+                    CalculTotal();
                 }
                 else
                 {
