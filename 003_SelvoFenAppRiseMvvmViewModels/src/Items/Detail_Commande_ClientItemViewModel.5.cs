@@ -26,7 +26,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// </summary>
         protected async Task RecalculateInformations(double quantite)
         {
-            if (Rupture)
+            if (Rupture || myCommande_Client == null)
             {
                 return;
             }
@@ -36,8 +36,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 Bulletin_Analyse = true;
             }
 
-            // The check is "!= true", so a null order or a null donation list also enters this
-            // branch, which then uses myCommande_Client without a null check.
+            // The check is "!= true", so a null donation list also enters this branch.
             if (myCommande_Client?.Details_Commande_Don?.Any() != true)
             {
                 myCommande_Client.IsLoading = true;
@@ -102,10 +101,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                             {
                                 // The user may accept a fractional carton count. The answer itself
                                 // becomes the validity flag, so "No" sets it to false and "Yes"
-                                // sets it to true, which overrides any false set by earlier
-                                // checks.
+                                // sets it to true, unless an earlier check already set it to
+                                // false.
                                 var response = MessageBoxService.Current.ShowMessageBoxAndWaitReponse($"Article {this.Code_Article} . La quantité en colis doit être un nombre entier, Voulez vous quand même valider?");
-                                this.IsValidDetail = new Tuple<bool?, bool?, string>(response, this.IsValidDetail.Item2, $"Article {this.Code_Article} . La quantité en colis doit être un nombre entier");
+                                var precedent = this.IsValidDetail;
+                                this.IsValidDetail = new Tuple<bool?, bool?, string>(precedent?.Item1 == false ? false : response, precedent?.Item2, precedent?.Item1 == false ? $"{precedent.Item3}{Environment.NewLine}Article {this.Code_Article} . La quantité en colis doit être un nombre entier" : $"Article {this.Code_Article} . La quantité en colis doit être un nombre entier");
                             }
                         }
                     }
@@ -181,12 +181,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                             }
 
                             /// récupération des infos stock pour la DepotProd
-                            double qte_UVC_dispo_depprod_palette = 9.99999999999E+11;
-                            double qte_Qol_dispo_depprod_palette = 9.99999999999E+11;
-                            double qte_Pal_dispo_depprod_palette = 9.99999999999E+11;
+                            double qte_UVC_dispo_depprod_palette = 0;
+                            double qte_Qol_dispo_depprod_palette = 0;
+                            double qte_Pal_dispo_depprod_palette = 0;
 
                             // For depot 1, availability at depot 10 is added. If depot 10 has no
-                            // row, the huge default is added and the check can no longer fail.
+                            // row, nothing is added.
                             if (this.myCommande_Client?.Depot?.Value?.Identifiant == 1)
                             {
                                 var stock_palette = await DataAccessService.Current.Vue_Stock_Articles_ListDataStore.Get_A_Date_And_Article_And_Depot_Production_ValideAsync(myCommande_Client?.Date_Depart?.Value, Article, 10);
