@@ -120,8 +120,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 					case "P":
 						var y = Detail_Preparation_Contenu_Course?.Select((prepa) => prepa.Quantite);
 						// When there are several preparation quantities, the first one that is not
-						// 1 is taken as the packaging quantity. First throws if every value is 1.
-						var cond = y?.Count() > 1 ? y?.First(y => y != 1) : y?.First();
+						// 1 is taken as the packaging quantity, or the first one if every value is 1.
+						var cond = y?.Count() > 1 && y.Any(y => y != 1) ? y?.First(y => y != 1) : y?.First();
 						FormulaDefinition = double.TryParse(cond?.ToString(), out var d) ? d : null;
 						x = "QuantitéPlusAvancementPlusUTPCOND";
 						break;
@@ -143,7 +143,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 						break;
 					case "P":
 						var y = Detail_Preparation_Contenu?.Select((prepa) => prepa.Quantite);
-						var cond = y?.Count() > 1 ? y?.First(y => y != 1) : y?.First();
+						var cond = y?.Count() > 1 && y.Any(y => y != 1) ? y?.First(y => y != 1) : y?.First();
 						FormulaDefinition = double.TryParse(cond?.ToString(), out var d) ? d : null;
 						x = "QuantitéPlusAvancementPlusUTPCOND";
 						break;
@@ -189,8 +189,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 							   where y.Article == article_Selected?.Identifiant
 							   select y.Quantite).Min();
 				// With no promotion, the CPV quantity is used; otherwise the smaller of the two.
-				// The cast to long throws if qte_cpv is null.
-				return qte_promo == null ? qte_cpv : Math.Min((long)qte_promo, (long)qte_cpv);
+				// With no CPV quantity, the promotion quantity is used.
+				return qte_promo == null ? qte_cpv : qte_cpv == null ? qte_promo : Math.Min((double)qte_promo, (double)qte_cpv);
 			}
 
 			return null;
@@ -282,7 +282,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 				y.Identifiant == (myCommande_Client?.Client?.Value?.Taux_TVA ?? x));
 
 			// Prendre le taux du client seulement si ce n'est pas une marchandise
-			if (temp?.Identifiant == 6 && !Article_Selected.IsNotMarchandise)
+			if (temp?.Identifiant == 6 && !(Article_Selected?.IsNotMarchandise ?? false))
 			{
 				// Prendre le TVA du client seulement si non géré par le contrat de vente                            
 				if (Taux_TVA != temp?.Identifiant && temp != null)
