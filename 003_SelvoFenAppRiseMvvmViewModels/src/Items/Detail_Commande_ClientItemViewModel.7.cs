@@ -44,7 +44,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 if (_tranche_pour_prix is not null)
                 {
                     // Only a matching tier with a quote price sets Prix_Base and returns without a
-                    // warning. Prix_Base is left unchanged on every other path.
+                    // warning. Otherwise a fallback tier with a quote price sets Prix_Base.
                     if (_tranche_pour_prix.Prix_Devis.HasValue)
                     {
                         this.Prix_Base = _tranche_pour_prix?.Prix_Devis;
@@ -69,6 +69,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
                 if (_tranche_pour_prix is not null)
                 {
+                    if (_tranche_pour_prix.Prix_Devis.HasValue)
+                    {
+                        this.Prix_Base = _tranche_pour_prix.Prix_Devis;
+                    }
+
                     // The warning is added only when the order has no line with article code
                     // "990000".
                     if (this.myCommande_Client.Detail_Commande_Clients.Where(d => d.Code_Article == "990000")
