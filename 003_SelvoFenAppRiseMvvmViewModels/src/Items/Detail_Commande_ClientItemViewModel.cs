@@ -359,9 +359,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             }
             else
             {
-                // The list is copied so changes here do not touch the order's shared list; this
-                // line assumes the order is open, since with no order the source is null.
-                List_Contrat_Vente = new List<Vue_Contrat_Vente_List_Light>(myCommande_Client?.forChildrenToOptimize_List_Contrat_Vente);
+                // The list is copied so changes here do not touch the order's shared list; with
+                // no order open the list starts empty.
+                List_Contrat_Vente = new List<Vue_Contrat_Vente_List_Light>(myCommande_Client?.forChildrenToOptimize_List_Contrat_Vente ?? Enumerable.Empty<Vue_Contrat_Vente_List_Light>());
             }
 
             // A contract given at construction wins over the contract stored on the line, so a
