@@ -191,7 +191,7 @@ public class Detail_Contrat_AchatItemViewModel :
     public async override Task ExecuteWhenAnyForTva(long? x)
     {
         // Si le taux de tva en edition n'est pas disponible dans les valeurs de combobox alors on le change
-        var newValue = (await myContrat_Achat?.optimize_forChildrenToOptimize_List_Taux_Tva())?.FirstOrDefault(y => y.Identifiant == (myContrat_Achat?.Fournisseur?.Value?.Taux_TVA ?? x));
+        var newValue = (myContrat_Achat is null ? null : await myContrat_Achat.optimize_forChildrenToOptimize_List_Taux_Tva())?.FirstOrDefault(y => y.Identifiant == (myContrat_Achat?.Fournisseur?.Value?.Taux_TVA ?? x));
 
         // Changing Taux_TVA re-triggers this method, so the early return leaves the TVA fields to
         // be filled on that second pass once the id matches.
@@ -307,6 +307,8 @@ public class Detail_Contrat_AchatItemViewModel :
                     // Keeps the single promotion worth the most per unit. Example: unit price 20,
                     // a 10% promo gives 2 and a fixed 1.5 gives 1.5, so the 10% promo wins.
                     double max = 0, currentValue = 0;
+                    this.Promo = default;
+                    this.Promo_Pourcentage = default;
                     foreach (var item in promo)
                     {
                         if (item.Pourcentage)
