@@ -49,9 +49,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     {
       await base.Initialize_1_FKAsync(item);
 
-      // If contratAssocie is null the awaited expression is null and throws; ?. only guards the
+      // If contratAssocie is null no list call is made and the result is null; ?. guards the
       // null result of the list call.
-      Articles = (await contratAssocie?.optimize_forChildrenToOptimize_List_Articles())
+      Articles = (contratAssocie != null ? await contratAssocie.optimize_forChildrenToOptimize_List_Articles() : null)
           ?.Where(x =>
           {
               if (Identifiant != 0)
