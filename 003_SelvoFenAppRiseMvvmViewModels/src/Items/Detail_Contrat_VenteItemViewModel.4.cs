@@ -222,19 +222,22 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 Dep_Client = contrat.Dep_Client_Force.Value;
                 return;
             }
-            else if (contrat?.Adresse_Entreprise?.Value != null)
+            else if (contrat?.Adresse_Entreprise?.Value?.Code_Postal?.Length >= 2)
             {
                 var pays = await contratAssocie.optimize_get_pays(contrat.Adresse_Entreprise?.Value.Pays ?? 0);
-                // Postal codes starting with "20" map to "2A" when the third digit is "1" and to
-                // "2B" otherwise. All other codes use their first two digits, prefixed by the
-                // country code.
-                Dep_Client = pays.Code + (contrat.Adresse_Entreprise?.Value.Code_Postal.Substring(0, 2) == "20"
-                        ? contrat.Adresse_Entreprise?.Value.Code_Postal.Substring(2, 1) == "1" ? "2A" : "2B"
-                        : contrat.Adresse_Entreprise?.Value.Code_Postal.Substring(0, 2));
-                return;
+                if (pays != null)
+                {
+                    // Postal codes starting with "20" map to "2A" when the third digit is "1" and to
+                    // "2B" otherwise. All other codes use their first two digits, prefixed by the
+                    // country code.
+                    Dep_Client = pays.Code + (contrat.Adresse_Entreprise?.Value.Code_Postal.Substring(0, 2) == "20"
+                            ? contrat.Adresse_Entreprise?.Value.Code_Postal.Substring(2, 1) == "1" ? "2A" : "2B"
+                            : contrat.Adresse_Entreprise?.Value.Code_Postal.Substring(0, 2));
+                    return;
+                }
             }
-            else
-                Dep_Client = "NàN";
+
+            Dep_Client = "NàN";
         }
 
         public async Task ImportPrix_Achat()
