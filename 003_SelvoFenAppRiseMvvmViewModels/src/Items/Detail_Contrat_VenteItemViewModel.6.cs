@@ -18,7 +18,7 @@ public partial class Detail_Contrat_VenteItemViewModel : BaseDetailItemViewModel
     {
         // The rate is looked up by x when given, otherwise by the current Taux_TVA; a null
         // contract or no match yields null and clears every TVA field below.
-        var tauxTva = (await contratAssocie?.optimize_forChildrenToOptimize_List_Taux_Tva())?.FirstOrDefault(t => t.Identifiant == (x ?? Taux_TVA));
+        var tauxTva = (contratAssocie is null ? null : await contratAssocie.optimize_forChildrenToOptimize_List_Taux_Tva())?.FirstOrDefault(t => t.Identifiant == (x ?? Taux_TVA));
 
         // When the found identifier differs, only Taux_TVA is set and the method returns; the
         // detail fields are filled on a later call where the identifiers match.
@@ -58,7 +58,7 @@ public partial class Detail_Contrat_VenteItemViewModel : BaseDetailItemViewModel
         // DDP incoterms, a maritime supplier or an incoterm that includes transport all mean no
         // transport cost on this line.
         if (Articles_Selected?.MappedInformation_Incoterm_IsDDP == true ||
-            (await contratAssocie.optimize_get_fournisseur(Articles_Selected.Fournisseur ?? 0))?.Maritime == true ||
+            (contratAssocie is null ? null : await contratAssocie.optimize_get_fournisseur(Articles_Selected?.Fournisseur ?? 0))?.Maritime == true ||
             Articles_Selected?.MappedInformation_Incoterm_HasTransport == true)
         {
             Cout_Transport = 0;
