@@ -84,10 +84,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                                     Montant_REP_Affiche = montant;
                                 else
                                 {
-                                    // The popup runs on its own new thread and is not awaited, so
+                                    // The popup is queued on the UI dispatcher and is not awaited, so
                                     // this method returns before the window closes and nothing
                                     // here waits for the user.
-                                    var t = new Thread(() =>
+                                    System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                                     {
                                         var form = new FRM_Contrat_Vente_Associated_Item();
                                         form.InitializeObject(contratAssocie);
@@ -112,8 +112,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                                                 form.txt_Net_UVC_Tarif.Text = frep.Tarif.GetValueOrDefault().ToString();
                                         }
                                         WindowsSecondairesService.Current.ShowModaleWindowWithOwner(form, "Information sur l'abonnements !");
-                                    });
-                                    t.Start();
+                                    }));
                                 }
                             }
                             else
