@@ -146,7 +146,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             // Every TTC change on a line makes the parent invoice recompute its own totals; with
             // no parent nothing is awaited.
-            this.WhenAnyValue(x => x.Total_TTC).Skip(1).Subscribe(async x => await Facture?.RecalculateFacture_Fournisseur_Total());
+            this.WhenAnyValue(x => x.Total_TTC).Skip(1).Subscribe(async x => { if (Facture is not null) await Facture.RecalculateFacture_Fournisseur_Total(); });
 
             this.WhenAnyValue(x => x.Total, x => x.TVA_Valeur).Skip(1).Subscribe(async x =>
             {
@@ -410,6 +410,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             {
                 var details = (await DataAccessService.Current.Commande_FournisseurDataStore.GetDetails_Commande_FournisseurAsync(commande)).ToList();
                 List_Detail_Commande_Fournisseur = details;
+                Detail_Commande_Fournisseur = null;
             }
         }
 
