@@ -141,11 +141,13 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 // A rate whose Identifiant is 0 on the parent invoice counts as no invoice-level
                 // rate, so the line falls back to its own rate.
                 var taux_Tva = Facture?.Taux_TVA?.Value?.Identifiant == 0 ? null : Facture?.Taux_TVA?.Value;
+                if (taux_Tva == null && Facture != null)
+                    taux_Tva = (await Facture.optimize_forChildrenToOptimize_List_Taux_Tva())?.FirstOrDefault(y => y.Identifiant == Taux_TVA);
 
                 var total = Total + Total_TVA;
                 var total_TVA = taux_Tva?.Neutralise == true ? Total_TVA * -1 : 0;
 
-                // When the invoice VAT rate has Neutralise set, the VAT is added and then
+                // When the applicable VAT rate has Neutralise set, the VAT is added and then
                 // subtracted again, so Total_TTC equals Total (e.g. 100 + 20 - 20 = 100).
                 // Otherwise Total_TTC is Total plus Total_TVA.
                 Total_TTC = total + total_TVA;
@@ -153,6 +155,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             this.WhenAnyValue(x => x.Total_TVA).Skip(1).Subscribe(async x => {
 
                 var taux_Tva = Facture?.Taux_TVA?.Value?.Identifiant == 0 ? null : Facture?.Taux_TVA?.Value;
+                if (taux_Tva == null && Facture != null)
+                    taux_Tva = (await Facture.optimize_forChildrenToOptimize_List_Taux_Tva())?.FirstOrDefault(y => y.Identifiant == Taux_TVA);
 
                 var total = Total + Total_TVA;
                 var total_TVA = taux_Tva?.Neutralise == true ? Total_TVA * -1 : 0;
