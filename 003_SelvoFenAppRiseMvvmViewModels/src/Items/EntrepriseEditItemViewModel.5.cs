@@ -199,6 +199,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     newOrUpdated.Depot_Delai_Livraison_En_Heures = Client_Depot_Delai_Livraison_En_Heures.Value;
                     newOrUpdated.Direct_Delai_Livraison_En_Heures = Client_Direct_Delai_Livraison_En_Heures.Value;
 
+                    newOrUpdated.Date_Passage_Prospect_Client = Date_Passage_Prospect_Client.Value;
                     if (Date_Passage_Prospect_Client.Value == null)
                     {
                         // The date of becoming a client is stamped only once, when no date exists
