@@ -220,10 +220,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             Func<string, Tuple<bool, string>> funcIsAlphaNum = x => Verifications.String.NotEmptyOrWhitespace(x).AndMaxSize(x, 10).AndStartWith(x, "C", "", "").AndNotExistCodeClient(x, Identifiant.Value).AndIsAlphaNumString(x);
 
             Code.ValidationFunc = funcIsAlphaNum;
-            // A sales rep is mandatory only when Client_Prospect is true. Null or false passes
-            // with no message, so a plain customer or supplier can be saved without a
+            // A sales rep is mandatory unless Client_Prospect is true. True passes with no
+            // message, so a prospect can be saved without a
             // representative.
-            Client_Salarie_Representant.ValidationFunc = x => !(Client_Prospect?.Value ?? false) ? new Tuple<bool, string>(Verifications.OK, string.Empty) : Verifications.Object.NotNull(x);
+            Client_Salarie_Representant.ValidationFunc = x => (Client_Prospect?.Value ?? false) ? new Tuple<bool, string>(Verifications.OK, string.Empty) : Verifications.Object.NotNull(x);
             Client_Salarie_Aide_Commercial.ValidationFunc = x => Verifications.Object.NotNull(x);
             // The payer account must be non-blank and appear in Client_List_Compte_Payeur.
             // Alternatively it may equal this record's own client code, which makes the company
