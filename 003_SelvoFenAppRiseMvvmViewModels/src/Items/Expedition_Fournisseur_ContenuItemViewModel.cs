@@ -325,6 +325,20 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 // clears it.
                 this.Commande_Fournisseur = x?.Commande_Fournisseur;
             });
+
+            // The first value was loaded above; later order lines reload the batches of their
+            // article and resolve the current batch number again.
+            this.WhenAnyValue(x => x.Detail_Commande_Fournisseur)
+            .Skip(1)
+            .Select(x => Observable.FromAsync(() => LoadLotsForDetailAsync(x)))
+            .Switch()
+            .ObserveOn(RxApp.MainThreadScheduler)
+            .Subscribe(lots =>
+            {
+                this.List_Lot = lots;
+                this.Lot = List_Lot.FirstOrDefault(l => l.Numero == Lot_Numero && l.Fournisseur == (Detail_Commande_Fournisseur?.Fournisseur ?? 0))?.Identifiant;
+                this.Lot_DLUO = List_Lot.FirstOrDefault(l => l.Numero == Lot_Numero && l.Fournisseur == (Detail_Commande_Fournisseur?.Fournisseur ?? 0))?.Date_DLUO;
+            });
         }
         public override async Task Initialize_4_FromEntitySpecifics_AfterInitiateWhenAny(Vue_Expedition_Fournisseur_Contenu_List item)
         {
@@ -338,6 +352,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         public async Task LoadDetail_Commande_FournisseurAsync(Vue_Commande_Fournisseur_List commande)
         {
             this.List_Detail_Commande_Fournisseur = commande != null ? (await DataAccessService.Current.Commande_FournisseurDataStore.GetDetails_Commande_FournisseurAsync(commande)).ToList() : new List<Vue_Detail_Commande_Fournisseur_List>();
+        }
+
+        private static async Task<List<Vue_Lot_List>> LoadLotsForDetailAsync(Vue_Detail_Commande_Fournisseur_List detail)
+        {
+            Vue_Article_List article = await DataAccessService.Current.ArticleDataStore.GetViewItemAsync(detail?.Article ?? 0);
+            return article != null ? (await DataAccessService.Current.ArticleDataStore.GetLotsAsync(article)).ToList() : new List<Vue_Lot_List>();
         }
         #endregion
     }
