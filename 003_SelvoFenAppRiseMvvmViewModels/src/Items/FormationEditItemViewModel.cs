@@ -275,8 +275,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             Montant_SEPAL.Value = (Cout_Total.Value - Montant_Finance.Value);
         }
 
+        private int _recalculateCoutSalairesVersion;
+
         public async void Recalculate_Cout_Salaires()
         {
+            int version = ++_recalculateCoutSalairesVersion;
             List<Entities.Salarie> listsalarie = new List<Entities.Salarie>();
             // The total is reset before any await, then rebuilt from scratch on every participant
             // change or duration change.
@@ -285,6 +288,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             foreach (var fp in Formation_Participants?.Where(fp => fp.Absent == false) ?? Enumerable.Empty<Formation_ParticipantsItemViewModel>())
             {
                 Vue_Salarie_List? salarietoadd = await Services.DataAccessService.Current.SalarieDataStore.GetViewItemAsync(fp.Salarie);
+                if (version != _recalculateCoutSalairesVersion) { return; }
                 // Each employee is counted once, even when listed as a participant several times.
                 if (salarietoadd != null && !listsalarie.Any(sal => sal.Identifiant == salarietoadd?.Identifiant)) { listsalarie.Add(salarietoadd); }
             }
@@ -293,6 +297,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 // The salary is the one in force at the start date. When no start date is set,
                 // today's salary is used.
                 Vue_Salarie_Salaire_List? salsal = await Services.DataAccessService.Current.Salarie_SalaireDataStore.GetItemOfSalarieWithDateAsync(item.Identifiant, Date_Debut.Value ?? DateTime.Now);
+                if (version != _recalculateCoutSalairesVersion) { return; }
                 // Wage cost for one employee is Duree_Heure × ((salary + Prime_Anciennete) × 1.4 ×
                 // Base_Horaire/100 ÷ 151.67). For example, a salary of 1516.70 with no prime, a
                 // Base_Horaire of 100 and 7 hours gives 7 × (1516.70 × 1.4 ÷ 151.67) = 7 × 14 =
