@@ -92,7 +92,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             await base.Initialize_1_FKAsync(item);
 
             Demandeur = List_Salaries.FirstOrDefault(x => x.Identifiant == (item?.Salarie ?? 0));
-            Demandeur = List_Salaries.FirstOrDefault(x => x.Identifiant == ShellViewModel.Current.ConnectedUser?.Salarie);
+            if (Demandeur == null && (item?.Salarie ?? 0) == 0)
+                Demandeur = List_Salaries.FirstOrDefault(x => x.Identifiant == ShellViewModel.Current.ConnectedUser?.Salarie);
 
             // The list holds only employees still on staff, so a requester who has left is missing
             // from it. Their record is then fetched on its own and appended, so the selector can
@@ -134,8 +135,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         {
             // Initialization of FromEntitySpecifics in the VM in the VM
             await base.Initialize_4_FromEntitySpecifics_AfterInitiateWhenAny(item);
-            // Recopy the date_demande from the parent Formation if it's the only Demandeur of this Formation
-            myFormation!.Date_Demande = myFormation!.Formation_Demandeurs?.Any(fd => fd.Date_Demande!=null) == true ? myFormation!.Formation_Demandeurs?.FirstOrDefault(fd => fd.Date_Demande != null)?.Date_Demande : null;
+            // The parent Formation shows the date of its first Demandeur that has one; with no
+            // parent registered there is nothing to copy to.
+            var formation = myFormation;
+            if (formation is not null)
+                formation.Date_Demande = formation.Formation_Demandeurs?.Any(fd => fd.Date_Demande!=null) == true ? formation.Formation_Demandeurs?.FirstOrDefault(fd => fd.Date_Demande != null)?.Date_Demande : null;
         }
 
         public override Vue_Formation_Demandeurs_List ToNewEntitySpecifics(Vue_Formation_Demandeurs_List item)
