@@ -52,7 +52,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             // Nothing is added when the selected entry has no item, but the inputs are still
             // cleared below.
-            Routines_ProgrammeList_Selected.Item?.Hours.Add(new Tuple<int, int>((int)hour_selected, (int)minutes_selected));
+            Routines_ProgrammeList_Selected?.Item?.Hours.Add(new Tuple<int, int>((int)hour_selected, (int)minutes_selected));
             // Clearing the inputs after a successful add lets the next time be typed from scratch.
             hour_selected = null;
             minutes_selected = null;
@@ -102,7 +102,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
         private async void DeleteTimeCommandAsync(object sender)
         {
-            Routines_ProgrammeList_Selected.Item.Hours.Remove(Routines_ProgrammeList_Selected.Item?.Hours_Selected);
+            Routines_ProgrammeList_Selected?.Item?.Hours.Remove(Routines_ProgrammeList_Selected?.Item?.Hours_Selected);
         }
 
         private void InitializeDeleteTimeCommand()
