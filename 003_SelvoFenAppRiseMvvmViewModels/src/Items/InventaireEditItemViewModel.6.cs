@@ -41,6 +41,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             var Article = await DataAccessService.Current.ArticleDataStore.GetViewItemAsync(idArticle);
             #endregion
             #region Si l'emplacement n'est pas libre, on synchronise pour verifier qu'il est toujours vide.
+            if (AdresseDepot == null)
+            {
+                MessageBoxService.Current.ShowMessageBoxAndWaitReponse("L'emplacement de destination n'est pas disponible", true);
+                return 0;
+            }
             if (AdresseDepot != null)
             {
                 // The free-location view is queried by the full address. A missing row means the
@@ -54,7 +59,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             }
             #endregion
             #region Verifie la disponibilité du SSCC, sinon en génere un autre
-            if (await DataAccessService.Current.PaletteDataStore.TestSSCCDisponibleAsync(sscc))
+            if (!await DataAccessService.Current.PaletteDataStore.TestSSCCDisponibleAsync(sscc))
             {
                 sscc = await WindowControls.TransformationPaletteWindowViewModel.Instanciate().Generation_SSCC();
             }
@@ -202,7 +207,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                         }
                     }
                 }
-                catch (Exception) { }
+                catch (Exception ex)
+                {
+                    this.Etat.Value = false;
+                    MessageBoxService.Current.ShowMessageBoxInformation(ex.Message, true);
+                }
                 finally
                 {
                     // The loading flag is cleared whether saving succeeds, fails or is cancelled.
