@@ -101,9 +101,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 await LoadComparaisonsAsync(AssociatedItem, true);
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBoxService.Current.ShowMessageBoxInformation("Une erreur est survenue lors de l'intégration des mouvements d'inventaire : " + ex.Message, true);
             }
             finally
             {
@@ -181,9 +181,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 await LoadComparaisonsAsync(AssociatedItem, true);
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBoxService.Current.ShowMessageBoxInformation("Une erreur est survenue lors de l'intégration des mouvements d'inventaire : " + ex.Message, true);
             }
             finally
             {
@@ -259,9 +259,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 await LoadComparaisonsAsync(AssociatedItem, true);
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBoxService.Current.ShowMessageBoxInformation("Une erreur est survenue lors de l'intégration des mouvements d'inventaire : " + ex.Message, true);
             }
             finally
             {
