@@ -92,6 +92,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             }
             catch (Exception ex)
             {
+                MessageBoxService.Current.ShowMessageBoxInformation($"Erreur lors de l'intégration des mouvements d'inventaire : {ex.Message}");
             }
             finally
             {
@@ -160,6 +161,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             }
             catch (Exception ex)
             {
+                MessageBoxService.Current.ShowMessageBoxInformation($"Erreur lors de l'intégration des mouvements d'inventaire : {ex.Message}");
             }
             finally
             {
