@@ -45,7 +45,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             // Each side is rounded to cents away from zero before comparing, so float noise such
             // as 0.1 + 0.2 still matches 0.30. The comparison is strict, so sums one cent apart
             // (10.00 vs 10.01) compare false.
-            test ??= Math.Abs(Math.Round(CmdeEtRep, 2, MidpointRounding.AwayFromZero) - Math.Round(Facture, 2, MidpointRounding.AwayFromZero)) < 0.01;
+            test ??= Math.Round(CmdeEtRep, 2, MidpointRounding.AwayFromZero) == Math.Round(Facture, 2, MidpointRounding.AwayFromZero);
             // The brush's string form is stored, not the brush itself.
             ColorToSet = (test.Value ? Brushes.LightGreen : Brushes.LightCoral).ToString();
         }
