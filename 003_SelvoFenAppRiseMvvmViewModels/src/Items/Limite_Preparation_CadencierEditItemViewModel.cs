@@ -84,8 +84,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             // Accepts 1 to 7 inclusive. Zero and negative values fail, so a day of 7 passes and 8
             // fails.
             Jour.ResetVerificationRule(x => Int.InferiorOrEqualDouble(x, 7).AndSuperior(x, 0));
-            Poids.ResetVerificationRule(x => Int.InferiorOrEqualDouble(x, 7).AndSuperior(x, 0));
-            Nb_Palette.ResetVerificationRule(x => Int.InferiorOrEqualDouble(x, 7).AndSuperior(x, 0));
+            Poids.ResetVerificationRule(x => Int.Superior(x, 0));
+            Nb_Palette.ResetVerificationRule(x => Int.Superior(x, 0));
         }
 
         public override async Task<Tuple<bool, long>> SaveAsync()
