@@ -48,6 +48,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         [Reactive] public List<Vue_Salarie_List> List_Salarie { get; set; }
         [Reactive] public List<Vue_Secteur_List> List_Secteur { get; set; }
 
+        private int _secteurLookupVersion;
+
 
 
 
@@ -74,10 +76,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             this.WhenAnyValue(x => x.Salarie.Value).Skip(1).Subscribe(async x => {
 
                 // The handler is async void inside Subscribe, so rapid changes can finish out of
-                // order and an exception from the lookup is not observed here.
+                // order (older results are dropped) and an exception from the lookup is not observed here.
+                var version = ++_secteurLookupVersion;
                 if (x != null)
                 {
                     var secteur = await DataAccessService.Current.SalarieDataStore.GetSecteurAsync(x.Identifiant);
+                    if (version != _secteurLookupVersion) return;
                     var secteurid = secteur?.Identifiant;
                     // A salesperson with no sector looks for identifiant 0, which leaves the
                     // sector null unless the list holds such an entry; a sector filtered out of
@@ -109,16 +113,18 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 // appended so the selection can still show it.
                 if (Salarie.Value == null)
                 { 
-                    // If the fetch returns null, a null entry is added and the selection stays
+                    // If the fetch returns null, nothing is added and the selection stays
                     // null.
-                    List_Salarie.Add((await DataAccessService.Current.SalarieDataStore.GetViewItemAsync(item?.Salarie ?? 0))); 
+                    var fetched = await DataAccessService.Current.SalarieDataStore.GetViewItemAsync(item?.Salarie ?? 0);
+                    if (fetched != null) List_Salarie.Add(fetched); 
                     Salarie.Value = List_Salarie?.FirstOrDefault(x => x.Identifiant == item?.Salarie);
                 }
             }
 
-            // Set after the salesperson, but the async lookup it triggered may complete later and
-            // replace this value.
+            // Set after the salesperson; any async lookup it triggered is then discarded so it
+            // cannot replace this value.
             Secteur.Value = List_Secteur?.FirstOrDefault(x => x.Identifiant == item?.Secteur);
+            _secteurLookupVersion++;
         }
 
         public override async Task Initialize_5_VerificationRules(Objectif_Commerciaux item)
