@@ -165,7 +165,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 				Montant_EU.Value = Montant_USD.Value / Cours_Bonifie.Value;
 			});
 			
-			this.WhenAnyValue(y => y.Montant_USD_MAX.Value, y => y.Barriere_ACTIVANTE.Value).Skip(1).Subscribe(async y =>
+			this.WhenAnyValue(y => y.Montant_USD_MAX.Value, y => y.Cours_Bonifie.Value).Skip(1).Subscribe(async y =>
 			{
 				Montant_EU_MAX.Value = Montant_USD_MAX.Value / Cours_Bonifie.Value;
 			});
