@@ -670,7 +670,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                         if ((marge < seuil && (prixTransportTranche == 0 || prixTransportTranche < partTransport)) || marge < 0)
                         {
                             double montantRfa = Math.Round(totalClient * txrfa / 100, 2);
-                            canContinue = MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Attention la marge de la commande " + item.Commande_Client.Numero + " sera inferieur à " + seuil + "€ (marge dossier : " + Math.Round(marge ?? 0, 2) + "€"
+                            canContinue &= MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Attention la marge de la commande " + item.Commande_Client.Numero + " sera inferieur à " + seuil + "€ (marge dossier : " + Math.Round(marge ?? 0, 2) + "€"
                                 + (montantRfa > 0 ? "  - Comprend " + montantRfa + "€ de RFA" : string.Empty)
                                 + ") si vous validez cet OT." + Environment.NewLine + "Une refacturation transport au client est recommandée." + Environment.NewLine + "Voulez vous quand même poursuivre?");
                         }
@@ -699,11 +699,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             foreach (Ordre_Transport_ContenuItemViewModel item in this.Ordre_Transport_Contenus.Value)
             {
-                // Contents without a supplier order are checked with identifier 0. Each answer
-                // replaces canContinue.
+                // Contents without a supplier order are checked with identifier 0. A No answer
+                // clears canContinue, and a Yes keeps any earlier refusal.
                 if (await DataAccessService.Current.Commande_FournisseurDataStore.IsMyCommande_Fournisseur_FermeAsync(item.Date_Chargement ?? DateTime.Today, item.Commande_Fournisseur?.Identifiant ?? 0))
                 {
-                    canContinue = MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Impossible de charger une commande pendant la fermeture du lieu de chargement. Voulez-vous quand même valider?");
+                    canContinue &= MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Impossible de charger une commande pendant la fermeture du lieu de chargement. Voulez-vous quand même valider?");
                 }
             }
 
