@@ -206,7 +206,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             // That list is the parent's instance, so other lines can see it too.
             if (item?.Avoir_Client != null && Avoir_Client is null)
             {
-                List_Avoir_Client.Add(await DataAccessService.Current.Avoir_ClientDataStore.GetViewItemAsync(AssociatedItem?.Avoir_Client, false));
+                Vue_Avoir_Client_List avoir = await DataAccessService.Current.Avoir_ClientDataStore.GetViewItemAsync(AssociatedItem?.Avoir_Client, false);
+                if (avoir != null)
+                    List_Avoir_Client.Add(avoir);
                 Avoir_Client = List_Avoir_Client.FirstOrDefault(x => x.Identifiant == AssociatedItem?.Avoir_Client);
             }
 
@@ -590,11 +592,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         public async Task ImportCommentaireChargement()
         {
             // The supplier order's loading comment wins when it is not empty. Otherwise the
-            // comment comes from the supplier address, looked up by the address id, or from the
+            // comment comes from the supplier's address entry matching the loading address, or from the
             // depot's delivery comment.
             Commentaire_Chargement = (Commande_Fournisseur?.Commentaire_Chargement ?? string.Empty) == string.Empty
                     ? (Fournisseur != null
-                        ?  (await DataAccessService.Current.Adresse_EntrepriseDataStore.GetViewItemAsync(Adresse_Chargement?.Identifiant ?? 0, false))?.Commentaire_Enlevement
+                        ?  (await DataAccessService.Current.EntrepriseDataStore.GetAdresse_EntreprisesAsync(Fournisseur.Identifiant))?.FirstOrDefault(ae => ae.Adresse == Adresse_Chargement?.Identifiant)?.Commentaire_Enlevement
                         : Depot_Chargement?.Commentaire_Livraison)
                     : Commande_Fournisseur?.Commentaire_Chargement;
         }
