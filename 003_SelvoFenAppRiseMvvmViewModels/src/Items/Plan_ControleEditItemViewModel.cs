@@ -172,25 +172,25 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             await Task.Delay(0);
 
             // The dates must run request, then preparation, then shipping. Each rule joins the
-            // not-empty check with a comparison against the neighbouring date read from item.
+            // not-empty check with a comparison against the neighbouring field's current value.
             Date_Demande.ResetVerificationRule(x =>
             {
                 return Verifications.OrInferiorOrEqual(Verifications.DateTimePicker.NotEmpty(x),
-                    x, item?.Date_Preparation_Commande);
+                    x, Date_Preparation_Commande.Value);
             });
             Date_Demande.AddTestAssocie(Date_Preparation_Commande);
 
             Date_Preparation_Commande.ResetVerificationRule(x =>
             {
                 return Verifications.OrSuperiorOrEqual(Verifications.DateTimePicker.NotEmpty(x),
-                    x, item?.Date_Demande);
+                    x, Date_Demande.Value);
             });
             Date_Preparation_Commande.AddTestAssocie(Date_Demande);
 
             Date_Expedition.ResetVerificationRule(x =>
             {
                 return Verifications.OrSuperiorOrEqual(Verifications.DateTimePicker.NotEmpty(x),
-                    x, item?.Date_Preparation_Commande);
+                    x, Date_Preparation_Commande.Value);
             });
             Date_Expedition.AddTestAssocie(Date_Preparation_Commande);
 
