@@ -494,16 +494,6 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 MessageBoxService.Current.ShowMessageBoxInformation("Il reste des lignes à controler dans le tableau du picking",true);
                 return new Tuple<bool, long>(false, 0);
             }
-            // The block above guarantees every line has a counted quantity, so this compares
-            // actual values. The user is asked only when at least one line differs, thanks to the
-            // short-circuit &&. Flashes are generated before the entity is written below, using
-            // the identifier currently held by the form, and nothing here undoes them if the save
-            // then fails.
-            if (ListControle_Picking.Any(lp => lp.QTE_RESTANTE_COLIS_CONSTATE != lp.QTE_RESTANTE_COLIS) && MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Attention, des écarts ont été constatés, souhaitez vous générer les flashs associés dans l'inventaire roulant?",true))
-            {
-                await DataAccessService.Current.Point_Proprete_EntrepotDataStore.GenererlesflashAsync(Identifiant.Value);
-            }
-
             // The IsEditing flag decides between update and insert. Item2 of the result is the
             // identifier that the picking rows are attached to below.
             if (IsEditing)
@@ -522,6 +512,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 // always empty. Each row gets the saved identifier as its foreign key, so rows
                 // attached to a newly added inspection are linked correctly.
                 await SaveCollectionMappedNNWithIdentifier_ItemViewModel(ListControle_Picking.Where(x => x.Identifiant == 0).ToList(), ListControle_Picking.Where(x => x.Identifiant != 0).ToList(), new List<Controle_PickingItemViewModel>(), DataAccessService.Current.Controle_PickingDataStore, x => { x.Point_Proprete_Entrepot = retour.Item2; });
+                // Every line has a counted quantity at this point, so this compares actual values.
+                // The user is asked only when at least one line differs, thanks to the
+                // short-circuit &&. Flashes are generated after the entity and its picking rows
+                // are written, using the saved identifier.
+                if (ListControle_Picking.Any(lp => lp.QTE_RESTANTE_COLIS_CONSTATE != lp.QTE_RESTANTE_COLIS) && MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Attention, des écarts ont été constatés, souhaitez vous générer les flashs associés dans l'inventaire roulant?",true))
+                {
+                    await DataAccessService.Current.Point_Proprete_EntrepotDataStore.GenererlesflashAsync(retour.Item2);
+                }
             }
             return retour;
         }
