@@ -79,7 +79,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         #region Item From\To Form
         /// <summary>
         /// Must run after the lists are loaded: each stored link is matched against
-        /// List_Fournisseurs by identifier, and a link with no match adds a null entry to
+        /// List_Fournisseurs by identifier, and a link with no match is left out of
         /// Fournisseurs_Base. A new promo (identifier 0) is looked up with 0.
         /// </summary>
         public override async Task Initialize_4_FromEntitySpecifics_AfterInitiateWhenAny(Promo item)
@@ -87,7 +87,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             await base.Initialize_4_FromEntitySpecifics_AfterInitiateWhenAny(item);
             (await DATA.Current.Promo_FournisseurDataStore.GetItemsLeftAsync(item?.Identifiant ?? 0))
                 .ToList()
-                .ForEach(x => {Fournisseurs_Base.Add(List_Fournisseurs.FirstOrDefault(y => y.Identifiant == x.Fournisseur));});
+                .ForEach(x => { var f = List_Fournisseurs.FirstOrDefault(y => y.Identifiant == x.Fournisseur); if (f != null) Fournisseurs_Base.Add(f); });
 
             // The selection starts as a copy of the loaded set, so Added and Removed are both
             // empty until the user changes it.
