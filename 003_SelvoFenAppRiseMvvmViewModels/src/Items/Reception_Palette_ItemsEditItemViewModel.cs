@@ -97,6 +97,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             // With no associated item, the details of palette 0 are requested.
             var list_items_details = await DataAccessService.Current.Palette_ItemsDataStore.GetItemsOfPaletteAsync(AssociatedItem?.Identifiant ?? 0);            
             ListPalette_Items = new BindingList<Palette_ItemsItemViewModel>(list_items_details.Select(x => new Palette_ItemsItemViewModel(x)).ToList());
+            ListPalette_Items_Supprimes = new List<Palette_ItemsItemViewModel>();
         }
         public async override Task Initialize_1_FKAsync(Vue_Palette_List item)
         {
