@@ -96,9 +96,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 message_corps += @"</td>";
 
                 message_corps += @"<td width=""200"" align=""center"">";
-                // This throws if Lot_DDM has no value. The ?? fallback is never reached because
-                // ToString does not return null.
-                message_corps += $@"{c.Lot_DDM.Value.ToString("dd/MM/yyyy") ?? string.Empty}";
+                // If Lot_DDM has no value, the cell is left empty.
+                message_corps += $@"{c.Lot_DDM?.ToString("dd/MM/yyyy") ?? string.Empty}";
                 message_corps += @"</td>";
 
                 message_corps += "<td width=\"200\" align=\"center\">";
