@@ -246,16 +246,21 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
                 client.IsBusy = true;
 
-                // The busy indicator is raised before waiting so that it covers the whole save.
-                await client.WaitAsync();
+                try
+                {
+                    // The busy indicator is raised before waiting so that it covers the whole save.
+                    await client.WaitAsync();
 
-                // The save comes before the return generation, which looks the credit note up by
-                // its ID.
-                await this.SaveRisesToDataBase();
+                    // The save comes before the return generation, which looks the credit note up by
+                    // its ID.
+                    await this.SaveRisesToDataBase();
+                }
+                finally
+                {
+                    //Arr√™t
 
-                //Arr√™t
-
-                client.IsBusy = false;
+                    client.IsBusy = false;
+                }
 
                 await GenerationRetourAutomatique_Value(avoirAdd.ID, true);
 
@@ -477,15 +482,20 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
                 client.IsBusy = true;
 
-                await client.WaitAsync();
+                try
+                {
+                    await client.WaitAsync();
 
-                // Unlike the return command, this one stops after the save: no export, PDF, upload
-                // or closing.
-                await this.SaveRisesToDataBase();
+                    // Unlike the return command, this one stops after the save: no export, PDF, upload
+                    // or closing.
+                    await this.SaveRisesToDataBase();
+                }
+                finally
+                {
+                    //Arr√™t
 
-                //Arr√™t
-
-                client.IsBusy = false;
+                    client.IsBusy = false;
+                }
 
                 await client.Confirm("üíæ " + Dictionnary.SuccessSaveTitle, string.Format(Dictionnary.SuccessSaveMessage),
                                Dictionnary.ButtonTitleClose, null);
@@ -544,15 +554,20 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
                 client.IsBusy = true;
 
-                await client.WaitAsync();
+                try
+                {
+                    await client.WaitAsync();
 
-                // Like the plain credit note, the invoice stops after the save and the success
-                // message.
-                await this.SaveRisesToDataBase();
+                    // Like the plain credit note, the invoice stops after the save and the success
+                    // message.
+                    await this.SaveRisesToDataBase();
+                }
+                finally
+                {
+                    //Arr√™t
 
-                //Arr√™t
-
-                client.IsBusy = false;
+                    client.IsBusy = false;
+                }
 
                 await client.Confirm("üíæ " + Dictionnary.SuccessSaveTitle, string.Format(Dictionnary.SuccessSaveMessage),
                                Dictionnary.ButtonTitleClose, null);
