@@ -100,9 +100,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             toAdd.Date_Avoir.Value = askWindow?.Date_Avoir ?? DateTime.Today;
 
             Vue_Facture_Client_List vue_Facture_Client_List = new Vue_Facture_Client_List();
-            // Every line with a returned quantity is processed, including ones without an invoice
-            // detail, even though the earlier check only requires one invoiced return line.
-            foreach (var item in Reclamation_Contenus?.Where(x => x.Quantite_Retour > 0))
+            // Every invoiced line with a returned quantity is processed; lines without an invoice
+            // or invoice detail are skipped.
+            foreach (var item in Reclamation_Contenus?.Where(x => x.Quantite_Retour > 0 && x.Facture_Client is not null && x.Detail_Facture_Client is not null))
             {
               var toAdd_contenu = new Avoir_Contenu_ClientItemViewModel();
 
@@ -204,9 +204,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
       }
       catch (Exception ex)
       {
-        // Any error is only written to the console, and the finally block still clears the loading
-        // flag.
+        // Any error is written to the console and shown to the user, and the finally block still
+        // clears the loading flag.
         Console.WriteLine(ex.Message);
+        MessageBoxService.Current.ShowMessageBoxInformation("Erreur lors de la génération de l'avoir : " + ex.Message, true);
       }
       finally
       {
