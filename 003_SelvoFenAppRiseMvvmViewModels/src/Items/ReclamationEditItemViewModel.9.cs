@@ -57,7 +57,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                           {
                               return new ReclamationEditItemViewModel(itemSaved, null, async (edititemvm) =>
                               {
-                                  await (edititemvm as ReclamationEditItemViewModel).GenererFactureTransporteurCommandAsync(false);
+                                  await (edititemvm as ReclamationEditItemViewModel).CreerFactureCommandAsync(false);
                               });
                           }, false);
                     }
