@@ -170,18 +170,18 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 {
                     double solde = Enveloppe_Dollar.Value?.MappedInformation_Solde ?? 0;
 
-                    // When editing and the envelope is still the one loaded at start, the current
+                    // When editing and the envelope is still the one loaded at start, the stored
                     // amount is added to the balance before comparing. For a new reservation, or
                     // after switching envelope, nothing is added. Example: balance 500, amount 800
                     // on a new reservation gives 500 < 800, so the amount is capped.
-                    double? reservationMontant = IsEditing && Enveloppe_Dollar_Init?.Identifiant == Enveloppe_Dollar.Value?.Identifiant ? Montant.Value : 0.0;
+                    double reservationMontant = IsEditing && Enveloppe_Dollar_Init?.Identifiant == Enveloppe_Dollar.Value?.Identifiant ? item?.Montant ?? 0.0 : 0.0;
 
                     if ((solde + reservationMontant) < Montant.Value)
                     {
                         double montant = (double)Montant.Value;
                         // Writing Montant re-enters the Montant handler. On that pass the amount
-                        // equals the balance, so the cap does not fire again.
-                        Montant.Value = (double)Enveloppe_Dollar.Value?.MappedInformation_Solde;
+                        // equals the cap, so the cap does not fire again.
+                        Montant.Value = solde + reservationMontant;
                         // Example: 800 typed against a balance of 500 is reset to 500, and the
                         // message asks for a further 300.00$ on another envelope.
                         MessageBoxService.Current.ShowMessageBoxInformation(string.Concat("Le montant alloué a été modifié selon le solde restant de l'enveloppe.", Environment.NewLine, " Merci de créer une réservation supplémentaire de ", (montant - Montant.Value)?.ToString("N2"), "$ sur une autre enveloppe."), true);
@@ -202,12 +202,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 { 
                     double solde = Enveloppe_Dollar.Value?.MappedInformation_Solde ?? 0;
 
-                    double? reservationMontant = IsEditing && Enveloppe_Dollar_Init?.Identifiant == Enveloppe_Dollar.Value?.Identifiant ? Montant.Value : 0.0;
+                    double reservationMontant = IsEditing && Enveloppe_Dollar_Init?.Identifiant == Enveloppe_Dollar.Value?.Identifiant ? item?.Montant ?? 0.0 : 0.0;
 
                     if ((solde + reservationMontant) < Montant.Value) 
                     {
                         double montant = (double)Montant.Value;
-                        Montant.Value = (double)Enveloppe_Dollar.Value?.MappedInformation_Solde;
+                        Montant.Value = solde + reservationMontant;
                         MessageBoxService.Current.ShowMessageBoxInformation(string.Concat("Le montant alloué a été modifié selon le solde restant de l'enveloppe.", Environment.NewLine, " Merci de créer une réservation supplémentaire de ", (montant - Montant.Value)?.ToString("N2"), "$ sur une autre enveloppe."), true);
                     }
                 }
@@ -290,8 +290,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             this.WhenAnyValue(x => x.Transit_Banque_Selected.Value).Subscribe(async x =>
             {
                 // This handler has no Skip, so it also runs at subscription. A cleared selection
-                // writes 0, not null.
-                Transit_Banque.Value = (x?.Item1).GetValueOrDefault();
+                // writes null.
+                Transit_Banque.Value = x?.Item1;
 
                 if (Transit_Banque.Value == Enveloppe_Dollar.Value?.Banque)
                 {
@@ -301,8 +301,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             this.WhenAnyValue(x => x.Non_Debite_Banque_Selected.Value).Subscribe(async x =>
             {
-                // As with the transit bank, a cleared selection writes 0 here, not null.
-                Non_Debite_Banque.Value = (x?.Item1).GetValueOrDefault();
+                // As with the transit bank, a cleared selection writes null here.
+                Non_Debite_Banque.Value = x?.Item1;
             });
         }
 
