@@ -180,6 +180,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             }));
 
             // Types de ticket
+            Type_Tickets_Base = new List<Vue_Type_Ticket_List>();
             (await DataAccessService.Current.Utilisateur_Type_TicketDataStore.GetItemsLeftAsync(item?.Identifiant ?? 0))?.ToList()?.ForEach(x =>
             {
                 Type_Tickets_Base.Add(List_Type_Tickets.FirstOrDefault(y => y.Identifiant == x.Type_Ticket));
