@@ -570,7 +570,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
                         toAddOrUpdate.Adresse_Prospect = retour2.Item1 ? retour2.Item2 : toAddOrUpdate.Adresse_Prospect;
 
-                        if (toAddOrUpdate.Adresse_Prospect == 0) //ERREUR : ADRESSE PROSPECT ON NE SAIT PAS D'OU ELLE VIENT
+                        if ((toAddOrUpdate.Adresse_Prospect ?? 0) == 0) //ERREUR : ADRESSE PROSPECT ON NE SAIT PAS D'OU ELLE VIENT
                         {
                             return new Tuple<bool, long>(false, toAddOrUpdate.Identifiant);
                         }
