@@ -593,9 +593,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             // time.
             Chats.Value.ListChanged += async (s, e) =>
             {
-                var utilisateurRepondeur = (await SelvoFen.App.Services.DataAccessService.Current.UtilisateurDataStore.GetViewItemsAsync(false)).FirstOrDefault(y => y.Salarie == Salarie_Repondeur?.Value?.Identifiant);
+                var utilisateurs = (await SelvoFen.App.Services.DataAccessService.Current.UtilisateurDataStore.GetViewItemsAsync(false)).ToList();
+                var utilisateurRepondeur = utilisateurs.FirstOrDefault(y => y.Salarie == Salarie_Repondeur?.Value?.Identifiant);
                 // Si un demandeur n'a pas répondu en dernier
-                List<long> list_ticket_demandeurs_of_utilisateur = Ticket_Demandeurs?.Value?.Select(ud => ud.Identifiant)?.ToList();
+                List<long> list_ticket_demandeurs_of_utilisateur = Ticket_Demandeurs?.Value == null ? null : utilisateurs.Where(u => Ticket_Demandeurs.Value.Any(ud => ud.Identifiant == u.Salarie)).Select(u => u.Identifiant).ToList();
                 // When the last message was not written by a demandeur, the status moves to
                 // "Réponse Achat". An empty chat list gives 0 here and takes this branch. If the
                 // status already had that value, nothing visible changes, so AlerteDemandeur is
@@ -606,7 +607,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     // The status is found by its label. If no status carries that label, the
                     // status becomes null.
                     Statut_Ticket.Value = List_Statut_Ticket.FirstOrDefault(st => st.Libelle == "Réponse Achat");
-                    if (statutPrecedent.Identifiant == this.Statut_Ticket.Value?.Identifiant)
+                    if (statutPrecedent?.Identifiant == this.Statut_Ticket.Value?.Identifiant)
                     {
                         AlerteDemandeur = true;
                     }
@@ -619,7 +620,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     var statutPrecedent = Statut_Ticket.Value;
                     Statut_Ticket.Value = List_Statut_Ticket.FirstOrDefault(ch => ch.Libelle == "Réponse Demandeur");
                     // As above, an unchanged status raises AlerteRepondeur instead.
-                    if (statutPrecedent.Identifiant == this.Statut_Ticket.Value?.Identifiant)
+                    if (statutPrecedent?.Identifiant == this.Statut_Ticket.Value?.Identifiant)
                     {
                         AlerteRepondeur = true;
                     }
