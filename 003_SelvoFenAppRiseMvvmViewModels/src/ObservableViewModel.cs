@@ -44,7 +44,7 @@ public class ObservableViewModel : ReactiveObject, IDisposable
         InitializeRadialMenu();
         InitializeContextMenu();
 
-        LoadedCommand.Execute();
+        LoadedCommand.Execute().Subscribe(_ => { }, _ => { });
     }
 
     protected virtual void InitializeCommands()
