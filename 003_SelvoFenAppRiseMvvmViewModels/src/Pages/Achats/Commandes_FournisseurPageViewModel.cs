@@ -373,8 +373,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Achats
 
                 // A direct depot delivers straight to the customer, so the delivery data come from
                 // the customer order whose number matches the supplier order; otherwise the
-                // depot's address and opening hours are used. depot is not null-checked.
-                if (depot.Direct)
+                // depot's address and opening hours are used. Without a depot no delivery data are set.
+                if (depot?.Direct == true)
                 {
                     // Loads every customer order and filters in memory to find the one with this
                     // number; the first match is used.
@@ -412,7 +412,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Achats
                         }
                     };
                 }
-                else
+                else if (depot != null)
                 {
                     baseToAdd.Depot_Livraison = depot.Identifiant;
                     baseToAdd.Adresse_Livraison = depot.Adresse;
@@ -1055,6 +1055,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Achats
             }
             catch (Exception)
             {
+                MessageBoxService.Current.ShowMessageBoxInformation("Erreur lors de la création de la réclamation, veuillez réessayer ulterieurement.");
             }
             finally
             {
@@ -1560,13 +1561,19 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Achats
                     else
                     {
                         // With no invoice found the identifier is 0, and the subsequent load may
-                        // return null, which is not checked.
+                        // return null, in which case the order is skipped.
                         choice = new Tuple<bool, long>(true, factsasoo.FirstOrDefault()?.Identifiant ?? 0);
                     }
 
                     if (choice.Item1)
                     {
                         Vue_Facture_Fournisseur_List fact = await DataAccessService.Current.Facture_FournisseurDataStore.GetViewItemAsync(choice.Item2);
+
+                        if (fact == null)
+                        {
+                            MessageBoxService.Current.ShowMessageBoxInformation("Aucune facture à valider pour la commande " + item.Numero + ".");
+                            continue;
+                        }
 
                         fact.Valide_Compta = true;
 
@@ -1575,7 +1582,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Achats
                         if (quatter.Item1)
                         {
                             MessageBoxService.Current.ShowMessageBoxInformation("La facture " + fact.Numero_Interne + " a bien été validée en compta.");
-                            await ChatGenerator.GenerateAndInsertChatAutomatic("Validation en compta", quatter.Item2, (chat, id) =>
+                            await ChatGenerator.GenerateAndInsertChatAutomatic("Validation en compta", item.Identifiant, (chat, id) =>
                             {
                                 chat.Commande = id;
                             });
@@ -1649,11 +1656,15 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Achats
             Vue_Commande_Fournisseur_List selectedItem = selectedItems?.FirstOrDefault();
             if (selectedItem != null)
             {
-                // Choice 1 is French; any other value, including a cancelled dialog, produces the
-                // English report and text.
+                // Choice 1 is French; any other value produces the English report and text. A
+                // cancelled dialog stops the operation.
                 var EnglandFrench = MessageBoxService.Current.ShowMessageBoxWhithChoices("Merci de choisir la langue du contrat",
                                                                                              new List<Tuple<long, string>> { new Tuple<long, string>(1, "Français"),
                                                                                                                          new Tuple<long, string>(2, "Anglais") });
+                if (!EnglandFrench.Item1)
+                {
+                    return toReturn;
+                }
                 List<string> listattachement = new List<string>();
 
                 string pathtempfile = string.Empty;
