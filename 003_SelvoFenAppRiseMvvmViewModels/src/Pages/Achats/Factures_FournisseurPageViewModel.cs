@@ -153,7 +153,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Achats
                         await list_factcontenu.ForEachAsync(async detail_fact =>
                         {
                             var newavcc = new Avoir_Contenu_FournisseurItemViewModel();
-                            await newavc.WaitUntilEndOfLoadingAsync();
+                            await newavcc.WaitUntilEndOfLoadingAsync();
                             // The invoice is looked up again from this line's own list so that its
                             // details can be loaded. A miss leaves it null.
                             newavcc.Facture_Fournisseur = newavcc.List_Facture_Fournisseur.FirstOrDefault(x => x.Identifiant == detail_fact.Facture_Fournisseur);
@@ -190,6 +190,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Achats
                         .AutoNavigateAsync();
 
                     }
+                    IsLoading = false;
 
 
 
