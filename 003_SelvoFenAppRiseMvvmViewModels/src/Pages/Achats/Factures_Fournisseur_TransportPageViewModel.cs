@@ -156,6 +156,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Achats
 
                 IsLoading = true;
 
+                try
+                {
                 foreach (Vue_Facture_Fournisseur_List item in SelectedItems)
                 {
                     var newavc = new Avoir_FournisseurEditItemViewModel();
@@ -172,8 +174,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Achats
                     await factdet.ForEachAsync(async detail_fact =>
                     {
                         var newavcc = new Avoir_Contenu_FournisseurItemViewModel();
-                        // This waits on the credit note, not on the new line.
-                        await newavc.WaitUntilEndOfLoadingAsync(true);
+                        // This waits for the new line to finish loading its lists.
+                        await newavcc.WaitUntilEndOfLoadingAsync(true);
 
                         newavcc.Facture_Fournisseur = newavcc.List_Facture_Fournisseur.FirstOrDefault(x => x.Identifiant == detail_fact.Facture_Fournisseur);
 
@@ -205,11 +207,16 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Achats
                         avc.Quantite_Corrige = 0;
                     }
 
-                    // Loading is only switched off on this path; the early return above exits
+                    // Loading is switched off here before navigating; the early return above exits
                     // before it was turned on.
                     IsLoading = false;
 
                     await new LazyViewModel<Avoir_FournisseurEditItemViewModel>(() => newavc).AutoNavigateAsync();
+                }
+                }
+                finally
+                {
+                    IsLoading = false;
                 }
             }
         }
