@@ -17,10 +17,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Gestion
         public override Func<Vue_Generation_Factures_List, long> FuncToGetIdentifier() => x => x.Identifiant;
 
         /// <summary>
-        /// The view item for an identifier is fetched from Enveloppe_DollarDataStore, while the
-        /// list and the edit screen use Generation_FacturesDataStore.
+        /// The view item for an identifier is fetched from Generation_FacturesDataStore, as the
+        /// list and the edit screen also use Generation_FacturesDataStore.
         /// </summary>
-        public override Func<long, Task<object>> AccesToGetViewItemFuncOfDatastore() => async x => await DataAccessService.Current.Enveloppe_DollarDataStore.GetViewItemAsync(x, false);
+        public override Func<long, Task<object>> AccesToGetViewItemFuncOfDatastore() => async x => await DataAccessService.Current.Generation_FacturesDataStore.GetViewItemAsync(x, false);
 
         public override SecurityKeys? GetSecurityKey_Add() => SecurityKeys.Generation_Factures_Add;
         public override SecurityKeys? GetSecurityKey_Edit() => SecurityKeys.Generation_Factures_Edit;
