@@ -141,9 +141,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.MonCompte
         {
             if (SelectedItems?.Any() == true)
             {
-                // The answer to this question is not read, so assignment goes ahead whatever the
-                // user chooses.
-                MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Souhaitez-vous vous assigner ce(s) ticket(s) ?", true);
+                // Assignment goes ahead only when the user accepts this question.
+                if (!MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Souhaitez-vous vous assigner ce(s) ticket(s) ?", true))
+                    return;
                 await SelectedItems?.ForEachAsync(async (Vue_Ticket_List currentItem) =>
                 {
                     // With no connected employee the responder becomes 0, and the update is still
