@@ -355,7 +355,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Preparateur
                         {
                             if (SecurityService.Current.GetSecurity(SecurityKeys.Inventaire_ForceQteImprobable))
                             {
-                                Force = !MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Voulez vous forcer une quantité improbable?", true);
+                                Force = MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Voulez vous forcer une quantité improbable?", true);
                             }
                             else
                             {
@@ -387,7 +387,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Preparateur
                         {
                             if (SecurityService.Current.GetSecurity(SecurityKeys.Inventaire_ForceQteImprobable))
                             {
-                                Force = !MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Voulez vous forcer une quantité improbable?", true);
+                                Force = MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Voulez vous forcer une quantité improbable?", true);
                             }
                             else
                             {
