@@ -85,8 +85,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Qualite
 
         protected override async Task<bool?> DeleteAsync(Vue_Analyse_List item)
         {
-            // Deletion goes through ArticleDataStore using the analysis Identifiant.
-            var value = await DataAccessService.Current.ArticleDataStore.DeleteEntityAsync(item.Identifiant);
+            // Deletion goes through AnalyseDataStore using the analysis Identifiant.
+            var value = await DataAccessService.Current.AnalyseDataStore.DeleteEntityAsync(item.Identifiant);
             return value;
 
         }
