@@ -156,7 +156,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Qualite
                 // Every selected report must belong to the same customer, because a single mail
                 // goes to one address. On a mix, nothing is sent or marked and an empty list is
                 // returned.
-                if(listCdes.Select((x) => x.Item2.Identifiant).Distinct().Count() > 1)
+                if(listCdes.Select((x) => x.Item2?.Identifiant).Distinct().Count() > 1)
                 {
                     System.Windows.MessageBox.Show("La séléction multiple ne fonctionne que pour les bulletins d'un même client.");
                     return toReturn;
@@ -165,15 +165,15 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Qualite
                 var itemE = listCdes.Select((x) => x.Item2).FirstOrDefault();
 
                 // The wording switches to plural when more than one distinct order is involved.
-                msg += listCdes.Select((x) => x.Item1.Identifiant).Distinct().Count() > 1 ? "des commandes " : "de la commande ";
+                msg += listCdes.Select((x) => x.Item1?.Identifiant).Distinct().Count() > 1 ? "des commandes " : "de la commande ";
 
                 var cc = string.Empty;
-                foreach(var item in listCdes.Select((x) => x.Item1))
+                foreach(var item in listCdes.Select((x) => x.Item1).Where((x) => x != null))
                 {
                     // A number already present anywhere in the message is skipped, so each order
-                    // is listed once with its delivery date. Date_Livraison.Value throws if an
-                    // order has no delivery date.
-                    msg += msg.Contains(item.Numero) ? string.Empty : "<br />" + item.Numero + " livrée le " + item.Date_Livraison.Value.ToString("dd/MM/yyyy");
+                    // is listed once with its delivery date. An order with no delivery date is
+                    // listed without a date.
+                    msg += msg.Contains(item.Numero) ? string.Empty : "<br />" + item.Numero + " livrée le " + item.Date_Livraison?.ToString("dd/MM/yyyy");
                     // The first order adds " - Commande N"; later distinct numbers are appended as
                     // " // N". Example: orders A1, A1, B2 give " - Commande A1 // B2".
                     cc += cc.Contains("Commande") ? cc.Contains(item.Numero) ? string.Empty : " // " + item.Numero : " - Commande " + item.Numero ;
