@@ -178,9 +178,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Qualite
         }
 
         /// <summary>
-        /// type 1 = customer, 2 = supplier, 3 = carrier. Every item is saved and gets a chat entry
-        /// even when its check fails, in which case the message is whatever an earlier item set, or
-        /// empty for the first one.
+        /// type 1 = customer, 2 = supplier, 3 = carrier. Every item is saved, and a chat entry is
+        /// added only for items whose side was closed.
         /// </summary>
         public static async Task<List<long>> ClotureAsync(int type, IEnumerable<Vue_Reclamation_List> selectedItems)
         {
@@ -188,6 +187,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Qualite
             string message_chat = string.Empty;
             foreach (var item in selectedItems)
             {
+                message_chat = string.Empty;
                 if (type == 1)
                 {
                     var test = true;
@@ -296,13 +296,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Qualite
                 // Saved after the checks, whether or not this side was closed, so any earlier
                 // in-memory flag changes are persisted too.
                 await DataAccessService.Current.ReclamationDataStore.UpdateEntityAsync(item);
-                await ChatGenerator.GenerateAndInsertChatAutomatic(
-                    message_chat,
-                    item.Identifiant,
-                    (chat, id) =>
-                    {
-                        chat.Reclamation = id;
-                    }, false);
+                toReturn.Add(item.Identifiant);
+                if (!string.IsNullOrEmpty(message_chat))
+                {
+                    await ChatGenerator.GenerateAndInsertChatAutomatic(
+                        message_chat,
+                        item.Identifiant,
+                        (chat, id) =>
+                        {
+                            chat.Reclamation = id;
+                        }, false);
+                }
             }
 
 
