@@ -203,7 +203,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Repertoire
                         // The automatic chat note is written only after the update call returns,
                         // and its label follows the new Archive value: "Archivage" when the
                         // supplier is now archived, "Desarchivage" when it is not.
-                        await SelvoFen.Entities_Lists.ChatGenerator.GenerateAndInsertChatAutomatic(toupdate.Archive ? "Archivage" : "Desarchivage", toupdate.Identifiant, (chat, id) => chat.Palette = id);
+                        await SelvoFen.Entities_Lists.ChatGenerator.GenerateAndInsertChatAutomatic(toupdate.Archive ? "Archivage" : "Desarchivage", toupdate.Identifiant, (chat, id) => chat.Entreprise = id);
                         // Only suppliers that went through update and note are listed; the page
                         // refreshes just these rows afterwards.
                         toReturn.Add(toupdate.Identifiant);
