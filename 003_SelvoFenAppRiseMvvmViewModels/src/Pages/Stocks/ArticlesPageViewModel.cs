@@ -277,12 +277,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Stocks
 
         protected async Task EnvoiGDSNAsync()
         {
-            // The data built here always holds the whole selection, so the send runs once per
-            // selected item with the same list each time.
+            // The data built here holds one selected item, so the send runs once per selected
+            // item with that item alone.
             foreach (var item in SelectedItems)
             {
                 var data = new PostData_GDSN();
-                data.listArticles.AddRange(SelectedItems);
+                data.listArticles.Add(item);
                 // Falls back to an empty employee record when the connected user's employee is not
                 // found.
                 data.salarie = await DataAccessService.Current.SalarieDataStore.GetViewItemAsync(ShellViewModel.Current.ConnectedUser.Salarie) ?? new Vue_Salarie_List();
