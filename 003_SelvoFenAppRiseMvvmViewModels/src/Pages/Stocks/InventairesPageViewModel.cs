@@ -179,16 +179,26 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Stocks
                     if (selectPalette?.Result == true)
                     {
                         // IsLoading stays true for the whole print loop. If PrintAsync throws, the
-                        // reset below is skipped and the page stays in its loading state.
+                        // error is shown and the reset below still runs.
                         IsLoading = true;
-                        foreach (var item in selectPalette?.List?.Where(l => l.Selected) ?? Enumerable.Empty<SelectableObject<Vue_Palette_List_Light>>())
+                        try
                         {
-                            // Palettes are printed one after another, each awaited, and tagged
-                            // with the connected user's Identifiant, or 0 when no user is
-                            // connected.
-                            await DataAccessService.Current.PaletteDataStore.PrintAsync(item?.Item?.Identifiant, ShellViewModel.Current.ConnectedUser?.Identifiant ?? 0);
+                            foreach (var item in selectPalette?.List?.Where(l => l.Selected) ?? Enumerable.Empty<SelectableObject<Vue_Palette_List_Light>>())
+                            {
+                                // Palettes are printed one after another, each awaited, and tagged
+                                // with the connected user's Identifiant, or 0 when no user is
+                                // connected.
+                                await DataAccessService.Current.PaletteDataStore.PrintAsync(item?.Item?.Identifiant, ShellViewModel.Current.ConnectedUser?.Identifiant ?? 0);
+                            }
                         }
-                        IsLoading = false;
+                        catch (Exception ex)
+                        {
+                            MessageBoxService.Current.ShowMessageBoxInformation(ex.Message, true);
+                        }
+                        finally
+                        {
+                            IsLoading = false;
+                        }
                     }
                 }
                 else
