@@ -825,6 +825,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Stocks
                     IsLoading = true;
                     if (depotToGo == null)
                     {
+                        IsLoading = false;
                         FlyoutService.Current.ShowFlyout("Attention", "Le dépôt est inexistante");
                         return;
                     }
@@ -1287,7 +1288,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Stocks
                                 }
 
                                 var mvt_lies_IN = await DataAccessService.Current.PaletteDataStore.GetMouvement_Interne_INAsync(item.Identifiant);
-                                var mvt_lies = await DataAccessService.Current.PaletteDataStore.GetMouvement_Interne_INAsync(item.Identifiant);
+                                var mvt_lies = await DataAccessService.Current.PaletteDataStore.GetMouvement_Interne_OUTAsync(item.Identifiant);
                                 // Movements whose quantity differs from the received quantity mean
                                 // the pallet's history does not simply follow the reception. The
                                 // user must confirm, and the case is added to the alert mail.
