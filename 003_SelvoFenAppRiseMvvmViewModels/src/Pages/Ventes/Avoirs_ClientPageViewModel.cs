@@ -132,7 +132,14 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
             return new System.Collections.Generic.List<System.Tuple<string, FontAwesomeIcon, Action<object>, bool?>>()
             {
                 GenerateActionSupplementaire("Annuler 100%", FontAwesomeIcon.CircleOutlineNotch, async _ =>{
-                    await AnnulerAsync();
+                    try
+                    {
+                        await AnnulerAsync();
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBoxService.Current.ShowMessageBoxInformation(ex.Message);
+                    }
                 }, true)
             };
         }
@@ -157,9 +164,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
                     MessageBoxService.Current.ShowMessageBoxInformation("Merci de ne sélectionner qu'un avoir à annuler.");
                     return;
                 }
-                // IsLoading is only reset after the invoice is built, so an exception in the
-                // detail loop leaves the page loading.
+                // IsLoading is reset once the invoice is built, and in any case on leaving,
+                // even after an exception in the detail loop.
                 IsLoading = true;
+                try
+                {
                 foreach (var item in SelectedItems)
                 {
                     //creation de la facture
@@ -199,11 +208,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
                         // the plain credited quantity. Example: invoiced 10, corrected 4 gives 6;
                         // invoiced 5, corrected 5 gives Quantite.
                         newdfcc.Quantite = (detail_avoir.Quantite_Facture ?? 0) - (detail_avoir.Quantite_Corrige ?? 0) != 0 ? detail_avoir.Quantite_Facture - detail_avoir.Quantite_Corrige : detail_avoir.Quantite;
-                        if ((detail_avoir.Quantite_Facture ?? 0) - (detail_avoir.Quantite_Corrige ?? 0) == 0)
+                        if ((detail_avoir.Quantite_Facture ?? 0) - (detail_avoir.Quantite_Corrige ?? 0) == 0 && newdfcc.Quantite != 0)
                         {
                             // Only in the fallback case is a unit price rebuilt from the line
                             // total, rounded to 3 places: 100 HT over 3 gives 33.333. A null
-                            // quantity divides by 1; a zero quantity would divide by zero.
+                            // quantity divides by 1; a zero quantity leaves the price unset.
                             newdfcc.Prix_Base = Math.Round((detail_avoir.Prix_Total_HT ?? 0) / (newdfcc.Quantite ?? 1), 3);
                             newdfcc.Prix_Unitaire = newdfcc.Prix_Base;
                         }
@@ -214,6 +223,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
 
                     IsLoading = false;
                     await new LazyViewModel<Facture_ClientEditItemViewModel>(() => newfact).AutoNavigateAsync();
+                }
+                }
+                finally
+                {
+                    IsLoading = false;
                 }
             }
         }
