@@ -252,7 +252,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
                             // departure day actually changes, and only for users without the
                             // adjust right; users holding CANUSERADJUSTBL bypass the quota
                             // entirely.
-                            if (cmd.Depot == 1 && (cmd.Date_Depart - window.Date_Depart.Value).Value.Days != 0 && !SecurityService.Current.GetSecurity(SecurityKeys.CANUSERADJUSTBL))
+                            if (cmd.Depot == 1 && (cmd.Date_Depart - window.Date_Depart.Value)?.Days != 0 && !SecurityService.Current.GetSecurity(SecurityKeys.CANUSERADJUSTBL))
                             {
                                 var prorataentrepot = await DataAccessService.Current.Parametre_EntrepriseDataStore.GetParametresActuelsAsync();
                                 var commandesdepart = await DataAccessService.Current.Commande_ClientDataStore.GetLimittePreparationAsync(window.Date_Depart.Value ?? DateTime.Today, cmd.Identifiant);
@@ -331,9 +331,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
                                 }
                             }
                             
-                            // This subtraction assumes both delivery dates are set; if either is
-                            // null, .Value throws.
-                            if ((olddatelivraison - cmd.Date_Livraison).Value.Days != 0)
+                            // The contract check only runs when a new delivery date is set and
+                            // differs from the old one.
+                            if (cmd.Date_Livraison != null && (olddatelivraison - cmd.Date_Livraison)?.Days != 0)
                             {
                                 // Only detail lines tied to a sales contract are checked. If the
                                 // new delivery date falls after the contract dates, sales
@@ -609,6 +609,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
             }
             catch (Exception)
             {
+                FlyoutService.Current.ShowFlyout("Erreur", "Erreur lors du traitement de la facture proforma, contactez votre administrateur.");
             }
 
             return toReturn;
@@ -686,6 +687,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
             }
             catch (Exception)
             {
+                FlyoutService.Current.ShowFlyout("Erreur", "Erreur lors de la génération de la facture, contactez votre administrateur.");
             }
 
             return toReturn;
@@ -834,10 +836,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
 
             Ordre_TransportEditItemViewModel ottogo = null;
             // The existing-transport lookup keys on the first selected order's delivery date,
-            // address and depot. This assumes the first selected order has a non-null delivery
-            // address and depot, since .Value and the dereference throw otherwise.
+            // address and depot. This assumes a first selected order exists, since the
+            // dereference throws otherwise.
             var otcs = await DataAccessService.Current.Ordre_Transport_ContenuDataStore.Get_OTC_of_Same_LivraisonAsync(
-                selectedItems.FirstOrDefault()?.Date_Livraison.Value ?? DateTime.Today,
+                selectedItems.FirstOrDefault()?.Date_Livraison ?? DateTime.Today,
                 selectedItems.FirstOrDefault().Adresse_Livraison.GetValueOrDefault(),
                 selectedItems.FirstOrDefault().Depot.GetValueOrDefault());
             if (otcs.Any() && MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Un OT existe déjà pour ce département avec la même date de livraison, souhaitez vous ajouter votre commande à cet OT?", true))
@@ -855,7 +857,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
                 // Builds a comma-separated list of identifiers, for example "12,15,40", so the
                 // store can exclude the orders already selected.
                 commandes.ForEach(x => cdesid += (cdesid != string.Empty ? "," : string.Empty) + x.Identifiant);
-                var adds = await DataAccessService.Current.Commande_ClientDataStore.Get_Commandes_of_Same_LivraisonAsync(commandes.FirstOrDefault()?.Date_Livraison.Value ?? DateTime.Today,
+                var adds = await DataAccessService.Current.Commande_ClientDataStore.Get_Commandes_of_Same_LivraisonAsync(commandes.FirstOrDefault()?.Date_Livraison ?? DateTime.Today,
                 selectedItems.FirstOrDefault().Adresse_Livraison.GetValueOrDefault(),
                 selectedItems.FirstOrDefault().Depot.GetValueOrDefault(),
                 cdesid);
