@@ -55,8 +55,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
 
         /// <summary>
         /// The generation is marshalled to the UI thread because it opens message boxes and
-        /// dialogs. Exceptions are swallowed here, so a failure after Etat is set to false leaves
-        /// the row in progress.
+        /// dialogs. An exception is reported to the user and a row left in progress (Etat false)
+        /// is reset to the unprocessed state.
         /// </summary>
         protected override async Task BaseEditAsync()
         {
@@ -66,8 +66,18 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
             {
                 await DispatcherService.Current.RunOnUIAsync(() => GenererCommandeClientAsync());
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBoxService.Current.ShowMessageBoxInformation(ex.Message);
+                if (SelectedItem != null)
+                {
+                    var commandeedi = await DataAccessService.Current.Commande_Client_EDIDataStore.GetViewItemAsync(SelectedItem.Identifiant) as Vue_Commande_Client_EDI_List;
+                    if (commandeedi != null && commandeedi.Etat == false)
+                    {
+                        commandeedi.Etat = null;
+                        await DataAccessService.Current.Commande_Client_EDIDataStore.UpdateEntityAsync(commandeedi);
+                    }
+                }
             }
             finally
             {
@@ -501,12 +511,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
         protected async Task ShowCommandeClientDetailsAsync()
         {
             string message = "Voici le contenu de la commande : " + Environment.NewLine;
-            // The details are read from the sales-order store using the EDI row's identifier. With
-            // no selection, a null identifier is passed.
-            var detailitems = await DataAccessService.Current.Commande_ClientDataStore.GetDetails_Commande_ClientAsync(SelectedItem?.Identifiant);
+            // The details are read from the EDI order store using the EDI row's identifier. With
+            // no selection, the identifier 0 is passed.
+            var detailitems = await DataAccessService.Current.Commande_Client_EDIDataStore.GetDetailsAsync(SelectedItem?.Identifiant ?? 0);
             foreach (var detail in detailitems)
             {
-                message += $" - Code : {detail.Code_Article} Quantité : {detail.Quantite} UVC{Environment.NewLine}";
+                message += $" - Code : {detail.EAN} Quantité : {detail.Quantite} UVC{Environment.NewLine}";
 
             }
 
