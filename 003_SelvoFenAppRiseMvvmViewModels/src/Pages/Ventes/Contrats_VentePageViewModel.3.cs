@@ -100,7 +100,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
 
 
 
-                            // The client is dereferenced without a null check when the
+                            // A missing client yields a null representative when the
                             // representative is looked up below.
                             Vue_Client_List client = await DataAccessService.Current.ClientDataStore.GetViewItemAsync(item.Client);
                             string msg = string.Empty;
@@ -130,7 +130,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
                             L'Equipe DISTRIBEX
                             ";
 
-                            var salarie = await DataAccessService.Current.SalarieDataStore.GetViewItemAsync(client.Salarie_Representant);
+                            var salarie = await DataAccessService.Current.SalarieDataStore.GetViewItemAsync(client?.Salarie_Representant);
 
 
                             // The recipient falls back from the client's contract address to the
@@ -241,7 +241,7 @@ Pour rappel, le thon que nous mettons sur le marché respecte strictement la ré
         "Dans l’attente de votre retour, nous restons à votre disposition pour tout renseignement,";
                     }
 
-                    // Unlike the avenant path, a missing client here yields a null representative
+                    // As in the avenant path, a missing client here yields a null representative
                     // and does not throw.
                     Vue_Salarie_List salarie = await DataAccessService.Current.SalarieDataStore.GetViewItemAsync(client?.Salarie_Representant);
 
