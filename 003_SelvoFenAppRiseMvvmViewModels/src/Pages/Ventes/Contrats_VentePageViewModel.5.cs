@@ -279,10 +279,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
             }
             modelfish.mailto = mail1;
             // Mise à jour du statut
-            if (viewModelEdition.SelectedStatut == null)
+            if (viewModelEdition.SelectedStatut == null || viewModelEdition.SelectedStatut.Nom == "En cours")
+            {
                 viewModelEdition.SelectedStatutText = "Alloué";
-            else if (viewModelEdition.SelectedStatut.Nom == "En cours")
-                viewModelEdition.SelectedStatutText = "Alloué";
+                await viewModelEdition.ValidateAsFuncAsync();
+            }
             // Ajout du numéro de contrat dans le modele de fish
             modelfish.numero_de_contrat = viewModelEdition.NumeroText;
             // Recuperation des valeurs utile de chaque version
