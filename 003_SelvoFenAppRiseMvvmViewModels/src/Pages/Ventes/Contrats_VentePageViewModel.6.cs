@@ -169,7 +169,10 @@ Pour rappel, le thon que nous mettons sur le marché respecte strictement la ré
                                             pjlastly = file;
                                         }
                                     }
-                                    listattachement.Add(pjlastly.FullName);
+                                    if (pjlastly != null)
+                                    {
+                                        listattachement.Add(pjlastly.FullName);
+                                    }
                                 }
                             }
                         }
@@ -335,7 +338,10 @@ Pour rappel, le thon que nous mettons sur le marché respecte strictement la ré
                                             pjlastly = file;
                                         }
                                     }
-                                    listattachement.Add(pjlastly.FullName);
+                                    if (pjlastly != null)
+                                    {
+                                        listattachement.Add(pjlastly.FullName);
+                                    }
                                 }
                             }
                         }
