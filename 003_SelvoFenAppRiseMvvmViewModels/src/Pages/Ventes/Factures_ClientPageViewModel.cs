@@ -446,9 +446,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
 
                                         var salarie = await DataAccessService.Current.SalarieDataStore.GetViewItemAsync(clientview?.Salarie_Representant);
                                         // Representative emails are gathered for the sales-rep
-                                        // variant. The concatenation assumes GetViewItemAsync
-                                        // returned a salarie.
-                                        mailtor += mailtor.Contains(salarie.Email_Pro) ? string.Empty : (mailtor == string.Empty) ? salarie?.Email_Pro : ";" + salarie.Email_Pro;
+                                        // variant. A missing representative or professional email
+                                        // is skipped.
+                                        if (!string.IsNullOrEmpty(salarie?.Email_Pro))
+                                        {
+                                            mailtor += mailtor.Contains(salarie.Email_Pro) ? string.Empty : (mailtor == string.Empty) ? salarie.Email_Pro : ";" + salarie.Email_Pro;
+                                        }
                                     }
 
                                     // A null Type_Relance sends the standard letter to the payer's
