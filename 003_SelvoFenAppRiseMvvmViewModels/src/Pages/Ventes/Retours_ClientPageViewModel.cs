@@ -153,6 +153,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
                                     response = await DataAccessService.Current.Avoir_ClientDataStore.UpdateEntityAsync(avoir);
                                     if (response.Item1)                                    
                                         await ChatGenerator.GenerateAndInsertChatAutomatic("Validation suite retour en stock", response.Item2, (chat, id) => chat.Avoir = id);                                    
+                                    else
+                                    {
+                                        FlyoutService.Current.ShowFlyout(string.Empty, "La validation du retour en avoir n'a pas pu être enregistrée.");
+                                        IsLoading = false;
+                                        return;
+                                    }
                                     // The row and the credit note are reloaded after the update so
                                     // the message shows the number the save gave it.
                                     await RefreshList_UpdateItem(SelectedItem?.Identifiant);
@@ -199,6 +205,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
                             IsLoading = false;
                         }
                     }
+                    IsLoading = false;
                 }
             }
         }
@@ -272,8 +279,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
                         {
                             Date_Chargement = item.Date_Avoir,
                             Date_Livraison = item.Date_Avoir?.AddDays(2),
-                            Depot_Livraison = depot.Identifiant,
-                            Adresse_Livraison = depot.Adresse,
+                            Depot_Livraison = depot?.Identifiant,
+                            Adresse_Livraison = depot?.Adresse,
                             Fournisseur = item.Client,
                             Adresse_Chargement = commande_client_origine.Adresse_Livraison,
                             Avoir_Client = item.Identifiant,
