@@ -61,14 +61,22 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
             return items2.OrderByDescending(x => x.Identifiant);
         }
 
+        private int childrenLoadVersion;
+
         public async Task LoadChildrenAsync()
         {
+            var version = ++this.childrenLoadVersion;
             this.ChildrenIsLoading = true;
 
             // Passes 0 when no line is selected and falls back to an empty list on a null result,
             // so Children is never left null after a load. Order lines are sorted by delivery
             // date, earliest first.
-            this.Children = (await DataAccessService.Current.Detail_Contrat_VenteDataStore.GetDetail_Commande_ClientsAsync(SelectedItem?.Identifiant ?? 0))?.OrderBy(dcc => dcc.MappedInformation_Date_Livraison_Commande_Client)?.ToList() ?? new List<Vue_Detail_Commande_Client_List>();
+            var children = (await DataAccessService.Current.Detail_Contrat_VenteDataStore.GetDetail_Commande_ClientsAsync(SelectedItem?.Identifiant ?? 0))?.OrderBy(dcc => dcc.MappedInformation_Date_Livraison_Commande_Client)?.ToList() ?? new List<Vue_Detail_Commande_Client_List>();
+
+            if (version != this.childrenLoadVersion)
+                return;
+
+            this.Children = children;
 
             this.ChildrenIsLoading = false;
         }
