@@ -89,16 +89,21 @@ namespace SelvoFen.App.Rise.Mvvm.Helpers
                         DeviceArrived?.Invoke("HoneyWell sur " + portName.port + " - Port perdu. Tentative de reconnexion dans 5s...");
 
                         // Retries run in the background every 5 seconds until Start opens the port
-                        // again; nothing cancels this loop, and it continues even after Shutdown.
+                        // again; the loop ends once the port is no longer in the active list.
                         _ = Task.Run(async () =>
                         {
-                            while (!managedPort.IsConnected)
+                            while (!managedPort.IsConnected && activePorts.Contains(managedPort))
                             {
                                 try
                                 {
                                     // Start catches its own errors and reports them through
                                     // PortError, so the IsConnected check is what ends the loop.
                                     managedPort.Start(); // essaie de choper le COM
+                                    if (!activePorts.Contains(managedPort))
+                                    {
+                                        managedPort.Stop();
+                                        break;
+                                    }
                                     if (managedPort.IsConnected)
                                         break;
                                 }
