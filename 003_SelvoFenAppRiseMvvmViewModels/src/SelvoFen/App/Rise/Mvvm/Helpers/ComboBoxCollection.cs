@@ -156,8 +156,8 @@ namespace SelvoFen.App.Rise.Mvvm.Helpers
         {
             try
             {
-                // Guard against concurrent reloads; IsLoading is cleared only by the UI callback,
-                // so a failure before that callback leaves it set and blocks every later load.
+                // Guard against concurrent reloads; IsLoading is cleared by the UI callback, or
+                // by the catch below when the load fails before that callback.
                 if (IsLoading) return; 
                 
                 IsLoading = true;
@@ -175,8 +175,8 @@ namespace SelvoFen.App.Rise.Mvvm.Helpers
                 IEnumerable<TView> items = null;
 
                 // Source priority: filtered callback, then data store, then the per-id callback.
-                // With none set, items stays null and the enumeration further down throws, leaving
-                // IsLoading set.
+                // With none set, items stays null and the enumeration further down throws; the
+                // load is then dropped and IsLoading cleared.
                 if (GetFilteredItems is not null)
                 {
                     items = await GetFilteredItems();
@@ -200,9 +200,9 @@ namespace SelvoFen.App.Rise.Mvvm.Helpers
                 if (filterItems is not null)
                     items = filterItems(items);
 
-                // Removal happens here, off the UI thread. It only removes when the new result
-                // contains the current id, and then removes every existing entry except that id.
-                foreach (var identifiantToRemove in Items.Where(x=> items.Any(y=> y.Identifiant == id) && x.Identifiant != id.GetValueOrDefault()).Select((x) => x.Identifiant).ToList())
+                // Removal happens here, off the UI thread. It removes every existing entry missing
+                // from the new result, except the current id.
+                foreach (var identifiantToRemove in Items.Where(x=> !items.Any(y=> y.Identifiant == x.Identifiant) && x.Identifiant != id.GetValueOrDefault()).Select((x) => x.Identifiant).ToList())
                 {
                     Items.Remove(Items.FirstOrDefault(x=>x.Identifiant == identifiantToRemove));
                 }
@@ -236,6 +236,7 @@ namespace SelvoFen.App.Rise.Mvvm.Helpers
             }
             catch (Exception ex)
             {
+                IsLoading = false;
             }
         }
 
