@@ -96,7 +96,7 @@ namespace SelvoFen.App.Rise.Mvvm.Helpers
                  * Add Tranche now
                  */
 
-                if (itemVM?.Gamme != 26L && itemVM?.Gamme != 32L)
+                if (itemVM != null && itemVM.Gamme != 26L && itemVM.Gamme != 32L)
                 {
 
                     // Full load and ex-works are alternatives: when both are ticked, only the
