@@ -109,6 +109,22 @@ namespace SelvoFen.App.Rise.Mvvm.Module
 																	 string errormessage = string.Empty;
 
 																	 IEnumerable<Tarif_Transport> tarifsold = await DataAccessService.Current.TransporteurDataStore.GetTarif_TransportsNoViewAsync(transporteur);
+																	 // Any existing rate starting on or after the new end
+																	 // date blocks the whole run, so new rates can only
+																	 // extend a carrier's history forward.
+																	 if (tarifsold.Any(x => x.Date_Validite >= fin)) {
+																		 Tarif_Transport tarifexlus = tarifsold.FirstOrDefault(x => x.Date_Validite >= fin);
+																		 MessageBoxService.Current.ShowMessageBoxInformation("Vous ne pouvez pas créer un tarif anterieur aux tarifs existants de ce transporteur  (Ex: " + tarifexlus.Libelle_Depart + " => " + tarifexlus.Libelle_Arrivee + " valable du " + tarifexlus.Date_Validite.ToString("dd/MM/yyyy") + " au " + tarifexlus.Date_Validite_Fin.ToString("dd/MM/yyyy") + ")", true);
+																		 return;
+																	 }
+																	 // Rejects a new range that fully contains an
+																	 // existing rate, a case the overlap test does
+																	 // not match.
+																	 if (tarifsold.Any(x => x.Date_Validite >= debut && x.Date_Validite_Fin <= fin)) {
+																		 Tarif_Transport tarifexlus = tarifsold.FirstOrDefault(x => x.Date_Validite >= debut && x.Date_Validite_Fin <= fin);
+																		 MessageBoxService.Current.ShowMessageBoxInformation("Vous ne pouvez pas créer un tarif dont les dates englobent un tarif existant pour ce transporteur (Ex: " + tarifexlus.Libelle_Depart + " => " + tarifexlus.Libelle_Arrivee + " valable du " + tarifexlus.Date_Validite.ToString("dd/MM/yyyy") + " au " + tarifexlus.Date_Validite_Fin.ToString("dd/MM/yyyy") + ")", true);
+																		 return;
+																	 }
 																	 // Lazy query over tarifsold: it is re-evaluated at
 																	 // each use, including the later Any check inside the
 																	 // creation loop, so it always reflects the rates as
@@ -122,6 +138,10 @@ namespace SelvoFen.App.Rise.Mvvm.Module
 																		 // end date of 28/02. Refusing still lets the user
 																		 // carry on with the non-overlapping rates.
 																		 if (MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Il existe déjà un tarif sur cet intervalle de temps pour ce transporteur (Ex: " + tarifexlus.Libelle_Depart + " => " + tarifexlus.Libelle_Arrivee + " valable du " + tarifexlus.Date_Validite.ToString("dd/MM/yyyy") + " au " + tarifexlus.Date_Validite_Fin.ToString("dd/MM/yyyy") + ")" + Environment.NewLine + "Souhaitez vous les archiver à la date du " + debut.AddDays(-1).ToString("dd/MM/yyyy") + "?", true)) {
+																			 if (tarifsexclus.Any(x => x.Date_Validite >= debut)) {
+																				 MessageBoxService.Current.ShowMessageBoxInformation("Impossible d'archiver au " + debut.AddDays(-1).ToString("dd/MM/yyyy") + " un tarif de ce transporteur qui commence à partir du " + debut.ToString("dd/MM/yyyy"), true);
+																				 return;
+																			 }
 																			 foreach (Tarif_Transport te in tarifsold.Where(x => (x.Date_Validite <= debut && x.Date_Validite_Fin >= debut) || (x.Date_Validite <= fin && x.Date_Validite_Fin >= fin))) {
 																				 // Mutates the loaded objects, so the datemax
 																				 // computation below sees the shortened end dates.
@@ -136,29 +156,18 @@ namespace SelvoFen.App.Rise.Mvvm.Module
 																			 return;
 																		 }
 																	 }
-																	 // Any existing rate starting on or after the new end
-																	 // date blocks the whole run, so new rates can only
-																	 // extend a carrier's history forward.
-																	 if (tarifsold.Any(x => x.Date_Validite >= fin)) {
-																		 Tarif_Transport tarifexlus = tarifsold.FirstOrDefault(x => x.Date_Validite >= fin);
-																		 MessageBoxService.Current.ShowMessageBoxInformation("Vous ne pouvez pas créer un tarif anterieur aux tarifs existants de ce transporteur  (Ex: " + tarifexlus.Libelle_Depart + " => " + tarifexlus.Libelle_Arrivee + " valable du " + tarifexlus.Date_Validite.ToString("dd/MM/yyyy") + " au " + tarifexlus.Date_Validite_Fin.ToString("dd/MM/yyyy") + ")", true);
-																		 return;
-																	 }
-																	 // Rejects a new range that fully contains an
-																	 // existing rate, a case the overlap test above does
-																	 // not match.
-																	 if (tarifsold.Any(x => x.Date_Validite >= debut && x.Date_Validite_Fin <= fin)) {
-																		 Tarif_Transport tarifexlus = tarifsold.FirstOrDefault(x => x.Date_Validite >= debut && x.Date_Validite_Fin <= fin);
-																		 MessageBoxService.Current.ShowMessageBoxInformation("Vous ne pouvez pas créer un tarif dont les dates englobent un tarif existant pour ce transporteur (Ex: " + tarifexlus.Libelle_Depart + " => " + tarifexlus.Libelle_Arrivee + " valable du " + tarifexlus.Date_Validite.ToString("dd/MM/yyyy") + " au " + tarifexlus.Date_Validite_Fin.ToString("dd/MM/yyyy") + ")", true);
-																		 return;
-																	 }
 
 																	 // Takes the latest end date among rates that overlap
 																	 // neither boundary; those rates are the template for
 																	 // the new ones. If every rate overlaps a boundary,
-																	 // or the carrier has none, FirstOrDefault returns
-																	 // null and reading Date_Validite_Fin throws.
-																	 DateTime datemax = tarifsold.Where(x => !(x.Date_Validite <= debut && x.Date_Validite_Fin >= debut) && !(x.Date_Validite <= fin && x.Date_Validite_Fin >= fin)).OrderByDescending(x => x.Date_Validite_Fin).FirstOrDefault().Date_Validite_Fin;
+																	 // or the carrier has none, there is no template and
+																	 // the run stops with a message.
+																	 Tarif_Transport modele = tarifsold.Where(x => !(x.Date_Validite <= debut && x.Date_Validite_Fin >= debut) && !(x.Date_Validite <= fin && x.Date_Validite_Fin >= fin)).OrderByDescending(x => x.Date_Validite_Fin).FirstOrDefault();
+																	 if (modele == null) {
+																		 MessageBoxService.Current.ShowMessageBoxInformation("Aucun tarif de ce transporteur ne peut servir de modèle au nouveau tarif", true);
+																		 return;
+																	 }
+																	 DateTime datemax = modele.Date_Validite_Fin;
 
 																	 // Loading is switched off on both result branches
 																	 // below, but not when an exception escapes the loop.
