@@ -329,6 +329,7 @@ namespace SelvoFen.App.Rise.Mvvm
             [ObservableAsProperty] public bool IsVerificationRuleAsync { get; }
             private readonly bool _isbusyIv = false;
             private readonly bool _isbusySi = false;
+            private int _testVersion;
             /// <summary>
             /// Fields whose rules depend on this one's value, such as the other end of a date
             /// range; they are re-checked after this field.
@@ -395,6 +396,7 @@ namespace SelvoFen.App.Rise.Mvvm
             /// </summary>
             public async Task<bool> GoTestYourselfAsync(bool launchMappedTests = true)
             {
+                var version = ++_testVersion;
                 try
                 {
                     Tuple<bool, string> result = null;
@@ -407,6 +409,8 @@ namespace SelvoFen.App.Rise.Mvvm
                     {
                         result = IsVerificationRuleAsync ? await VerificationRuleAsync(Value) : new Tuple<bool, string>(OK, string.Empty);
                     }
+                    // A newer check started while this one was awaiting; it owns the state.
+                    if (version != _testVersion) return IsError;
                     // With no rule at all, result stays null: the field counts as OK and Error
                     // carries a marker text instead of being empty.
                     IsError = result?.Item1 ?? OK;
@@ -414,6 +418,7 @@ namespace SelvoFen.App.Rise.Mvvm
                 }
                 catch (Exception e)
                 {
+                    if (version != _testVersion) return IsError;
                     IsError = KO;
                     Error = "Erreur non gérée : " + e.Message;
                 }
