@@ -240,6 +240,7 @@ namespace SelvoFen.App.Rise.Mvvm.VirtualGrid
 
         void PersistSelection(IEnumerable<int> selectedIndexes)
         {
+            this.selectedIndexes.Clear();
             foreach (var item in selectedIndexes)
             {
                 this.selectedIndexes.Add(item);
