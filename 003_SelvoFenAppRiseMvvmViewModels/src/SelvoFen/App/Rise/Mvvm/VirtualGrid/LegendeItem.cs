@@ -1,3 +1,4 @@
+using ReactiveUI;
 using ReactiveUI.Fody.Helpers;
 using System.Windows.Media;
 
@@ -7,7 +8,7 @@ namespace SelvoFen.App.Rise.Mvvm.VirtualGrid
     /// A legend entry pairing a label with its brush. [Reactive] raises a change notification when
     /// either value is set.
     /// </summary>
-    public class LegendeItem
+    public class LegendeItem : ReactiveObject
     {
         [Reactive]
         public string Libelle { get; set; }
