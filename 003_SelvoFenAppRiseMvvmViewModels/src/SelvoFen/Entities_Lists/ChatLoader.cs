@@ -66,7 +66,14 @@ namespace SelvoFen.Entities_Lists
             // loads without an explicit call.
             this.WhenAnyValue(x => x.ChatItem.Fichier_Photo_Id).Subscribe(async x =>
             {
-                await LoadImageAsync();
+                try
+                {
+                    await LoadImageAsync();
+                }
+                catch (Exception)
+                {
+                    PictureProfile = null;
+                }
             });
         }
         #endregion 
