@@ -1,3 +1,4 @@
+using System;
 using ReactiveUI;
 using Telerik.Windows.Controls;
 using SelvoFen.App.Rise.Mvvm.Module;
@@ -32,7 +33,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels
 
             // NavigateAndReset leaves the given view model as the only entry in this tab's
             // navigation stack.
-            Router.NavigateAndReset.Execute(viewModel);
+            Router.NavigateAndReset.Execute(viewModel).Subscribe();
         }        
 
         public IRoutableViewModel ViewModel
