@@ -87,6 +87,13 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
                 // palette that never moved.
                 var resultsavemouvement = await DataAccessService.Current.Mouvement_InterneDataStore.AddEntityAsync(mouvementInterne);
 
+                if (!resultsavemouvement.Item1)
+                {
+                    SoundService.Current.PlayAsync(SoundType.Indisponible);
+                    MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Erreur lors du déplacement de la palette, contactez votre Administrateur.", true);
+                    return;
+                }
+
                 // The new address is set on the in-memory palette before the update. After a
                 // failed update this object still holds the destination, because only the movement
                 // is removed.
