@@ -128,8 +128,19 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
             if(!IsLoading)
             {
                 IsLoading = true;
-                await TransformationAsync();
-                IsLoading = false;
+                try
+                {
+                    await TransformationAsync();
+                }
+                catch (Exception)
+                {
+                    SoundService.Current.PlayAsync(SoundType.Error);
+                    MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Erreur dans le déplacement, impossible de sauvegarder cet transformation, veuillez réessayer");
+                }
+                finally
+                {
+                    IsLoading = false;
+                }
             }
             
         }
