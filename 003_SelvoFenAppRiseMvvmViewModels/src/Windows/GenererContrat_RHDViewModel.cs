@@ -82,22 +82,27 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 			IsLoading= true;
 			// Tester runs the checks only. Otherwise Centrale chooses which clients to generate
 			// for, and a null Centrale counts as false.
+			try
+			{
 			if(Tester)
 			{
-				TesterGeneration();
+				await TesterGeneration();
 			}
 			else if(Centrale == true)
 			{
-                Generer(true);
+                await Generer(true);
 
             }
 			else
 			{
-                Generer(false);
+                await Generer(false);
 
             }
-
+			}
+			finally
+			{
 			IsLoading = false;
+			}
 		}
 	}
 
@@ -357,6 +362,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 					catch (Exception ex)
 					{
 						var _error = ex;
+						MessageBoxService.Current.ShowMessageBoxInformation("Erreur dans la génération de ce contrat : " + ex.Message, true);
+						crash = true;
 					}
 				}
 			});
@@ -415,6 +422,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 				catch (Exception ex)
 				{
 					var _error = ex;
+					MessageBoxService.Current.ShowMessageBoxInformation("Erreur dans la génération de ce contrat : " + ex.Message, true);
+					crash = true;
 				}
 			}, false);
 
