@@ -35,9 +35,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
             // the caller's thread.
             await Task.Delay(0);
             var c = List.Where(x => x.Selected);
-            // With no line selected, TotalSelected keeps its previous value instead of going back
-            // to zero or null.
+            // With no line selected, TotalSelected goes back to null.
             if (c.Any()) TotalSelected = c.Sum(s=>s.Item.Quantite_Restante);
+            else TotalSelected = null;
         }
 
       
