@@ -64,6 +64,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
             // Result false and the window open; only reaching the end confirms the choice.
             this.WhenAnyValue(x => x.List_Selected).Skip(1).Subscribe(async x =>
             {
+                if (x == null)
+                    return;
+
                 if (x?.Bloque == true)
                 {
                     MessageBoxService.Current.ShowMessageBoxInformation($"Palette bloquée, veuillez demander le déblocage pour pouvoir l'utiliser", true);
@@ -117,10 +120,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
                                     liaison2.Palette = x.Identifiant;
 
                                     // The && short-circuits. If the first save succeeds and the
-                                    // second fails, liaison1's new row stays and the old rows are
-                                    // kept, so the dialog reports failure with one extra link
-                                    // already written.
-                                    if ((await DataAccessService.Current.Palette_Reservation_PaletteDataStore.AddItemAsync(liaison1)).Item1
+                                    // second fails, liaison1's new row is deleted again and the old
+                                    // rows are kept, so the dialog reports failure.
+                                    bool saved1 = (await DataAccessService.Current.Palette_Reservation_PaletteDataStore.AddItemAsync(liaison1)).Item1;
+
+                                    if (saved1
                                         && (await DataAccessService.Current.Palette_Reservation_PaletteDataStore.AddItemAsync(liaison2)).Item1)
                                     {
                                         // The delete uses the pallet captured before the swap (x
@@ -143,6 +147,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
                                     }
                                     else
                                     {
+                                        if (saved1)
+                                            await DataAccessService.Current.Palette_Reservation_PaletteDataStore.DeleteItemAsync(liaison1.Palette_Reservation, b.Identifiant);
+
                                         MessageBoxService.Current.ShowMessageBoxInformation("Echec de la sauvegarde de l'échange. Echange annulé.", true);
                                         return;
                                     }
@@ -152,6 +159,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
                                     MessageBoxService.Current.ShowMessageBoxInformation("Echec de récupération des réservations. Echange annulé.", true);
                                     return;
                                 }
+                            }
+                            else
+                            {
+                                return;
                             }
                         }
                         else
