@@ -135,10 +135,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 				return;
 			}
 
-			// Nullable sum: if any floor count is null, the whole total is null. Perdue_Sol_80_120
-			// and Pallecon_Sol are never checked above, so leaving either empty stores a null
-			// preparation count. Example: 3 + 2 + 0 + null + 1 gives null, not 6.
-			int? nbpalrtovalid_sold = Logipal_Sol + Europe_Sol + Perdue_Sol + Perdue_Sol_80_120 + Pallecon_Sol;
+			// Floor counts left empty count as 0. Perdue_Sol_80_120 and Pallecon_Sol are never
+			// checked above. Example: 3 + 2 + 0 + null + 1 gives 6.
+			int? nbpalrtovalid_sold = (Logipal_Sol ?? 0) + (Europe_Sol ?? 0) + (Perdue_Sol ?? 0) + (Perdue_Sol_80_120 ?? 0) + (Pallecon_Sol ?? 0);
 			// True only when fewer Europe pallets are on the floor than in total, e.g. 4 on the
 			// floor and 6 in total. In that case the pallet-type comparison against the order
 			// lines is skipped.
@@ -156,7 +155,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 			cmdeToUpdate.Nombre_Palette_Dont_Perdue_Total = Perdue_Total ?? Perdue_Sol ?? 0;
 			cmdeToUpdate.Nombre_Palette_Dont_Perdue_80_120_Total = Perdue_Total_80_120 ?? Perdue_Sol_80_120 ?? 0;
 			cmdeToUpdate.Nombre_Palette_Dont_Pallecon_Total = Pallecon_Total ?? Pallecon_Sol ?? 0;
-			// Built from the stored non-null fields, so unlike the floor sum above it is never
+			// Built from the stored non-null fields, so it is never
 			// null. Example: 2 + 0 + 5 + 1 + 0 gives 8.
 			cmdeToUpdate.Nombre_Palette_Preparation_Total = cmdeToUpdate.Nombre_Palette_Dont_Perdue_Total + cmdeToUpdate.Nombre_Palette_Dont_Perdue_80_120_Total + cmdeToUpdate.Nombre_Palette_Dont_Europe_Total + cmdeToUpdate.Nombre_Palette_Dont_Logipal_Total + cmdeToUpdate.Nombre_Palette_Dont_Pallecon_Total;
 
@@ -208,9 +207,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 					// note.
 					await SelvoFen.Entities_Lists.ChatGenerator.GenerateAndInsertChatAutomatic("MAJ NB Palettes suite préparation", result.Item2, (chat, id) => chat.Commande = id);
 					OkClick = true;
-					// Not awaited. The dialog closes and the sole-pallet warning runs while the
-					// resend is still going, and any exception it rethrows is not seen here.
-					ResendOT(testpaleu, testchangementTypePalette);
+					// Awaited, so the dialog closes and the sole-pallet warning runs once the
+					// resend has finished. The counts are saved by then, so a failed resend is
+					// shown and the dialog still closes.
+					try
+					{
+						await ResendOT(testpaleu, testchangementTypePalette);
+					}
+					catch (Exception ex)
+					{
+						MessageBoxService.Current.ShowMessageBoxInformation("Erreur lors de la mise à jour de l'ordre de transport : " + ex.Message, true);
+					}
 					OnClosingRequest();
 					// Runs after the closing request has been raised.
 					await DataAccessService.Current.Commande_ClientDataStore.WarningPaletteSolAsync(cmdeToUpdate.Identifiant);
@@ -220,6 +227,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 					FlyoutService.Current.ShowFlyout("Erreur", "Impossible de valider l'envoi de la commande");
 					return;
 				}
+			}
+			else
+			{
+				FlyoutService.Current.ShowFlyout("Erreur", "Impossible de valider l'envoi de la commande");
+				return;
 			}
 		}
 
@@ -304,8 +316,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 			}
 			catch (Exception)
 			{
-				// Rethrows with the original stack. Since ResendOT is not awaited, the exception
-				// ends up on the unobserved Task.
+				// Rethrows with the original stack, so Validation_Preparation shows the failure.
 				throw;
 			}
 		}
