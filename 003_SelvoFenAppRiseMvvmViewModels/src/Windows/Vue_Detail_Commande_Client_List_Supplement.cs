@@ -44,12 +44,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 
             double resultat = 0;
             Vue_Stock_Article_List_A_Date vue_stock = new Vue_Stock_Article_List_A_Date();
-            // cmde and ligne are dereferenced here, so a null line or an unknown order throws even
-            // though the earlier call tolerates null.
-            Task.Run(async () => vue_stock = await DataAccessService.Current.Vue_Stock_Articles_ListDataStore.Get_A_Date_And_Article_And_Depot_Production_ValideAsync(cmde.Date_Depart, ligne.Article, cmde.Depot)).Wait();
+            // The stock lookup needs both the line and its order, so it runs only when both are known.
+            if (cmde != null && ligne != null)
+                Task.Run(async () => vue_stock = await DataAccessService.Current.Vue_Stock_Articles_ListDataStore.Get_A_Date_And_Article_And_Depot_Production_ValideAsync(cmde.Date_Depart, ligne.Article, cmde.Depot)).Wait();
             // The line's own quantity is added back to the stock difference; for example, a
             // difference of -10 with a line of 30 gives 20.
-            resultat = (vue_stock?.Quantite_UVC_Difference ?? 0) + (ligne.Quantite ?? 0);
+            resultat = (vue_stock?.Quantite_UVC_Difference ?? 0) + (ligne?.Quantite ?? 0);
             this.Qte_A_Date_Depart_Commande = resultat;
 
             Qte_Reserve = 0;
