@@ -35,8 +35,9 @@ namespace SelvoFen.Helpers
                       .ForEach(x =>
                       {
                           // Si la propriété existe aussi dans l'objet à remplir
-                          if (listPropertiesItemToSetProperties.Any(y => y.Name == x.Name))
-                              listPropertiesItemToSetProperties.First(y => y.Name == x.Name).SetValue(itemToSetProperties, x.GetValue(parent));
+                          var target = listPropertiesItemToSetProperties.FirstOrDefault(y => y.Name == x.Name && y.CanWrite && y.GetIndexParameters().Length == 0);
+                          if (target != null && x.CanRead && x.GetIndexParameters().Length == 0)
+                              target.SetValue(itemToSetProperties, x.GetValue(parent));
                       });
             }
             // With a null parent the item is returned untouched.
