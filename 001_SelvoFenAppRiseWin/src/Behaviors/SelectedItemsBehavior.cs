@@ -17,6 +17,9 @@ namespace SelvoFen.App.Rise.Win.Behaviors
             DependencyProperty.RegisterAttached("SelectedItems", typeof(INotifyCollectionChanged), typeof(SelectedItemsBehavior),
                 new PropertyMetadata(OnSelectedItemsPropertyChanged));
 
+        private static readonly DependencyProperty BehaviorProperty =
+            DependencyProperty.RegisterAttached("Behavior", typeof(SelectedItemsBehavior), typeof(SelectedItemsBehavior));
+
         /// <summary>
         /// Static, so one mutex is shared by every combo using this behavior.
         /// </summary>
@@ -42,10 +45,17 @@ namespace SelvoFen.App.Rise.Win.Behaviors
 
         private static void OnSelectedItemsPropertyChanged(DependencyObject dependencyObject, DependencyPropertyChangedEventArgs e)
         {
+            if (dependencyObject.GetValue(BehaviorProperty) is SelectedItemsBehavior oldBehavior)
+            {
+                oldBehavior.UnsubscribeFromEvents();
+                dependencyObject.ClearValue(BehaviorProperty);
+            }
+
             if (dependencyObject is RadMultiColumnComboBox combo && e.NewValue is INotifyCollectionChanged items)
             {
                 SelectedItemsBehavior behavior = new(combo, items);
                 behavior.Attach();
+                dependencyObject.SetValue(BehaviorProperty, behavior);
             }
         }
 
