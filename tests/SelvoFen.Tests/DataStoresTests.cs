@@ -101,6 +101,15 @@ namespace SelvoFen.Tests
         }
 
         [Fact]
+        public async Task AFamilleListsItsCategories()
+        {
+            var famille = DateTime.Now.Ticks;
+            await Data.CategorieDataStore.AddEntityAsync(new Categorie { Famille = famille, Libelle = "Agrumes" });
+
+            Assert.Equal("Agrumes", Assert.Single(await Data.FamilleDataStore.GetCategoriesAsync(new Famille { Identifiant = famille })).Libelle);
+        }
+
+        [Fact]
         public async Task BulkListIsAddedAndUpdated()
         {
             var items = new List<Sex> { new Sex { Libelle = "A" }, new Sex { Libelle = "B" } };
