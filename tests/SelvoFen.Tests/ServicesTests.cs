@@ -44,5 +44,14 @@ namespace SelvoFen.Tests
             Assert.False(security.GetSecurity(SecurityKeys.Admin));
             Assert.True(security.GetSecurity(null));
         }
+
+        [Fact]
+        public void UserRightsGrantWithoutAGroup()
+        {
+            var security = new SecurityService();
+            security.Initialize(new GlobalSecurity(new Security { Contenu = "{\"Admin\":true}" }, null, null));
+
+            Assert.True(security.GetSecurity(SecurityKeys.Admin));
+        }
     }
 }
