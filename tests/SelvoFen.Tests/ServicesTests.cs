@@ -53,5 +53,17 @@ namespace SelvoFen.Tests
 
             Assert.True(security.GetSecurity(SecurityKeys.Admin));
         }
+
+        [Fact]
+        public async Task AWaiterGetsTheResultEndedFromAnotherThread()
+        {
+            var code = WaitingFormService.Current.InitializeAction();
+            var waiting = Task.Run(() => WaitingFormService.Current.WaitForActionEndingAsync(code));
+            await Task.Delay(300);
+            var both = Task.WhenAll(waiting, Task.Run(() => WaitingFormService.Current.EndActionAsync(code, "done")));
+
+            Assert.Same(both, await Task.WhenAny(both, Task.Delay(5000)));
+            Assert.Equal("done", await waiting);
+        }
     }
 }
