@@ -149,11 +149,11 @@ namespace SelvoFen.App.DataStores
             return await GetItemOnlyIfConnected<bool>(ApiItemName + "/WarningRuptures/" + idcdf, this).ConfigureAwait(false);
         }
         /// <summary>
-        /// The reason text is appended to the path as it stands; it goes through no encoding here.
+        /// The reason text is escaped except for its "/", which the route's last segment takes as is.
         /// </summary>
         public async Task<bool> WarningFournisseurDeleteAsync(long identifiantf, string raison)
         {
-            return await GetItemOnlyIfConnected<bool>(ApiItemName + "/WarningFournisseurDelete/" + identifiantf + "/" + raison, this).ConfigureAwait(false);
+            return await GetItemOnlyIfConnected<bool>(ApiItemName + "/WarningFournisseurDelete/" + identifiantf + "/" + Uri.EscapeDataString(raison ?? "").Replace("%2F", "/"), this).ConfigureAwait(false);
         }
         public async Task<bool> WarningAchatSansControleEtiquetteAsync(long idcdf)
         {
