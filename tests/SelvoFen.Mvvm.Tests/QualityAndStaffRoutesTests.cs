@@ -1,4 +1,7 @@
 using SelvoFen.App.Constants;
+using SelvoFen.App.Rise.Mvvm;
+using SelvoFen.App.Rise.Mvvm.ViewModels;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Qualite;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Windows;
@@ -96,6 +99,20 @@ namespace SelvoFen.Mvvm.Tests
             var window = new ShowDetailIndicateurADVViewModel(new Tuple<DateTime, int>(day, 0));
 
             Assert.Equal(new[] { ("R25-RHD", "Restaurant 25") }, window.List.Where(r => r.Numero.StartsWith("R25-")).Select(r => (r.Numero, r.MappedInformation_Client)));
+        }
+
+        [Fact]
+        public async Task ALeaveRefusedWithAnEmptyComment_FailsTheCommentRule_AndOneApprovedPasses()
+        {
+            ShellViewModel.Current.ConnectedUser ??= new Utilisateur { Matricule = "U042" };
+            var form = new CongeEditItemViewModel();
+            await form.WaitUntilEndOfLoadingAsync(false);
+            form.Commentaire_Valide.Value = string.Empty;
+
+            form.Valide.Value = false;
+            Assert.Equal(Verifications.KO, await form.Commentaire_Valide.GoTestYourselfAsync());
+            form.Valide.Value = true;
+            Assert.Equal(Verifications.OK, await form.Commentaire_Valide.GoTestYourselfAsync());
         }
     }
 }
