@@ -267,16 +267,16 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     if (otc != null)
                     {
                         Vue_Pays_List pl = await DataAccessService.Current.PaysDataStore.GetViewItemAsync(otc.Adresse_Chargement?.Pays ?? 0);
-                        string Libelle_Chargement = pl?.Code + otc.Adresse_Chargement?.Code_Postal?.Substring(0, 2);
+                        string Libelle_Chargement = pl?.Code + otc.Adresse_Chargement?.Code_Postal?.Truncate(2);
                         // The arrival label is the country Code followed by the first two postal
                         // digits, except that a postal code starting with 20 becomes 2A when its
                         // third digit is 1 and 2B otherwise. With a country Code of FR, 75001
                         // gives FR75, 20167 gives FR2A and 20200 gives FR2B. The departure label
                         // on the line above always keeps the first two digits as they are. A
-                        // postal code needs at least two characters, or three when it starts with
-                        // 20, or Substring throws. A null postal code leaves only the country
+                        // postal code shorter than two characters is kept whole, one that is just
+                        // 20 makes Substring throw. A null postal code leaves only the country
                         // Code.
-                        string Libelle_Livraison = (await DataAccessService.Current.PaysDataStore.GetViewItemAsync(otc.Adresse_Livraison?.Pays ?? 0))?.Code + (otc.Adresse_Livraison?.Code_Postal?.Substring(0, 2) == "20" ? (otc.Adresse_Livraison?.Code_Postal?.Substring(2, 1) == "1" ? "2A" : "2B") : otc.Adresse_Livraison?.Code_Postal?.Substring(0, 2));
+                        string Libelle_Livraison = (await DataAccessService.Current.PaysDataStore.GetViewItemAsync(otc.Adresse_Livraison?.Pays ?? 0))?.Code + (otc.Adresse_Livraison?.Code_Postal?.Truncate(2) == "20" ? (otc.Adresse_Livraison?.Code_Postal?.Substring(2, 1) == "1" ? "2A" : "2B") : otc.Adresse_Livraison?.Code_Postal?.Truncate(2));
                         IEnumerable<Vue_Tarif_Transport_List> tarifs = null;
                         if (Demi_Palette.Value)
                         {
@@ -922,10 +922,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                             double tarifTransporteurTotal = 0;
                             double tarifTransitaireTotal = 0;
 
-                            Libelle_Chargement = (await DataAccessService.Current.PaysDataStore.GetViewItemAsync(item.Adresse_Chargement?.Pays ?? 0))?.Code + item.Adresse_Chargement?.Code_Postal?.Substring(0, 2);
+                            Libelle_Chargement = (await DataAccessService.Current.PaysDataStore.GetViewItemAsync(item.Adresse_Chargement?.Pays ?? 0))?.Code + item.Adresse_Chargement?.Code_Postal?.Truncate(2);
                             // The first leg ends at the forwarder's address, so that address gets
                             // the 2A/2B arrival mapping.
-                            Libelle_Livraison = (await DataAccessService.Current.PaysDataStore.GetViewItemAsync(item.Adresse_Transitaire?.Pays ?? 0))?.Code + (item.Adresse_Transitaire?.Code_Postal?.Substring(0, 2) == "20" ? (item.Adresse_Transitaire?.Code_Postal?.Substring(2, 1) == "1" ? "2A" : "2B") : item.Adresse_Transitaire?.Code_Postal?.Substring(0, 2));
+                            Libelle_Livraison = (await DataAccessService.Current.PaysDataStore.GetViewItemAsync(item.Adresse_Transitaire?.Pays ?? 0))?.Code + (item.Adresse_Transitaire?.Code_Postal?.Truncate(2) == "20" ? (item.Adresse_Transitaire?.Code_Postal?.Substring(2, 1) == "1" ? "2A" : "2B") : item.Adresse_Transitaire?.Code_Postal?.Truncate(2));
 
                             Vue_Tarif_Transport_List tarifTransporteur = null;
 
@@ -956,8 +956,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                             }
                             else
                             {
-                                Libelle_Chargement = (await DataAccessService.Current.PaysDataStore.GetViewItemAsync(item.Adresse_Transitaire?.Pays ?? 0))?.Code + item.Adresse_Transitaire?.Code_Postal?.Substring(0, 2);
-                                Libelle_Livraison = (await DataAccessService.Current.PaysDataStore.GetViewItemAsync(item.Adresse_Livraison?.Pays ?? 0))?.Code + (item.Adresse_Livraison?.Code_Postal?.Substring(0, 2) == "20" ? (item.Adresse_Livraison?.Code_Postal?.Substring(2, 1) == "1" ? "2A" : "2B") : item.Adresse_Livraison?.Code_Postal?.Substring(0, 2));
+                                Libelle_Chargement = (await DataAccessService.Current.PaysDataStore.GetViewItemAsync(item.Adresse_Transitaire?.Pays ?? 0))?.Code + item.Adresse_Transitaire?.Code_Postal?.Truncate(2);
+                                Libelle_Livraison = (await DataAccessService.Current.PaysDataStore.GetViewItemAsync(item.Adresse_Livraison?.Pays ?? 0))?.Code + (item.Adresse_Livraison?.Code_Postal?.Truncate(2) == "20" ? (item.Adresse_Livraison?.Code_Postal?.Substring(2, 1) == "1" ? "2A" : "2B") : item.Adresse_Livraison?.Code_Postal?.Truncate(2));
 
                                 Vue_Tarif_Transport_List tarifTransitaire = null;
                                 if (Demi_Palette.Value)
@@ -991,8 +991,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                         else
                         {
 
-                            Libelle_Chargement = (await DataAccessService.Current.PaysDataStore.GetViewItemAsync(item.Adresse_Chargement?.Pays ?? 0))?.Code + item.Adresse_Chargement?.Code_Postal?.Substring(0, 2);
-                            Libelle_Livraison = (await DataAccessService.Current.PaysDataStore.GetViewItemAsync(item.Adresse_Livraison?.Pays ?? 0))?.Code + (item.Adresse_Livraison?.Code_Postal?.Substring(0, 2) == "20" ? (item.Adresse_Livraison?.Code_Postal?.Substring(2, 1) == "1" ? "2A" : "2B") : item.Adresse_Livraison?.Code_Postal?.Substring(0, 2));
+                            Libelle_Chargement = (await DataAccessService.Current.PaysDataStore.GetViewItemAsync(item.Adresse_Chargement?.Pays ?? 0))?.Code + item.Adresse_Chargement?.Code_Postal?.Truncate(2);
+                            Libelle_Livraison = (await DataAccessService.Current.PaysDataStore.GetViewItemAsync(item.Adresse_Livraison?.Pays ?? 0))?.Code + (item.Adresse_Livraison?.Code_Postal?.Truncate(2) == "20" ? (item.Adresse_Livraison?.Code_Postal?.Substring(2, 1) == "1" ? "2A" : "2B") : item.Adresse_Livraison?.Code_Postal?.Truncate(2));
 
                             Vue_Tarif_Transport_List tarif = null;
                             if (Demi_Palette.Value)
