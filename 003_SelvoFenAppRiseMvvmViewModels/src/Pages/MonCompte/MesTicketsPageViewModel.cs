@@ -159,7 +159,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.MonCompte
                     }
                 });
                 // Reload after every ticket is processed so the grid shows the new responders.
-                LoadedCommand.Execute();
+                LoadedCommand.Execute().Subscribe(_ => { }, _ => { });
             }
         }
 
