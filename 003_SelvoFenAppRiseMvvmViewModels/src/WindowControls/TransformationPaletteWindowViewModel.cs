@@ -523,9 +523,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
                     {
                         if(SecurityService.Current.GetSecurity(SecurityKeys.ModeTransfo_ForcageQuantiteImprob))
                         {
-                            // The result of the message box is negated. The conversion runs when
-                            // the dialog returns false.
-                            saveToDo = !MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Voulez vous forcer une quantité improbable?");
+                            // The conversion runs when the user accepts the forcing.
+                            saveToDo = MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Voulez vous forcer une quantité improbable?");
                         }
                         else
                         {
@@ -561,7 +560,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
                     {
                         if (SecurityService.Current.GetSecurity(SecurityKeys.ModeTransfo_ForcageQuantiteImprob))
                         {
-                            saveToDo = !MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Voulez vous forcer une quantité improbable?");
+                            saveToDo = MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Voulez vous forcer une quantité improbable?");
                         }
                         else
                         {
