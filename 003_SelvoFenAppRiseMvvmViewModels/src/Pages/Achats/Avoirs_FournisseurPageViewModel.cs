@@ -239,6 +239,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Achats
                             await new LazyViewModel<Facture_FournisseurEditItemViewModel>(() => newfact).AutoNavigateAsync();
                         }
                     }
+                    IsLoading = false;
                 }
             }
         }
