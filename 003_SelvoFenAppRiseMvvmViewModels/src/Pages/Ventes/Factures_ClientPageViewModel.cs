@@ -291,6 +291,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
                     //nav automatique pour affichage
                     await (new LazyViewModel<Avoir_ClientEditItemViewModel>(() => newavc)).AutoNavigateAsync();
                 }
+                IsLoading = false;
             }
         }
 
