@@ -27,6 +27,12 @@ namespace SelvoFen.Mvvm.Tests
         public Task<IEnumerable<Vue_Reclamation_List>> ListAsync() => GetAllItemsAsync(CancellationToken.None);
     }
 
+    public class Analyses : AnalysesPageViewModel
+    {
+        protected override void InitializeContextMenu() { }
+        public Task<bool?> Delete(Vue_Analyse_List x) => DeleteAsync(x);
+    }
+
     [Collection(BackendFixture.Collection)]
     public class QualityAndStaffRoutesTests
     {
@@ -46,6 +52,16 @@ namespace SelvoFen.Mvvm.Tests
 
             // All ticked: the page's call asks for the archived ones too.
             Assert.Contains(await data.ReclamationDataStore.GetReclamationsArchiveesAsync(true), r => r.Identifiant == archived);
+        }
+
+        [Fact]
+        public async Task TheAnalysesPage_DeletesTheAnalysis()
+        {
+            var data = DataAccessService.Current;
+            var id = (await data.AnalyseDataStore.AddEntityAsync(new Analyse { Libelle = "Histamine" })).Item2;
+
+            await new Analyses().Delete(await data.AnalyseDataStore.GetViewItemAsync(id));
+            Assert.DoesNotContain(await data.AnalyseDataStore.GetViewItemsAsync(), a => a.Identifiant == id);
         }
 
         [Fact]
