@@ -85,6 +85,13 @@ namespace SelvoFen.Tests
         }
 
         [Fact]
+        public void SetParentSkipsAReadOnlyPropertyOfTheSameName()
+        {
+            var child = new Vue_Palette_List().SetParent(new Vue_Palette_List { Identifiant = 5 });
+            Assert.Equal(5, child.Identifiant);
+        }
+
+        [Fact]
         public void SecurityReadsRightsByKeyName()
         {
             var security = new Security { Contenu = "{\"Admin\":true,\"AbonnementMenu\":false}" };
