@@ -60,9 +60,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
 		{
 			return await Task.FromResult(new LazyViewModel<ObservableEditItemViewModel>(() => new Reservation_QuantiteEditItemViewModel(null)));
 		}
-		protected void DuplicateAsync(Vue_Reservation_Quantite_List item)
+		protected override async Task<LazyViewModel<ObservableEditItemViewModel>> DuplicateAsync(Vue_Reservation_Quantite_List item)
 		{
 			MessageBoxService.Current.ShowMessageBoxInformation("Fonctionnalité temporairement désactivée");
+			return null;
 		}
 		protected override async Task<LazyViewModel<ObservableEditItemViewModel>> EditAsync(Vue_Reservation_Quantite_List item)
         {
