@@ -95,9 +95,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
         /// <summary>
         /// Only shows a notice that the feature is disabled. No contract is copied.
         /// </summary>
-        protected void DuplicateAsync(Vue_Contrat_Vente_List item)
+        protected override async Task<LazyViewModel<ObservableEditItemViewModel>> DuplicateAsync(Vue_Contrat_Vente_List item)
         {
             MessageBoxService.Current.ShowMessageBoxInformation("Fonctionnalité temporairement désactivée");
+            return null;
         }
         protected override async Task<LazyViewModel<ObservableEditItemViewModel>> EditAsync(Vue_Contrat_Vente_List item)
         {
