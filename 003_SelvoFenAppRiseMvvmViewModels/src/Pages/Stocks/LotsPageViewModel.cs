@@ -220,12 +220,19 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Stocks
         #endregion
 
         #region Méthodes
+        private int childrenLoadVersion;
+
         async public Task LoadChildrenAsync()
         {
+            var version = ++childrenLoadVersion;
             ChildrenIsLoading = true;
             // The selected view row is cast to the Lot entity to fetch its pallets. A null result
             // becomes an empty list, so the count still updates.
-            Children = ((await DataAccessService.Current.LotDataStore.GetPalettesAsync((Entities.Lot)SelectedItem))?.ToList()) ?? new List<Vue_Palette_List>();
+            var children = ((await DataAccessService.Current.LotDataStore.GetPalettesAsync((Entities.Lot)SelectedItem))?.ToList()) ?? new List<Vue_Palette_List>();
+            // A newer selection started its own load while this one was awaiting; it owns the list.
+            if (version != childrenLoadVersion)
+                return;
+            Children = children;
             ChildrenIsLoading = false;
         }
         #endregion
