@@ -111,7 +111,7 @@ namespace SelvoFen.App.Rise.Win.Windows
             // A fresh router per window keeps this navigation stack apart from the shell's;
             // NavigateAndReset leaves the view model as the only entry.
             routedViewHost.Router = new RoutingState();
-            routedViewHost.Router.NavigateAndReset.Execute(viewModel);
+            routedViewHost.Router.NavigateAndReset.Execute(viewModel).Subscribe();
         }
 
         /// <summary>
