@@ -132,7 +132,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             // Every change of Total_TTC makes the parent invoice recompute its transporter total,
             // so the invoice total follows this line.
-            this.WhenAnyValue(x => x.Total_TTC).Skip(1).Subscribe(async x => { await Facture?.RecalculateFacture_Transporteur_Total(); });
+            this.WhenAnyValue(x => x.Total_TTC).Skip(1).Subscribe(async x => { if (Facture is not null) await Facture.RecalculateFacture_Transporteur_Total(); });
 
             this.WhenAnyValue(x => x.Total, x => x.TVA_Valeur).Skip(1).Subscribe(async x =>
             {
