@@ -153,9 +153,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 await RecalculTotal_TVA();
 
 
-                // A facture rate whose Identifiant is 0 is treated as no rate at all, so no
-                // neutralisation applies.
+                // A facture rate whose Identifiant is 0 is treated as no rate at all, so the
+                // line's own rate decides the neutralisation.
                 var taux_TVA = Facture?.Taux_TVA?.Value?.Identifiant == 0 ? null : Facture?.Taux_TVA?.Value;
+                if (taux_TVA == null && Facture != null)
+                    taux_TVA = (await Facture.optimize_forChildrenToOptimize_List_Taux_Tva())?.FirstOrDefault(y => y.Identifiant == Taux_TVA);
                 var RepsTotal = Total + Total_TVA;
                 // With a neutralised rate, the VAT is added and then removed again, so Total_TTC
                 // equals Total. Example: Total 100, VAT 20 gives 120 plus -20, so 100. Otherwise
@@ -170,6 +172,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             this.WhenAnyValue(x => x.Total_TVA).Skip(1).Subscribe(async x =>
             {
                 var taux_TVA = Facture?.Taux_TVA?.Value?.Identifiant == 0 ? null : Facture?.Taux_TVA?.Value;
+                if (taux_TVA == null && Facture != null)
+                    taux_TVA = (await Facture.optimize_forChildrenToOptimize_List_Taux_Tva())?.FirstOrDefault(y => y.Identifiant == Taux_TVA);
                 var RepsTotal = Total + Total_TVA;
                 var RepsTva = taux_TVA?.Neutralise == true ? (Total_TVA * -1) : 0;
 
