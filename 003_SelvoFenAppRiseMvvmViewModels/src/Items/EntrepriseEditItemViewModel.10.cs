@@ -151,6 +151,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 // every other flag defaults to false.
                 Client_Livraison_72H.Value = ((Client)myClient)?.Livraison_72H ?? true;
                 Client_Prospect.Value = ((Client)myClient)?.Prospect ?? true;
+                Date_Passage_Prospect_Client.Value = ((Client)myClient)?.Date_Passage_Prospect_Client;
                 Client_Nb_Facture_Edition.Value = ((Client)myClient)?.Nb_Facture_Edition;
                 Client_Assurance_Credit.Value = ((Client)myClient)?.Assurance_Credit;
                 Client_Coefficient_habillage_prix_defaut.Value = ((Client)myClient)?.Coefficient_habillage_prix_defaut;
