@@ -1,4 +1,7 @@
 using SelvoFen.App.Constants;
+using SelvoFen.App.Rise.Mvvm;
+using SelvoFen.App.Rise.Mvvm.ViewModels;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Qualite;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Windows;
@@ -24,6 +27,12 @@ namespace SelvoFen.Mvvm.Tests
         public Task<IEnumerable<Vue_Reclamation_List>> ListAsync() => GetAllItemsAsync(CancellationToken.None);
     }
 
+    public class Analyses : AnalysesPageViewModel
+    {
+        protected override void InitializeContextMenu() { }
+        public Task<bool?> Delete(Vue_Analyse_List x) => DeleteAsync(x);
+    }
+
     [Collection(BackendFixture.Collection)]
     public class QualityAndStaffRoutesTests
     {
@@ -43,6 +52,16 @@ namespace SelvoFen.Mvvm.Tests
 
             // All ticked: the page's call asks for the archived ones too.
             Assert.Contains(await data.ReclamationDataStore.GetReclamationsArchiveesAsync(true), r => r.Identifiant == archived);
+        }
+
+        [Fact]
+        public async Task TheAnalysesPage_DeletesTheAnalysis()
+        {
+            var data = DataAccessService.Current;
+            var id = (await data.AnalyseDataStore.AddEntityAsync(new Analyse { Libelle = "Histamine" })).Item2;
+
+            await new Analyses().Delete(await data.AnalyseDataStore.GetViewItemAsync(id));
+            Assert.DoesNotContain(await data.AnalyseDataStore.GetViewItemsAsync(), a => a.Identifiant == id);
         }
 
         [Fact]
@@ -96,6 +115,20 @@ namespace SelvoFen.Mvvm.Tests
             var window = new ShowDetailIndicateurADVViewModel(new Tuple<DateTime, int>(day, 0));
 
             Assert.Equal(new[] { ("R25-RHD", "Restaurant 25") }, window.List.Where(r => r.Numero.StartsWith("R25-")).Select(r => (r.Numero, r.MappedInformation_Client)));
+        }
+
+        [Fact]
+        public async Task ALeaveRefusedWithAnEmptyComment_FailsTheCommentRule_AndOneApprovedPasses()
+        {
+            ShellViewModel.Current.ConnectedUser ??= new Utilisateur { Matricule = "U042" };
+            var form = new CongeEditItemViewModel();
+            await form.WaitUntilEndOfLoadingAsync(false);
+            form.Commentaire_Valide.Value = string.Empty;
+
+            form.Valide.Value = false;
+            Assert.Equal(Verifications.KO, await form.Commentaire_Valide.GoTestYourselfAsync());
+            form.Valide.Value = true;
+            Assert.Equal(Verifications.OK, await form.Commentaire_Valide.GoTestYourselfAsync());
         }
     }
 }

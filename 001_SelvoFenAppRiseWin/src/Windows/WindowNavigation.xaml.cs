@@ -94,7 +94,7 @@ namespace SelvoFen.App.Rise.Win.Windows
                     this.PreviewMouseDown += (sender, e) =>
                     {
                         var mousePos = e.GetPosition(this);
-                        var screenPos = this.PointToScreen(mousePos);
+                        var screenPos = PresentationSource.FromVisual(this).CompositionTarget.TransformFromDevice.Transform(this.PointToScreen(mousePos));
                         var w = Window.GetWindow(this);
                         var rect = new Rect(w.Left, w.Top, w.Width, w.Height);
 
@@ -111,7 +111,7 @@ namespace SelvoFen.App.Rise.Win.Windows
             // A fresh router per window keeps this navigation stack apart from the shell's;
             // NavigateAndReset leaves the view model as the only entry.
             routedViewHost.Router = new RoutingState();
-            routedViewHost.Router.NavigateAndReset.Execute(viewModel);
+            routedViewHost.Router.NavigateAndReset.Execute(viewModel).Subscribe();
         }
 
         /// <summary>
@@ -150,7 +150,8 @@ namespace SelvoFen.App.Rise.Win.Windows
             if (cancelCommand is object && manualClose)
             {
                 e.Cancel = true;
-                _ = Task.Run(async () => await cancelCommand.Execute(Unit.Default));
+                await Task.Yield();
+                await cancelCommand.Execute(Unit.Default);
             }
             return;
         }

@@ -146,16 +146,18 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             // Every TTC change on a line makes the parent invoice recompute its own totals; with
             // no parent nothing is awaited.
-            this.WhenAnyValue(x => x.Total_TTC).Skip(1).Subscribe(async x => await Facture?.RecalculateFacture_Fournisseur_Total());
+            this.WhenAnyValue(x => x.Total_TTC).Skip(1).Subscribe(async x => { if (Facture is not null) await Facture.RecalculateFacture_Fournisseur_Total(); });
 
             this.WhenAnyValue(x => x.Total, x => x.TVA_Valeur).Skip(1).Subscribe(async x =>
             {
                 await RecalculTotal_TVA();
 
 
-                // A facture rate whose Identifiant is 0 is treated as no rate at all, so no
-                // neutralisation applies.
+                // A facture rate whose Identifiant is 0 is treated as no rate at all, so the
+                // line's own rate decides the neutralisation.
                 var taux_TVA = Facture?.Taux_TVA?.Value?.Identifiant == 0 ? null : Facture?.Taux_TVA?.Value;
+                if (taux_TVA == null && Facture != null)
+                    taux_TVA = (await Facture.optimize_forChildrenToOptimize_List_Taux_Tva())?.FirstOrDefault(y => y.Identifiant == Taux_TVA);
                 var RepsTotal = Total + Total_TVA;
                 // With a neutralised rate, the VAT is added and then removed again, so Total_TTC
                 // equals Total. Example: Total 100, VAT 20 gives 120 plus -20, so 100. Otherwise
@@ -170,6 +172,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             this.WhenAnyValue(x => x.Total_TVA).Skip(1).Subscribe(async x =>
             {
                 var taux_TVA = Facture?.Taux_TVA?.Value?.Identifiant == 0 ? null : Facture?.Taux_TVA?.Value;
+                if (taux_TVA == null && Facture != null)
+                    taux_TVA = (await Facture.optimize_forChildrenToOptimize_List_Taux_Tva())?.FirstOrDefault(y => y.Identifiant == Taux_TVA);
                 var RepsTotal = Total + Total_TVA;
                 var RepsTva = taux_TVA?.Neutralise == true ? (Total_TVA * -1) : 0;
 
@@ -410,6 +414,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             {
                 var details = (await DataAccessService.Current.Commande_FournisseurDataStore.GetDetails_Commande_FournisseurAsync(commande)).ToList();
                 List_Detail_Commande_Fournisseur = details;
+                Detail_Commande_Fournisseur = null;
             }
         }
 

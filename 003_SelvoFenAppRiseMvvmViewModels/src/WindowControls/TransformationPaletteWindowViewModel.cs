@@ -128,8 +128,19 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
             if(!IsLoading)
             {
                 IsLoading = true;
-                await TransformationAsync();
-                IsLoading = false;
+                try
+                {
+                    await TransformationAsync();
+                }
+                catch (Exception)
+                {
+                    SoundService.Current.PlayAsync(SoundType.Error);
+                    MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Erreur dans le déplacement, impossible de sauvegarder cet transformation, veuillez réessayer");
+                }
+                finally
+                {
+                    IsLoading = false;
+                }
             }
             
         }
@@ -512,9 +523,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
                     {
                         if(SecurityService.Current.GetSecurity(SecurityKeys.ModeTransfo_ForcageQuantiteImprob))
                         {
-                            // The result of the message box is negated. The conversion runs when
-                            // the dialog returns false.
-                            saveToDo = !MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Voulez vous forcer une quantité improbable?");
+                            // The conversion runs when the user accepts the forcing.
+                            saveToDo = MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Voulez vous forcer une quantité improbable?");
                         }
                         else
                         {
@@ -550,7 +560,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
                     {
                         if (SecurityService.Current.GetSecurity(SecurityKeys.ModeTransfo_ForcageQuantiteImprob))
                         {
-                            saveToDo = !MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Voulez vous forcer une quantité improbable?");
+                            saveToDo = MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Voulez vous forcer une quantité improbable?");
                         }
                         else
                         {
