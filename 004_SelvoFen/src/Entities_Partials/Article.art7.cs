@@ -1,4 +1,4 @@
-// Members the article screen (003 Items/ArticleEditItemViewModel.7.cs) and the article rows read on
+// Members the article screen (003 Items/ArticleEditItemViewModel.FieldHandlers.cs) and the article rows read on
 // these entities and that their first-commit files do not hold.
 namespace SelvoFen.Entities
 {

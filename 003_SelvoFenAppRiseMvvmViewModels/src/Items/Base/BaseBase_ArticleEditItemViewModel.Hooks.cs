@@ -5,7 +5,7 @@ using SelvoFen.App.Rise.Mvvm.ViewModels.Base;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
 {
     /// <summary>
-    /// Steps of the product form a product screen overrides (ArticleEditItemViewModel.7.cs): the
+    /// Steps of the product form a product screen overrides (ArticleEditItemViewModel.FieldHandlers.cs): the
     /// loading of the field values, the product's own insert or update, and the handlers of a
     /// field's change. Where each runs:
     /// - LoadFieldValuesAndInitialiseFieldsValues (and through it LoadFieldValues) at the end of

@@ -5,8 +5,8 @@ using static SelvoFen.App.Rise.Mvvm.Verifications;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     /// <summary>
-    /// The fields the handlers of piece .7 read and that no other piece declares, and the step of
-    /// SaveAsync (piece .5) that stores the article through UpdateArticle (piece .7).
+    /// The fields the handlers of piece FieldHandlers read and that no other piece declares, and the step of
+    /// SaveAsync (piece Save) that stores the article through UpdateArticle (piece FieldHandlers).
     /// </summary>
     public partial class ArticleEditItemViewModel
     {

@@ -112,7 +112,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             }
 
 
-            // The update and the insert both go through UpdateArticle (piece .7), which stores the
+            // The update and the insert both go through UpdateArticle (piece FieldHandlers), which stores the
             // article (UpdateEntityAsync or AddEntityAsync) and keeps the store's answer on it.
             if (IsEditing)
             {

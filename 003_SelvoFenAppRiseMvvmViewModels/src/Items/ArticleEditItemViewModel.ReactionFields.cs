@@ -6,7 +6,7 @@ using static SelvoFen.App.Rise.Mvvm.Verifications;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     /// <summary>
-    /// The fields that the article form's reactions (piece .4, Initialize_4) set and that no other
+    /// The fields that the article form's reactions (piece Initialization, Initialize_4) set and that no other
     /// piece declares; each field object stands from construction on, as the form's other fields.
     /// </summary>
     public partial class ArticleEditItemViewModel
@@ -37,7 +37,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
         /// <summary>
         /// Price-import candidate and the referent article's purchase price and share of Total_I:
-        /// locked until the pricing sector is chosen (piece .4 unlocks them then).
+        /// locked until the pricing sector is chosen (piece Initialization unlocks them then).
         /// </summary>
         public VerificationField<bool?> Candidat_Import_Tarif { get; } = new() { IsLocked = true };
         public VerificationField<double?> Article_Referent_Prix_Achat { get; } = new() { IsLocked = true };
