@@ -17,7 +17,7 @@ using System.Threading.Tasks;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     /// <summary>
-    /// The client handed over to the order screen (piece .4): the incoming client at its company
+    /// The client handed over to the order screen (piece ClientSelection): the incoming client at its company
     /// address, the clients already read, the client's invoices and the staff to choose from,
     /// and the presets of the order's addresses.
     /// </summary>

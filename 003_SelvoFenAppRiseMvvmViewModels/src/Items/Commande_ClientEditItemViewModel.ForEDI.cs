@@ -13,7 +13,7 @@ using static SelvoFen.App.Rise.Mvvm.Verifications;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     /// <summary>
-    /// Members of the customer order screen that piece .3 (orders made from an EDI order or a
+    /// Members of the customer order screen that piece Generation (orders made from an EDI order or a
     /// donation, supplier orders of a direct order), the main file's save and the order lines use
     /// and no piece declares: the transport bracket and its choices, the EDI settings, the lists
     /// loaded once for all the lines, the delivery-note contact.
@@ -75,7 +75,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         }
 
         /// <summary>
-        /// Sales units, logistics units and brackets loaded once for the order (piece .3 reads them
+        /// Sales units, logistics units and brackets loaded once for the order (piece Generation reads them
         /// under two names).
         /// </summary>
         public Order_Resources Fixed_Resources { get; } = new Order_Resources();

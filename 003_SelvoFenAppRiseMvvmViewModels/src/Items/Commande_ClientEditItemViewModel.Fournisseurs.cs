@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     /// <summary>
-    /// Members the supplier order pieces (.8, .9) use: the order as its list row, the command that
+    /// Members the supplier order pieces (SupplierOrders, SupplierOrderLines) use: the order as its list row, the command that
     /// opens a screen of the main menu, and the watch on the selected line.
     /// </summary>
     public partial class Commande_ClientEditItemViewModel

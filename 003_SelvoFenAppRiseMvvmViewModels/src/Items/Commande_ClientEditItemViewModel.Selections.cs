@@ -9,7 +9,7 @@ using System.ComponentModel;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     /// <summary>
-    /// Members pieces .5 to .7 of the customer order screen use and no piece declares: the
+    /// Members pieces ClientReload, Checks and Analysis of the customer order screen use and no piece declares: the
     /// customer's delivery addresses to propose, whether the lines grid can be edited, the sales
     /// contract lines and articles offered for selection, and the notification shown on an error.
     /// </summary>
