@@ -46,7 +46,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         }
 
         /// <summary>
-        /// The lines of the first version: the list the line commands of piece .2 work on.
+        /// The lines of the first version: the list the line commands of piece Commands work on.
         /// </summary>
         public VerificationField<BindingList<Detail_Contrat_VenteItemViewModel>> Details
         {

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     /// <summary>
-    /// Names piece .8 reads on the contract.
+    /// Names piece UniqueEquipment reads on the contract.
     /// </summary>
     public partial class Contrat_VenteEditItemViewModel : BaseContratEditItemViewModel<Contrat_Vente>
     {

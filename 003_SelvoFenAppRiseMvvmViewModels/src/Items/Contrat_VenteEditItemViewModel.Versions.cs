@@ -11,7 +11,7 @@ using static SelvoFen.App.Rise.Mvvm.Verifications;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     /// <summary>
-    /// Members piece .2 (versions, article addition) names and no piece declares.
+    /// Members piece Commands (versions, article addition) names and no piece declares.
     /// </summary>
     public partial class Contrat_VenteEditItemViewModel : BaseContratEditItemViewModel<Contrat_Vente>
     {

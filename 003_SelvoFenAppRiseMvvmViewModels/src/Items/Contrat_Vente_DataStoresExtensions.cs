@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     /// <summary>
-    /// The contract's line and transport queries of Contrat_VenteEditItemViewModel's piece .2,
+    /// The contract's line and transport queries of Contrat_VenteEditItemViewModel's piece Commands,
     /// returned as item view models of the editor.
     /// </summary>
     public static class Contrat_Vente_DataStoresExtensions

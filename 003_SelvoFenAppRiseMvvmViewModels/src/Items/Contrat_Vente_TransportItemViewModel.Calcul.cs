@@ -8,7 +8,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     /// <summary>
     /// Transport terms read by the cost-price rows of Contrat_VenteEditItemViewModel.AddArticleCommand
-    /// (piece .2): label, truck coefficient, cost and margin. Not columns of Contrat_Vente_Transport.
+    /// (piece Commands): label, truck coefficient, cost and margin. Not columns of Contrat_Vente_Transport.
     /// </summary>
     public partial class Contrat_Vente_TransportItemViewModel : ObservableItemViewModel<Vue_Contrat_Vente_Transport_List, Contrat_Vente_Transport>
     {

@@ -3,7 +3,7 @@ using SelvoFen.Entities_Lists;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     /// <summary>
-    /// Names piece .8 of Contrat_VenteEditItemViewModel reads on a line.
+    /// Names piece UniqueEquipment of Contrat_VenteEditItemViewModel reads on a line.
     /// </summary>
     public partial class Detail_Contrat_VenteItemViewModel
     {

@@ -1,4 +1,4 @@
-// Member the sales contract screen (003 Items/Contrat_VenteEditItemViewModel.5.cs) reads on the light
+// Member the sales contract screen (003 Items/Contrat_VenteEditItemViewModel.Recalcul.cs) reads on the light
 // article row and that its first-commit file does not hold.
 namespace SelvoFen.Entities_Lists_Light
 {

@@ -188,7 +188,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     .Select(async x => { x.IsArticleParent = false; }));
             }
 
-            // Then the flag the article rows give (RecalculAsync, piece .5); a row that does not say
+            // Then the flag the article rows give (RecalculAsync, piece Recalcul); a row that does not say
             // leaves the flag set above.
             await RecalculAsync();
         }

@@ -689,7 +689,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 			AddLoadFKTask(async () => Adresse_Entreprise.Value = Item_IsNew || List_Adresse_Entreprise is null? null : (List_Adresse_Entreprise.Where(x => x.Identifiant == (Item_IsNew ? 0 : item.Adresse_Entreprise))?.FirstOrDefault()));
 		}
 		// Variant of another version (versions 6 to 10 and the transports, queued): kept beside the
-		// Initialize_2_NNAsync of piece .6, which loads all ten versions and the transports.
+		// Initialize_2_NNAsync of piece LoadVersions, which loads all ten versions and the transports.
 		public async Task Initialize_2_NNAsync_Versions6a10(Contrat_Vente item)
 		{
 			await base.Initialize_2_NNAsync(item);

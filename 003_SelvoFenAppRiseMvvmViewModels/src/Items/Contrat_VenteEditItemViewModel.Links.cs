@@ -9,7 +9,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// <summary>
         /// Waits until what the contract's keys are linked against is loaded: the lists queued by
         /// Initialize_0_LoadListsAsync (articles, depots, clients) and the foreign key and line
-        /// loads queued since (AddLoadFKTask, AddLoadNNTask). getSelf (piece .5) reads them after.
+        /// loads queued since (AddLoadFKTask, AddLoadNNTask). getSelf (piece Recalcul) reads them after.
         /// </summary>
         async Task getLinks(Contrat_Vente item)
         {
