@@ -12,7 +12,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     /// <summary>
     /// Members of an order line that the order's edit view model (EDI import, totals, contract
-    /// checks) and the line's pieces .3 (totals and VAT) and .6 (delivery and DLC tranche) read
+    /// checks) and the line's pieces LoadsAndTotals (totals and VAT) and DeliveryAndDlc (delivery and DLC tranche) read
     /// and write.
     /// </summary>
     public partial class Detail_Commande_ClientItemViewModel

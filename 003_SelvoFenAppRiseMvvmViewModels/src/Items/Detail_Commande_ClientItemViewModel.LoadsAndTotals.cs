@@ -220,7 +220,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
         public async Task LoadArticlesAsync()
         {
-            // The articles the line may take (piece .6's Load_Article): the contract line's article,
+            // The articles the line may take (piece DeliveryAndDlc's Load_Article): the contract line's article,
             // else all articles for a free client or a sample depot, else the non-merchandise ones.
             await Load_Article();
         }
