@@ -6,7 +6,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     /// <summary>
     /// The selected discrepancies of each kind are integrated one row at a time through the
-    /// inventory's movement methods (piece .5): a wrong address moves the pallet to the address
+    /// inventory's movement methods (piece Movements): a wrong address moves the pallet to the address
     /// found (EntreeInterne), a wrong quantity and a pallet no longer found are corrected by the
     /// row's difference (CorrectionInterne; a pallet no longer found comes down to zero), a new
     /// pallet is created at its address with its entry movement (CreateNewPaletteAsync). A row

@@ -196,7 +196,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             // with testChanges set to true.
             await this.TerminerInventaireCommandAsync(true);
         }
-        // Draft body; the working TerminerInventaireCommandAsync(bool) stands in InventaireEditItemViewModel.6.cs.
+        // Draft body; the working TerminerInventaireCommandAsync(bool) stands in InventaireEditItemViewModel.Finish.cs.
         private async Task TerminerInventaireCommandAsync_Ebauche(bool testChanges)
         {
             // Tache distincte non awaitée.
@@ -226,7 +226,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             // entry point that forwards with testChanges set to true.
             await this.ValiderComparaison_Inventaire_ErrorLotCommandAsync(true);
         }
-        // Draft body; the working ValiderComparaison_Inventaire_ErrorLotCommandAsync(bool) stands in InventaireEditItemViewModel.7.cs.
+        // Draft body; the working ValiderComparaison_Inventaire_ErrorLotCommandAsync(bool) stands in InventaireEditItemViewModel.ValidateAddressLotPallet.cs.
         private async Task ValiderComparaison_Inventaire_ErrorLotCommandAsync_Ebauche(bool testChanges)
         {
             // Tache distincte non awaitée.
@@ -249,7 +249,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             await this.ValiderComparaison_Inventaire_ErrorAdresseCommandAsync(true);
         }
-        // Draft body; the working ValiderComparaison_Inventaire_ErrorAdresseCommandAsync(bool) stands in InventaireEditItemViewModel.7.cs.
+        // Draft body; the working ValiderComparaison_Inventaire_ErrorAdresseCommandAsync(bool) stands in InventaireEditItemViewModel.ValidateAddressLotPallet.cs.
         private async Task ValiderComparaison_Inventaire_ErrorAdresseCommandAsync_Ebauche(bool testChanges)
         {
             // Tache distincte non awaitée.
@@ -273,7 +273,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             await this.ValiderComparaison_Inventaire_ErrorQuantiteCommandAsync(true);
         }
-        // Draft body; the working ValiderComparaison_Inventaire_ErrorQuantiteCommandAsync(bool) stands in InventaireEditItemViewModel.8.cs.
+        // Draft body; the working ValiderComparaison_Inventaire_ErrorQuantiteCommandAsync(bool) stands in InventaireEditItemViewModel.ValidatePalletQuantity.cs.
         private async Task ValiderComparaison_Inventaire_ErrorQuantiteCommandAsync_Ebauche(bool testChanges)
         {
             // Tache distincte non awaitée.
@@ -298,7 +298,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             await this.ValiderComparaison_Inventaire_ErrorPalettePlusExistanteCommandAsync(true);
         }
-        // Draft body; the working ValiderComparaison_Inventaire_ErrorPalettePlusExistanteCommandAsync(bool) stands in InventaireEditItemViewModel.8.cs.
+        // Draft body; the working ValiderComparaison_Inventaire_ErrorPalettePlusExistanteCommandAsync(bool) stands in InventaireEditItemViewModel.ValidatePalletQuantity.cs.
         private async Task ValiderComparaison_Inventaire_ErrorPalettePlusExistanteCommandAsync_Ebauche(bool testChanges)
         {
             // Tache distincte non awaitée.
@@ -321,7 +321,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 
             await this.ValiderComparaison_Inventaire_ErrorNouvellePaletteCommandAsync(true);
         }
-        // Draft body; the working ValiderComparaison_Inventaire_ErrorNouvellePaletteCommandAsync(bool) stands in InventaireEditItemViewModel.7.cs.
+        // Draft body; the working ValiderComparaison_Inventaire_ErrorNouvellePaletteCommandAsync(bool) stands in InventaireEditItemViewModel.ValidateAddressLotPallet.cs.
         private async Task ValiderComparaison_Inventaire_ErrorNouvellePaletteCommandAsync_Ebauche(bool testChanges)
         {
             // Tache distincte non awaitée.

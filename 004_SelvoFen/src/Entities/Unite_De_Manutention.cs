@@ -4,7 +4,7 @@ namespace SelvoFen.Entities
 {
     /// <summary>
     /// A handling unit a customer accepts for its goods (read by the inventory's pallet creation,
-    /// 003 Items/InventaireEditItemViewModel.5.cs).
+    /// 003 Items/InventaireEditItemViewModel.Movements.cs).
     /// </summary>
     public class Unite_De_Manutention : EntityWithoutCreationInformations
     {

@@ -1,6 +1,6 @@
 using SelvoFen.Attributes;
 
-// Members the inventory's pallet creation (003 Items/InventaireEditItemViewModel.5.cs) reads and
+// Members the inventory's pallet creation (003 Items/InventaireEditItemViewModel.Movements.cs) reads and
 // writes on a lot and that Lot's first-commit file does not hold. The lot number is Numero and the
 // DLUO Date_DLUO.
 namespace SelvoFen.Entities

@@ -1,7 +1,7 @@
 using System;
 using SelvoFen.Attributes;
 
-// Members the inventory's pallet creation (003 Items/InventaireEditItemViewModel.5.cs,
+// Members the inventory's pallet creation (003 Items/InventaireEditItemViewModel.Movements.cs,
 // CreateNewPaletteAsync) writes on a new pallet and that Palette's first-commit file does not hold.
 // The SSCC itself is Numero, the initial quantity Quantite, the unit Unite_Vente, the weight
 // Poid_Net_Reception, the date Date_Reception, the user Utilisateur_Reception, "completely

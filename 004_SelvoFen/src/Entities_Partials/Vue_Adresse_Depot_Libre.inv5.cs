@@ -1,4 +1,4 @@
-// Member the inventory's pallet creation (003 Items/InventaireEditItemViewModel.5.cs) reads on a
+// Member the inventory's pallet creation (003 Items/InventaireEditItemViewModel.Movements.cs) reads on a
 // free address and that Vue_Adresse_Depot_Libre does not hold.
 namespace SelvoFen.Entities_Views
 {

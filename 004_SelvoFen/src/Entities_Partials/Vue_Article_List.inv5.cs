@@ -1,6 +1,6 @@
 using SelvoFen.Attributes;
 
-// Members the inventory's pallet creation (003 Items/InventaireEditItemViewModel.5.cs) reads on an
+// Members the inventory's pallet creation (003 Items/InventaireEditItemViewModel.Movements.cs) reads on an
 // article row and that Vue_Article_List does not hold. The unit is Unite_Vente, the weight
 // Poid_Net_Colis and the coefficient PCB_Colis.
 namespace SelvoFen.Entities_Lists
