@@ -354,19 +354,19 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// Foreign-keyed views hold the whole list row for the linked record rather than its key.
         /// Replacing the row raises change notification for the property.
         /// </summary>
-        // [Reactive] stands on the declaration in ReclamationEditItemViewModel.2.cs.
+        // [Reactive] stands on the declaration in ReclamationEditItemViewModel.Fields.cs.
         public partial VerificationField<Vue_Categorie_Avoir_List> Categorie_Avoir { get => _Categorie_Avoir; set => this.RaiseAndSetIfChanged(ref _Categorie_Avoir, value); }
-        // [Reactive] stands on the declaration in ReclamationEditItemViewModel.2.cs.
+        // [Reactive] stands on the declaration in ReclamationEditItemViewModel.Fields.cs.
         public partial VerificationField<Vue_Sous_Categorie_Avoir_List> Sous_Categorie_Avoir { get => _Sous_Categorie_Avoir; set => this.RaiseAndSetIfChanged(ref _Sous_Categorie_Avoir, value); }
-        // [Reactive] stands on the declaration in ReclamationEditItemViewModel.2.cs.
+        // [Reactive] stands on the declaration in ReclamationEditItemViewModel.Fields.cs.
         public partial VerificationField<Vue_Client_List> Client { get => _Client; set => this.RaiseAndSetIfChanged(ref _Client, value); }
-        // [Reactive] stands on the declaration in ReclamationEditItemViewModel.2.cs.
+        // [Reactive] stands on the declaration in ReclamationEditItemViewModel.Fields.cs.
         public partial VerificationField<Vue_Fournisseur_List> Fournisseur { get => _Fournisseur; set => this.RaiseAndSetIfChanged(ref _Fournisseur, value); }
-        // [Reactive] stands on the declaration in ReclamationEditItemViewModel.2.cs.
+        // [Reactive] stands on the declaration in ReclamationEditItemViewModel.Fields.cs.
         public partial VerificationField<Vue_Transporteur_List> Transporteur { get => _Transporteur; set => this.RaiseAndSetIfChanged(ref _Transporteur, value); }
         [Reactive]
         public VerificationField<Vue_Depot_List> Depot { get => _Depot; set => this.RaiseAndSetIfChanged(ref _Depot, value); }
-        // [Reactive] stands on the declaration in ReclamationEditItemViewModel.2.cs.
+        // [Reactive] stands on the declaration in ReclamationEditItemViewModel.Fields.cs.
         public partial VerificationField<Vue_Ordre_Transport_List> Ordre_Transport { get => _Ordre_Transport; set => this.RaiseAndSetIfChanged(ref _Ordre_Transport, value); }
 
         #endregion Public Foreign Keyed View Support

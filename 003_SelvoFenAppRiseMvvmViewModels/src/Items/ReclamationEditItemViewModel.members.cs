@@ -10,7 +10,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     public partial class ReclamationEditItemViewModel : ObservableEditItemViewModel<Reclamation>
     {
         /// <summary>
-        /// The form the automatic return (GenerationRetourAutomatique, piece 6) comes back to:
+        /// The form the automatic return (GenerationRetourAutomatique, piece AutomaticReturn) comes back to:
         /// the credit note's edit form, built again from the credit note read back from the store.
         /// </summary>
         protected Avoir_ClientForm ParentForm { get; } = new Avoir_ClientForm();

@@ -23,7 +23,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     public partial class ReclamationEditItemViewModel : ObservableEditItemViewModel<Reclamation>
     {
         #region Initialization
-        // The automatic return that GenererAvoirRetourClientCommandAsync (piece 8) runs once the
+        // The automatic return that GenererAvoirRetourClientCommandAsync (piece ClientReturnCreditNote) runs once the
         // credit note is saved: its body reads idAvoir and typeRetour (first commit: OpenedAfterValidation()).
         public async Task GenerationRetourAutomatique(long idAvoir, Boolean typeRetour)
         {

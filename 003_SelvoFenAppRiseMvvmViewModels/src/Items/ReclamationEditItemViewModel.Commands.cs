@@ -53,7 +53,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             await GenererFactureTransporteurCommandAsync(true);
         }
 
-        // Draft body; the working GenererFactureTransporteurCommandAsync(bool) stands in ReclamationEditItemViewModel.11.cs.
+        // Draft body; the working GenererFactureTransporteurCommandAsync(bool) stands in ReclamationEditItemViewModel.CarrierInvoice.cs.
         private async Task GenererFactureTransporteurCommandAsync_Ebauche(bool testChanges)
         {
         }

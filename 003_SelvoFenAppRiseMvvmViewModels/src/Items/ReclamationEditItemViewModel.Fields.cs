@@ -207,7 +207,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// When testChanges is true, TestChangesItem must pass before anything is created. The
         /// command wrapper always passes true.
         /// </summary>
-        // Variant over the entity's own credit notes (this.Value.Avoirs); the command runs GenererAvoirRetourClientCommandAsync of ReclamationEditItemViewModel.8.cs.
+        // Variant over the entity's own credit notes (this.Value.Avoirs); the command runs GenererAvoirRetourClientCommandAsync of ReclamationEditItemViewModel.ClientReturnCreditNote.cs.
         private async Task GenererAvoirRetourClientCommandAsync_Value(bool testChanges)
         {
             try
@@ -280,7 +280,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// closes the reclamation. Any exception is shown in a message box and stops the remaining
         /// steps, but rows saved earlier stay saved.
         /// </summary>
-        // Variant over the entity's own credit notes (this.Value.Avoirs); the credit note command runs GenerationRetourAutomatique of ReclamationEditItemViewModel.6.cs.
+        // Variant over the entity's own credit notes (this.Value.Avoirs); the credit note command runs GenerationRetourAutomatique of ReclamationEditItemViewModel.AutomaticReturn.cs.
         private async Task GenerationRetourAutomatique_Value(long idAvoir, Boolean typeRetour)
         {
             try
@@ -446,7 +446,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// Same gate as the return command: with testChanges true, a failed TestChangesItem returns
         /// before anything is created.
         /// </summary>
-        // Variant over the entity's own credit notes (this.Value.Avoirs); the command runs GenererAvoirClientCommandAsync of ReclamationEditItemViewModel.7.cs.
+        // Variant over the entity's own credit notes (this.Value.Avoirs); the command runs GenererAvoirClientCommandAsync of ReclamationEditItemViewModel.ClientCreditNote.cs.
         private async Task GenererAvoirClientCommandAsync_Value(bool testChanges)
         {
             try

@@ -24,7 +24,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     public partial class ReclamationEditItemViewModel : ObservableEditItemViewModel<SelvoFen.Entities.Reclamation>
     {
-        // Outlook variant of the supplier mail; the command runs SendMailFournisseurCommandAsync (ReclamationEditItemViewModel.3.cs).
+        // Outlook variant of the supplier mail; the command runs SendMailFournisseurCommandAsync (ReclamationEditItemViewModel.Commands.cs).
         protected async Task SendMailFournisseurOutlookCommandAsync(bool testChanges)
         {
             string Sujet = string.Empty;
