@@ -11,7 +11,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
         #region Selections under the names GenerateDatas reads
 
         /// <summary>
-        /// GenerateDatas (.4 piece) reads the filter selections under these names; they are the
+        /// GenerateDatas (DataGeneration piece) reads the filter selections under these names; they are the
         /// selections the filters properties hold (SelectedVendeur, SelectedSecteur, ...).
         /// </summary>
         public Vue_Salarie_List Salaries_Selected => SelectedVendeur;
