@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     /// <summary>
-    /// Members of an order line that Commande_ClientEditItemViewModel.3 (orders made from an EDI
+    /// Members of an order line that Commande_ClientEditItemViewModel.Generation (orders made from an EDI
     /// order) uses and no piece declares: the line's transport bracket and pallets, its logistics
     /// unit, its sales contract row, the LCLUM flag, and the two steps that fill it.
     /// </summary>

@@ -17,7 +17,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
     /// </summary>
     public partial class Detail_Commande_ClientItemViewModel
     {
-        #region Totals and VAT (.3, Commande_ClientEditItemViewModel.2)
+        #region Totals and VAT (LoadsAndTotals, Commande_ClientEditItemViewModel.Recalculation)
         [Reactive] public double? Remise_Cdg { get; set; }
         [Reactive] public double? Remise_Plateforme { get; set; }
         /// <summary>
@@ -41,7 +41,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         [Reactive] public double? Quantite_Palette_Sol { get; set; }
         #endregion
 
-        #region EDI import (Commande_ClientEditItemViewModel.3)
+        #region EDI import (Commande_ClientEditItemViewModel.Generation)
         [Reactive] public string CodeArticle { get; set; }
         [Reactive] public Vue_Article_List Article_Object { get; set; }
         /// <summary>
@@ -93,7 +93,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         }
         #endregion
 
-        #region Contract checks (Commande_ClientEditItemViewModel.13)
+        #region Contract checks (Commande_ClientEditItemViewModel.Save)
         /// <summary>
         /// Whether the sales/purchase contract line of this order line is valid for the frame
         /// contract, with the reason when it is not.
@@ -111,7 +111,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         }
         #endregion
 
-        #region Delivery and DLC tranche (.6)
+        #region Delivery and DLC tranche (DeliveryAndDlc)
         /// <summary>
         /// Tranche chosen for the DLC from the number of units to deliver.
         /// </summary>

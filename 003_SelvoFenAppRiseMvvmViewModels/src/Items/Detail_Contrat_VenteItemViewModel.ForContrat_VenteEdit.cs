@@ -10,7 +10,7 @@ using System.Threading.Tasks;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     /// <summary>
-    /// Members of a contract line that Contrat_VenteEditItemViewModel.2 (the tariff calculator:
+    /// Members of a contract line that Contrat_VenteEditItemViewModel.Commands (the tariff calculator:
     /// article selection, BIO/IGP coefficients, cost table per transport) reads and writes.
     /// </summary>
     public partial class Detail_Contrat_VenteItemViewModel

@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     /// <summary>
-    /// The complaint as the credit-note generation of ReclamationEditItemViewModel.2 works on it
+    /// The complaint as the credit-note generation of ReclamationEditItemViewModel.Fields works on it
     /// (Value): its number and client, the credit notes made from it and their exported lines.
     /// </summary>
     public partial class ReclamationEditItemViewModel

@@ -3,7 +3,7 @@ using System.Threading.Tasks;
 namespace SelvoFen.App.Rise.Mvvm.Helpers
 {
     /// <summary>
-    /// Blocks until a task has run and hands back its result (Contrat_VenteEditItemViewModel.2
+    /// Blocks until a task has run and hands back its result (Contrat_VenteEditItemViewModel.Commands
     /// creates each copied line before the next one starts).
     /// </summary>
     public static class TaskWaitResultExtensions

@@ -5,7 +5,7 @@ namespace SelvoFen.Entities
 {
     /// <summary>
     /// Columns of a credit note as the complaint's credit-note generation writes them
-    /// (ReclamationEditItemViewModel.2): the sub-entity and base it belongs to, its type text,
+    /// (ReclamationEditItemViewModel.Fields): the sub-entity and base it belongs to, its type text,
     /// the complaint number it refers to, the client, and its printed/invoiced flags. ID and
     /// DATE_COMMANDE are the credit note's Identifiant and Date_Avoir.
     /// </summary>

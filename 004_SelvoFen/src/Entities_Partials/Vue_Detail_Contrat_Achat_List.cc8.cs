@@ -1,4 +1,4 @@
-// Member the customer order screen (003 Items/Commande_ClientEditItemViewModel.8) reads on the
+// Member the customer order screen (003 Items/Commande_ClientEditItemViewModel.SupplierOrders) reads on the
 // purchase contract line row and that its first-commit file does not hold.
 namespace SelvoFen.Entities_Lists
 {

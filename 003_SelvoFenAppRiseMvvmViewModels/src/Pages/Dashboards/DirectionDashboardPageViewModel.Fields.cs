@@ -5,7 +5,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 	public partial class DirectionDashboardPageViewModel
 	{
 		/// <summary>
-		/// Backing fields of the figures the .3 piece declares with explicit accessors
+		/// Backing fields of the figures the PurchaseFigures piece declares with explicit accessors
 		/// (CA_DEPOT_NOVEMBRE_1 to CA_ACHATS_DEPOT_JUIN), in the order of those properties.
 		/// </summary>
 		private Double acuj, acuk, acul, acum, acun, acuo, acup, acuq, acur, acus;
