@@ -5,7 +5,7 @@ using SelvoFen.Entities_Lists;
 namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 {
     /// <summary>
-    /// Backing fields of the properties written out in EntrepriseEditItemViewModel.fody-weaver.cs,
+    /// Backing fields of the properties written out in EntrepriseEditItemViewModel.ClientProperties.cs,
     /// each of the type of its property.
     /// </summary>
     public partial class EntrepriseEditItemViewModel
