@@ -20,57 +20,57 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// insurance is a separate state from 0.
         /// </summary>
         [ReactiveAttribute]
-        public partial Verifications.VerificationField<System.Nullable<double>> Client_Assurance_Credit { get => bchv; set => this.RaiseAndSetIfChanged(ref bchv, value); }
+        public partial Verifications.VerificationField<System.Nullable<double>> Client_Assurance_Credit { get => _Client_Assurance_Credit; set => this.RaiseAndSetIfChanged(ref _Client_Assurance_Credit, value); }
 
         /// <summary>
         /// Null means no default coefficient is set, and 0 is a real value, so the two must not be
         /// treated alike.
         /// </summary>
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Nullable<double>> Client_Coefficient_habillage_prix_defaut { get => bchw; set => this.RaiseAndSetIfChanged(ref bchw, value); }
+        public Verifications.VerificationField<System.Nullable<double>> Client_Coefficient_habillage_prix_defaut { get => _Client_Coefficient_habillage_prix_defaut; set => this.RaiseAndSetIfChanged(ref _Client_Coefficient_habillage_prix_defaut, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Boolean> Client_Bulletin_Analyse { get => bchx; set => this.RaiseAndSetIfChanged(ref bchx, value); }
+        public Verifications.VerificationField<System.Boolean> Client_Bulletin_Analyse { get => _Client_Bulletin_Analyse; set => this.RaiseAndSetIfChanged(ref _Client_Bulletin_Analyse, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Boolean> Client_Mauvais_Payeur { get => bchy; set => this.RaiseAndSetIfChanged(ref bchy, value); }
+        public Verifications.VerificationField<System.Boolean> Client_Mauvais_Payeur { get => _Client_Mauvais_Payeur; set => this.RaiseAndSetIfChanged(ref _Client_Mauvais_Payeur, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Boolean> Client_Forfait_Transport { get => bchz; set => this.RaiseAndSetIfChanged(ref bchz, value); }
+        public Verifications.VerificationField<System.Boolean> Client_Forfait_Transport { get => _Client_Forfait_Transport; set => this.RaiseAndSetIfChanged(ref _Client_Forfait_Transport, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.String> Client_Compte_Payeur { get => bcia; set => this.RaiseAndSetIfChanged(ref bcia, value); }
+        public Verifications.VerificationField<System.String> Client_Compte_Payeur { get => _Client_Compte_Payeur; set => this.RaiseAndSetIfChanged(ref _Client_Compte_Payeur, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.String> Client_Commentaire { get => bcib; set => this.RaiseAndSetIfChanged(ref bcib, value); }
+        public Verifications.VerificationField<System.String> Client_Commentaire { get => _Client_Commentaire; set => this.RaiseAndSetIfChanged(ref _Client_Commentaire, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.String> Client_Commentaire_Facture { get => bcic; set => this.RaiseAndSetIfChanged(ref bcic, value); }
+        public Verifications.VerificationField<System.String> Client_Commentaire_Facture { get => _Client_Commentaire_Facture; set => this.RaiseAndSetIfChanged(ref _Client_Commentaire_Facture, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.String> Client_Commentaire_BA { get => bcid; set => this.RaiseAndSetIfChanged(ref bcid, value); }
+        public Verifications.VerificationField<System.String> Client_Commentaire_BA { get => _Client_Commentaire_BA; set => this.RaiseAndSetIfChanged(ref _Client_Commentaire_BA, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.String> Client_Code_Groupement { get => bcie; set => this.RaiseAndSetIfChanged(ref bcie, value); }
+        public Verifications.VerificationField<System.String> Client_Code_Groupement { get => _Client_Code_Groupement; set => this.RaiseAndSetIfChanged(ref _Client_Code_Groupement, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.String> Client_Objet_Facture_Client { get => bcif; set => this.RaiseAndSetIfChanged(ref bcif, value); }
+        public Verifications.VerificationField<System.String> Client_Objet_Facture_Client { get => _Client_Objet_Facture_Client; set => this.RaiseAndSetIfChanged(ref _Client_Objet_Facture_Client, value); }
 
         /// <summary>
         /// Null means the date has not been set, and the other nullable dates in this class follow
         /// the same rule.
         /// </summary>
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Nullable<System.DateTime>> Date_Passage_Prospect_Client { get => bcig; set => this.RaiseAndSetIfChanged(ref bcig, value); }
+        public Verifications.VerificationField<System.Nullable<System.DateTime>> Date_Passage_Prospect_Client { get => _Date_Passage_Prospect_Client; set => this.RaiseAndSetIfChanged(ref _Date_Passage_Prospect_Client, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Boolean> Client_Gratuite { get => bcih; set => this.RaiseAndSetIfChanged(ref bcih, value); }
+        public Verifications.VerificationField<System.Boolean> Client_Gratuite { get => _Client_Gratuite; set => this.RaiseAndSetIfChanged(ref _Client_Gratuite, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Boolean> Client_ForceProforma { get => bcii; set => this.RaiseAndSetIfChanged(ref bcii, value); }
+        public Verifications.VerificationField<System.Boolean> Client_ForceProforma { get => _Client_ForceProforma; set => this.RaiseAndSetIfChanged(ref _Client_ForceProforma, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Boolean> Client_Blocage_Si_Facture_Non_Payee { get => bcij; set => this.RaiseAndSetIfChanged(ref bcij, value); }
+        public Verifications.VerificationField<System.Boolean> Client_Blocage_Si_Facture_Non_Payee { get => _Client_Blocage_Si_Facture_Non_Payee; set => this.RaiseAndSetIfChanged(ref _Client_Blocage_Si_Facture_Non_Payee, value); }
 
         /// <summary>
         /// This is a plain list, not a VerificationField, so it carries no verification state and
@@ -78,62 +78,62 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// string in Client_Dep_Client_Force.
         /// </summary>
         [ReactiveAttribute]
-        public System.Collections.Generic.List<System.String> Client_List_Dep_Client_Force { get => bcik; set => this.RaiseAndSetIfChanged(ref bcik, value); }
+        public System.Collections.Generic.List<System.String> Client_List_Dep_Client_Force { get => _Client_List_Dep_Client_Force; set => this.RaiseAndSetIfChanged(ref _Client_List_Dep_Client_Force, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Nullable<System.DateTime>> Client_Date_Desarchivage { get => bcil; set => this.RaiseAndSetIfChanged(ref bcil, value); }
+        public Verifications.VerificationField<System.Nullable<System.DateTime>> Client_Date_Desarchivage { get => _Client_Date_Desarchivage; set => this.RaiseAndSetIfChanged(ref _Client_Date_Desarchivage, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Nullable<System.DateTime>> Client_Date_Rep { get => bcim; set => this.RaiseAndSetIfChanged(ref bcim, value); }
+        public Verifications.VerificationField<System.Nullable<System.DateTime>> Client_Date_Rep { get => _Client_Date_Rep; set => this.RaiseAndSetIfChanged(ref _Client_Date_Rep, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Boolean> Client_IsRepable { get => bcin; set => this.RaiseAndSetIfChanged(ref bcin, value); }
+        public Verifications.VerificationField<System.Boolean> Client_IsRepable { get => _Client_IsRepable; set => this.RaiseAndSetIfChanged(ref _Client_IsRepable, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Boolean> Client_IsRepableButNotFacturable { get => bcio; set => this.RaiseAndSetIfChanged(ref bcio, value); }
+        public Verifications.VerificationField<System.Boolean> Client_IsRepableButNotFacturable { get => _Client_IsRepableButNotFacturable; set => this.RaiseAndSetIfChanged(ref _Client_IsRepableButNotFacturable, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Boolean> Client_Export { get => bcip; set => this.RaiseAndSetIfChanged(ref bcip, value); }
+        public Verifications.VerificationField<System.Boolean> Client_Export { get => _Client_Export; set => this.RaiseAndSetIfChanged(ref _Client_Export, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Boolean> Client_Generer_Tarif { get => bciq; set => this.RaiseAndSetIfChanged(ref bciq, value); }
+        public Verifications.VerificationField<System.Boolean> Client_Generer_Tarif { get => _Client_Generer_Tarif; set => this.RaiseAndSetIfChanged(ref _Client_Generer_Tarif, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Boolean> Client_Generer_Tarif_Centrale { get => bcir; set => this.RaiseAndSetIfChanged(ref bcir, value); }
+        public Verifications.VerificationField<System.Boolean> Client_Generer_Tarif_Centrale { get => _Client_Generer_Tarif_Centrale; set => this.RaiseAndSetIfChanged(ref _Client_Generer_Tarif_Centrale, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.String> Client_Dep_Client_Force { get => bcis; set => this.RaiseAndSetIfChanged(ref bcis, value); }
+        public Verifications.VerificationField<System.String> Client_Dep_Client_Force { get => _Client_Dep_Client_Force; set => this.RaiseAndSetIfChanged(ref _Client_Dep_Client_Force, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Boolean> Client_Depart { get => bcit; set => this.RaiseAndSetIfChanged(ref bcit, value); }
+        public Verifications.VerificationField<System.Boolean> Client_Depart { get => _Client_Depart; set => this.RaiseAndSetIfChanged(ref _Client_Depart, value); }
 
         /// <summary>
         /// This is the first of the Franco flags. Each one pairs with the Client_Transport property
         /// of the same suffix.
         /// </summary>
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Boolean> Client_Franco1 { get => bciu; set => this.RaiseAndSetIfChanged(ref bciu, value); }
+        public Verifications.VerificationField<System.Boolean> Client_Franco1 { get => _Client_Franco1; set => this.RaiseAndSetIfChanged(ref _Client_Franco1, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Boolean> Client_Franco2 { get => bciv; set => this.RaiseAndSetIfChanged(ref bciv, value); }
+        public Verifications.VerificationField<System.Boolean> Client_Franco2 { get => _Client_Franco2; set => this.RaiseAndSetIfChanged(ref _Client_Franco2, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Boolean> Client_Franco5 { get => bciw; set => this.RaiseAndSetIfChanged(ref bciw, value); }
+        public Verifications.VerificationField<System.Boolean> Client_Franco5 { get => _Client_Franco5; set => this.RaiseAndSetIfChanged(ref _Client_Franco5, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Boolean> Client_Franco8 { get => bcix; set => this.RaiseAndSetIfChanged(ref bcix, value); }
+        public Verifications.VerificationField<System.Boolean> Client_Franco8 { get => _Client_Franco8; set => this.RaiseAndSetIfChanged(ref _Client_Franco8, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Boolean> Client_Franco10 { get => bciy; set => this.RaiseAndSetIfChanged(ref bciy, value); }
+        public Verifications.VerificationField<System.Boolean> Client_Franco10 { get => _Client_Franco10; set => this.RaiseAndSetIfChanged(ref _Client_Franco10, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Boolean> Client_Franco13 { get => bciz; set => this.RaiseAndSetIfChanged(ref bciz, value); }
+        public Verifications.VerificationField<System.Boolean> Client_Franco13 { get => _Client_Franco13; set => this.RaiseAndSetIfChanged(ref _Client_Franco13, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Boolean> Client_Franco15 { get => bcja; set => this.RaiseAndSetIfChanged(ref bcja, value); }
+        public Verifications.VerificationField<System.Boolean> Client_Franco15 { get => _Client_Franco15; set => this.RaiseAndSetIfChanged(ref _Client_Franco15, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Boolean> Client_Franco21 { get => bcjb; set => this.RaiseAndSetIfChanged(ref bcjb, value); }
+        public Verifications.VerificationField<System.Boolean> Client_Franco21 { get => _Client_Franco21; set => this.RaiseAndSetIfChanged(ref _Client_Franco21, value); }
 
         /// <summary>
         /// The transport costs use the same suffixes as the Franco flags above: 1, 2, 5, 8, 10, 13,
@@ -141,75 +141,75 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// Null means no cost entered, which differs from a cost of 0.
         /// </summary>
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Nullable<double>> Client_Transport1 { get => bcjc; set => this.RaiseAndSetIfChanged(ref bcjc, value); }
+        public Verifications.VerificationField<System.Nullable<double>> Client_Transport1 { get => _Client_Transport1; set => this.RaiseAndSetIfChanged(ref _Client_Transport1, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Nullable<double>> Client_Transport2 { get => bcjd; set => this.RaiseAndSetIfChanged(ref bcjd, value); }
+        public Verifications.VerificationField<System.Nullable<double>> Client_Transport2 { get => _Client_Transport2; set => this.RaiseAndSetIfChanged(ref _Client_Transport2, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Nullable<double>> Client_Transport5 { get => bcje; set => this.RaiseAndSetIfChanged(ref bcje, value); }
+        public Verifications.VerificationField<System.Nullable<double>> Client_Transport5 { get => _Client_Transport5; set => this.RaiseAndSetIfChanged(ref _Client_Transport5, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Nullable<double>> Client_Transport8 { get => bcjf; set => this.RaiseAndSetIfChanged(ref bcjf, value); }
+        public Verifications.VerificationField<System.Nullable<double>> Client_Transport8 { get => _Client_Transport8; set => this.RaiseAndSetIfChanged(ref _Client_Transport8, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Nullable<double>> Client_Transport10 { get => bcjg; set => this.RaiseAndSetIfChanged(ref bcjg, value); }
+        public Verifications.VerificationField<System.Nullable<double>> Client_Transport10 { get => _Client_Transport10; set => this.RaiseAndSetIfChanged(ref _Client_Transport10, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Nullable<double>> Client_Transport13 { get => bcjh; set => this.RaiseAndSetIfChanged(ref bcjh, value); }
+        public Verifications.VerificationField<System.Nullable<double>> Client_Transport13 { get => _Client_Transport13; set => this.RaiseAndSetIfChanged(ref _Client_Transport13, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Nullable<double>> Client_Transport15 { get => bcji; set => this.RaiseAndSetIfChanged(ref bcji, value); }
+        public Verifications.VerificationField<System.Nullable<double>> Client_Transport15 { get => _Client_Transport15; set => this.RaiseAndSetIfChanged(ref _Client_Transport15, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<System.Nullable<double>> Client_Transport21 { get => bcjj; set => this.RaiseAndSetIfChanged(ref bcjj, value); }
+        public Verifications.VerificationField<System.Nullable<double>> Client_Transport21 { get => _Client_Transport21; set => this.RaiseAndSetIfChanged(ref _Client_Transport21, value); }
 
         /// <summary>
         /// The selected item has the element type of Client_List_Salarie_Representant, so values
         /// offered by that list can be assigned here directly.
         /// </summary>
         [ReactiveAttribute]
-        public partial Verifications.VerificationField<SelvoFen.Entities_Lists.Vue_Salarie_List> Client_Salarie_Representant { get => bcjk; set => this.RaiseAndSetIfChanged(ref bcjk, value); }
+        public partial Verifications.VerificationField<SelvoFen.Entities_Lists.Vue_Salarie_List> Client_Salarie_Representant { get => _Client_Salarie_Representant; set => this.RaiseAndSetIfChanged(ref _Client_Salarie_Representant, value); }
 
         /// <summary>
         /// This has the same type as Client_Salarie_Representant but sits outside the verification
         /// wrapper, so it holds no verification state of its own.
         /// </summary>
         [ReactiveAttribute]
-        public SelvoFen.Entities_Lists.Vue_Salarie_List Client_Salarie_Representant_Init { get => bcjl; set => this.RaiseAndSetIfChanged(ref bcjl, value); }
+        public SelvoFen.Entities_Lists.Vue_Salarie_List Client_Salarie_Representant_Init { get => _Client_Salarie_Representant_Init; set => this.RaiseAndSetIfChanged(ref _Client_Salarie_Representant_Init, value); }
 
         /// <summary>
         /// This plain nullable date carries no verification state, and null means no date is set.
         /// </summary>
         [ReactiveAttribute]
-        public System.Nullable<System.DateTime> Date_Bascule_Commercial { get => bcjm; set => this.RaiseAndSetIfChanged(ref bcjm, value); }
+        public System.Nullable<System.DateTime> Date_Bascule_Commercial { get => _Date_Bascule_Commercial; set => this.RaiseAndSetIfChanged(ref _Date_Bascule_Commercial, value); }
 
         /// <summary>
         /// The selected item has the element type of Client_List_Salarie_ADV.
         /// </summary>
         [ReactiveAttribute]
-        public Verifications.VerificationField<SelvoFen.Entities_Lists.Vue_Salarie_List> Client_Salarie_ADV { get => bcjn; set => this.RaiseAndSetIfChanged(ref bcjn, value); }
+        public Verifications.VerificationField<SelvoFen.Entities_Lists.Vue_Salarie_List> Client_Salarie_ADV { get => _Client_Salarie_ADV; set => this.RaiseAndSetIfChanged(ref _Client_Salarie_ADV, value); }
 
         /// <summary>
         /// The selected item has the element type of Client_List_Secteur.
         /// </summary>
         [ReactiveAttribute]
-        public Verifications.VerificationField<SelvoFen.Entities_Lists.Vue_Secteur_List> Client_Secteur { get => bcjo; set => this.RaiseAndSetIfChanged(ref bcjo, value); }
+        public Verifications.VerificationField<SelvoFen.Entities_Lists.Vue_Secteur_List> Client_Secteur { get => _Client_Secteur; set => this.RaiseAndSetIfChanged(ref _Client_Secteur, value); }
 
         /// <summary>
         /// The selected item has the element type of Client_List_Taux_TVA.
         /// </summary>
         [ReactiveAttribute]
-        public Verifications.VerificationField<SelvoFen.Entities_Lists.Vue_Taux_TVA_List> Client_Taux_TVA { get => bcjp; set => this.RaiseAndSetIfChanged(ref bcjp, value); }
+        public Verifications.VerificationField<SelvoFen.Entities_Lists.Vue_Taux_TVA_List> Client_Taux_TVA { get => _Client_Taux_TVA; set => this.RaiseAndSetIfChanged(ref _Client_Taux_TVA, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<SelvoFen.Entities_Lists.Vue_Mode_Reglement_List> Client_Mode_Reglement { get => bcjq; set => this.RaiseAndSetIfChanged(ref bcjq, value); }
+        public Verifications.VerificationField<SelvoFen.Entities_Lists.Vue_Mode_Reglement_List> Client_Mode_Reglement { get => _Client_Mode_Reglement; set => this.RaiseAndSetIfChanged(ref _Client_Mode_Reglement, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<SelvoFen.Entities_Lists.Vue_Delai_Reglement_List> Client_Delai_Reglement { get => bcjr; set => this.RaiseAndSetIfChanged(ref bcjr, value); }
+        public Verifications.VerificationField<SelvoFen.Entities_Lists.Vue_Delai_Reglement_List> Client_Delai_Reglement { get => _Client_Delai_Reglement; set => this.RaiseAndSetIfChanged(ref _Client_Delai_Reglement, value); }
 
         [ReactiveAttribute]
-        public Verifications.VerificationField<SelvoFen.Entities_Lists.Vue_Type_Client_List> Client_Type_Client { get => bcjs; set => this.RaiseAndSetIfChanged(ref bcjs, value); }
+        public Verifications.VerificationField<SelvoFen.Entities_Lists.Vue_Type_Client_List> Client_Type_Client { get => _Client_Type_Client; set => this.RaiseAndSetIfChanged(ref _Client_Type_Client, value); }
 
         /// <summary>
         /// RaiseAndSetIfChanged compares a List&lt;T&gt; by reference, so adding or removing
@@ -217,23 +217,23 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         /// choices to refresh. The same holds for every list property in this class.
         /// </summary>
         [ReactiveAttribute]
-        public System.Collections.Generic.List<SelvoFen.Entities_Lists.Vue_Salarie_List> Client_List_Salarie_Representant { get => bcjt; set => this.RaiseAndSetIfChanged(ref bcjt, value); }
+        public System.Collections.Generic.List<SelvoFen.Entities_Lists.Vue_Salarie_List> Client_List_Salarie_Representant { get => _Client_List_Salarie_Representant; set => this.RaiseAndSetIfChanged(ref _Client_List_Salarie_Representant, value); }
 
         [ReactiveAttribute]
-        public System.Collections.Generic.List<SelvoFen.Entities_Lists.Vue_Salarie_List> Client_List_Salarie_ADV { get => bcju; set => this.RaiseAndSetIfChanged(ref bcju, value); }
+        public System.Collections.Generic.List<SelvoFen.Entities_Lists.Vue_Salarie_List> Client_List_Salarie_ADV { get => _Client_List_Salarie_ADV; set => this.RaiseAndSetIfChanged(ref _Client_List_Salarie_ADV, value); }
 
         [ReactiveAttribute]
-        public System.Collections.Generic.List<SelvoFen.Entities_Lists.Vue_Secteur_List> Client_List_Secteur { get => bcjv; set => this.RaiseAndSetIfChanged(ref bcjv, value); }
+        public System.Collections.Generic.List<SelvoFen.Entities_Lists.Vue_Secteur_List> Client_List_Secteur { get => _Client_List_Secteur; set => this.RaiseAndSetIfChanged(ref _Client_List_Secteur, value); }
 
         [ReactiveAttribute]
-        public System.Collections.Generic.List<SelvoFen.Entities_Lists.Vue_Taux_TVA_List> Client_List_Taux_TVA { get => bcjw; set => this.RaiseAndSetIfChanged(ref bcjw, value); }
+        public System.Collections.Generic.List<SelvoFen.Entities_Lists.Vue_Taux_TVA_List> Client_List_Taux_TVA { get => _Client_List_Taux_TVA; set => this.RaiseAndSetIfChanged(ref _Client_List_Taux_TVA, value); }
 
         /// <summary>
         /// These are the strings offered for Client_Compte_Payeur, which stores the choice as a
         /// plain string rather than as a list item.
         /// </summary>
         [ReactiveAttribute]
-        public System.Collections.Generic.List<System.String> Client_List_Compte_Payeur { get => bcjx; set => this.RaiseAndSetIfChanged(ref bcjx, value); }
+        public System.Collections.Generic.List<System.String> Client_List_Compte_Payeur { get => _Client_List_Compte_Payeur; set => this.RaiseAndSetIfChanged(ref _Client_List_Compte_Payeur, value); }
         #endregion
 #pragma warning restore 1591
     }
