@@ -8,12 +8,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		/// Backing fields of the figures the PurchaseFigures piece declares with explicit accessors
 		/// (CA_DEPOT_NOVEMBRE_1 to CA_ACHATS_DEPOT_JUIN), in the order of those properties.
 		/// </summary>
-		private Double acuj, acuk, acul, acum, acun, acuo, acup, acuq, acur, acus;
-		private Double acut, acuu, acuv, acuw, acux, acuy, acuz, acva, acvb, acvc;
-		private Double acvd, acve, acvf, acvg, acvh, acvi, acvj, acvk, acvl, acvm;
-		private Double acvn, acvo, acvp, acvq, acvr, acvs, acvt, acvu, acvv, acvw;
-		private Double acvx, acvy, acvz, acwa, acwb, acwc, acwd, acwe, acwf, acwg;
-		private Double acwh, acwi, acwj, acwk, acwl, acwm, acwn, acwo, acwp, acwq;
-		private Double acwr;
+		private Double _CA_DEPOT_NOVEMBRE_1, _CA_DEPOT_DECEMBRE_1, _CA_DEPOT_TOTAL_1, _CA_ACHATS_JANVIER, _CA_ACHATS_FEVRIER, _CA_ACHATS_MARS, _CA_ACHATS_AVRIL, _CA_ACHATS_MAI, _CA_ACHATS_JUIN, _CA_ACHATS_JUILLET;
+		private Double _CA_ACHATS_AOUT, _CA_ACHATS_SEPTEMBRE, _CA_ACHATS_OCTOBRE, _CA_ACHATS_NOVEMBRE, _CA_ACHATS_DECEMBRE, _CA_ACHATS_TOTAL, _CA_ACHATS_JANVIER_1, _CA_ACHATS_FEVRIER_1, _CA_ACHATS_MARS_1, _CA_ACHATS_AVRIL_1;
+		private Double _CA_ACHATS_MAI_1, _CA_ACHATS_JUIN_1, _CA_ACHATS_JUILLET_1, _CA_ACHATS_AOUT_1, _CA_ACHATS_SEPTEMBRE_1, _CA_ACHATS_OCTOBRE_1, _CA_ACHATS_NOVEMBRE_1, _CA_ACHATS_DECEMBRE_1, _CA_ACHATS_TOTAL_1, _CA_ACHATS_DIRECT_JANVIER;
+		private Double _CA_ACHATS_DIRECT_FEVRIER, _CA_ACHATS_DIRECT_MARS, _CA_ACHATS_DIRECT_AVRIL, _CA_ACHATS_DIRECT_MAI, _CA_ACHATS_DIRECT_JUIN, _CA_ACHATS_DIRECT_JUILLET, _CA_ACHATS_DIRECT_AOUT, _CA_ACHATS_DIRECT_SEPTEMBRE, _CA_ACHATS_DIRECT_OCTOBRE, _CA_ACHATS_DIRECT_NOVEMBRE;
+		private Double _CA_ACHATS_DIRECT_DECEMBRE, _CA_ACHATS_DIRECT_TOTAL, _CA_ACHATS_DIRECT_JANVIER_1, _CA_ACHATS_DIRECT_FEVRIER_1, _CA_ACHATS_DIRECT_MARS_1, _CA_ACHATS_DIRECT_AVRIL_1, _CA_ACHATS_DIRECT_MAI_1, _CA_ACHATS_DIRECT_JUIN_1, _CA_ACHATS_DIRECT_JUILLET_1, _CA_ACHATS_DIRECT_AOUT_1;
+		private Double _CA_ACHATS_DIRECT_SEPTEMBRE_1, _CA_ACHATS_DIRECT_OCTOBRE_1, _CA_ACHATS_DIRECT_NOVEMBRE_1, _CA_ACHATS_DIRECT_DECEMBRE_1, _CA_ACHATS_DIRECT_TOTAL_1, _CA_ACHATS_DEPOT_JANVIER, _CA_ACHATS_DEPOT_FEVRIER, _CA_ACHATS_DEPOT_MARS, _CA_ACHATS_DEPOT_AVRIL, _CA_ACHATS_DEPOT_MAI;
+		private Double _CA_ACHATS_DEPOT_JUIN;
 	}
 }

@@ -17,7 +17,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acuj;
+				return this._CA_DEPOT_NOVEMBRE_1;
 			}
 			set
 			{
@@ -25,7 +25,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 				// the new value differs from the old one under the default Double equality.
 				// Setting 1250.0 twice therefore notifies the screen once. Because NaN equals NaN
 				// under that comparison, assigning NaN again raises nothing either.
-				this.RaiseAndSetIfChanged(ref this.acuj, value);
+				this.RaiseAndSetIfChanged(ref this._CA_DEPOT_NOVEMBRE_1, value);
 			}
 		}
 
@@ -34,11 +34,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acuk;
+				return this._CA_DEPOT_DECEMBRE_1;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acuk, value);
+				this.RaiseAndSetIfChanged(ref this._CA_DEPOT_DECEMBRE_1, value);
 			}
 		}
 
@@ -51,11 +51,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acul;
+				return this._CA_DEPOT_TOTAL_1;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acul, value);
+				this.RaiseAndSetIfChanged(ref this._CA_DEPOT_TOTAL_1, value);
 			}
 		}
 
@@ -69,11 +69,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acum;
+				return this._CA_ACHATS_JANVIER;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acum, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_JANVIER, value);
 			}
 		}
 
@@ -82,11 +82,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acun;
+				return this._CA_ACHATS_FEVRIER;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acun, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_FEVRIER, value);
 			}
 		}
 
@@ -95,11 +95,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acuo;
+				return this._CA_ACHATS_MARS;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acuo, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_MARS, value);
 			}
 		}
 
@@ -108,11 +108,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acup;
+				return this._CA_ACHATS_AVRIL;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acup, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_AVRIL, value);
 			}
 		}
 
@@ -121,11 +121,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acuq;
+				return this._CA_ACHATS_MAI;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acuq, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_MAI, value);
 			}
 		}
 
@@ -134,11 +134,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acur;
+				return this._CA_ACHATS_JUIN;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acur, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_JUIN, value);
 			}
 		}
 
@@ -147,11 +147,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acus;
+				return this._CA_ACHATS_JUILLET;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acus, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_JUILLET, value);
 			}
 		}
 
@@ -160,11 +160,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acut;
+				return this._CA_ACHATS_AOUT;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acut, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_AOUT, value);
 			}
 		}
 
@@ -173,11 +173,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acuu;
+				return this._CA_ACHATS_SEPTEMBRE;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acuu, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_SEPTEMBRE, value);
 			}
 		}
 
@@ -186,11 +186,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acuv;
+				return this._CA_ACHATS_OCTOBRE;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acuv, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_OCTOBRE, value);
 			}
 		}
 
@@ -199,11 +199,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acuw;
+				return this._CA_ACHATS_NOVEMBRE;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acuw, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_NOVEMBRE, value);
 			}
 		}
 
@@ -212,11 +212,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acux;
+				return this._CA_ACHATS_DECEMBRE;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acux, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DECEMBRE, value);
 			}
 		}
 
@@ -230,11 +230,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acuy;
+				return this._CA_ACHATS_TOTAL;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acuy, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_TOTAL, value);
 			}
 		}
 
@@ -243,11 +243,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acuz;
+				return this._CA_ACHATS_JANVIER_1;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acuz, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_JANVIER_1, value);
 			}
 		}
 
@@ -256,11 +256,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acva;
+				return this._CA_ACHATS_FEVRIER_1;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acva, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_FEVRIER_1, value);
 			}
 		}
 
@@ -269,11 +269,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acvb;
+				return this._CA_ACHATS_MARS_1;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acvb, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_MARS_1, value);
 			}
 		}
 
@@ -282,11 +282,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acvc;
+				return this._CA_ACHATS_AVRIL_1;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acvc, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_AVRIL_1, value);
 			}
 		}
 
@@ -295,11 +295,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acvd;
+				return this._CA_ACHATS_MAI_1;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acvd, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_MAI_1, value);
 			}
 		}
 
@@ -308,11 +308,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acve;
+				return this._CA_ACHATS_JUIN_1;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acve, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_JUIN_1, value);
 			}
 		}
 
@@ -321,11 +321,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acvf;
+				return this._CA_ACHATS_JUILLET_1;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acvf, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_JUILLET_1, value);
 			}
 		}
 
@@ -334,11 +334,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acvg;
+				return this._CA_ACHATS_AOUT_1;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acvg, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_AOUT_1, value);
 			}
 		}
 
@@ -347,11 +347,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acvh;
+				return this._CA_ACHATS_SEPTEMBRE_1;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acvh, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_SEPTEMBRE_1, value);
 			}
 		}
 
@@ -360,11 +360,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acvi;
+				return this._CA_ACHATS_OCTOBRE_1;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acvi, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_OCTOBRE_1, value);
 			}
 		}
 
@@ -373,11 +373,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acvj;
+				return this._CA_ACHATS_NOVEMBRE_1;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acvj, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_NOVEMBRE_1, value);
 			}
 		}
 
@@ -386,11 +386,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acvk;
+				return this._CA_ACHATS_DECEMBRE_1;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acvk, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DECEMBRE_1, value);
 			}
 		}
 
@@ -403,11 +403,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acvl;
+				return this._CA_ACHATS_TOTAL_1;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acvl, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_TOTAL_1, value);
 			}
 		}
 
@@ -420,11 +420,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acvm;
+				return this._CA_ACHATS_DIRECT_JANVIER;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acvm, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DIRECT_JANVIER, value);
 			}
 		}
 
@@ -433,11 +433,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acvn;
+				return this._CA_ACHATS_DIRECT_FEVRIER;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acvn, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DIRECT_FEVRIER, value);
 			}
 		}
 
@@ -446,11 +446,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acvo;
+				return this._CA_ACHATS_DIRECT_MARS;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acvo, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DIRECT_MARS, value);
 			}
 		}
 
@@ -459,11 +459,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acvp;
+				return this._CA_ACHATS_DIRECT_AVRIL;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acvp, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DIRECT_AVRIL, value);
 			}
 		}
 
@@ -472,11 +472,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acvq;
+				return this._CA_ACHATS_DIRECT_MAI;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acvq, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DIRECT_MAI, value);
 			}
 		}
 
@@ -485,11 +485,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acvr;
+				return this._CA_ACHATS_DIRECT_JUIN;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acvr, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DIRECT_JUIN, value);
 			}
 		}
 
@@ -498,11 +498,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acvs;
+				return this._CA_ACHATS_DIRECT_JUILLET;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acvs, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DIRECT_JUILLET, value);
 			}
 		}
 
@@ -511,11 +511,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acvt;
+				return this._CA_ACHATS_DIRECT_AOUT;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acvt, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DIRECT_AOUT, value);
 			}
 		}
 
@@ -524,11 +524,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acvu;
+				return this._CA_ACHATS_DIRECT_SEPTEMBRE;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acvu, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DIRECT_SEPTEMBRE, value);
 			}
 		}
 
@@ -537,11 +537,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acvv;
+				return this._CA_ACHATS_DIRECT_OCTOBRE;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acvv, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DIRECT_OCTOBRE, value);
 			}
 		}
 
@@ -550,11 +550,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acvw;
+				return this._CA_ACHATS_DIRECT_NOVEMBRE;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acvw, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DIRECT_NOVEMBRE, value);
 			}
 		}
 
@@ -563,11 +563,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acvx;
+				return this._CA_ACHATS_DIRECT_DECEMBRE;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acvx, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DIRECT_DECEMBRE, value);
 			}
 		}
 
@@ -580,11 +580,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acvy;
+				return this._CA_ACHATS_DIRECT_TOTAL;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acvy, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DIRECT_TOTAL, value);
 			}
 		}
 
@@ -593,11 +593,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acvz;
+				return this._CA_ACHATS_DIRECT_JANVIER_1;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acvz, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DIRECT_JANVIER_1, value);
 			}
 		}
 
@@ -606,11 +606,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acwa;
+				return this._CA_ACHATS_DIRECT_FEVRIER_1;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acwa, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DIRECT_FEVRIER_1, value);
 			}
 		}
 
@@ -619,11 +619,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acwb;
+				return this._CA_ACHATS_DIRECT_MARS_1;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acwb, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DIRECT_MARS_1, value);
 			}
 		}
 
@@ -632,11 +632,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acwc;
+				return this._CA_ACHATS_DIRECT_AVRIL_1;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acwc, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DIRECT_AVRIL_1, value);
 			}
 		}
 
@@ -645,11 +645,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acwd;
+				return this._CA_ACHATS_DIRECT_MAI_1;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acwd, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DIRECT_MAI_1, value);
 			}
 		}
 
@@ -658,11 +658,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acwe;
+				return this._CA_ACHATS_DIRECT_JUIN_1;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acwe, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DIRECT_JUIN_1, value);
 			}
 		}
 
@@ -671,11 +671,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acwf;
+				return this._CA_ACHATS_DIRECT_JUILLET_1;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acwf, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DIRECT_JUILLET_1, value);
 			}
 		}
 
@@ -684,11 +684,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acwg;
+				return this._CA_ACHATS_DIRECT_AOUT_1;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acwg, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DIRECT_AOUT_1, value);
 			}
 		}
 
@@ -697,11 +697,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acwh;
+				return this._CA_ACHATS_DIRECT_SEPTEMBRE_1;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acwh, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DIRECT_SEPTEMBRE_1, value);
 			}
 		}
 
@@ -710,11 +710,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acwi;
+				return this._CA_ACHATS_DIRECT_OCTOBRE_1;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acwi, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DIRECT_OCTOBRE_1, value);
 			}
 		}
 
@@ -723,11 +723,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acwj;
+				return this._CA_ACHATS_DIRECT_NOVEMBRE_1;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acwj, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DIRECT_NOVEMBRE_1, value);
 			}
 		}
 
@@ -736,11 +736,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acwk;
+				return this._CA_ACHATS_DIRECT_DECEMBRE_1;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acwk, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DIRECT_DECEMBRE_1, value);
 			}
 		}
 
@@ -753,11 +753,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acwl;
+				return this._CA_ACHATS_DIRECT_TOTAL_1;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acwl, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DIRECT_TOTAL_1, value);
 			}
 		}
 
@@ -774,11 +774,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 			{
 				// The getter returns the stored field and has no side effects. Reading it in
 				// bindings never triggers a notification.
-				return this.acwm;
+				return this._CA_ACHATS_DEPOT_JANVIER;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acwm, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DEPOT_JANVIER, value);
 			}
 		}
 
@@ -787,11 +787,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acwn;
+				return this._CA_ACHATS_DEPOT_FEVRIER;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acwn, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DEPOT_FEVRIER, value);
 			}
 		}
 
@@ -800,11 +800,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acwo;
+				return this._CA_ACHATS_DEPOT_MARS;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acwo, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DEPOT_MARS, value);
 			}
 		}
 
@@ -813,11 +813,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acwp;
+				return this._CA_ACHATS_DEPOT_AVRIL;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acwp, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DEPOT_AVRIL, value);
 			}
 		}
 
@@ -826,11 +826,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acwq;
+				return this._CA_ACHATS_DEPOT_MAI;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acwq, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DEPOT_MAI, value);
 			}
 		}
 
@@ -839,11 +839,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
 		{
 			get
 			{
-				return this.acwr;
+				return this._CA_ACHATS_DEPOT_JUIN;
 			}
 			set
 			{
-				this.RaiseAndSetIfChanged(ref this.acwr, value);
+				this.RaiseAndSetIfChanged(ref this._CA_ACHATS_DEPOT_JUIN, value);
 			}
 		}
 
