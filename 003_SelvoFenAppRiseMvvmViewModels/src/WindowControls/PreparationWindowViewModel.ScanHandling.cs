@@ -37,8 +37,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
 		public async Task<bool> ModifQuantite_Detail_Preparation()
 		{
 			Vue_Detail_Commande_Client_List detail_Commande_Client = Detail_Commande_Client;
-			bool flag = detail_Commande_Client != null && detail_Commande_Client.MappedInformation_Unite_Vente_KG_Litre == false;
-			if (flag && Detail.Nb_UVC != 0.0)
+			if (detail_Commande_Client != null && detail_Commande_Client.MappedInformation_Unite_Vente_KG_Litre == false && Detail.Nb_UVC != 0.0)
 			{
 				// Refreshes listPreparation_Contenu first, so the tolerance check uses the current
 				// prepared quantities.
@@ -46,12 +45,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
 				double? quantite = Detail_Commande_Client.Quantite;
 				// Example: prepared total 100 accepts an ordered quantity strictly between 95 and
 				// 105. A null Quantite fails both comparisons and skips the update.
-				double num = (listPreparation_Contenu?.Sum(x => x.Quantite) ?? 0d) * 1.05;
-				if (quantite < num)
+				double upperBound = (listPreparation_Contenu?.Sum(x => x.Quantite) ?? 0d) * 1.05;
+				if (quantite < upperBound)
 				{
-					double? quantite2 = Detail_Commande_Client.Quantite;
-					double num2 = (listPreparation_Contenu?.Sum(x => x.Quantite) ?? 0d) * 0.95;
-					if (quantite2 > num2)
+					double lowerBound = (listPreparation_Contenu?.Sum(x => x.Quantite) ?? 0d) * 0.95;
+					if (quantite > lowerBound)
 					{
 						IsLoading = true;
 						Detail_Commande_Client.Quantite = listPreparation_Contenu?.Sum(x => x.Quantite) ?? 0d;
@@ -130,21 +128,18 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
 				Tuple<string, string> gs = GetGS1(data);
 				// A non-empty Item2 is a GS1 read error and takes priority over any parsed value
 				// in Item1.
-				bool flag = !string.IsNullOrEmpty(gs.Item2);
-				if (flag)
+				if (!string.IsNullOrEmpty(gs.Item2))
 				{
 					await SoundService.Current.PlayAsync(SoundType.Warning);
 					MessageBoxService.Current.ShowMessageBoxInformation("Erreur de lecture GS1 : " + gs.Item2.Replace("*error*", string.Empty), true);
 				}
 				else
 				{
-					bool flag2 = !string.IsNullOrEmpty(gs.Item1);
-					if (flag2)
+					if (!string.IsNullOrEmpty(gs.Item1))
 					{
 						await SoundService.Current.PlayAsync(SoundType.Error);
-						bool flag3 = NetworkAvailabilityService.Current.IsConnected;
 						// The reception scan is run only when the network is available.
-						if (flag3)
+						if (NetworkAvailabilityService.Current.IsConnected)
 						{
 							this.Scan_Reception(gs.Item1);
 						}
