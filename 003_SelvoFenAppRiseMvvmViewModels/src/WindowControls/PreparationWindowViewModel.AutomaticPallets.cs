@@ -19,17 +19,15 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
 		private async Task<List<Tuple<Vue_Palette_List_Light, bool>>> doModifBackOfficeGetAutomaticTaUtiliserByArticle(long id_Article)
 		{
 			Vue_Contrat_Date_List article = await DataAccessService.Current.Contrat_DateDataStore.GetContrat_DateWithArticleClient(id_Article, this.Commande_Client?.Client ?? 0);
-			List<Vue_Palette_List_Light> tagPaletteTargetvar = new List<Vue_Palette_List_Light>();
-			List<Vue_Palette_List_Light> palettes_back_office = tagPaletteTargetvar;
+			List<Vue_Palette_List_Light> palettes_back_office = new List<Vue_Palette_List_Light>();
 			List<Tuple<Vue_Palette_List_Light, bool>> list_ = new List<Tuple<Vue_Palette_List_Light, bool>>();
 			DateTime? date_Limite = null;
 			if (article != null)
 			{
 				Vue_Commande_Client_List commande_Client = Commande_Client;
-				DateTime? obj;
 				if (commande_Client == null)
 				{
-					obj = null;
+					date_Limite = null;
 				}
 				else
 				{
@@ -38,22 +36,20 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
 					// The limit is the delivery date plus the contract value in days, for example
 					// delivery 10 March with Valeur 30 gives 9 April; without a delivery date
 					// there is no limit.
-					obj = (!date_Livraison.HasValue) ? null : new DateTime?(valueOrDefault.AddDays(article.Valeur));
+					date_Limite = (!date_Livraison.HasValue) ? null : new DateTime?(valueOrDefault.AddDays(article.Valeur));
 				}
-				date_Limite = obj;
 			}
 			if (date_Limite.HasValue)
 			{
 				// With a limit, only pallets whose minimum best-before satisfies the date are
 				// fetched; otherwise every pallet of the article ready for preparation is taken.
-				List<Vue_Palette_List_Light> tagPaletteSourceWhered = (await DataAccessService.Current.PaletteDataStore.GetPalettesForPreparationAndDLUOMiniAsync(id_Article, date_Limite.Value))?.ToList();
-				palettes_back_office = tagPaletteSourceWhered?.Where((Vue_Palette_List_Light x) => x.Depot == (ShellViewModel.Current.SelectedDepot?.Identifiant ?? 0)).ToList() ?? new List<Vue_Palette_List_Light>();
+				List<Vue_Palette_List_Light> palettes_article = (await DataAccessService.Current.PaletteDataStore.GetPalettesForPreparationAndDLUOMiniAsync(id_Article, date_Limite.Value))?.ToList();
+				palettes_back_office = palettes_article?.Where((Vue_Palette_List_Light x) => x.Depot == (ShellViewModel.Current.SelectedDepot?.Identifiant ?? 0)).ToList() ?? new List<Vue_Palette_List_Light>();
 			}
 			else
 			{
-				List<Vue_Palette_List_Light> tagPaletteSourceWhered2 = (await DataAccessService.Current.PaletteDataStore.GetPalettesForPreparationAsync(id_Article))?.ToList();
-				List<Vue_Palette_List_Light> obj2 = tagPaletteSourceWhered2?.Where((Vue_Palette_List_Light x) => x.Depot == (ShellViewModel.Current.SelectedDepot?.Identifiant ?? 0)).ToList();
-				palettes_back_office = obj2 ?? new List<Vue_Palette_List_Light>();
+				List<Vue_Palette_List_Light> palettes_article = (await DataAccessService.Current.PaletteDataStore.GetPalettesForPreparationAsync(id_Article))?.ToList();
+				palettes_back_office = palettes_article?.Where((Vue_Palette_List_Light x) => x.Depot == (ShellViewModel.Current.SelectedDepot?.Identifiant ?? 0)).ToList() ?? new List<Vue_Palette_List_Light>();
 			}
 			// The reservation list is filtered lazily, so each Where and Any below runs the filter
 			// again over the fetched list.
@@ -97,37 +93,33 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
 		private async Task<List<Vue_Palette_List_Light>> doGetAutomaticTaUtiliserByArticle(long id_Article)
 		{
 			Vue_Contrat_Date_List article = await DataAccessService.Current.Contrat_DateDataStore.GetContrat_DateWithArticleClient(id_Article, this.Commande_Client?.Client ?? 0);
-			List<Vue_Palette_List_Light> tagPaletteTargetvar = new List<Vue_Palette_List_Light>();
-			List<Vue_Palette_List_Light> palettes_back_office = tagPaletteTargetvar;
+			List<Vue_Palette_List_Light> palettes_back_office = new List<Vue_Palette_List_Light>();
 			DateTime? date_Limite = null;
 			if (article != null)
 			{
 				Vue_Commande_Client_List commande_Client = Commande_Client;
-				DateTime? obj;
 				if (commande_Client == null)
 				{
-					obj = null;
+					date_Limite = null;
 				}
 				else
 				{
 					DateTime? date_Livraison = commande_Client.Date_Livraison;
 					DateTime valueOrDefault = date_Livraison.GetValueOrDefault();
-					obj = (!date_Livraison.HasValue) ? null : new DateTime?(valueOrDefault.AddDays(article.Valeur));
+					date_Limite = (!date_Livraison.HasValue) ? null : new DateTime?(valueOrDefault.AddDays(article.Valeur));
 				}
-				date_Limite = obj;
 			}
 			if (date_Limite.HasValue)
 			{
-				List<Vue_Palette_List_Light> tagPaletteSourceWhered = (await DataAccessService.Current.PaletteDataStore.GetPalettesForPreparationAndDLUOMiniAsync(id_Article, date_Limite.Value))?.ToList();
+				List<Vue_Palette_List_Light> palettes_article = (await DataAccessService.Current.PaletteDataStore.GetPalettesForPreparationAndDLUOMiniAsync(id_Article, date_Limite.Value))?.ToList();
 				// The depot comparison is nullable here: with no selected depot nothing matches,
 				// while the method above compares against 0 instead.
-				palettes_back_office = tagPaletteSourceWhered?.Where((Vue_Palette_List_Light x) => x.Depot == ShellViewModel.Current.SelectedDepot?.Identifiant).ToList();
+				palettes_back_office = palettes_article?.Where((Vue_Palette_List_Light x) => x.Depot == ShellViewModel.Current.SelectedDepot?.Identifiant).ToList();
 			}
 			else
 			{
-				List<Vue_Palette_List_Light> tagPaletteSourceWhered2 = (await DataAccessService.Current.PaletteDataStore.GetPalettesForPreparationAsync(id_Article))?.ToList();
-				List<Vue_Palette_List_Light> obj2 = tagPaletteSourceWhered2?.Where((Vue_Palette_List_Light x) => x.Depot == ShellViewModel.Current.SelectedDepot?.Identifiant).ToList();
-				palettes_back_office = obj2 ?? new List<Vue_Palette_List_Light>();
+				List<Vue_Palette_List_Light> palettes_article = (await DataAccessService.Current.PaletteDataStore.GetPalettesForPreparationAsync(id_Article))?.ToList();
+				palettes_back_office = palettes_article?.Where((Vue_Palette_List_Light x) => x.Depot == ShellViewModel.Current.SelectedDepot?.Identifiant).ToList() ?? new List<Vue_Palette_List_Light>();
 			}
 			IEnumerable<Vue_Palette_Reservation_List_By_Palette> reservations_ = (await DataAccessService.Current.Palette_ReservationDataStore.GetVue_Palette_Reservation_List_By_PaletteAsync()).Where((Vue_Palette_Reservation_List_By_Palette x) => x.Article == id_Article);
 			List<Vue_Palette_List_Light> newList = new List<Vue_Palette_List_Light>();
