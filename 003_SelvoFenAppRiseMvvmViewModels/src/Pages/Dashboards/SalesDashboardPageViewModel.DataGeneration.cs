@@ -128,10 +128,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
             var objectifPoids = objectifs?.Sum(x => x.Poids) ?? 0;
             var objectifMarge = objectifs?.Sum(x => x.Marge) ?? 0;
 
-            var list = new List<MonthValue>();
-            var list2 = new List<MonthValue>();
-            var list3 = new List<MonthValue>();
-            var list4 = new List<MonthValue>();
+            var values_CA = new List<MonthValue>();
+            var values_Poids = new List<MonthValue>();
+            var values_Marge = new List<MonthValue>();
+            var values_UVC = new List<MonthValue>();
 
             for (int i = 1; i <= 12; i++)
             {
@@ -143,96 +143,96 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards
                 // (N) and previous-year (N_1) figures. The year test therefore keeps rows of
                 // DateAnalyse.Year, and N_1 columns here are last year's amounts aligned on this
                 // year's months.
-                var lastYear = values?.Where(x => x.Mois == i && x.Annee == DateAnalyse.Year)?.Sum(x => x.CA_N);
+                var sum_CA_N = values?.Where(x => x.Mois == i && x.Annee == DateAnalyse.Year)?.Sum(x => x.CA_N);
                 // Amounts are shown in thousands: a month total of 45,300 appears as 45.3. Units
                 // sold below are not scaled.
-                double? x1 = lastYear.GetValueOrDefault() / 1000;
+                double? ca_N = sum_CA_N.GetValueOrDefault() / 1000;
 
-                var lastYear2 = values?.Where(x => x.Mois == i && x.Annee == DateAnalyse.Year)?.Sum(x => x.CA_N_1);
-                double? x2 = lastYear2.GetValueOrDefault() / 1000;
+                var sum_CA_N_1 = values?.Where(x => x.Mois == i && x.Annee == DateAnalyse.Year)?.Sum(x => x.CA_N_1);
+                double? ca_N_1 = sum_CA_N_1.GetValueOrDefault() / 1000;
 
                 // Previous-year figures restricted to rows whose invoice date is on or before the
                 // last invoiced day. The AddDays(1) with a strict comparison includes that whole
                 // day, whatever its time.
-                var lastYear3 = values?.Where(x => x.Mois == i && x.Annee == DateAnalyse.Year && x.Date_Facture < DateLastFacture.Value.AddDays(1))?.Sum(x => x.CA_N_1);
-                double? x3 = lastYear3.GetValueOrDefault() / 1000;
+                var sum_CA_N_1_ADate = values?.Where(x => x.Mois == i && x.Annee == DateAnalyse.Year && x.Date_Facture < DateLastFacture.Value.AddDays(1))?.Sum(x => x.CA_N_1);
+                double? ca_N_1_ADate = sum_CA_N_1_ADate.GetValueOrDefault() / 1000;
 
                 // The monthly target is the yearly objective times this month's share. It is left
                 // unscaled, while actual values are divided by 1000, so objectives are expected to
                 // be stored in thousands already.
-                var monthValue = new MonthValue(month, label, x1, x2, objectifCA * factureObjectif_CA_MonthsPercentages[i], false, x3);
-                list.Add(monthValue);
+                var month_CA = new MonthValue(month, label, ca_N, ca_N_1, objectifCA * factureObjectif_CA_MonthsPercentages[i], false, ca_N_1_ADate);
+                values_CA.Add(month_CA);
 
-                var lastYear_2 = values?.Where(x => x.Mois == i && x.Annee == DateAnalyse.Year)?.Sum(x => x.POIDS_N);
-                double? x1_2 = lastYear_2.GetValueOrDefault() / 1000;
+                var sum_Poids_N = values?.Where(x => x.Mois == i && x.Annee == DateAnalyse.Year)?.Sum(x => x.POIDS_N);
+                double? poids_N = sum_Poids_N.GetValueOrDefault() / 1000;
 
-                var lastYear2_2 = values?.Where(x => x.Mois == i && x.Annee == DateAnalyse.Year)?.Sum(x => x.POIDS_N_1);
-                double? x2_2 = lastYear2_2.GetValueOrDefault() / 1000;
+                var sum_Poids_N_1 = values?.Where(x => x.Mois == i && x.Annee == DateAnalyse.Year)?.Sum(x => x.POIDS_N_1);
+                double? poids_N_1 = sum_Poids_N_1.GetValueOrDefault() / 1000;
 
-                var lastYear3_2 = values?.Where(x => x.Mois == i && x.Annee == DateAnalyse.Year && x.Date_Facture < DateLastFacture.Value.AddDays(1))?.Sum(x => x.POIDS_N_1);
-                double? x3_2 = lastYear3_2.GetValueOrDefault() / 1000;
+                var sum_Poids_N_1_ADate = values?.Where(x => x.Mois == i && x.Annee == DateAnalyse.Year && x.Date_Facture < DateLastFacture.Value.AddDays(1))?.Sum(x => x.POIDS_N_1);
+                double? poids_N_1_ADate = sum_Poids_N_1_ADate.GetValueOrDefault() / 1000;
 
-                var monthValue2 = new MonthValue(month, label, x1_2, x2_2, objectifPoids * factureObjectif_Poids_MonthsPercentages[i], false, x3_2);
-                list2.Add(monthValue2);
+                var month_Poids = new MonthValue(month, label, poids_N, poids_N_1, objectifPoids * factureObjectif_Poids_MonthsPercentages[i], false, poids_N_1_ADate);
+                values_Poids.Add(month_Poids);
 
-                var lastYear_3 = values?.Where(x => x.Mois == i && x.Annee == DateAnalyse.Year)?.Sum(x => x.MARGE_N);
-                double? x1_3 = lastYear_3.GetValueOrDefault() / 1000;
+                var sum_Marge_N = values?.Where(x => x.Mois == i && x.Annee == DateAnalyse.Year)?.Sum(x => x.MARGE_N);
+                double? marge_N = sum_Marge_N.GetValueOrDefault() / 1000;
 
-                var lastYear2_3 = values?.Where(x => x.Mois == i && x.Annee == DateAnalyse.Year)?.Sum(x => x.MARGE_N_1);
-                double? x2_3 = lastYear2_3.GetValueOrDefault() / 1000;
+                var sum_Marge_N_1 = values?.Where(x => x.Mois == i && x.Annee == DateAnalyse.Year)?.Sum(x => x.MARGE_N_1);
+                double? marge_N_1 = sum_Marge_N_1.GetValueOrDefault() / 1000;
 
-                var lastYear3_3 = values?.Where(x => x.Mois == i && x.Annee == DateAnalyse.Year && x.Date_Facture < DateLastFacture.Value.AddDays(1))?.Sum(x => x.MARGE_N_1);
-                double? x3_3 = lastYear3_3.GetValueOrDefault() / 1000;
+                var sum_Marge_N_1_ADate = values?.Where(x => x.Mois == i && x.Annee == DateAnalyse.Year && x.Date_Facture < DateLastFacture.Value.AddDays(1))?.Sum(x => x.MARGE_N_1);
+                double? marge_N_1_ADate = sum_Marge_N_1_ADate.GetValueOrDefault() / 1000;
 
-                var monthValue3 = new MonthValue(month, label, x1_3, x2_3, objectifMarge * factureObjectif_Marge_MonthsPercentages[i], false, x3_3);
-                list3.Add(monthValue3);
+                var month_Marge = new MonthValue(month, label, marge_N, marge_N_1, objectifMarge * factureObjectif_Marge_MonthsPercentages[i], false, marge_N_1_ADate);
+                values_Marge.Add(month_Marge);
 
-                var lastYear_4 = values?.Where(x => x.Mois == i && x.Annee == DateAnalyse.Year)?.Sum(x => x.UVC_N);
-                double uvc_N = lastYear_4 ?? 0;
+                var sum_UVC_N = values?.Where(x => x.Mois == i && x.Annee == DateAnalyse.Year)?.Sum(x => x.UVC_N);
+                double uvc_N = sum_UVC_N ?? 0;
 
-                var lastYear2_4 = values?.Where(x => x.Mois == i && x.Annee == DateAnalyse.Year)?.Sum(x => x.UVC_N_1);
-                double x2_4 = lastYear2_4 ?? 0;
+                var sum_UVC_N_1 = values?.Where(x => x.Mois == i && x.Annee == DateAnalyse.Year)?.Sum(x => x.UVC_N_1);
+                double uvc_N_1 = sum_UVC_N_1 ?? 0;
 
-                var lastYear3_4 = values?.Where(x => x.Mois == i && x.Annee == DateAnalyse.Year && x.Date_Facture < DateLastFacture.Value.AddDays(1))?.Sum(x => x.UVC_N_1);
-                double? x3_4 = lastYear3_4 ?? 0;
+                var sum_UVC_N_1_ADate = values?.Where(x => x.Mois == i && x.Annee == DateAnalyse.Year && x.Date_Facture < DateLastFacture.Value.AddDays(1))?.Sum(x => x.UVC_N_1);
+                double? uvc_N_1_ADate = sum_UVC_N_1_ADate ?? 0;
 
                 // Units have no objective, so the target is passed as null and adds nothing to the
                 // totals.
-                var monthValue4 = new MonthValue(month, label, uvc_N, x2_4, null, false, x3_4);
-                list4.Add(monthValue4);
+                var month_UVC = new MonthValue(month, label, uvc_N, uvc_N_1, null, false, uvc_N_1_ADate);
+                values_UVC.Add(month_UVC);
 
                 // In monthly mode only the analysed month feeds the headline totals. In yearly
                 // mode all twelve months are summed.
                 if ((i == DateAnalyse.Month && ModeCalculMensuel) || !ModeCalculMensuel)
                 {
-                    CA_Value += monthValue.Actual.GetValueOrDefault();
-                    CA_Value_LastYear += monthValue.LastYear.GetValueOrDefault();
-                    CA_Value_LastYearADate += monthValue.LastYearADate.GetValueOrDefault();
-                    CA_Objectif += monthValue.Target.GetValueOrDefault();
+                    CA_Value += month_CA.Actual.GetValueOrDefault();
+                    CA_Value_LastYear += month_CA.LastYear.GetValueOrDefault();
+                    CA_Value_LastYearADate += month_CA.LastYearADate.GetValueOrDefault();
+                    CA_Objectif += month_CA.Target.GetValueOrDefault();
 
-                    Poids_Value += monthValue2.Actual.GetValueOrDefault();
-                    Poids_Value_LastYear += monthValue2.LastYear.GetValueOrDefault();
-                    Poids_Value_LastYearADate += monthValue2.LastYearADate.GetValueOrDefault();
-                    Poids_Objectif += monthValue2.Target.GetValueOrDefault();
+                    Poids_Value += month_Poids.Actual.GetValueOrDefault();
+                    Poids_Value_LastYear += month_Poids.LastYear.GetValueOrDefault();
+                    Poids_Value_LastYearADate += month_Poids.LastYearADate.GetValueOrDefault();
+                    Poids_Objectif += month_Poids.Target.GetValueOrDefault();
 
-                    Marge_Value += monthValue3.Actual.GetValueOrDefault();
-                    Marge_Value_LastYear += monthValue3.LastYear.GetValueOrDefault();
-                    Marge_Value_LastYearADate += monthValue3.LastYearADate.GetValueOrDefault();
-                    Marge_Objectif += monthValue3.Target.GetValueOrDefault();
+                    Marge_Value += month_Marge.Actual.GetValueOrDefault();
+                    Marge_Value_LastYear += month_Marge.LastYear.GetValueOrDefault();
+                    Marge_Value_LastYearADate += month_Marge.LastYearADate.GetValueOrDefault();
+                    Marge_Objectif += month_Marge.Target.GetValueOrDefault();
 
 
-                    UVC_Value += monthValue4.Actual.GetValueOrDefault();
-                    UVC_Value_LastYear += monthValue4.LastYear.GetValueOrDefault();
-                    UVC_Value_LastYearADate += monthValue4.LastYearADate.GetValueOrDefault();
+                    UVC_Value += month_UVC.Actual.GetValueOrDefault();
+                    UVC_Value_LastYear += month_UVC.LastYear.GetValueOrDefault();
+                    UVC_Value_LastYearADate += month_UVC.LastYearADate.GetValueOrDefault();
                 }
             }
 
             // The series are assigned only after all twelve months are built, so the charts
             // receive complete lists at once.
-            Values_CA = list;
-            Values_Poids = list2;
-            Values_Marge = list3;
-            Values_UVC = list4;
+            Values_CA = values_CA;
+            Values_Poids = values_Poids;
+            Values_Marge = values_Marge;
+            Values_UVC = values_UVC;
 
             double prorata = 0;
             double prorataLastYear = 0;
