@@ -1464,10 +1464,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Achats
 
             retour += newsepal;
 
-            int bla = _checksum_sscc(retour);
-            if (bla != -1)
+            int checkDigit = _checksum_sscc(retour);
+            if (checkDigit != -1)
             {
-                retour += bla.ToString();
+                retour += checkDigit.ToString();
             }
             else
             {
