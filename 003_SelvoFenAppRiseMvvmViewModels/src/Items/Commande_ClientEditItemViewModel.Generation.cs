@@ -506,11 +506,11 @@ public partial class Commande_ClientEditItemViewModel : BaseCommandeEditItemView
                                     }
                                     else
                                     {
-                                        var fgf = (await DataAccessService.Current.ArticleDataStore.GetViewItemAsync(Commande_EDI_With_Details.Item2.Select(x => x.Item1).FirstOrDefault().Article));
+                                        var article_Premiere_Ligne = (await DataAccessService.Current.ArticleDataStore.GetViewItemAsync(Commande_EDI_With_Details.Item2.Select(x => x.Item1).FirstOrDefault().Article));
                                         ligne_forain_COOP.Detail_Parent = null;
                                         ligne_forain_COOP.Detail_Parent_Object = null;
 
-                                        var Article_Object = await DataAccessService.Current.ArticleDataStore.GetViewItemAsync((long)fgf.Identifiant);
+                                        var Article_Object = await DataAccessService.Current.ArticleDataStore.GetViewItemAsync((long)article_Premiere_Ligne.Identifiant);
                                         // With no damages the quantity is 1, otherwise the damages
                                         // rounded to 2 decimals. Prices are cleared before the
                                         // article is applied.
@@ -874,11 +874,11 @@ public partial class Commande_ClientEditItemViewModel : BaseCommandeEditItemView
                                     }
                                     else
                                     {
-                                        var fgf = (await DataAccessService.Current.ArticleDataStore.GetViewItemAsync(Commande_EDI_With_Details.Item2.Select(x => x.Item1).FirstOrDefault().Article));
+                                        var article_Premiere_Ligne = (await DataAccessService.Current.ArticleDataStore.GetViewItemAsync(Commande_EDI_With_Details.Item2.Select(x => x.Item1).FirstOrDefault().Article));
                                         ligne_forain_COOP.Detail_Parent = null;
                                         ligne_forain_COOP.Detail_Parent_Object = null;
 
-                                        var Article_Object = await DataAccessService.Current.ArticleDataStore.GetViewItemAsync((long)fgf.Identifiant);
+                                        var Article_Object = await DataAccessService.Current.ArticleDataStore.GetViewItemAsync((long)article_Premiere_Ligne.Identifiant);
                                         ligne_forain_COOP.Quantite = Math.Round(dommages == 0 ? 1 : dommages, 2);
                                         ligne_forain_COOP.Unite_Vente = null;
                                         ligne_forain_COOP.Prix_Base = 0;
