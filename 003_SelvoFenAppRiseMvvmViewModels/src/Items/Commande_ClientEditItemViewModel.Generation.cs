@@ -175,7 +175,7 @@ public partial class Commande_ClientEditItemViewModel : BaseCommandeEditItemView
             await DataAccessService.Current.Commande_FournisseurDataStore.AddOrUpdateAsync(commande_Fournisseur);
             await x.Value.ForEachAsync(async y =>
             {
-                var fff = await DataAccessService.Current.Detail_Contrat_AchatDataStore.UpdateQuantitePose_SumOfAsync(y.Item1.Identifiant);
+                await DataAccessService.Current.Detail_Contrat_AchatDataStore.UpdateQuantitePose_SumOfAsync(y.Item1.Identifiant);
             });
             var identifiant_cmdf = commande_Fournisseur.Identifiant;
             // The entry is keyed by the supplier order the purchase detail pointed to before
@@ -510,7 +510,7 @@ public partial class Commande_ClientEditItemViewModel : BaseCommandeEditItemView
                                         ligne_forain_COOP.Detail_Parent = null;
                                         ligne_forain_COOP.Detail_Parent_Object = null;
 
-                                        var Article_Object = await DataAccessService.Current.ArticleDataStore.GetViewItemAsync((long)article_Premiere_Ligne.Identifiant);
+                                        var Article_Object = await DataAccessService.Current.ArticleDataStore.GetViewItemAsync(article_Premiere_Ligne.Identifiant);
                                         // With no damages the quantity is 1, otherwise the damages
                                         // rounded to 2 decimals. Prices are cleared before the
                                         // article is applied.
@@ -878,7 +878,7 @@ public partial class Commande_ClientEditItemViewModel : BaseCommandeEditItemView
                                         ligne_forain_COOP.Detail_Parent = null;
                                         ligne_forain_COOP.Detail_Parent_Object = null;
 
-                                        var Article_Object = await DataAccessService.Current.ArticleDataStore.GetViewItemAsync((long)article_Premiere_Ligne.Identifiant);
+                                        var Article_Object = await DataAccessService.Current.ArticleDataStore.GetViewItemAsync(article_Premiere_Ligne.Identifiant);
                                         ligne_forain_COOP.Quantite = Math.Round(dommages == 0 ? 1 : dommages, 2);
                                         ligne_forain_COOP.Unite_Vente = null;
                                         ligne_forain_COOP.Prix_Base = 0;
