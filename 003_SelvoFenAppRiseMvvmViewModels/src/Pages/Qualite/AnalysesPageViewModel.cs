@@ -23,9 +23,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Qualite
     {
         public override Func<Vue_Analyse_List, long> FuncToGetIdentifier()
         {
-            // Cast to long so the base class can match list rows to ids when refreshing a single
-            // item.
-            return (x) => (long)x.Identifiant;
+            return (x) => x.Identifiant;
         }
 
         public override Func<long, Task<object>> AccesToGetViewItemFuncOfDatastore()
