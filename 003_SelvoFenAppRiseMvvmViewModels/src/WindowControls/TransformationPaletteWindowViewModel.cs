@@ -241,12 +241,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
                 palette.Date_Reception = DateTime.Now;
 
                 //Choix du nouveau lot.
-                var LOtOfActual = await DataAccessService.Current.LotDataStore.GetViewItemAsync(PaletteToMove?.Lot);
+                var lot_Source = await DataAccessService.Current.LotDataStore.GetViewItemAsync(PaletteToMove?.Lot);
 
                 // A batch is reused when one already exists with the same number, supplier and
                 // DLUO for the destination article. With no DLUO, today's date is used for the
                 // lookup.
-                var lot_AvailableAsync = await DataAccessService.Current.LotDataStore.GetItemWithNumeroAsync(LOtOfActual.Numero, LOtOfActual.Fournisseur, List_Article_Selected.Identifiant, LOtOfActual.Date_DLUO ?? DateTime.Today);
+                var lot_AvailableAsync = await DataAccessService.Current.LotDataStore.GetItemWithNumeroAsync(lot_Source.Numero, lot_Source.Fournisseur, List_Article_Selected.Identifiant, lot_Source.Date_DLUO ?? DateTime.Today);
 
                 Tuple<bool, long> addResultLot = null;
                 if (lot_AvailableAsync != null)
@@ -258,7 +258,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
                     // Otherwise the source batch is copied under the destination article.
                     // Identifiant is reset to 0 so the store inserts a new row instead of matching
                     // the source batch.
-                    Lot newlotToAdd = Cloner.Clone<Vue_Lot_List>(LOtOfActual) as Lot;
+                    Lot newlotToAdd = Cloner.Clone<Vue_Lot_List>(lot_Source) as Lot;
                     newlotToAdd.Identifiant = 0;
                     newlotToAdd.Article = palette.Article;
                     addResultLot = await DataAccessService.Current.LotDataStore.AddEntityAsync(newlotToAdd);
