@@ -735,7 +735,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items.Base
 
                 int cpt = 0;
 
-                foreach (Vue_Article_List article in articlesList.Where(y => ((Base_Article)y)?.Code_EAN13?.Length == 13))
+                foreach (Vue_Article_List article in articlesList.Where(y => y?.Code_EAN13?.Length == 13))
                 {
                     if (article.Code_EAN13.Substring(1, isnotmarchandise ? 7:6).Contains(isnotmarchandise ? "5749809" : "574980"))
                     {
