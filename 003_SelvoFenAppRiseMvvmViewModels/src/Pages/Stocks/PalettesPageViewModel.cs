@@ -633,12 +633,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Stocks
         /// </summary>
         public static async Task BloquerPaletteAsync(Vue_Palette_List_Light_Stock? selectedItem)
         {
-            var litetoto = new List<Vue_Palette_List_Light_Stock>();
+            var selectedItems = new List<Vue_Palette_List_Light_Stock>();
             if (selectedItem != null)
             {
-                litetoto.Add(selectedItem);
+                selectedItems.Add(selectedItem);
             }
-            await BloquerPaletteAsync(litetoto);
+            await BloquerPaletteAsync(selectedItems);
         }
 
         public static async Task<List<long>> BloquerPaletteAsync(List<Vue_Palette_List_Light_Stock>? selectedItems)
@@ -680,12 +680,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Stocks
 
         public static async Task ModifierLotPaletteAsync(Vue_Palette_List_Light_Stock? selectedItem)
         {
-            var litetoto = new List<Vue_Palette_List_Light_Stock>();
+            var selectedItems = new List<Vue_Palette_List_Light_Stock>();
             if (selectedItem != null)
             {
-                litetoto.Add(selectedItem);
+                selectedItems.Add(selectedItem);
             }
-            await ModifierLotPaletteAsync(litetoto);
+            await ModifierLotPaletteAsync(selectedItems);
         }
 
         public static async Task<List<long>> ModifierLotPaletteAsync(List<Vue_Palette_List_Light_Stock>? selectedItems)
@@ -717,22 +717,22 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Stocks
 
                         if (lot == null)
                         {
-                            var dd = new Lot();
-                            dd.Article = toupdate?.Article ?? 0;
-                            dd.Date_DLUO = datelot;
+                            var newLot = new Lot();
+                            newLot.Article = toupdate?.Article ?? 0;
+                            newLot.Date_DLUO = datelot;
 
-                            dd.Salarie_Saisie = ShellViewModel.Current.ConnectedUser.Identifiant;
-                            dd.Date_Saisie = DateTime.Now;
-                            dd.Fournisseur = toupdate?.Fournisseur ?? 0;
+                            newLot.Salarie_Saisie = ShellViewModel.Current.ConnectedUser.Identifiant;
+                            newLot.Date_Saisie = DateTime.Now;
+                            newLot.Fournisseur = toupdate?.Fournisseur ?? 0;
 
                             // Spaces are removed from the batch number only when a new batch is
                             // created. The lookup above uses the number exactly as typed.
-                            dd.Numero = numerolot?.Replace(" ", string.Empty);
+                            newLot.Numero = numerolot?.Replace(" ", string.Empty);
 
-                            var tt = await DataAccessService.Current.LotDataStore.AddEntityAsync(dd);
-                            if (tt.Item1)
+                            var addResult = await DataAccessService.Current.LotDataStore.AddEntityAsync(newLot);
+                            if (addResult.Item1)
                             {
-                                lot = await DataAccessService.Current.LotDataStore.GetViewItemAsync(tt.Item2); ;
+                                lot = await DataAccessService.Current.LotDataStore.GetViewItemAsync(addResult.Item2); ;
                             }
                             else
                             {
@@ -770,12 +770,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Stocks
 
         public static async Task DebloquerPaletteAsync(Vue_Palette_List_Light_Stock? selectedItem)
         {
-            var litetoto = new List<Vue_Palette_List_Light_Stock>();
+            var selectedItems = new List<Vue_Palette_List_Light_Stock>();
             if (selectedItem != null)
             {
-                litetoto.Add(selectedItem);
+                selectedItems.Add(selectedItem);
             }
-            await DebloquerPaletteAsync(litetoto);
+            await DebloquerPaletteAsync(selectedItems);
         }
 
         public static async Task<List<long>> DebloquerPaletteAsync(List<Vue_Palette_List_Light_Stock>? selectedItems)
@@ -1123,12 +1123,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Stocks
 
         public static async Task BloquerQualitePaletteAsync(Vue_Palette_List_Light_Stock? selectedItem)
         {
-            var litetoto = new List<Vue_Palette_List_Light_Stock>();
+            var selectedItems = new List<Vue_Palette_List_Light_Stock>();
             if (selectedItem != null)
             {
-                litetoto.Add(selectedItem);
+                selectedItems.Add(selectedItem);
             }
-            await BloquerQualitePaletteAsync(litetoto);
+            await BloquerQualitePaletteAsync(selectedItems);
         }
 
         public static async Task<List<long>> BloquerQualitePaletteAsync(List<Vue_Palette_List_Light_Stock>? selectedItems)
@@ -1169,12 +1169,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Stocks
 
         public static async Task DebloquerQualitePaletteAsync(Vue_Palette_List_Light_Stock? selectedItem)
         {
-            var litetoto = new List<Vue_Palette_List_Light_Stock>();
+            var selectedItems = new List<Vue_Palette_List_Light_Stock>();
             if (selectedItem != null)
             {
-                litetoto.Add(selectedItem);
+                selectedItems.Add(selectedItem);
             }
-            await DebloquerQualitePaletteAsync(litetoto);
+            await DebloquerQualitePaletteAsync(selectedItems);
         }
 
         public static async Task<List<long>> DebloquerQualitePaletteAsync(List<Vue_Palette_List_Light_Stock>? selectedItems)
