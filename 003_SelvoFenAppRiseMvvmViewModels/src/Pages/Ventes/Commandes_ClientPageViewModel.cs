@@ -315,17 +315,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
                             // same one.
                             if (olddatelivraison != cmd.Date_Livraison)
                             {
-                                var commandesfroupdepartementalreliees = await DataAccessService.Current.Commande_ClientDataStore.GetDetail_Commande_FournisseurAsync(cmd);
-                                if (commandesfroupdepartementalreliees?.Any() == true)
+                                var details_Commande_Fournisseur_Relies = await DataAccessService.Current.Commande_ClientDataStore.GetDetail_Commande_FournisseurAsync(cmd);
+                                if (details_Commande_Fournisseur_Relies?.Any() == true)
                                 {
-                                    foreach (var cdffdr in commandesfroupdepartementalreliees?.Select(dcf => dcf.Commande_Fournisseur)?.Distinct())
+                                    foreach (var id_Commande_Fournisseur in details_Commande_Fournisseur_Relies?.Select(dcf => dcf.Commande_Fournisseur)?.Distinct())
                                     {
-                                        var cdfl = await DataAccessService.Current.Commande_FournisseurDataStore.GetViewItemAsync(cdffdr);
+                                        var cdfl = await DataAccessService.Current.Commande_FournisseurDataStore.GetViewItemAsync(id_Commande_Fournisseur);
                                         cdfl.Date_Livraison = cmd.Date_Livraison;
-                                        var cdffdrres = await DataAccessService.Current.Commande_FournisseurDataStore.UpdateEntityAsync(cdfl);
-                                        if (cdffdrres.Item1)
+                                        var cdflres = await DataAccessService.Current.Commande_FournisseurDataStore.UpdateEntityAsync(cdfl);
+                                        if (cdflres.Item1)
                                         {
-                                            await ChatGenerator.GenerateAndInsertChatAutomatic("Modification Infos de livraison Commande Client", cdffdrres.Item2, (chat, id) => chat.Commande = id);
+                                            await ChatGenerator.GenerateAndInsertChatAutomatic("Modification Infos de livraison Commande Client", cdflres.Item2, (chat, id) => chat.Commande = id);
                                         }
                                     }
                                 }
@@ -1003,10 +1003,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
                             }
                             else
                             {
-                                var detcmdclls = await DataAccessService.Current.Commande_ClientDataStore.GetDetails_Commande_ClientAsync(selectedItem.Identifiant);
+                                var details_Commande_Client = await DataAccessService.Current.Commande_ClientDataStore.GetDetails_Commande_ClientAsync(selectedItem.Identifiant);
                                 // Non-merchandise articles and lines with nothing left to prepare
                                 // are skipped.
-                                var detcmdcliquirestes = detcmdclls?.Where(det => det.Qte_A_Preparer > 0 && det.MappedInformation_Article_IsNotMarchandise != true);
+                                var detcmdcliquirestes = details_Commande_Client?.Where(det => det.Qte_A_Preparer > 0 && det.MappedInformation_Article_IsNotMarchandise != true);
 
                                 string message = string.Empty;
 
