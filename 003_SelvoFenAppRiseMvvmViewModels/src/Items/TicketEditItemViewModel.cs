@@ -497,16 +497,16 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     // The selection list leaves out departed staff, so a demandeur who has left is
                     // fetched on its own and added to the list. Without this, that demandeur could
                     // not be shown as selected.
-                    var vgr = this.List_Ticket_Demandeurs.FirstOrDefault(x => x.Identifiant == gr.Demandeur);
-                    if (vgr == null)
+                    var salarie_Demandeur = this.List_Ticket_Demandeurs.FirstOrDefault(x => x.Identifiant == gr.Demandeur);
+                    if (salarie_Demandeur == null)
                     {
-                        vgr = await DataAccessService.Current.SalarieDataStore.GetViewItemAsync(gr.Demandeur);
-                        if (vgr != null)
+                        salarie_Demandeur = await DataAccessService.Current.SalarieDataStore.GetViewItemAsync(gr.Demandeur);
+                        if (salarie_Demandeur != null)
                         {
-                            this.List_Ticket_Demandeurs.Add(vgr);
+                            this.List_Ticket_Demandeurs.Add(salarie_Demandeur);
                         }
                     }
-                    ticket_demandeurs.Add(vgr);
+                    ticket_demandeurs.Add(salarie_Demandeur);
                 }
                 this.Ticket_Demandeurs.Value = ticket_demandeurs.AsObservableCollection();
 
