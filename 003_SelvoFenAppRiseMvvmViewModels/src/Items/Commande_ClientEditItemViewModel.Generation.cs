@@ -341,12 +341,12 @@ public partial class Commande_ClientEditItemViewModel : BaseCommandeEditItemView
                             switch (task.Result.OnlyEntity)
                             {
                                 case Vue_Detail_Contrat_Vente_List vue_Detail_Contrat_Vente_List:
-                                    var fg = (await DataAccessService.Current.Detail_Contrat_VenteDataStore.GetViewItemAsync(Commande_EDI_With_Details.Item2.Select(x => x.Item2).FirstOrDefault().Identifiant));
-                                    var rr = (await DataAccessService.Current.Contrat_VenteDataStore.GetViewItemAsync(fg.Contrat_Vente));
-                                    ligne_forain_COOP.Detail_Parent = fg.Identifiant;
-                                    ligne_forain_COOP.Detail_Contrat = forChildrenToOptimize_List_Detail_Contrat_Vente.FirstOrDefault(d => d.Identifiant == fg.Identifiant);
-                                    ligne_forain_COOP.Contrat_Vente = forChildrenToOptimize_List_Contrat_Vente.FirstOrDefault(c => c.Identifiant == fg.Contrat_Vente);
-                                    ligne_forain_COOP.Contrat_Vente_Object = rr;
+                                    var detail_Contrat_Premiere_Ligne = (await DataAccessService.Current.Detail_Contrat_VenteDataStore.GetViewItemAsync(Commande_EDI_With_Details.Item2.Select(x => x.Item2).FirstOrDefault().Identifiant));
+                                    var contrat_Vente_Premiere_Ligne = (await DataAccessService.Current.Contrat_VenteDataStore.GetViewItemAsync(detail_Contrat_Premiere_Ligne.Contrat_Vente));
+                                    ligne_forain_COOP.Detail_Parent = detail_Contrat_Premiere_Ligne.Identifiant;
+                                    ligne_forain_COOP.Detail_Contrat = forChildrenToOptimize_List_Detail_Contrat_Vente.FirstOrDefault(d => d.Identifiant == detail_Contrat_Premiere_Ligne.Identifiant);
+                                    ligne_forain_COOP.Contrat_Vente = forChildrenToOptimize_List_Contrat_Vente.FirstOrDefault(c => c.Identifiant == detail_Contrat_Premiere_Ligne.Contrat_Vente);
+                                    ligne_forain_COOP.Contrat_Vente_Object = contrat_Vente_Premiere_Ligne;
                                     ligne_forain_COOP.LCLUM = Generation_LCLUM == true;
                                     ligne_forain_COOP.Quantite = dommages;
 
@@ -646,12 +646,12 @@ public partial class Commande_ClientEditItemViewModel : BaseCommandeEditItemView
                             switch (task.Result.OnlyEntity)
                             {
                                 case Vue_Detail_Contrat_Vente_List vue_Detail_Contrat_Vente_List:
-                                    var fg = (await DataAccessService.Current.Detail_Contrat_VenteDataStore.GetViewItemAsync(Commande_EDI_With_Details.Item2.Select(x => x.Item2).FirstOrDefault().Identifiant));
-                                    var rr = (await DataAccessService.Current.Contrat_VenteDataStore.GetViewItemAsync(fg.Contrat_Vente));
-                                    ligne_forain_COOP.Detail_Parent = fg.Identifiant;
-                                    ligne_forain_COOP.Detail_Contrat = forChildrenToOptimize_List_Detail_Contrat_Vente.FirstOrDefault(d => d.Identifiant == fg.Identifiant);
-                                    ligne_forain_COOP.Contrat_Vente = forChildrenToOptimize_List_Contrat_Vente.FirstOrDefault(c => c.Identifiant == fg.Contrat_Vente);
-                                    ligne_forain_COOP.Contrat_Vente_Object = rr;
+                                    var detail_Contrat_Premiere_Ligne = (await DataAccessService.Current.Detail_Contrat_VenteDataStore.GetViewItemAsync(Commande_EDI_With_Details.Item2.Select(x => x.Item2).FirstOrDefault().Identifiant));
+                                    var contrat_Vente_Premiere_Ligne = (await DataAccessService.Current.Contrat_VenteDataStore.GetViewItemAsync(detail_Contrat_Premiere_Ligne.Contrat_Vente));
+                                    ligne_forain_COOP.Detail_Parent = detail_Contrat_Premiere_Ligne.Identifiant;
+                                    ligne_forain_COOP.Detail_Contrat = forChildrenToOptimize_List_Detail_Contrat_Vente.FirstOrDefault(d => d.Identifiant == detail_Contrat_Premiere_Ligne.Identifiant);
+                                    ligne_forain_COOP.Contrat_Vente = forChildrenToOptimize_List_Contrat_Vente.FirstOrDefault(c => c.Identifiant == detail_Contrat_Premiere_Ligne.Contrat_Vente);
+                                    ligne_forain_COOP.Contrat_Vente_Object = contrat_Vente_Premiere_Ligne;
                                     // If what remains after damages is between 0 and 1, the
                                     // quantity becomes 1. Otherwise damages are subtracted.
                                     // Examples: 5.4 − 4.8 leaves 0.6, giving 1; 10 − 3 gives 7.
