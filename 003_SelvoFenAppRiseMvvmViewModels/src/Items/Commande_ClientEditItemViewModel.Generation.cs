@@ -458,20 +458,20 @@ public partial class Commande_ClientEditItemViewModel : BaseCommandeEditItemView
                                                 Tranche_Select.Default_Reference = default;
                                                 await Tranche_Select.WaitUntilEndOfLoadingAsync(true);
                                                 Tranche_Select.Result_Search.Add_WithExistenceCondition(new Vue_Tranche_List(tranche_UT));
-                                                var tyipu = await Tranche_Select.Result_Search.All_Obtenus((await Tranche_Select.GetKeysAsync())["Nb_UT"], Tranche_Select.Delayer);
-                                                var tu = tyipu.OrderBy(x => x.Nb_UT).ToList();
-                                                var renovodaemon = tu[tu.IndexOf(tu.FirstOrDefault(x => x.Nb_UT == tranche_UT.Nb_UT)) - 1];
-                                                tranche_UT = await DataAccessService.Current.TrancheDataStore.GetViewItemAsync(renovodaemon.Identifiant);
+                                                var tranches_Obtenues = await Tranche_Select.Result_Search.All_Obtenus((await Tranche_Select.GetKeysAsync())["Nb_UT"], Tranche_Select.Delayer);
+                                                var tranches_Triees = tranches_Obtenues.OrderBy(x => x.Nb_UT).ToList();
+                                                var tranche_Retenue = tranches_Triees[tranches_Triees.IndexOf(tranches_Triees.FirstOrDefault(x => x.Nb_UT == tranche_UT.Nb_UT)) - 1];
+                                                tranche_UT = await DataAccessService.Current.TrancheDataStore.GetViewItemAsync(tranche_Retenue.Identifiant);
                                             }
                                             else if (tranche_UT.Nb_UT == 1)
                                             {
                                                 Tranche_Select.Default_Reference = default;
                                                 await Tranche_Select.WaitUntilEndOfLoadingAsync(true);
                                                 Tranche_Select.Result_Search.Add_WithExistenceCondition(new Vue_Tranche_List(tranche_UT));
-                                                var tyipu = await Tranche_Select.Result_Search.All_Obtenus((await Tranche_Select.GetKeysAsync())["Nb_UT"], Tranche_Select.Delayer);
-                                                var tu = tyipu.OrderBy(x => x.Nb_UT).ToList();
-                                                var renovodaemon = tu[tu.IndexOf(tu.FirstOrDefault(x => x.Nb_UT == tranche_UT.Nb_UT))];
-                                                tranche_UT = await DataAccessService.Current.TrancheDataStore.GetViewItemAsync(renovodaemon.Identifiant);
+                                                var tranches_Obtenues = await Tranche_Select.Result_Search.All_Obtenus((await Tranche_Select.GetKeysAsync())["Nb_UT"], Tranche_Select.Delayer);
+                                                var tranches_Triees = tranches_Obtenues.OrderBy(x => x.Nb_UT).ToList();
+                                                var tranche_Retenue = tranches_Triees[tranches_Triees.IndexOf(tranches_Triees.FirstOrDefault(x => x.Nb_UT == tranche_UT.Nb_UT))];
+                                                tranche_UT = await DataAccessService.Current.TrancheDataStore.GetViewItemAsync(tranche_Retenue.Identifiant);
                                             }
                                             else if (tranche_UT.Nb_UT < 1)
                                             {
@@ -483,10 +483,10 @@ public partial class Commande_ClientEditItemViewModel : BaseCommandeEditItemView
                                                     {
                                                         Tranche_Select.Default_Reference = default;
                                                         await Tranche_Select.WaitUntilEndOfLoadingAsync(true); Tranche_Select.Result_Search.Add_WithExistenceCondition(new Vue_Tranche_List(tranche_UT));
-                                                        var tyipu = await Tranche_Select.Result_Search.All_Obtenus((await Tranche_Select.GetKeysAsync())["Nb_UT"], Tranche_Select.Delayer);
-                                                        var tu = tyipu.OrderBy(x => x.Nb_UT).ToList();
-                                                        var renovodaemon = tu[tu.IndexOf(tu.FirstOrDefault(x => x.Nb_UT == tranche_UT.Nb_UT)) + 1];
-                                                        tranche_UT = await DataAccessService.Current.TrancheDataStore.GetViewItemAsync(renovodaemon.Identifiant);
+                                                        var tranches_Obtenues = await Tranche_Select.Result_Search.All_Obtenus((await Tranche_Select.GetKeysAsync())["Nb_UT"], Tranche_Select.Delayer);
+                                                        var tranches_Triees = tranches_Obtenues.OrderBy(x => x.Nb_UT).ToList();
+                                                        var tranche_Retenue = tranches_Triees[tranches_Triees.IndexOf(tranches_Triees.FirstOrDefault(x => x.Nb_UT == tranche_UT.Nb_UT)) + 1];
+                                                        tranche_UT = await DataAccessService.Current.TrancheDataStore.GetViewItemAsync(tranche_Retenue.Identifiant);
                                                     }
                                                     else
                                                     {
@@ -820,18 +820,18 @@ public partial class Commande_ClientEditItemViewModel : BaseCommandeEditItemView
                                             if (Tranche_Temp.Nb_UT > 1)
                                             {
                                                 Tranche_Select.Result_Search.Add_WithExistenceCondition(new Vue_Tranche_List(Tranche_Temp));
-                                                var tyipu = await Tranche_Select.Result_Search.All_Obtenus((await Tranche_Select.GetKeysAsync())["Nb_UT"], Tranche_Select.Delayer);
-                                                var tu = tyipu.OrderBy(x => x.Nb_UT).ToList();
-                                                var renovodaemon = tu[tu.IndexOf(tu.FirstOrDefault(x => x.Nb_UT == Tranche_Temp.Nb_UT)) - 1];
-                                                Tranche_Temp = await DataAccessService.Current.TrancheDataStore.GetViewItemAsync(renovodaemon.Identifiant);
+                                                var tranches_Obtenues = await Tranche_Select.Result_Search.All_Obtenus((await Tranche_Select.GetKeysAsync())["Nb_UT"], Tranche_Select.Delayer);
+                                                var tranches_Triees = tranches_Obtenues.OrderBy(x => x.Nb_UT).ToList();
+                                                var tranche_Retenue = tranches_Triees[tranches_Triees.IndexOf(tranches_Triees.FirstOrDefault(x => x.Nb_UT == Tranche_Temp.Nb_UT)) - 1];
+                                                Tranche_Temp = await DataAccessService.Current.TrancheDataStore.GetViewItemAsync(tranche_Retenue.Identifiant);
                                             }
                                             else if (Tranche_Temp.Nb_UT == 1)
                                             {
                                                 Tranche_Select.Result_Search.Add_WithExistenceCondition(new Vue_Tranche_List(Tranche_Temp));
-                                                var tyipu = await Tranche_Select.Result_Search.All_Obtenus((await Tranche_Select.GetKeysAsync())["Nb_UT"], Tranche_Select.Delayer);
-                                                var tu = tyipu.OrderBy(x => x.Nb_UT).ToList();
-                                                var renovodaemon = tu[tu.IndexOf(tu.FirstOrDefault(x => x.Nb_UT == Tranche_Temp.Nb_UT))];
-                                                Tranche_Temp = await DataAccessService.Current.TrancheDataStore.GetViewItemAsync(renovodaemon.Identifiant);
+                                                var tranches_Obtenues = await Tranche_Select.Result_Search.All_Obtenus((await Tranche_Select.GetKeysAsync())["Nb_UT"], Tranche_Select.Delayer);
+                                                var tranches_Triees = tranches_Obtenues.OrderBy(x => x.Nb_UT).ToList();
+                                                var tranche_Retenue = tranches_Triees[tranches_Triees.IndexOf(tranches_Triees.FirstOrDefault(x => x.Nb_UT == Tranche_Temp.Nb_UT))];
+                                                Tranche_Temp = await DataAccessService.Current.TrancheDataStore.GetViewItemAsync(tranche_Retenue.Identifiant);
                                             }
                                             else if (Tranche_Temp.Nb_UT < 1)
                                             {
