@@ -269,17 +269,17 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Stocks
 
 
                     // Info client
-                    var deerclient = await DataAccessService.Current.Commande_ClientDataStore.GetViewItemAsync(toAddContent.Commande_Client);
+                    var commande_Client = await DataAccessService.Current.Commande_ClientDataStore.GetViewItemAsync(toAddContent.Commande_Client);
 
                     // The clients list collects distinct ids across all selected lines. The
                     // complaint header only uses it when exactly one client was found.
-                    if (deerclient != null)
+                    if (commande_Client != null)
                     {
-                        if (deerclient.Client != null)
+                        if (commande_Client.Client != null)
                         {
-                            if (!clients.Contains(deerclient.Client.Value))
-                                clients.Add(deerclient.Client.Value);
-                            toAddContent.Client = deerclient.Client.Value;
+                            if (!clients.Contains(commande_Client.Client.Value))
+                                clients.Add(commande_Client.Client.Value);
+                            toAddContent.Client = commande_Client.Client.Value;
                         }
                     }
 
@@ -566,15 +566,15 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Stocks
 
 
                             // Info client
-                            var deerclient = await DataAccessService.Current.Commande_ClientDataStore.GetViewItemAsync(toAddContent.Commande_Client);
+                            var commande_Client = await DataAccessService.Current.Commande_ClientDataStore.GetViewItemAsync(toAddContent.Commande_Client);
 
-                            if (deerclient != null)
+                            if (commande_Client != null)
                             {
-                                if (deerclient.Client != null)
+                                if (commande_Client.Client != null)
                                 {
-                                    if (!clients.Contains(deerclient.Client.Value))
-                                        clients.Add(deerclient.Client.Value);
-                                    toAddContent.Client = deerclient.Client.Value;
+                                    if (!clients.Contains(commande_Client.Client.Value))
+                                        clients.Add(commande_Client.Client.Value);
+                                    toAddContent.Client = commande_Client.Client.Value;
                                 }
                             }
 
