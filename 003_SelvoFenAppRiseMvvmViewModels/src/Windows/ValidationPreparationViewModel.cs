@@ -265,12 +265,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Windows
 				// the reload below, or the comparison would see the old count.
 				await SelvoFen.App.Services.DataAccessService.Current.Ordre_TransportDataStore.MajOTWithCommandeClientAsync(Commande.Identifiant);
 				
-				var loterti = await SelvoFen.App.Services.DataAccessService.Current.Commande_ClientDataStore.GetOrdre_Transport_ContenusAsync(Commande) ?? new List<Vue_Ordre_Transport_Contenu_List>();
+				var ordre_Transport_Contenus = await SelvoFen.App.Services.DataAccessService.Current.Commande_ClientDataStore.GetOrdre_Transport_ContenusAsync(Commande) ?? new List<Vue_Ordre_Transport_Contenu_List>();
 
-				if (loterti.Any())
+				if (ordre_Transport_Contenus.Any())
 				{
 					// Attention ! On le recharge pour avoir le nouveau calcul de palette ! 
-					var ot = await DataAccessService.Current.Ordre_TransportDataStore.GetViewItemAsync(loterti.OrderByDescending(_ot => _ot.Identifiant).FirstOrDefault().Ordre_Transport ?? 0);
+					var ot = await DataAccessService.Current.Ordre_TransportDataStore.GetViewItemAsync(ordre_Transport_Contenus.OrderByDescending(_ot => _ot.Identifiant).FirstOrDefault().Ordre_Transport ?? 0);
 					if (ot != null)
 					{
 						var lotc = (await DataAccessService.Current.Ordre_TransportDataStore.GetOrdre_Transport_ContenusAsync(ot)).ToList() ?? new List<Vue_Ordre_Transport_Contenu_List>();
