@@ -1550,19 +1550,19 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Achats
                 {
                     //check si la facture existe réellement 
 
-                    var factsasoo = await DataAccessService.Current.Commande_FournisseurDataStore.GetFactureAValiderFromCommandeFournisseurAsync(item.Identifiant);
+                    var factures_A_Valider = await DataAccessService.Current.Commande_FournisseurDataStore.GetFactureAValiderFromCommandeFournisseurAsync(item.Identifiant);
 
                     Tuple<bool, long> choice = new Tuple<bool, long>(false, 0);
-                    if (factsasoo.Count() > 1)
+                    if (factures_A_Valider.Count() > 1)
                     {
-                        List<Tuple<long, string>> choix_of_facture = factsasoo.Select(fav => new Tuple<long, string>(fav.Identifiant, fav.Numero_Interne)).ToList();
+                        List<Tuple<long, string>> choix_of_facture = factures_A_Valider.Select(fav => new Tuple<long, string>(fav.Identifiant, fav.Numero_Interne)).ToList();
                         choice = MessageBoxService.Current.ShowMessageBoxWhithChoices("Merci de choisir la facture à valider", choix_of_facture);
                     }
                     else
                     {
                         // With no invoice found the identifier is 0, and the subsequent load may
                         // return null, in which case the order is skipped.
-                        choice = new Tuple<bool, long>(true, factsasoo.FirstOrDefault()?.Identifiant ?? 0);
+                        choice = new Tuple<bool, long>(true, factures_A_Valider.FirstOrDefault()?.Identifiant ?? 0);
                     }
 
                     if (choice.Item1)
@@ -1577,9 +1577,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Achats
 
                         fact.Valide_Compta = true;
 
-                        var quatter = await DataAccessService.Current.Facture_FournisseurDataStore.UpdateEntityAsync(fact);
+                        var updateResult = await DataAccessService.Current.Facture_FournisseurDataStore.UpdateEntityAsync(fact);
 
-                        if (quatter.Item1)
+                        if (updateResult.Item1)
                         {
                             MessageBoxService.Current.ShowMessageBoxInformation("La facture " + fact.Numero_Interne + " a bien été validée en compta.");
                             await ChatGenerator.GenerateAndInsertChatAutomatic("Validation en compta", item.Identifiant, (chat, id) =>
