@@ -162,11 +162,11 @@ namespace SelvoFen.App.Rise.Mvvm.VirtualGrid
         /// </summary>
         protected override void SortDescriptorPrepared(SortedEventArgs e)
         {
-            var ee = this.ParentGrid.SelectedIndexes.ToList();
+            var currentSelection = this.ParentGrid.SelectedIndexes.ToList();
 
-            if (ee.Count > 0)
+            if (currentSelection.Count > 0)
             {
-                this.PersistSelection(ee);
+                this.PersistSelection(currentSelection);
             }
 
             base.SortDescriptorPrepared(e);
