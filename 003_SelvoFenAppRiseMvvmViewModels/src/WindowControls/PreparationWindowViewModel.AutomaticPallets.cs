@@ -32,11 +32,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
 				else
 				{
 					DateTime? date_Livraison = commande_Client.Date_Livraison;
-					DateTime valueOrDefault = date_Livraison.GetValueOrDefault();
 					// The limit is the delivery date plus the contract value in days, for example
 					// delivery 10 March with Valeur 30 gives 9 April; without a delivery date
 					// there is no limit.
-					date_Limite = (!date_Livraison.HasValue) ? null : new DateTime?(valueOrDefault.AddDays(article.Valeur));
+					date_Limite = date_Livraison?.AddDays(article.Valeur);
 				}
 			}
 			if (date_Limite.HasValue)
@@ -105,8 +104,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
 				else
 				{
 					DateTime? date_Livraison = commande_Client.Date_Livraison;
-					DateTime valueOrDefault = date_Livraison.GetValueOrDefault();
-					date_Limite = (!date_Livraison.HasValue) ? null : new DateTime?(valueOrDefault.AddDays(article.Valeur));
+					date_Limite = date_Livraison?.AddDays(article.Valeur);
 				}
 			}
 			if (date_Limite.HasValue)
