@@ -260,7 +260,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 					_new.IGP_Coef.Value = (await DataAccessService.Current.Contrat_Vente_Contenu_IGPDataStore.GetSpecifiqueAsync(_new.IGP.Value)).Coef;
 					_new.Poids_Colis.Value = articleId.Article.Value.Poids_Net_Colis;
 					// Swiss clients take the CH price per kilo as the starting manual price.
-					if (Client.Value.Country == "CH")
+					if (Client.Value?.Country == "CH")
 						_new.Modification_Manuelle.Value = _new.Prix_Kgs_CH;
 					else
 						_new.Modification_Manuelle.Value = _new.Prix_Kgs;
@@ -299,8 +299,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 					// The BIO result feeds the IGP computation, and the IGP result feeds the
 					// package price, so these three calls must stay in this order. A null manual
 					// price is treated as 0.
-					_new.CALCUL_HT_BIO.Value= await DataAccessService.Current.Contrat_Vente_Contenu_BIODataStore.GetComputedValueAsync(Client.Value.Identifiant, _new.Modification_Manuelle.Value ?? 0, _new.As_Bio, _new.BIO_Coef.Value);
-					_new.CALCUL_HT_IGP.Value = await DataAccessService.Current.Contrat_Vente_Contenu_IGPDataStore.GetComputedValueAsync(Client.Value.Identifiant, _new.Modification_Manuelle.Value ?? 0, _new.CALCUL_HT_BIO.Value, _new.IGP_Coef.Value);
+					_new.CALCUL_HT_BIO.Value= await DataAccessService.Current.Contrat_Vente_Contenu_BIODataStore.GetComputedValueAsync(Client.Value?.Identifiant ?? 0, _new.Modification_Manuelle.Value ?? 0, _new.As_Bio, _new.BIO_Coef.Value);
+					_new.CALCUL_HT_IGP.Value = await DataAccessService.Current.Contrat_Vente_Contenu_IGPDataStore.GetComputedValueAsync(Client.Value?.Identifiant ?? 0, _new.Modification_Manuelle.Value ?? 0, _new.CALCUL_HT_BIO.Value, _new.IGP_Coef.Value);
 					_new.PRIX_COLIS_CALCULABLE.Value = await DataAccessService.Current.Contrat_Vente_Contenu_PrixKgsDataStore.GetComputedValueAsync(_new.CALCUL_HT_IGP.Value, _new.Poids_Colis.Value);
 					_new.POIDS_COLIS_CALCULABLE.Value = await DataAccessService.Current.Contrat_Vente_Contenu_PoidsColisDataStore.GetComputedValueAsync(_new.Poids_Colis.Value);
 					_new.HT_Colis_Manual.Value = _new.HT_Colis.Value;
