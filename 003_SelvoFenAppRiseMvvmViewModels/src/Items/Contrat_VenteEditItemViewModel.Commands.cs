@@ -323,7 +323,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 						int camion;
 						if (transport.By_Palox.Value)
 						{
-							value = _new.Coef_Reval ?? 0;
+							value = _new.Coef_Reval ?? 1;
 							// The transport cost is split over Coef times Palox rounded up. Coef 2
 							// with Palox 3.2 gives 2 * 4 = 8, so a cost of 400 adds 50. A zero
 							// count divides by 1, and the full cost lands on this line.
@@ -359,7 +359,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 						}
 						else
 						{
-							value = _new.Coef_Reval ?? 0;
+							value = _new.Coef_Reval ?? 1;
 							// Weight lines split the transport cost over Coef times Poids_Colis
 							// rounded up, and divide the final sum by Poids_Colis (1 when 0,
 							// giving 0 when null).
@@ -405,7 +405,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 						}
 						// Only entries of the parent's cost table whose name contains "@Transport"
 						// feed val. A "Retour" transport takes the amount as is; any other
-						// transport divides it by value (Coef_Reval, 0 when null). With a
+						// transport divides it by value (Coef_Reval, 1 when null). With a
 						// percentage markup the amount is first reduced by its margin: 100 at
 						// MarginPourcent 0.2 gives 80.
 						foreach (var (_name, ind) in Tableau_Cout_Supplementaire.Value)
