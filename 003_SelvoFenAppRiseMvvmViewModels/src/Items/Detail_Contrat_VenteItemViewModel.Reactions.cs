@@ -341,10 +341,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         public async Task LoadMargeArticle()
         {
             var artAssocie = await DataAccessService.Current.ArticleDataStore.GetViewItemAsync(Articles_Selected?.Identifiant ?? 0);
-            // Export clients get the margin multiplied by 1.15: an article margin of 20 becomes
-            // 23. The factor applies to the fallback margin too, so calling this twice without an
-            // article margin compounds it.
-            Marge = (artAssocie?.Marge ?? Marge ?? 0) * (contratAssocie?.Client?.Value?.Export ?? false ? 1.15 : 1);
+            // Export clients get the article margin multiplied by 1.15: an article margin of 20
+            // becomes 23. Without an article margin the current margin is kept as it is.
+            Marge = artAssocie?.Marge * (contratAssocie?.Client?.Value?.Export ?? false ? 1.15 : 1) ?? Marge ?? 0;
         }
 
         public async Task ReloadContrats_AchatsAsync(Vue_Article_List_Light articleAssocie)
