@@ -602,7 +602,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 				}
 				catch (Exception ex)
 				{
-
+					Services.MessageBoxService.Current.ShowMessageBoxInformation("Erreur dans la génération du tarif : " + ex.Message, true);
 				}
 				finally
 				{
