@@ -268,7 +268,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         public async Task ReCalculTotal()
         {
             var taux_TVA = Facture?.Taux_TVA?.Value?.Identifiant == 0 ? null : Facture?.Taux_TVA?.Value;
-            taux_TVA ??= (await Facture?.optimize_forChildrenToOptimize_List_Taux_Tva())?.FirstOrDefault(y => y.Identifiant == Article_Selected?.Taux_TVA);
+            taux_TVA ??= (Facture is null ? null : await Facture.optimize_forChildrenToOptimize_List_Taux_Tva())?.FirstOrDefault(y => y.Identifiant == Article_Selected?.Taux_TVA);
 
             var quantite = Quantite ?? 1;
             // Unit price is rounded to 5 decimals before multiplying, then the total to 2. A
@@ -383,7 +383,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             }
             #endregion
 
-            var taux_tva_fk = (await Facture?.optimize_forChildrenToOptimize_List_Taux_Tva())?.FirstOrDefault(y => y.Identifiant == x);
+            var taux_tva_fk = (Facture is null ? null : await Facture.optimize_forChildrenToOptimize_List_Taux_Tva())?.FirstOrDefault(y => y.Identifiant == x);
 
             //certains param requierent de recalculer les valeurs de tva, d'autre non
             if (!tvaValeurAlreadySet)
@@ -446,7 +446,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 // Otherwise all valid articles are offered. When editing an existing line, the
                 // line's current article stays in the list even if it is no longer valid, so it
                 // can still be shown.
-                List_Article = (await Facture?.optimize_forChildrenToOptimize_List_Articles())?.Where(x =>
+                List_Article = (Facture is null ? null : await Facture.optimize_forChildrenToOptimize_List_Articles())?.Where(x =>
                 {
                     if (Identifiant != 0)
                     {
