@@ -76,10 +76,11 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     }
                     finally
                     {
-                        // Runs even when an import throws. The exception is only logged, so both
+                        // Runs even when an import throws. The exception is only logged, so the
                         // flags are always restored here.
                         IsLoading = false;
                         DisableCalculTotal = false;
+                        TriggerListChange = true;
                     }
                 }
             }
