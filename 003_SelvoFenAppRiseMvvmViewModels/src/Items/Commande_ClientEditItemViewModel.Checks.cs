@@ -152,9 +152,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     // yields one unit.
                     if (capacite_Transport_Transporteur_UC != 0 && capacite_Transport_Transporteur_UC != null)
                     {
-                        // UC mode multiplies rather than divides, rounding up: 2.2 × 3 = 6.6 gives
-                        // 7 units.
-                        return (int)System.Math.Ceiling((valeur ?? 0) * (capacite_Transport_Transporteur_UC ?? 0));
+                        // UC mode divides the units by the summed capacity, rounding up: 20 / 3 =
+                        // 6.67 gives 7 units.
+                        return (int)System.Math.Ceiling((valeur ?? 0) / (capacite_Transport_Transporteur_UC ?? 0));
                     }
                     else
                     {
