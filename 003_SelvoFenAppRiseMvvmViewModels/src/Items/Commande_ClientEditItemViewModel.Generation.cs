@@ -178,11 +178,11 @@ public partial class Commande_ClientEditItemViewModel : BaseCommandeEditItemView
                 await DataAccessService.Current.Detail_Contrat_AchatDataStore.UpdateQuantitePose_SumOfAsync(y.Item1.Identifiant);
             });
             var identifiant_cmdf = commande_Fournisseur.Identifiant;
-            // The entry is keyed by the supplier order the purchase detail pointed to before
-            // generation. The value is the saved order's identifier, which the summary message and
-            // the container step read.
-            if (!Commandes_Ajoutees.ContainsKey(x.Value.FirstOrDefault().Item1.Commande_Fournisseur))
-                Commandes_Ajoutees.Add(x.Value.FirstOrDefault().Item1.Commande_Fournisseur, identifiant_cmdf);
+            // The entry is keyed by the saved order's identifier, so each new order gets its own
+            // entry and an order shared by several groups is listed once. The value is that
+            // identifier, which the summary message and the container step read.
+            if (!Commandes_Ajoutees.ContainsKey(identifiant_cmdf))
+                Commandes_Ajoutees.Add(identifiant_cmdf, identifiant_cmdf);
             // The order is reloaded from the store so the pricing code check sees the saved state,
             // not the in-memory copy.
             await DataAccessService.Current.Commande_FournisseurDataStore.Verifier_Indiquer_CodeTarificationAsync((Commande_Fournisseur)(await DataAccessService.Current.Commande_FournisseurDataStore.GetViewItemAsync(identifiant_cmdf)).OnlyEntity);
