@@ -68,11 +68,18 @@ namespace SelvoFen.App.Rise.Win
     {
 
         /// <summary>
-        /// Set only when both "-u=" and "-p=" are on the command line. It alone decides whether the
-        /// server address and port are switched and whether the login form is prefilled;
-        /// "-adresse=" or "-port=" given alone has no effect.
+        /// Set only when "-u=" is on the command line and "-p=" too, or the password in
+        /// PasswordVariable. It alone decides whether the server address and port are switched
+        /// and whether the login form is prefilled; "-adresse=" or "-port=" given alone has no
+        /// effect.
         /// </summary>
         bool IsAnotherInstance = false;
+
+        /// <summary>
+        /// The environment variable in which MainWindow.StartAnotherInstanceAsync hands its copy
+        /// the password, instead of "-p=" on the command line.
+        /// </summary>
+        internal const string PasswordVariable = "SELVOFEN_PASSWORD";
 
         protected override void OnStartup(StartupEventArgs e)
         {
@@ -309,9 +316,12 @@ namespace SelvoFen.App.Rise.Win
             });
 
             var args = Environment.GetCommandLineArgs();
+            // Cleared once read, so the processes this one starts do not inherit the password.
+            var passwordFromParent = Environment.GetEnvironmentVariable(PasswordVariable);
+            Environment.SetEnvironmentVariable(PasswordVariable, null);
             // Arguments are matched with Contains, so "-u=" anywhere inside an argument counts.
             // The first matching argument is used.
-            IsAnotherInstance = args.Any(x => x.Contains("-u=")) && args.Any(x => x.Contains("-p="));
+            IsAnotherInstance = args.Any(x => x.Contains("-u=")) && (args.Any(x => x.Contains("-p=")) || passwordFromParent != null);
 
             if (args.Any(x => x.Contains("-u=")))
             {
@@ -342,6 +352,10 @@ namespace SelvoFen.App.Rise.Win
                 {
                    
                 }
+            }
+            else if (passwordFromParent != null)
+            {
+                pwd = passwordFromParent;
             }
 
             if (args.Any(x => x.Contains("-adresse=")))

@@ -13,7 +13,7 @@ namespace SelvoFen.App.Rise.Win.Windows
     {
         /// <summary>
         /// A PasswordBox cannot be bound: it shows the password App put in the login view model
-        /// from "-p=".
+        /// from "-p=" (or, in a copy started from this window, from App.PasswordVariable).
         /// </summary>
         private void PasswordBox_Loaded(object sender, RoutedEventArgs e)
         {

@@ -79,7 +79,8 @@ namespace SelvoFen.App.Rise.Win.Windows
 
         /// <summary>
         /// Starts a copy of this executable from the entry assembly's folder, passing the current
-        /// login, password, API address and port as quoted "-name=value" arguments.
+        /// login, API address and port as quoted "-name=value" arguments and the password in the
+        /// copy's environment (App.PasswordVariable), so it is not on the command line.
         /// </summary>
         public async Task StartAnotherInstanceAsync()
         {
@@ -89,11 +90,11 @@ namespace SelvoFen.App.Rise.Win.Windows
 
             ProcessStartInfo startInfo = new ProcessStartInfo();
             startInfo.CreateNoWindow = true;
-            startInfo.UseShellExecute = true;
+            startInfo.UseShellExecute = false;
             startInfo.FileName = execLocation;
+            startInfo.Environment[App.PasswordVariable] = ShellViewModel.Current.ConnectedUser.Password ?? string.Empty;
             startInfo.Arguments = string.Join(" ",
                 QuoteArgument("-u=" + ShellViewModel.Current.ConnectedUser.Login),
-                QuoteArgument("-p=" + ShellViewModel.Current.ConnectedUser.Password),
                 QuoteArgument("-adresse=" + ApiRest.GetAdress()),
                 QuoteArgument("-port=" + ApiRest.GetPort()));
             Process.Start(startInfo);
