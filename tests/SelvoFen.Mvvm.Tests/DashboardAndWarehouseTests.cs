@@ -1,10 +1,12 @@
 using SelvoFen.App.Constants;
 using SelvoFen.App.Rise.Mvvm.Helpers;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Preparateur;
 using SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Entities_Lists_Light;
+using SelvoFen.InternalEntities;
 using SelvoFen.Tests;
 using System;
 using System.Linq;
@@ -71,6 +73,23 @@ namespace SelvoFen.Mvvm.Tests
 
             Assert.Equal(arrivee, (await data.PaletteDataStore.GetItemAsync(palette, true)).Adresse_Depot);
             Assert.Single((await data.Mouvement_InterneDataStore.GetItemsAsync()).Where(x => x.Palette_IN == palette && x.Adresse_Depot_IN == arrivee && x.Adresse_Depot_OUT == depart));
+        }
+
+        [Fact]
+        public async Task TheSupplierReturnWindow_TakesASettledPalletOnTheCorrectionRight()
+        {
+            var palette = (await DataAccessService.Current.PaletteDataStore.AddEntityAsync(new Palette { Numero = "003761234500000424", Article = 5, Depot = 41, Quantite_Restante = 0 })).Item2;
+            SecurityService.Current.Initialize(new GlobalSecurity(null, new Security { Contenu = "{\"PalettePermettreCorrectionEdition\":true}" }, null));
+            MessageBoxService.Current.Initialize((text, b) => true, null, null, null, null, null, null, null);
+
+            // The scan finds no pallet, so the settled one the window was given is taken once
+            // the user, who holds the right, confirms.
+            var window = new RetourFournisseurWindowViewModel { SCAN = "003761234500000431", PaletteHacked = new Vue_Palette_List_Light_Stock { Identifiant = palette } };
+            await window.LoadedCommand.Execute();
+
+            Assert.Equal(palette, window.PaletteToMove?.Identifiant);
+            SecurityService.Current.Initialize(null);
+            MessageBoxService.Current.Initialize(null, null, null, null, null, null, null, null);
         }
     }
 }

@@ -532,7 +532,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Preparateur
             }
             else
             {
-                if (MessageBoxService.Current.ShowMessageBoxAndWaitForEntry_Text("Vous aller faire une correction sur une palette soldée, merci d'entrer le code maître pour valider cette opération :", true).Item2 == "GODMODE")
+                if (SecurityService.Current.GetSecurity(SecurityKeys.PalettePermettreCorrectionEdition) && MessageBoxService.Current.ShowMessageBoxAndWaitReponse("Vous aller faire une correction sur une palette soldée, souhaitez-vous valider cette opération ?", true))
                 {
                     var paletteSelected = await DataAccessService.Current.PaletteDataStore.GetViewItemAsync(PaletteHacked?.Identifiant);
                     this.PaletteToMove = paletteSelected;
