@@ -117,7 +117,7 @@ namespace SelvoFen.App.Rise.Win.Windows
                     using (var stream = saveFileDialog.OpenFile())
                     {
                         // A null GridView selects the virtual grid path. That path reads columns
-                        // and rows from Page, not from its grid argument.
+                        // and rows from Page, or from its grid argument when there is no page.
                         var workbook = this.GridView == null ? this.CreateWorkbook(this.VirtualGrid) : this.CreateWorkbook(this.GridView);
                         formatProvider.Export(workbook, stream);
                         return true;
@@ -386,10 +386,14 @@ namespace SelvoFen.App.Rise.Win.Windows
             var worksheet = workbook.Worksheets.Add();
             workbook.History.IsEnabled = false;
 
-            this.AddHeaderRow(worksheet, Page?.ColonnesRangement);
-            this.AddDataRows(worksheet, Page?.DataProvider, Page?.ColonnesRangement);
+            // Without a page, the columns and rows are those of the grid's own provider.
+            var dataProvider = Page?.DataProvider ?? grid?.DataProvider as CustomDataProvider;
+            var colonnesRangement = Page?.ColonnesRangement ?? dataProvider?.ColonnesRangement;
 
-            this.SetWidthOfColumns(worksheet, Page?.ColonnesRangement);
+            this.AddHeaderRow(worksheet, colonnesRangement);
+            this.AddDataRows(worksheet, dataProvider, colonnesRangement);
+
+            this.SetWidthOfColumns(worksheet, colonnesRangement);
 
             return workbook;
         }

@@ -263,6 +263,10 @@ namespace SelvoFen.App.Rise.Mvvm.VirtualGrid
         /// </summary>
         public QueryableCollectionView BypassSource => this.Source;
         /// <summary>
+        /// The column entries the provider was built with, for callers that hold only its grid.
+        /// </summary>
+        public IEnumerable<ColonneRangement> ColonnesRangement => this.colonnesRangement;
+        /// <summary>
         /// Returns one item per distinct row index. Indexes outside the source and items that are
         /// not a T are skipped.
         /// </summary>
