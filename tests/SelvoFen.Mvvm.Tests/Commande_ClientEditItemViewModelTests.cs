@@ -131,15 +131,5 @@ namespace SelvoFen.Mvvm.Tests
 
             Assert.Equal((article, ligne), (form.Detail_Commande_Clients.Single().Article, form.Detail_Commande_Clients.Single().Detail_Contrat_Vente));
         }
-
-        [Fact]
-        public async Task ASupplierInvoiceLineWithNoInvoice_LoadsWithNoArticles()
-        {
-            // The line's constructor waits for its load.
-            var ligne = new Detail_Facture_FournisseurItemViewModel();
-            await ligne.WaitUntilEndOfLoadingAsync(false);
-
-            Assert.Null(ligne.List_Article);
-        }
     }
 }

@@ -1,4 +1,5 @@
 using SelvoFen.App.Constants;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Achats;
 using SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls;
 using SelvoFen.App.Services;
@@ -41,6 +42,19 @@ namespace SelvoFen.Mvvm.Tests
 
             var stored = await data.Commande_FournisseurDataStore.GetItemAsync(id);
             Assert.Equal((4, 2), (stored.Nb_Palette_Rendu_Transporteur, stored.Nb_BigBag_Rendu_Transporteur));
+        }
+
+        [Fact]
+        public async Task InvoiceLinesWithNoInvoice_LoadWithNoArticles()
+        {
+            // A line's constructor starts its load.
+            var ligne = new Detail_Facture_FournisseurItemViewModel();
+            var transport = new Detail_Facture_Fournisseur_TransportItemViewModel();
+            await ligne.WaitUntilEndOfLoadingAsync(false);
+            await transport.WaitUntilEndOfLoadingAsync(false);
+
+            Assert.Null(ligne.List_Article);
+            Assert.Null(transport.List_Article);
         }
     }
 }

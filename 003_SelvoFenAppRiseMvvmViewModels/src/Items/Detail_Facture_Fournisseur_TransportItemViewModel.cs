@@ -76,8 +76,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
         public override async Task Initialize_0_LoadListsAsync()
         {
             await base.Initialize_0_LoadListsAsync();
-            AddLoadListTask(async () => { List_Conteneur = (Facture?.forChildrenToOptimize_List_Conteneur ?? await Facture?.LoadListConteneurOfTransporteur())?.ToList(); });
-            AddLoadListTask(async () => { List_Ordre_Transport = (Facture?.forChildrenToOptimize_List_Ordre_Transport ?? await Facture?.LoadListOrdre_TransportOfTransporteur())?.ToList(); });
+            AddLoadListTask(async () => { List_Conteneur = (Facture?.forChildrenToOptimize_List_Conteneur ?? (Facture is null ? null : await Facture.LoadListConteneurOfTransporteur()))?.ToList(); });
+            AddLoadListTask(async () => { List_Ordre_Transport = (Facture?.forChildrenToOptimize_List_Ordre_Transport ?? (Facture is null ? null : await Facture.LoadListOrdre_TransportOfTransporteur()))?.ToList(); });
         }
 
         [Reactive] public double? Qte_initiale { get; set; }
@@ -327,7 +327,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 return;
             }
 
-            var tva2 = (await Facture?.optimize_forChildrenToOptimize_List_Taux_Tva())?.FirstOrDefault(y => y.Identifiant == x);
+            var tva2 = (Facture is null ? null : await Facture.optimize_forChildrenToOptimize_List_Taux_Tva())?.FirstOrDefault(y => y.Identifiant == x);
             if (!tvaValeurDejaDefinie)
                 TVA_Valeur = tva2?.Valeur;
             TVA_Libelle = tva2?.Libelle;
@@ -341,7 +341,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             // An existing line (Identifiant not 0) also keeps its current article even if that
             // article is no longer valid, so it can still be shown. A new line lists valid
             // articles only.
-            List_Article = (await Facture.optimize_forChildrenToOptimize_List_Articles())?.Where(x =>
+            List_Article = (Facture is null ? null : await Facture.optimize_forChildrenToOptimize_List_Articles())?.Where(x =>
                 Identifiant != 0 ? (x.Valide ?? false) || x.Identifiant == Article : x.Valide ?? false).ToList();
         }
         #endregion
@@ -355,7 +355,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             {
                 // With no invoice-level rate, the neutralise check uses the selected article's
                 // rate.
-                tva = (await Facture?.optimize_forChildrenToOptimize_List_Taux_Tva())?.Where(y => y.Identifiant == Article_Selected?.Taux_TVA).FirstOrDefault();
+                tva = (Facture is null ? null : await Facture.optimize_forChildrenToOptimize_List_Taux_Tva())?.Where(y => y.Identifiant == Article_Selected?.Taux_TVA).FirstOrDefault();
             }
 
             Total = System.Math.Round(System.Math.Round((Quantite ?? 1) * System.Math.Round(Prix_Unitaire ?? 0, 5), 2), 2) + (Majoration ?? 0) + (Gestion_Palette ?? 0);
