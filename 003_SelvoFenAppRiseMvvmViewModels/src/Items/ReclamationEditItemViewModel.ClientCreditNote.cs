@@ -281,6 +281,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                             }
                             catch(Exception ex) 
                             { 
+                                MessageBoxService.Current.ShowMessageBoxInformation("Erreur lors de la génération de l'avoir : " + ex.Message, true);
                             }
                             finally
                             {
@@ -358,6 +359,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     catch (Exception ex)
                     {
                         this.IsLoading = false;
+                        MessageBoxService.Current.ShowMessageBoxInformation("Erreur lors de la génération de la facture corrective : " + ex.Message, true);
                     }
                     finally
                     {
