@@ -1103,12 +1103,12 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                     // GetCountItems_of_FournisseurN_1Async.
                     Reclamations_Nombre.Value = await DataAccessService.Current.ReclamationDataStore.GetCountItems_of_FournisseurN_1Async(fournisseur?.Identifiant ?? 0);
                     var causes_reclamations = await DataAccessService.Current.ReclamationDataStore.GetCausesReclamations_of_FournisseurN_1Async(fournisseur?.Identifiant ?? 0);
-                    // Causes are appended to the existing text, which is not cleared first, so
-                    // switching supplier again adds more lines. The test for a line break looks at
-                    // Reclamations_Commentaires_Fr, not at the causes text.
+                    // The causes text is cleared, then the new supplier's causes are appended, one
+                    // a line.
+                    Reclamations_Causes_Fr.Value = string.Empty;
                     foreach (var cause_reclamation in causes_reclamations.ToList())
                     {
-                        Reclamations_Causes_Fr.Value += (Reclamations_Commentaires_Fr.Value != string.Empty ? Environment.NewLine : string.Empty) + cause_reclamation;
+                        Reclamations_Causes_Fr.Value += (Reclamations_Causes_Fr.Value != string.Empty ? Environment.NewLine : string.Empty) + cause_reclamation;
                     }
 
                     // A null from the store becomes an empty string.

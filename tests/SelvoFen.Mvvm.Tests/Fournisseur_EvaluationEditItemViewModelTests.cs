@@ -1,0 +1,42 @@
+using SelvoFen.App.Constants;
+using SelvoFen.App.Rise.Mvvm.ViewModels;
+using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
+using SelvoFen.App.Services;
+using SelvoFen.Entities;
+using SelvoFen.Tests;
+using System;
+using System.Linq;
+using System.Reactive.Linq;
+using System.Threading.Tasks;
+using Xunit;
+
+namespace SelvoFen.Mvvm.Tests
+{
+    [Collection(BackendFixture.Collection)]
+    public class Fournisseur_EvaluationEditItemViewModelTests
+    {
+        public Fournisseur_EvaluationEditItemViewModelTests(BackendFixture b) { ApiRest.ChangeAdress(b.Address); ApiRest.ChangePort(b.Port); }
+
+        [Fact]
+        public async Task PickingAnotherSupplier_DropsThePreviousSuppliersComplaintCauses()
+        {
+            ShellViewModel.Current.ConnectedUser ??= new Utilisateur { Matricule = "U042" };
+            var data = DataAccessService.Current;
+            var premier = (await data.FournisseurDataStore.AddEntityAsync(new Fournisseur { Code = "EV-A" })).Item2;
+            var second = (await data.FournisseurDataStore.AddEntityAsync(new Fournisseur { Code = "EV-B" })).Item2;
+            var evaluation = (await data.Fournisseur_EvaluationDataStore.AddEntityAsync(new Fournisseur_Evaluation { Fournisseur = premier, Date_Evaluation = new DateTime(2026, 3, 1), Reclamations_Causes_Fr = "Casse" })).Item2;
+            var form = new Fournisseur_EvaluationEditItemViewModel(await data.Fournisseur_EvaluationDataStore.GetItemAsync(evaluation));
+            // The two pick lists the form reads while loading and fills nowhere itself.
+            form.List_Risques = new();
+            form.List_AP = new();
+            await form.LoadedCommand.Execute();
+
+            // The second supplier has no complaint causes.
+            form.Fournisseur.Value = form.List_Fournisseur.Single(f => f.Identifiant == second);
+            for (var i = 0; i < 100 && form.Reclamations_Causes_Fr.Value == "Casse"; i++)
+                await Task.Delay(50);
+
+            Assert.Equal(string.Empty, form.Reclamations_Causes_Fr.Value);
+        }
+    }
+}
