@@ -72,8 +72,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
             // opened.
             Sujet = SuiviTags.GetTag("RECF", identifiant) + " " + this.Numero.Value + " - ";
 
-            // Les fichiers transporteurs apparaissent si et seulement si aucun message n'a été envoyé
-            if (!(this.Reclamation_Suivis_Transporteur?.Any(x => x.Envoi) ?? false))
+            // Les fichiers apparaissent si et seulement si aucun message n'a été envoyé au fournisseur
+            if (!(this.Reclamation_Suivis_Fournisseur?.Any(x => x.Envoi) ?? false))
             {
                 Fichiers = new List<string>();
 
