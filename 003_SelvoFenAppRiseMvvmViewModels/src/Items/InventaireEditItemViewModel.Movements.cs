@@ -178,9 +178,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                         myPalette.Palette_Scindee_Restante = false;
                         myPalette.Palette_Scindee_Prelevee = false;
                         
-                        // An unblocked lot of the customer matching the free address's lot is
-                        // reused. Otherwise a new lot is created from the given number and DLUO.
-                        var newLot = (await DataAccessService.Current.LotDataStore.GetItemsByClientIdAsync(myArticle.Client)).FirstOrDefault(x => x.Blocage == false && x.Numero == myAddressFree.Lot);
+                        // An unblocked lot of the customer with the given number and DLUO is
+                        // reused. Otherwise a new lot is created from them.
+                        var newLot = (await DataAccessService.Current.LotDataStore.GetItemsByClientIdAsync(myArticle.Client)).FirstOrDefault(x => x.Blocage == false && x.Numero == numeroLot && x.Date_DLUO?.Date == dluo.Date);
 
                         if (newLot == null)
                         {

@@ -1,5 +1,5 @@
-// Member the inventory's pallet creation (003 Items/InventaireEditItemViewModel.Movements.cs) reads on a
-// free address and that Vue_Adresse_Depot_Libre does not hold.
+// Member of a free address that Vue_Adresse_Depot_Libre does not hold; the free-address routes do
+// not fill it.
 namespace SelvoFen.Entities_Views
 {
     public partial class Vue_Adresse_Depot_Libre
