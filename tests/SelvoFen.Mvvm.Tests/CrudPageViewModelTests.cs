@@ -6,9 +6,11 @@ using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Parametres;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Stocks;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
+using SelvoFen.Entities_Lists;
 using SelvoFen.InternalEntities;
 using SelvoFen.Tests;
 using System;
+using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
 using System.Reactive;
@@ -22,6 +24,11 @@ namespace SelvoFen.Mvvm.Tests
     // MenuItems, which cannot be built here. Their list itself goes into the grid's columns
     // (ColonneRangement, CustomDataProvider: WPF types too), so it is not read here.
     public class Lots : LotsPageViewModel { protected override void InitializeContextMenu() { } }
+    public class Reservations : Palette_ReservationsPageViewModel
+    {
+        protected override void InitializeContextMenu() { }
+        public Task SupprimerEnMasseAsync() => SupprimerAllAsync();
+    }
     public class Unites : Unites_VentePageViewModel
     {
         public readonly object AddCommandOfItsConstructor;
@@ -41,6 +48,28 @@ namespace SelvoFen.Mvvm.Tests
 
             Assert.NotNull(page.LoadedCommand);
             Assert.NotNull(page.AddCommand);
+        }
+
+        [Fact]
+        public async Task ABulkDeleteCutShortByAReload_ShowsTheError_AndFreesThePage()
+        {
+            var data = DataAccessService.Current;
+            var rows = new ObservableCollection<Vue_Palette_Reservation_List>();
+            for (int i = 0; i < 2; i++)
+                rows.Add(new Vue_Palette_Reservation_List { Identifiant = (await data.Palette_ReservationDataStore.AddEntityAsync(new Palette_Reservation())).Item2 });
+            string shown = null;
+            MessageBoxService.Current.Initialize(null, null, null, (text, b) => shown = text, null, null, null, null);
+            var page = new LazyViewModel<Reservations>(() => new Reservations()).Value;
+            page.SelectedItems = rows;
+
+            // The rows are read again (no row stays selected) while the first deletion runs.
+            var suppression = page.SupprimerEnMasseAsync();
+            page.ResetSelectedItems();
+            await suppression;
+            MessageBoxService.Current.Initialize(null, null, null, null, null, null, null, null);
+
+            Assert.False(page.IsLoading);
+            Assert.NotNull(shown);
         }
 
         [Fact]

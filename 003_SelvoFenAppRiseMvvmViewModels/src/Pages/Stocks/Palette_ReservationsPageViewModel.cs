@@ -107,13 +107,23 @@ using SelvoFen.Entities;
 
         /// <summary>
         /// Flags the page as loading while the selection is deleted, then clears the flag once
-        /// every deletion has finished.
+        /// every deletion has finished or one has thrown, whose error is shown.
         /// </summary>
         protected async Task SupprimerAllAsync()
         {
             IsLoading = true;
-            await SupprimerAllAsync(SelectedItems);
-            IsLoading = false;
+            try
+            {
+                await SupprimerAllAsync(SelectedItems);
+            }
+            catch (Exception ex)
+            {
+                MessageBoxService.Current.ShowMessageBoxInformation(ex.Message, true);
+            }
+            finally
+            {
+                IsLoading = false;
+            }
         }
         #endregion
     }
