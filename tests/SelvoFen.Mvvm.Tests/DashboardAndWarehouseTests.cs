@@ -1,4 +1,5 @@
 using SelvoFen.App.Constants;
+using SelvoFen.App.Rise.Mvvm;
 using SelvoFen.App.Rise.Mvvm.Helpers;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Dashboards;
 using SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls;
@@ -71,6 +72,18 @@ namespace SelvoFen.Mvvm.Tests
 
             Assert.Equal(arrivee, (await data.PaletteDataStore.GetItemAsync(palette, true)).Adresse_Depot);
             Assert.Single((await data.Mouvement_InterneDataStore.GetItemsAsync()).Where(x => x.Palette_IN == palette && x.Adresse_Depot_IN == arrivee && x.Adresse_Depot_OUT == depart));
+        }
+
+        [Fact]
+        public async Task ALocationIsFree_WhenItsPalletHasRoomForTheQuantity()
+        {
+            var data = DataAccessService.Current;
+            var salle = (await data.SalleDataStore.AddEntityAsync(new Salle { Numero = "S7" })).Item2;
+            var adresse = (await data.Adresse_DepotDataStore.AddEntityAsync(new Adresse_Depot { Depot = 47, Salle = salle, Allee = await Adresse_DepotGenerator.GetOrCreateAllee(1), Rayon = await Adresse_DepotGenerator.GetOrCreateRayon(9), Hauteur = await Adresse_DepotGenerator.GetOrCreateHauteur(1) })).Item2;
+            await data.PaletteDataStore.AddEntityAsync(new Palette { Numero = "003761234500000479", Article = 5, Depot = 47, Adresse_Depot = adresse, Quantite = 20, Quantite_Restante = 12 });
+
+            Assert.Equal(Verifications.OK, Verifications.String.EmplacementLibre("S7010901", 5).Item1);
+            Assert.Equal(Verifications.KO, Verifications.String.EmplacementLibre("S7010901", 9).Item1);
         }
     }
 }

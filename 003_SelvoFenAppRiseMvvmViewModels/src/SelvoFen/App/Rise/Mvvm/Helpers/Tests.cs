@@ -67,7 +67,7 @@ namespace SelvoFen.App.Rise.Mvvm.Helpers
                     var palette = await DataAccessService.Current.PaletteDataStore.GetFirstPaletteWithAdresse_DepotAsync(adresse.Identifiant);
                     if (palette != null)
                     {
-                        if ((palette.Quantite + qte) <= palette.Quantite)
+                        if ((palette.Quantite_Restante + qte) <= palette.Quantite)
                         {
                             retour = true;
                         }
