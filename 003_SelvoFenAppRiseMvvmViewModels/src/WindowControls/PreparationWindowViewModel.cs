@@ -333,7 +333,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
                 {
                     listitem.Add(new Tuple<Vue_Palette_List_Light, bool>(item, false));
                 }
-                else if (PCB_UVC_Palette > 0 && onlyPalettelist && item.Quantite_Restante % PCB_UVC_Palette == 0)
+                else if (PCB_UVC_Palette > 0 && onlyPalettelist && item.Quantite_Restante % PCB_UVC_Palette > 0)
                 {
                     listitem.Add(new Tuple<Vue_Palette_List_Light, bool>(item, false));
                 }
