@@ -24,7 +24,8 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
             if (x != null)
             {
                 Vue_Article_List dep = await DataAccessService.Current.ArticleDataStore.GetViewItemAsync(x?.Article ?? 0, false);
-                // The pallet quantities are computed only when the article has no photo.
+                PCB_Colis_Palette = x.PCB_Couche_Palette * x.PCB_Couche;
+                PCB_UVC_Palette = x.PCB_Colis * x.PCB_Palette;
                 if (dep != null && dep.Fichier_Photo.HasValue)
                 {
                     Vue_Fichier_List bitmap = await DataAccessService.Current.FichierDataStore.GetViewItemAsync(dep?.Fichier_Photo ?? 0, false);
@@ -33,8 +34,6 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.WindowControls
                 }
                 else
                 {
-                    PCB_Colis_Palette = x.PCB_Couche_Palette * x.PCB_Couche;
-                    PCB_UVC_Palette = x.PCB_Colis * x.PCB_Palette;
                     PictureArticle = null;
                 }
             }
