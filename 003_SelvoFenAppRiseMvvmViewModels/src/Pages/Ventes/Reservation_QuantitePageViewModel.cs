@@ -128,15 +128,25 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Pages.Ventes
 		
 
 		/// <summary>
-		/// IsLoading brackets the whole bulk delete. If a delete throws, the flag is not reset
-		/// here.
+		/// IsLoading brackets the whole bulk delete. If a delete throws, its error is shown and
+		/// the flag is reset all the same.
 		/// </summary>
 		protected async Task SupprimerAllAsync()
         {
 
 	        IsLoading = true;
-			await SupprimerAllAsync(SelectedItems);
-			IsLoading = false;
+			try
+			{
+				await SupprimerAllAsync(SelectedItems);
+			}
+			catch (Exception ex)
+			{
+				MessageBoxService.Current.ShowMessageBoxInformation(ex.Message, true);
+			}
+			finally
+			{
+				IsLoading = false;
+			}
 
         }
 
