@@ -273,10 +273,9 @@ public partial class Commande_ClientEditItemViewModel : BaseCommandeEditItemView
                     item.Quantite = item.Quantite_Facturee;
                     break;
             }
-            // This assignment replaces the previous value on each item, so only the last item's
-            // damage survives: AllTypesDamage / 30 × 12, for example 15 gives 6. The UC branch
-            // adds up instead.
-            dommages = ((item.Article_Object?.AllTypesDamage ?? 0) / 30.0) * 12;
+            // Damages add up over all items, as in the UC branch: AllTypesDamage / 30 × 12 each,
+            // for example 15 gives 6.
+            dommages += ((item.Article_Object?.AllTypesDamage ?? 0) / 30.0) * 12;
             DataAccessService.Current.Detail_Commande_Client_EDIDataStore.Update_Quantite_Recue_Par_DL_N_LIGN(Commande_EDI_With_Details.Item1.DL_N_LIGN, item.CodeArticle);
             var DCCNE = await DataAccessService.Current.Detail_Commande_Client_EDIDataStore.RequestByArray_DL_N_LignAsync(Commande_EDI_With_Details.Item1.DL_N_LIGN);
             var prix_detail = await DataAccessService.Current.Detail_Contrat_VenteDataStore.RequestByCommande_Client_EDI_DetailAsync(DCCNE.FirstOrDefault().Identifiant);
@@ -623,8 +622,7 @@ public partial class Commande_ClientEditItemViewModel : BaseCommandeEditItemView
                             : item.Unite_Vente = (double)item.Tiges_Par_Colis > (int)UtilisationsStatistique.Nombre_Unite_Par_Colis ? ComboBoxResourcesService.Unites_Ventes.FirstOrDefault(x => x.Libelle == "Paquet")?.Identifiant : ComboBoxResourcesService.Unites_Ventes.FirstOrDefault(x => x.Libelle.Contains("Paquet"))?.Identifiant; item.Nombre_Par_Colis = (int)Math.Floor((double)item.Tiges_Par_Colis); item.Tiges_Par_Colis = (double)item.Nombre_Par_Colis; item.Quantite_Facturee = item.Nombre_Par_Colis * item.Nombre_COLIS; item.Quantite = item.Quantite_Facturee; break;
                     }
                 }
-                // Damages accumulate over all items here, unlike the UT/PAL branch, which keeps
-                // only the last item's value.
+                // Damages accumulate over all items here, as in the UT/PAL branch.
                 dommages += ((item.Article_Object?.AllTypesDamage ?? 0) / 30) * 12;
                 switch (item.CodeArticle)
                 {
