@@ -4,7 +4,10 @@ using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
 using SelvoFen.Tests;
+using System;
+using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Input;
 using Xunit;
 
 namespace SelvoFen.Mvvm.Tests
@@ -29,6 +32,35 @@ namespace SelvoFen.Mvvm.Tests
             await form.WaitUntilEndOfLoadingAsync(false);
 
             Assert.Equal("CV-CLI", form.Client.Value?.Code);
+        }
+
+        [Fact]
+        public async Task AddingTranchesWithNoSelectedLine_DoesNothing()
+        {
+            Assert.Null(await FailureWithNoSelectedLine(f => f.AjouterTranchesCommand));
+        }
+
+        // Runs the command under a context that catches what its async void handler throws,
+        // which would otherwise end the test host.
+        private static async Task<Exception> FailureWithNoSelectedLine(Func<Contrat_VenteEditItemViewModel, ICommand> command)
+        {
+            ShellViewModel.Current.ConnectedUser ??= new Utilisateur { Matricule = "U042" };
+            var data = DataAccessService.Current;
+            var contrat = (await data.Contrat_VenteDataStore.AddEntityAsync(new Contrat_Vente { Numero = "CV2" })).Item2;
+            var form = new Contrat_VenteEditItemViewModel(await data.Contrat_VenteDataStore.GetViewItemAsync(contrat));
+            await form.WaitUntilEndOfLoadingAsync(false);
+            var context = new CatchingContext();
+            var old = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(context);
+            try { command(form).Execute(null); }
+            finally { SynchronizationContext.SetSynchronizationContext(old); }
+            return context.Failure;
+        }
+
+        private sealed class CatchingContext : SynchronizationContext
+        {
+            public Exception Failure;
+            public override void Post(SendOrPostCallback d, object state) { try { d(state); } catch (Exception e) { Failure = e; } }
         }
     }
 }

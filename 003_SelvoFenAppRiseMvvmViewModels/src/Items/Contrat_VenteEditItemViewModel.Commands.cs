@@ -130,7 +130,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 		public ReactiveCommand<object, Unit> AjouterTranchesCommand { get; private set; }
 		private async void AjouterTranchesCommandAsync(object sender)
 		{
-			await Contrat_Vente_Contenu_Selectionne?.AjouterCamionTrancheAsync();
+			await (Contrat_Vente_Contenu_Selectionne?.AjouterCamionTrancheAsync() ?? Task.CompletedTask);
 		}
 		private void InitializeAjouterTranchesCommand()
 		{
