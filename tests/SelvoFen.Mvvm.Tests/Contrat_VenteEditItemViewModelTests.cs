@@ -40,6 +40,12 @@ namespace SelvoFen.Mvvm.Tests
             Assert.Null(await FailureWithNoSelectedLine(f => f.AjouterTranchesCommand));
         }
 
+        [Fact]
+        public async Task PriceHistoryWithNoSelectedLine_DoesNothing()
+        {
+            Assert.Null(await FailureWithNoSelectedLine(f => f.PriceHistoryCommand));
+        }
+
         // Runs the command under a context that catches what its async void handler throws,
         // which would otherwise end the test host.
         private static async Task<Exception> FailureWithNoSelectedLine(Func<Contrat_VenteEditItemViewModel, ICommand> command)

@@ -141,7 +141,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 		private async void AjouterCamionTrancheCommandAsync(object sender)
 		{
 			// This differs from AjouterTranchesCommand only by passing true.
-			await Contrat_Vente_Contenu_Selectionne?.AjouterCamionTrancheAsync(true);
+			await (Contrat_Vente_Contenu_Selectionne?.AjouterCamionTrancheAsync(true) ?? Task.CompletedTask);
 		}
 		private void InitializeAjouterCamionTrancheCommand()
 		{
@@ -152,7 +152,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 		private async void RecalculCommandAsync(object sender)
 		{
 			await Task.Delay(0);
-			await Contrat_Vente_Contenu_Selectionne?.Recalcul_AllAsync();
+			await (Contrat_Vente_Contenu_Selectionne?.Recalcul_AllAsync() ?? Task.CompletedTask);
 		}
 		private void InitializeRecalculCommand()
 		{
@@ -479,7 +479,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 		public ReactiveCommand<object, Unit> PriceHistoryCommand { get; private set; }
 		private async void PriceHistoryCommandAsync(object sender)
 		{
-			await Contrat_Vente_Contenu_Selectionne?.Prix_HistoryAsync();
+			await (Contrat_Vente_Contenu_Selectionne?.Prix_HistoryAsync() ?? Task.CompletedTask);
 		}
 		private void InitializePriceHistoryCommand()
 		{
@@ -488,7 +488,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 		public ReactiveCommand<object, Unit> PriceHistoryIndustrieCommand { get; private set; }
 		private async void PriceHistoryIndustrieCommandAsync(object sender)
 		{
-			await Contrat_Vente_Contenu_Selectionne?.Prix_HistoryIndustrieAsync();
+			await (Contrat_Vente_Contenu_Selectionne?.Prix_HistoryIndustrieAsync() ?? Task.CompletedTask);
 		}
 		private void InitializePriceHistoryIndustrieCommand()
 		{
@@ -497,7 +497,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 		public ReactiveCommand<object, Unit> HistoryIndustrieCommand { get; private set; }
 		private async void HistoryIndustrieCommandAsync(object sender)
 		{
-			await Contrat_Vente_Contenu_Selectionne?.HistoryIndustrieAsync();
+			await (Contrat_Vente_Contenu_Selectionne?.HistoryIndustrieAsync() ?? Task.CompletedTask);
 		}
 		private void InitializeHistoryIndustrieCommand()
 		{
@@ -507,7 +507,7 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
 		public ReactiveCommand<object, Unit> ImportPrixAchatCommand { get; private set; }
 		private async void ImportPrixAchatCommandAsync(object sender)
 		{
-			await Contrat_Vente_Contenu_Selectionne?.ImportPrix_Achat();
+			await (Contrat_Vente_Contenu_Selectionne?.ImportPrix_Achat() ?? Task.CompletedTask);
 		}
 		private void InitializeImportPrixAchatCommand()
 		{
