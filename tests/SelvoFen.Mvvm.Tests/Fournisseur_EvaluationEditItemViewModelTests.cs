@@ -3,12 +3,14 @@ using SelvoFen.App.Rise.Mvvm.ViewModels;
 using SelvoFen.App.Rise.Mvvm.ViewModels.Items;
 using SelvoFen.App.Services;
 using SelvoFen.Entities;
+using SelvoFen.Entities_Lists;
 using SelvoFen.Tests;
 using System;
 using System.Linq;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
 using Xunit;
+using static SelvoFen.App.Rise.Mvvm.Verifications;
 
 namespace SelvoFen.Mvvm.Tests
 {
@@ -37,6 +39,35 @@ namespace SelvoFen.Mvvm.Tests
                 await Task.Delay(50);
 
             Assert.Equal(string.Empty, form.Reclamations_Causes_Fr.Value);
+        }
+
+        // A loaded evaluation dated 2026 with states 2, 3, 5 and 6 to map to and its 18 criteria scored 1.
+        private static async Task<Fournisseur_EvaluationEditItemViewModel> ScoredFormAsync()
+        {
+            ShellViewModel.Current.ConnectedUser ??= new Utilisateur { Matricule = "U042" };
+            var data = DataAccessService.Current;
+            var evaluation = (await data.Fournisseur_EvaluationDataStore.AddEntityAsync(new Fournisseur_Evaluation { Date_Evaluation = new DateTime(2026, 3, 1) })).Item2;
+            var form = new Fournisseur_EvaluationEditItemViewModel(await data.Fournisseur_EvaluationDataStore.GetItemAsync(evaluation));
+            form.List_Risques = new();
+            form.List_AP = new();
+            // The load the constructor starts, not a second one beside it.
+            for (var i = 0; i < 500 && form.IsLoading; i++)
+                await Task.Delay(20);
+            form.List_Etat_Entreprise = new[] { 2, 3, 5, 6 }.Select(i => new Vue_Etat_Entreprise_List { Identifiant = i }).ToList();
+            foreach (var p in form.GetType().GetProperties().Where(p => p.PropertyType == typeof(VerificationField<int?>)))
+                ((VerificationField<int?>)p.GetValue(form)).Value = 1;
+            return form;
+        }
+
+        [Fact]
+        public async Task AnUnratedCriterion_DoesNotGiveAnExistingSupplierTheHighScoreState()
+        {
+            var form = await ScoredFormAsync();
+            Assert.Equal(3, form.Etat_Entreprise.Value.Identifiant);
+
+            form.Matiere_OGM.Value = null;
+
+            Assert.Equal(3, form.Etat_Entreprise.Value.Identifiant);
         }
     }
 }

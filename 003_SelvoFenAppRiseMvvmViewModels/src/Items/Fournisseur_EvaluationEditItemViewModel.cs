@@ -1123,8 +1123,9 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 {
                     // For a new supplier, a score of at least 194 gives state 6, otherwise 5. For
                     // an existing supplier, a score below 301 (318 after 2022) gives state 3,
-                    // otherwise 2. A null score compares as false, so it gives 5 for a new
-                    // supplier and 2 for an existing one.
+                    // otherwise 2. A null score, while a criterion is unrated, leaves the state as
+                    // it is.
+                    if (x == null) return;
                     Etat_Entreprise.Value = NewFournisseur.Value ? List_Etat_Entreprise.FirstOrDefault(ee => ee.Identifiant == (x >= 194 ? 6 : 5)) : List_Etat_Entreprise.FirstOrDefault(ee => ee.Identifiant == (x < (Date_Evaluation.Value.Year <= 2022 ? 301 : 318) ? 3 : 2));
 
                 });
