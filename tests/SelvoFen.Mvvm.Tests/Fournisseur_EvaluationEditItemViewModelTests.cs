@@ -69,5 +69,16 @@ namespace SelvoFen.Mvvm.Tests
 
             Assert.Equal(3, form.Etat_Entreprise.Value.Identifiant);
         }
+
+        [Fact]
+        public async Task TickingNewSupplierAfterScoring_RecomputesTheTotalAndTheState()
+        {
+            var form = await ScoredFormAsync();
+
+            form.NewFournisseur.Value = true;
+
+            Assert.Equal(11, form.Note_Finale.Value);
+            Assert.Equal(5, form.Etat_Entreprise.Value.Identifiant);
+        }
     }
 }

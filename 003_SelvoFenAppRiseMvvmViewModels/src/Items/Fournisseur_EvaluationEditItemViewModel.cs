@@ -1253,9 +1253,10 @@ namespace SelvoFen.App.Rise.Mvvm.ViewModels.Items
                 .Skip(1)
                 .Subscribe(async x => CalculNote());
             // Every criterion that CalculNote reads has to appear in one of these groups, or
-            // changing it will not update the total. NewFournisseur is not in any group.
+            // changing it will not update the total. NewFournisseur is in this one.
             this.WhenAnyValue(
-                x => x.Transport_Confirmation_Production.Value)
+                x => x.Transport_Confirmation_Production.Value,
+                x => x.NewFournisseur.Value)
                 .Skip(1)
                 .Subscribe(async x => CalculNote());
 
