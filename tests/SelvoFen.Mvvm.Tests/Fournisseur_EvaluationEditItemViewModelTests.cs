@@ -51,8 +51,7 @@ namespace SelvoFen.Mvvm.Tests
             form.List_Risques = new();
             form.List_AP = new();
             // The load the constructor starts, not a second one beside it.
-            for (var i = 0; i < 500 && form.IsLoading; i++)
-                await Task.Delay(20);
+            await form.WaitUntilEndOfLoadingAsync(false);
             form.List_Etat_Entreprise = new[] { 2, 3, 5, 6 }.Select(i => new Vue_Etat_Entreprise_List { Identifiant = i }).ToList();
             foreach (var p in form.GetType().GetProperties().Where(p => p.PropertyType == typeof(VerificationField<int?>)))
                 ((VerificationField<int?>)p.GetValue(form)).Value = 1;
